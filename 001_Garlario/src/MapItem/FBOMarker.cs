@@ -1,0 +1,94 @@
+using System;
+using System.ComponentModel;
+using System.Windows.Forms.Maps;
+using System.Windows.Forms.Maps.Common;
+using System.Windows.Media;
+using System.Windows.Media.Animation;
+using Microsoft.Maps.MapControl.WPF;
+using Garlario.Core.Util;
+using ScaleTransform = System.Windows.Media.ScaleTransform;
+
+namespace Garlario.MapItem
+{
+    /// <summary>
+    /// Map marker for a company base, drawn at the given location with the resource image named by
+    /// nameImage.
+    /// </summary>
+    public class FBOMarker : MapMarker
+    {
+        /// <summary>
+        /// Replaced by a fresh Guid in the constructor.
+        /// </summary>
+        public Guid Id { get; set; } = new Guid();
+
+        public int DatabaseId { get; set; } = 0;
+
+        private Microsoft.Maps.MapControl.WPF.Location _location;
+        public Microsoft.Maps.MapControl.WPF.Location Location
+        {
+            get { return _location; }
+            set { _location = value; OnPropertyChanged("Location"); }
+        }
+
+        public string Name { get; set; } = "";
+
+        public string ICAO { get; set; } = "";
+
+        public string BackGroundColor { get; set; } = "";
+
+        public string StaffTypeImage { get; set; } = "";
+
+        public double Rotate { get; set; } = 0;
+
+        public Microsoft.Maps.MapControl.WPF.Location Departure { get; set; } = new Microsoft.Maps.MapControl.WPF.Location(0, 0);
+
+        public Microsoft.Maps.MapControl.WPF.Location Arrival { get; set; } = new Microsoft.Maps.MapControl.WPF.Location(0, 0);
+
+        public int CanvaLeft { get; set; } = -15;
+
+        private string _iconImage = "";
+        private string _visibility;
+
+        public string Visibility
+        {
+            get { return _visibility; }
+            set { _visibility = value; OnPropertyChanged("Visibility"); }
+        }
+
+        public string IconImage
+        {
+            get { return _iconImage; }
+            set { _iconImage = value; OnPropertyChanged("IconImage"); }
+        }
+
+        /// <summary>
+        /// nameImage must name a resource image; it is looked up by name in the resource manager.
+        /// </summary>
+        public FBOMarker(Core.Util.Location location, string name,
+            string nameImage) : base(
+            new GMap.NET.PointLatLng(GetJobCoord(location).Latitude, (double) GetJobCoord(location).Longitude),
+            name,
+            new System.Drawing.Bitmap((System.Drawing.Image)Garlario.Properties.Resources.ResourceManager.GetObject(nameImage)))
+        {
+            Id = Guid.NewGuid();
+        }
+
+        /// <summary>
+        /// Converts the game location to a GeoPoint for the base marker position.
+        /// </summary>
+        private static GeoPoint GetJobCoord(Core.Util.Location location)
+        {
+            return location.ToGeoPoint();
+        }
+        
+        public event PropertyChangedEventHandler PropertyChanged;
+        /// <summary>
+        /// Raises PropertyChanged only when someone has subscribed.
+        /// </summary>
+        public void OnPropertyChanged(string propertyName)
+        {
+            if (PropertyChanged != null)
+                PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+        }
+    }
+}

@@ -1,0 +1,96 @@
+using Microsoft.Maps.MapControl.WPF;
+using Garlario.Core.Enums;
+using Garlario.Core.Model;
+using Garlario.Core.Util;
+using System;
+using System.ComponentModel;
+using ScaleTransform = System.Windows.Media.ScaleTransform;
+using System.Windows.Forms.Maps;
+using System.Drawing;
+using System.Windows.Forms.Maps.Common;
+
+namespace Garlario.MapItem
+{
+    /// <summary>
+    /// Map marker for a pilot, drawn with the pushpin_fbo resource. StaffId links the marker to the
+    /// staff record.
+    /// </summary>
+    public class PilotMarker : MapMarker
+    {
+        /// <summary>
+        /// Replaced by a fresh Guid in the constructor.
+        /// </summary>
+        public Guid Id { get; set; } = new Guid();
+
+        public int StaffId { get; set; } = 0; 
+
+        private Microsoft.Maps.MapControl.WPF.Location _location;
+        public Microsoft.Maps.MapControl.WPF.Location Location
+        {
+            get { return _location; }
+            set { _location = value; OnPropertyChanged("Location"); }
+        }
+
+        public string Name { get; set; } = "";
+
+        public string ICAO { get; set; } = "";
+
+        public string BackGroundColor { get; set; } = "";
+
+        public string StaffTypeImage { get; set; } = "";
+
+        public string ToolTip { get; set; } = "";
+
+        public double Rotate { get; set; } = 0;
+
+        public Microsoft.Maps.MapControl.WPF.Location Departure { get; set; } = new Microsoft.Maps.MapControl.WPF.Location(0, 0);
+
+        public Microsoft.Maps.MapControl.WPF.Location Arrival { get; set; } = new Microsoft.Maps.MapControl.WPF.Location(0, 0);
+
+        public int CanvaLeft { get; set; } = -15;
+
+        private string _iconImage = "";
+        private string _visibility;
+
+        public string Visibility
+        {
+            get { return _visibility; }
+            set { _visibility = value; OnPropertyChanged("Visibility"); }
+        }
+
+        public string IconImage
+        {
+            get { return _iconImage; }
+            set { _iconImage = value; OnPropertyChanged("IconImage"); }
+        }
+
+        /// <summary>
+        /// nameImage is accepted but not used; the icon is fixed.
+        /// </summary>
+        public PilotMarker(Core.Util.Location location, string name, string nameImage) : base(
+         new GMap.NET.PointLatLng(GetJobCoord(location).Latitude, (double)GetJobCoord(location).Longitude),
+         name,
+        new System.Drawing.Bitmap(Garlario.Properties.Resources.pushpin_fbo))
+        {
+            Id = Guid.NewGuid();
+        }
+
+        /// <summary>
+        /// Converts the game location to a GeoPoint for the base marker position.
+        /// </summary>
+        private static GeoPoint GetJobCoord(Core.Util.Location location)
+        {
+            return location.ToGeoPoint();
+        }
+
+        public event PropertyChangedEventHandler PropertyChanged;
+        /// <summary>
+        /// Raises PropertyChanged only when someone has subscribed.
+        /// </summary>
+        public void OnPropertyChanged(string propertyName)
+        {
+            if (PropertyChanged != null)
+                PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+        }          
+    }
+}

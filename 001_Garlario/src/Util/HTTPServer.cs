@@ -1,0 +1,134 @@
+using Garlario.Core.Util;
+using Garlario.Presentation;
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+
+namespace Garlario.Util
+{
+    public class HTTPServer
+    {
+        private TcpListener listener;
+        public bool ServerRunning { get; set; }
+        private Encoding enc = Encoding.UTF8;
+        private Thread TcpServerThread;
+        private Thread TcpHandleClientThread;
+        private IApplicationController _appController;
+        private APIController _controller;
+
+        public HTTPServer(IApplicationController appController)
+        {
+            _appController = appController;
+            _controller = new APIController(_appController);
+        }
+
+        public void Start(int port)
+        {
+            if (listener == null)
+            {
+                listener = new TcpListener(IPAddress.Any, port);
+            }
+            TcpServerThread = new Thread(Listen);
+            TcpServerThread.Start();
+            ServerRunning = true;
+        }
+
+        public void Stop()
+        {
+            ServerRunning = false;
+        }
+
+        private void Listen()
+        {
+            try
+            {
+                listener.Start();
+
+                while (ServerRunning)
+                {
+                    try
+                    {
+                        TcpClient c = listener.AcceptTcpClient();
+                        TcpHandleClientThread = new Thread(HandleIncomingConnections);
+                        TcpHandleClientThread.Start(c);
+                    }
+                    catch
+                    {
+                        //deliberately disable spam
+                    }
+                }
+                if (listener != null)
+                {
+                    listener.Stop();
+                    listener = null;
+                }
+            }
+            catch (SocketException e)
+            {
+                if (e.ErrorCode == 10048)
+                { //already in use
+                    ServerRunning = false;
+                }
+            }
+        }
+
+        private void HandleIncomingConnections(object c)
+        {
+            try
+            {
+                while (ServerRunning)
+                {
+                    String data = null;
+                    byte[] messageBytes = null;
+
+                    TcpClient client = (TcpClient)c;
+                    NetworkStream stream = client.GetStream();
+
+                    data = BufferToString(stream);
+                    HTTPRequest request = new HTTPRequest(data);
+                    if (request.Headers.ContainsKey("Expect") && request.Headers["Expect"] == "100-continue")
+                    {
+                        messageBytes = enc.GetBytes("HTTP/1.1 100 Continue");
+                        stream.Write(messageBytes, 0, messageBytes.Length);
+                        data = BufferToString(stream);
+                        request.Body = data;
+                    }
+
+                    messageBytes = _controller.GetResponse(request);
+
+                    stream.Write(messageBytes, 0, messageBytes.Length);
+
+                    stream.Close();
+                    client.Dispose();
+                    client.Close();
+                }
+            }
+            catch (Exception)
+            {
+                //deliberately disable spam
+            }
+        }
+
+        private string BufferToString(NetworkStream stream)
+        {
+            var memoryStream = new MemoryStream();
+            byte[] receivedBytes = new byte[256];
+            do
+            {
+                var readCount = stream.Read(receivedBytes, 0, receivedBytes.Length);
+
+                if (readCount == 0)
+                {
+                    return null;
+                }
+
+                memoryStream.Write(receivedBytes, 0, readCount);
+            } while (stream.DataAvailable);
+
+            return enc.GetString(memoryStream.ToArray());
+        }
+    }
+}

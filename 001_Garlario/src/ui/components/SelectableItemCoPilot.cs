@@ -1,0 +1,112 @@
+using Garlario.Core.Enums;
+using Garlario.Item;
+using Garlario.Presentation;
+using System;
+using System.Drawing;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+
+namespace Garlario.ui.components
+{
+    public partial class SelectableItemCoPilot : UserControl
+    {
+        /// <summary>
+        /// Presenter shared with the owning selection panel; every click action and tooltip goes
+        /// through it.
+        /// </summary>
+        private IPanelCrewSelectionPresenter _presenter;
+
+        public ESelectableType Type { get; set; }
+        public ItemCrew Crew { get; set; }
+
+
+        /// <summary>
+        /// Maps the crew type to a selectable kind. Types other than Player, StaffPilot and
+        /// StaffManager leave Type at the enum default.
+        /// </summary>
+        public SelectableItemCoPilot(ItemCrew crew, IPanelCrewSelectionPresenter presenter)
+        {
+            InitializeComponent();
+            _presenter = presenter;
+            Crew = crew;
+
+            if (crew.Type == ECrewType.Player)
+            {
+                Type = ESelectableType.Pilot;
+            }
+            else if (crew.Type == ECrewType.StaffPilot)
+            {
+                Type = ESelectableType.Pilot;
+            }
+            else if (crew.Type == ECrewType.StaffManager)
+            {
+                Type = ESelectableType.Manager;
+            }
+
+             // Clips the portrait to a rounded rectangle with 5 px corners, sized from the
+             // designer's 40x54 box.
+             pilotPicturebox.Region = Region.FromHrgn(CreateRoundRectRgn(0, 0, pilotPicturebox.Width, pilotPicturebox.Height, 5, 5));
+
+            _presenter.SetTooltip(HasPlanePictureBox, "This pilot is assigned to a plane, Click to show it in the hangar");
+
+            pilotNameLabel.Text = crew.CrewName;
+            pilotPicturebox.Image = crew.CrewImage;
+
+            // The pin icon only shows when the crew member is assigned to a plane.
+            if (crew.HasPlaneAffected)
+            {
+                HasPlanePictureBox.Visible = true;
+            }
+            else
+            {
+                HasPlanePictureBox.Visible = false;
+            }
+        }
+
+        [DllImport("gdi32.dll")]
+        static extern IntPtr CreateRoundRectRgn(int nLeftRect, int nTopRect, int nRightRect, int nBottomRect, int nWidthEllipse, int nHeightEllipse);
+
+        private void panel1_Click(object sender, EventArgs e)
+        {
+            // A click only sets the co-pilot while the flight start screen is active; anywhere
+            // else it does nothing.
+            EPanel activePanel = _presenter.GetActivePanel();
+
+            if (Type == ESelectableType.Pilot && activePanel == EPanel.FlightStartPanel)
+            {
+                // Change first, then close this list, because closing it disposes this item.
+                _presenter.ChangeCoPilot(Crew.Id, Crew.Type);
+                _presenter.RemoveCoPilotSelectionPanel();
+            }
+
+        }
+
+        private void pilotNameLabel_Click(object sender, EventArgs e)
+        {
+
+        }
+
+        private void panel1_Paint(object sender, PaintEventArgs e)
+        {
+
+        }
+
+        /// <summary>
+        /// Staff pilots and flight attendants open different hangar views; for any other type the
+        /// list is just closed.
+        /// </summary>
+        private void HasPlanePictureBox_Click(object sender, EventArgs e)
+        {
+            if (Crew.Type == ECrewType.StaffPilot)
+            {
+                _presenter.AssignedPlaneCLicked(Crew.crewAffectedid);
+            }
+            else if (Crew.Type == ECrewType.StaffFlightAttendant)
+            {
+                _presenter.AssignedPlaneFACLicked(Crew.crewAffectedid);
+            }
+
+            _presenter.RemoveCrewSelectionPanel();
+        }
+    }
+}

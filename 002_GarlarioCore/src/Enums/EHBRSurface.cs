@@ -1,0 +1,13 @@
+namespace Garlario.Core.Enums
+{
+    /// <summary>
+    /// Surface kinds used with EHBRunway.
+    /// </summary>
+    public enum EHBRSurface
+    {
+        Grass,
+        Dirt,
+        Water,
+        Asphalt
+    }
+}

@@ -1,0 +1,12 @@
+namespace Garlario.Core.Enums
+{
+    /// <summary>
+    /// HanagrItem and AiportItem are used as written.
+    /// </summary>
+    public enum EHomeBaseType
+    {
+        Hangar,
+        HanagrItem,
+        AiportItem
+    }
+}
