@@ -1,0 +1,48 @@
+using System.Collections.Generic;
+using System.Data.SQLite;
+using System.IO;
+using Garlario.Core.Data;
+using Xunit;
+
+namespace Garlario.Tests
+{
+    public class DatabaseTests
+    {
+        private static Dictionary<string, long> Snapshot()
+        {
+            var rows = new Dictionary<string, long>();
+            var tables = new List<string>();
+            using (SQLiteDataReader reader = Database.GetGarlaRioReader("SELECT name FROM sqlite_master WHERE type='table' ORDER BY name"))
+                while (reader.Read())
+                    tables.Add(reader.GetString(0));
+            foreach (string table in tables)
+                using (SQLiteDataReader reader = Database.GetGarlaRioReader("SELECT COUNT(*) FROM \"" + table + "\""))
+                {
+                    reader.Read();
+                    rows[table] = reader.GetInt64(0);
+                }
+            using (SQLiteDataReader reader = Database.GetGarlaRioReader("PRAGMA user_version"))
+            {
+                reader.Read();
+                rows["user_version"] = reader.GetInt64(0);
+            }
+            return rows;
+        }
+
+        [Fact]
+        public void InitCreatesTheGameDatabaseOnceAndASecondInitChangesNothing()
+        {
+            string dir = GameFolder.Dir;
+            Assert.True(File.Exists(Path.Combine(dir, "std.bin")));
+            Dictionary<string, long> first = Snapshot();
+            foreach (string table in new[] { "players", "settings", "jobs", "hangar", "aircrafts", "qualificationMarket", "airport" })
+                Assert.Contains(table, first.Keys);
+            Assert.Equal(38, first["user_version"]);
+            Assert.True(first["qualificationMarket"] > 0);
+
+            Database.Init();
+
+            Assert.Equal(first, Snapshot());
+        }
+    }
+}
