@@ -1,6 +1,5 @@
 using Garlario.Core.Enums;
 using Garlario.Core.Model;
-using Garlario.Core.Model.SourceProvider;
 using Garlario.Core.Util;
 using Garlario.Presentation;
 using Newtonsoft.Json;

@@ -9,12 +9,9 @@ using Garlario.Core;
 using Garlario.Core.Enums;
 using Garlario.Core.Model;
 using Garlario.Core.Util;
-using Garlario.Core.Util.Discord;
-using Garlario.Core.Util.Monitor;
 using Garlario.Presentation;
 using GMap.NET;
 using GMap.NET.WindowsForms;
-using System.Windows;
 using Newtonsoft.Json;
 
 namespace Garlario

@@ -2,17 +2,11 @@ using GMap.NET;
 using GMap.NET.WindowsForms;
 using GMap.NET.WindowsForms.Markers;
 using Microsoft.Maps.MapControl.WPF;
-using Garlario.Carousel;
-using Garlario.Core.API;
 using Garlario.Core.Enums;
-using Garlario.Core.Main;
 using Garlario.Core.Model;
 using Garlario.Core.Util;
 using Garlario.Presentation;
 using Garlario.ui.components;
-using Garlario.ui.util;
-using Garlario.ui.views;
-using Garlario.ui.widgets;
 using RandomNameGeneratorLibrary;
 using System;
 using System.Collections.Generic;
@@ -20,18 +14,9 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Runtime.InteropServices;
-using System.Windows;
-using System.Windows.Controls;
 using System.Windows.Forms;
-using System.Windows.Media.Animation;
 using Button = System.Windows.Forms.Button;
-using Clipboard = System.Windows.Clipboard;
 using Panel = System.Windows.Forms.Panel;
-using Point = System.Windows.Point;
-using DataFormats = System.Windows.DataFormats;
-using DragDrop = System.Windows.DragDrop;
-using ListBox = System.Windows.Controls.ListBox;
-using ListBoxItem = System.Windows.Controls.ListBoxItem;
 using Timer = System.Timers.Timer;
 
 namespace Garlario
@@ -936,7 +921,7 @@ namespace Garlario
                 // job status is reported, so no empty shared plane is left behind.
                 if (job.AirlineId == -1 && job.AircraftType > 0 && sharedPlane != null)
                 {
-                    RemoveSharedPlane(sharedPlane);
+                    RemoveSharedPlane(sharedPlane, false);
                     postHttpUdpateStatus(job, 1);
                     showDialogInfo("Job", "Error while adding mission with shared plane, cancelled");
                 }

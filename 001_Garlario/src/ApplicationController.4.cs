@@ -1,19 +1,15 @@
 using Garlario.Core.Data;
 using Garlario.Core.Enums;
-using Garlario.Core.Http;
 using Garlario.Core.Model;
 using Garlario.Core.Util;
-using Garlario.Exceptions;
 using Garlario.Presentation;
 using Garlario.ui.components;
 using Garlario.Util;
-using Garlario.View.Components;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net.Http;
 using System.Runtime.InteropServices;
-using static Garlario.Core.Util.Const;
 
 namespace Garlario
 {

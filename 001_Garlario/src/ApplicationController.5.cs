@@ -4,7 +4,6 @@ using Garlario.Core.Enums;
 using Garlario.Core.Model;
 using Garlario.Core.Model.Daily;
 using Garlario.Core.Util;
-using Garlario.Core.View;
 using Garlario.Presentation;
 using Garlario.Util;
 using System;
@@ -16,15 +15,11 @@ using System.Net.Http;
 using System.Security.AccessControl;
 using System.Security.Cryptography;
 using System.Security.Policy;
-using System.Windows.Controls;
 using System.Windows.Forms;
 using ContextMenu = System.Windows.Forms.ContextMenu;
 using ContextMenuStrip = System.Windows.Forms.ContextMenuStrip;
 using DataGridViewButtonColumn = System.Windows.Forms.DataGridViewButtonColumn;
 using Keys = System.Windows.Forms.Keys;
-using Label = System.Windows.Controls.Label;
-using TextBox = System.Windows.Controls.TextBox;
-using ToolTip = System.Windows.Controls.ToolTip;
 
 namespace Garlario
 {

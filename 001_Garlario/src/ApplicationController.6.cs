@@ -252,7 +252,7 @@ namespace Garlario
 
                 if (airlineJob != null && job.OwnerType == ESourceType.AIRLINE)
                 {
-                    Tuple<string, double> satisfactionRateData = player.GetAirline().GetSatisfactionRate(status, job);
+                    Tuple<string, double> satisfactionRateData = player.GetAirline().GetSatisfactionRate(status, job, plane.GetPilot().type);
                     airlineJob.SatisfactionRate = satisfactionRateData.Item2;
                     AddLog(new Log(" " + satisfactionRateData.Item1 + ": " + (satisfactionRateData.Item2 * 100) + "%", ELogType.NEUTRAL));
                     airlineJob.Save();
@@ -287,9 +287,9 @@ namespace Garlario
                             player.AddXp(job.Xp);
                             completedTypes.Add(job.Type);
                             var co = plane.GetCoPilot();
-                            if (co.Type == ECrewType.PILOT)
+                            if (co.type == ECrewType.PILOT)
                             {
-                                StaffPilot pilot = new StaffPilot(co.Id, this.settings.IsMSFS2024);
+                                StaffPilot pilot = new StaffPilot(co.id, this.settings.IsMSFS2024);
                                 if (pilot.AiPilot.AddXp(job.Xp / 2))
                                 {
                                     this.staffPresenter.RefreshPilotUiItem(pilot);

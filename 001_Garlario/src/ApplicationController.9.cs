@@ -1,5 +1,4 @@
 using CodeArtEng.Gauge;
-using Discord;
 using Garlario.Core.Enums;
 using Garlario.Core.Model;
 using Garlario.Core.Util;

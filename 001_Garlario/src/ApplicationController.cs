@@ -3,11 +3,9 @@ using GMap.NET.MapProviders;
 using LiveCharts;
 using LiveCharts.Wpf;
 using Microsoft.FlightSimulator.SimConnect;
-using Garlario.Core.Enum;
 using Garlario.Core.Enums;
 using Garlario.Core.Model;
 using Garlario.Core.Model.Daily;
-using Garlario.Core.Route;
 using Garlario.Core.Util;
 using Garlario.Presentation;
 using Garlario.ui.common;
@@ -22,8 +20,6 @@ using System.Net.NetworkInformation;
 using System.Net.WebSockets;
 using System.Threading;
 using System.Windows.Forms;
-using System.Windows.Forms.MapControl;
-using static Garlario.PInvoke;
 
 namespace Garlario
 {

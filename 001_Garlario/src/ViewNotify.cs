@@ -4,8 +4,6 @@ using System;
 using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using Garlario.Analyzer;
-using Garlario.Core.service;
 using Garlario.Core.Util;
 using Garlario.Presentation;
 using System.Diagnostics;
@@ -16,7 +14,7 @@ namespace Garlario
     /// Borderless, always-on-top event log. Its rows come from a BindingSource supplied by the
     /// caller, so events added there show up here.
     /// </summary>
-    public class ViewNotify : Form, IViewNotify, IPresenter<IViewNotifyPresenter>
+    public class ViewNotify : Form, IViewNotify, IView<IViewNotifyPresenter>
     {
         private IViewNotifyPresenter _presenter;
         public IViewNotifyPresenter Presenter

@@ -151,7 +151,7 @@ namespace Garlario.Presentation
         void ShowSettingPanel();
         void ShowStorePanel();
         void ShowFreelancePanel();
-        void CompleteMissions(List<Job> jobs, FlightLog log, bool eventSuccess, EEventsType eventType= EEventsType.NONE, Plane plane=null );
+        void CompleteMissions(List<Job> jobs, FlightLog log, bool eventSuccess, EEventsType eventType= EEventsType.EEventFailBadMeteo, Plane plane=null );
         void ShowManagerSelectPanel(int FBOid);
         void RemoveTooltip();
         void ShowFBOClickedOnSlider(int id);
@@ -288,7 +288,7 @@ namespace Garlario.Presentation
         void AffectedPlaneFAClicked(int pilotId);
         void UpdateFAAvailableUI(int fAAvailaible);
         void UpdatePaxSatisfactionUI(int paxSatisfaction);
-        void UpdatePaxStatusUI(EPaxStatus happy, EPaxStatus oldStatus = EPaxStatus.NONE);
+        void UpdatePaxStatusUI(EPaxStatus happy, EPaxStatus oldStatus = EPaxStatus.None);
         void FAMealButton();
         void FASleepButton();
         void FAMovieButton();

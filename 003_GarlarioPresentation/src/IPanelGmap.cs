@@ -1,6 +1,5 @@
 using Garlario.Core;
 using Garlario.Core.Enums;
-using Garlario.Core.Facility;
 using Garlario.Core.Model;
 using Garlario.Core.Util;
 using System.Collections.Generic;

@@ -35,7 +35,7 @@ namespace Garlario.Presentation
         /// <summary>
         /// The crew member is passed as a (type, id) pair.
         /// </summary>
-        bool IsPlaneDisableForThisPilot((ECrewType, int) pilot);
+        bool IsPlaneDisableForThisPilot((ECrewType type, int pilotId) pilot);
         void CrewClick(int planeId);
     }
 }

@@ -18,7 +18,7 @@ namespace Garlario.Presentation
         void SetMarketPilots(List<AiPilot> aiPilots);
         void ClearPilotToStaffPanel();
         void ClearPilotToMarketPanel();
-        DialogResult showDialogBox(string v, string p1, string p2, string planeImage, EDialogueType questionWithImage);
+        DialogResult showDialogBox(string v, string p1, string p2 = "", string planeImage = "", EDialogueType questionWithImage = EDialogueType.Info);
         void SetPilotLogGrid(List<AiPilotFlightLog> rentJobs);
         void SetMarketManagers(List<AiManager> staffManagers);
         void ClearManagerToStaffPanel();

@@ -18,9 +18,9 @@ namespace Garlario.Presentation
     /// callbacks run on thread-pool threads, so the bonus/malus flags and FA.IsBusy are touched
     /// from more than one thread.
     /// </summary>
-    public class MissionController : Interfaces.IMissionController
+    public class MissionController : IMissionController
     {
-        private readonly Interfaces.IApplicationController _appController;
+        private readonly IApplicationController _appController;
 
         // mission state
         public Mission Mission;
@@ -366,7 +366,7 @@ namespace Garlario.Presentation
         /// Standard mission. Express jobs get their deadline counted from now, and every job gets
         /// its specific-mission evaluator.
         /// </summary>
-        public MissionController(Interfaces.IApplicationController appController, Plane plane)
+        public MissionController(IApplicationController appController, Plane plane)
         {
             this._appController = appController;
             this._appController.ControllerAwaitingAction(false);
@@ -391,7 +391,7 @@ namespace Garlario.Presentation
         /// given job. When true it builds a freelance mission from that job and the controller runs
         /// the normal status machine.
         /// </summary>
-        public MissionController(Interfaces.IApplicationController appController, Plane plane, Job job, Boolean freelance = false)
+        public MissionController(IApplicationController appController, Plane plane, Job job, Boolean freelance = false)
         {
             if (!freelance)
             {

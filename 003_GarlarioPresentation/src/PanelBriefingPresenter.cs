@@ -473,7 +473,7 @@ namespace Garlario.Presentation
             _view.UpdatePaxSatisfactionUI(paxSatisfaction);
         }
 
-        public void UpdatePaxStatusUI(EPaxStatus paxStatus, EPaxStatus oldStatus = EPaxStatus.UNKNOWN)
+        public void UpdatePaxStatusUI(EPaxStatus paxStatus, EPaxStatus oldStatus = EPaxStatus.None)
         {
             _view.UpdatePaxStatusUI(paxStatus, oldStatus);
         }

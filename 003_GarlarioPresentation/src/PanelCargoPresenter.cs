@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Garlario.Core;
 using Garlario.Core.Model;
 using System.Windows.Forms;
-using Garlario.Core.Database;
 using Garlario.Core.Enums;
 using Garlario.Core.Util;
 

@@ -1,6 +1,4 @@
 using Garlario.Core.Enums;
-using Garlario.Core.Events;
-using Garlario.Core.Exceptions;
 using Garlario.Core.Model;
 using System.Collections.Generic;
 

@@ -1,5 +1,4 @@
 using Garlario.Core.Enums;
-using Garlario.Core.Exceptions;
 using Garlario.Core.Model;
 using System.Collections.Generic;
 

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Garlario.Core;
 using Garlario.Core.Enums;
-using Garlario.Core.Interfaces;
 using Garlario.Core.Model;
 using Garlario.Core.Util;
 
@@ -27,6 +26,10 @@ namespace Garlario.Presentation
             _appController = appController;
 
             _view.Presenter = this;
+        }
+
+        public void Run()
+        {
         }
 
         public void Started()

@@ -1,7 +1,6 @@
 using Garlario.Core.Data;
 using Garlario.Core.Enums;
 using Garlario.Core.Model;
-using Garlario.Core.SCManager.Events;
 using Garlario.Core.Util;
 using System;
 using System.Collections.Generic;

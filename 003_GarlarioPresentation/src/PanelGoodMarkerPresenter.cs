@@ -1,5 +1,4 @@
 using Garlario.Core;
-using Garlario.Core.Database;
 using Garlario.Core.Enums;
 using Garlario.Core.Model;
 using Garlario.Core.Util;
@@ -289,9 +288,7 @@ namespace Garlario.Presentation
                             _appController.GenerateBriefing();
                             var pilotinfo = currentPlane.GetPilot();
                             ECrewType paytype = pilotinfo.type;
-                            int paypercent = pilotinfo.percent;
-                            // Only pay-per-load crews are told about the purchase; paypercent is
-                            // not used.
+                            // Only pay-per-load crews are told about the purchase.
                             if (paytype == ECrewType.Payperload)
                             {
                                 _appController.BuyCargo(newCargo);

@@ -1,5 +1,4 @@
 using Garlario.Core;
-using Garlario.Core.Architecture;
 using Garlario.Core.Enums;
 using Garlario.Core.Model;
 using Garlario.Core.Model.Daily;

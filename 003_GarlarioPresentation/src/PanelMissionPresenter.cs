@@ -1,7 +1,6 @@
 using Garlario.Core.Data;
 using Garlario.Core.Enums;
 using Garlario.Core.Model;
-using Garlario.Core.Services;
 using Garlario.Core.Util;
 using Newtonsoft.Json;
 using System;

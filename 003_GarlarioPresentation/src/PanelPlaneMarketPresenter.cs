@@ -1,11 +1,9 @@
 using Garlario.Core.Enums;
-using Garlario.Core.Exceptions;
 using Garlario.Core.Model;
 using Garlario.Core.Util;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using static Garlario.Presentation.ApplicationPresenter;
 
 namespace Garlario.Presentation
 {

@@ -333,7 +333,7 @@ namespace Garlario.Presentation
                         bool flag4 = totalMinutes >= 1.0 && staffPilot2 == null;
                         if (flag4)
                         {
-                            double num = this.HealthLossPerMinute(staffPilot.AiPilot.Endurance);
+                            double num = HealthLossPerMinute(staffPilot.AiPilot.Endurance);
                             num3 = num;
                             staffPilot.Health -= num;
                             bool flag5 = staffPilot.Health < 0.0;
@@ -353,7 +353,7 @@ namespace Garlario.Presentation
                             bool flag6 = totalMinutes >= 1.0 && staffPilot2 != null;
                             if (flag6)
                             {
-                                double num2 = this.HealthLossPerMinute(staffPilot2.AiPilot.Endurance);
+                                double num2 = HealthLossPerMinute(staffPilot2.AiPilot.Endurance);
                                 num3 = num2 / 2.0;
                                 staffPilot2.Health -= num2 / 2.0;
                                 bool flag7 = staffPilot2.Health < 0.0;
@@ -363,7 +363,7 @@ namespace Garlario.Presentation
                                 }
                                 staffPilot2.DateLastUpdate = DateTime.Now;
                                 staffPilot2.Save();
-                                num2 = this.HealthLossPerMinute(staffPilot.AiPilot.Endurance);
+                                num2 = HealthLossPerMinute(staffPilot.AiPilot.Endurance);
                                 num3 = num2 / 2.0;
                                 staffPilot.Health -= num2 / 2.0;
                                 bool flag8 = staffPilot.Health < 0.0;

@@ -1,9 +1,6 @@
-using Garlario.Core.Dtos;
 using Garlario.Core.Enums;
 using Garlario.Core.Model;
 using Garlario.Core.Util;
-using Garlario.Presentation.Util;
-using Garlario.Presentation.Views;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -15,8 +12,6 @@ using System.Web;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using System.Net.Http.Headers;
-using Garlario.Core.Util.Libraries;
-using Garlario.Presentation.Forms;
 
 namespace Garlario.Presentation
 {

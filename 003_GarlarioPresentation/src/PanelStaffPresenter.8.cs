@@ -590,24 +590,24 @@ namespace Garlario.Presentation
             string icon = "hangar_cat" + qualification;
             // Rank gates: C and D need rank 1 or above, E needs 2, and F needs 3. B has no rank
             // requirement.
-            if (qualification == "C" && p.Rank < 1)
+            if (qualification == "C" && p.Rank < ERank.SecondOfficer)
             {
                 DialogResult dr = _view.showDialogBox("Pilot Learning", "Your pilot must be Second Officer to train qualification C.", "", "", EDialogueType.Information);
                 return;
             }
-            if (qualification == "D" && p.Rank < 1)
+            if (qualification == "D" && p.Rank < ERank.SecondOfficer)
             {
                 DialogResult dr = _view.showDialogBox("Pilot Learning", "Your pilot must be Second Officer to train qualification D.", "", "", EDialogueType.Question);
                 return;
             }
 
-            if (qualification == "E" && p.Rank < 2)
+            if (qualification == "E" && p.Rank < ERank.FirstOfficer)
             {
                 DialogResult dr = _view.showDialogBox("Pilot Learning", "Your pilot must be First Officer to train qualification E.", "", "", EDialogueType.Question);
                 return;
             }
 
-            if (qualification == "F" && p.Rank < 3)
+            if (qualification == "F" && p.Rank < ERank.Captain)
             {
                 DialogResult dr = _view.showDialogBox("Pilot Learning", "Your pilot must be Captain to train qualification F.", "", "", EDialogueType.Question);
                 return;

@@ -1,6 +1,5 @@
 using Garlario.Core.Enums;
 using Garlario.Core.Model;
-using Garlario.Core.Services;
 using System.Collections.Generic;
 using System.Windows.Forms;
 

@@ -6,7 +6,6 @@ using System.Net.Http;
 using System.Windows.Forms;
 using Garlario.Core.Data;
 using Garlario.Core.Util;
-using Garlario.Presentation.Properties;
 using Enums = Garlario.Core.Enums;
 
 namespace Garlario.Presentation {

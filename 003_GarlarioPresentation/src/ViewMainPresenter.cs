@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Threading;
 using Garlario.Presentation;
 using Garlario.Core.Data;
-using Garlario.Presentation.Properties;
 
 namespace Garlario.Presentation
 {

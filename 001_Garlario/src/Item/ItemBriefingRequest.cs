@@ -1,7 +1,6 @@
 using Garlario.Core.Enums;
 using Garlario.Properties;
 using System;
-using System.Windows.Media;
 using System.Resources;
 
 namespace Garlario.Item

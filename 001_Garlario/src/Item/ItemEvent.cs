@@ -1,6 +1,5 @@
 using Garlario.Properties;
 using System;
-using System.Windows.Media;
 using System.Resources;
 
 namespace Garlario.Item

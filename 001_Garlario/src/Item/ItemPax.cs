@@ -4,7 +4,6 @@ using Garlario.Core.Util;
 using System;
 using System.Drawing;
 using System.Media;
-using System.Windows.Media.TextFormatting;
 
 namespace Garlario.Item
 {

@@ -2,11 +2,9 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms.Maps;
 using System.Windows.Forms.Maps.Common;
-using System.Windows.Media;
 using Microsoft.Maps.MapControl.WPF;
 using Garlario.Core.Enums;
 using Garlario.Core.Util;
-using ScaleTransform = System.Windows.Media.ScaleTransform;
 
 namespace Garlario.MapItem
 {
@@ -40,11 +38,11 @@ namespace Garlario.MapItem
 
         public double Rotate { get; set; } = 0;
 
-        public Core.Util.Location CurrentLocation { get; set; } = new Core.Util.Location();
+        public Core.Util.Location CurrentLocation { get; set; } = new Core.Util.Location(0, 0);
 
-        public Core.Util.Location Departure { get; set; } = new Core.Util.Location();
+        public Core.Util.Location Departure { get; set; } = new Core.Util.Location(0, 0);
 
-        public Core.Util.Location Arrival { get; set; } = new Core.Util.Location();
+        public Core.Util.Location Arrival { get; set; } = new Core.Util.Location(0, 0);
 
         public int CanvaLeft { get; set; } = -15;
 

@@ -4,7 +4,6 @@ using Garlario.Core.Model;
 using Garlario.Core.Util;
 using System;
 using System.ComponentModel;
-using ScaleTransform = System.Windows.Media.ScaleTransform;
 using System.Windows.Forms.Maps;
 using System.Windows.Forms.Maps.Common;
 

@@ -2,11 +2,8 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms.Maps;
 using System.Windows.Forms.Maps.Common;
-using System.Windows.Media;
-using System.Windows.Media.Animation;
 using Microsoft.Maps.MapControl.WPF;
 using Garlario.Core.Util;
-using ScaleTransform = System.Windows.Media.ScaleTransform;
 
 namespace Garlario.MapItem
 {

@@ -1,11 +1,9 @@
 using System;
 using System.Windows.Forms.Maps;
 using System.Windows.Forms.Maps.Common;
-using System.Windows.Media;
 using Microsoft.Maps.MapControl.WPF;
 using Garlario.Core.Enums;
 using Garlario.Core.Util;
-using ScaleTransform = System.Windows.Media.ScaleTransform;
 using System.ComponentModel;
 
 namespace Garlario.MapItem

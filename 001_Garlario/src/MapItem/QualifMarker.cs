@@ -3,7 +3,6 @@ using Garlario.Core.Enums;
 using Garlario.Core.Model;
 using Garlario.Core.Util;
 using System.ComponentModel;
-using ScaleTransform = System.Windows.Media.ScaleTransform;
 using System.Windows.Forms.Maps;
 using System.Drawing;
 using System.Windows.Forms.Maps.Common;

@@ -6,7 +6,7 @@ using System.Linq;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Threading;
-using System.Windows;
+using System.Windows.Forms;
 
 namespace Garlario.Util
 {

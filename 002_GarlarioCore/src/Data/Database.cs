@@ -1632,7 +1632,7 @@ namespace Garlario.Core.Data
 
         #region navdata
 
-        public static SQLiteDataReader GetNavdataReader(string command)
+        public static SQLiteDataReader GetNavdataReader(string command, params SQLiteParameter[] parameters)
         {
             SQLiteDataReader dataReader = null;
             try
@@ -1642,12 +1642,14 @@ namespace Garlario.Core.Data
                 {
                     // Uses the same retry-on-null and release-in-finally pattern as
                     // GetGarlaRioReader, on the NAVDATA connection.
-                    dataReader = new SQLiteCommand(command, conn).ExecuteReader();
+                    SQLiteCommand sqlCommand = new SQLiteCommand(command, conn);
+                    sqlCommand.Parameters.AddRange(parameters);
+                    dataReader = sqlCommand.ExecuteReader();
                     return dataReader;
                 }
                 else
                 {
-                    dataReader = GetNavdataReader(command);
+                    dataReader = GetNavdataReader(command, parameters);
                     return dataReader;
                 }
             }
@@ -1689,7 +1691,7 @@ namespace Garlario.Core.Data
         #endregion
 
         #region garlario
-        public static SQLiteDataReader GetGarlaRioReader(string command)
+        public static SQLiteDataReader GetGarlaRioReader(string command, params SQLiteParameter[] parameters)
         {
             SQLiteDataReader dataReader = null;
             try
@@ -1699,12 +1701,14 @@ namespace Garlario.Core.Data
                 SQLiteConnection conn = SqliteConn.GetInstance().GetConnection("GARLARIO");
                 if (conn != null)
                 {
-                    dataReader = new SQLiteCommand(command, conn).ExecuteReader();
+                    SQLiteCommand sqlCommand = new SQLiteCommand(command, conn);
+                    sqlCommand.Parameters.AddRange(parameters);
+                    dataReader = sqlCommand.ExecuteReader();
                     return dataReader;
                 }
                 else
                 {
-                    dataReader = GetGarlaRioReader(command);
+                    dataReader = GetGarlaRioReader(command, parameters);
                     return dataReader;
                 }
             }
@@ -1716,7 +1720,7 @@ namespace Garlario.Core.Data
             }
         }
 
-        public static bool WriteToNFDb(string command)
+        public static bool WriteToNFDb(string command, params SQLiteParameter[] parameters)
         {
             bool retVal = true;
             try
@@ -1730,7 +1734,9 @@ namespace Garlario.Core.Data
                     {
                         // A command string may hold several ';'-separated statements. The
                         // migrations and seeders rely on this to send whole batches in one call.
-                        new SQLiteCommand(command, conn).ExecuteNonQuery();
+                        SQLiteCommand sqlCommand = new SQLiteCommand(command, conn);
+                        sqlCommand.Parameters.AddRange(parameters);
+                        sqlCommand.ExecuteNonQuery();
                     }
                     catch (Exception)
                     {
@@ -1740,7 +1746,7 @@ namespace Garlario.Core.Data
                 }
                 else
                 {
-                    retVal = WriteToNFDb(command);
+                    retVal = WriteToNFDb(command, parameters);
                 }
             }
             catch

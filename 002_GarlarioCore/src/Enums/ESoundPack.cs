@@ -1,12 +1,12 @@
 namespace Garlario.Core.Enums
 {
     /// <summary>
-    /// Mute is the only member that is not also an EDispatcher member.
+    /// Off is the only member that is not also an EDispatcher member.
     /// </summary>
     public enum ESoundPack
     {
         Elena,
         Garnono,
-        Mute,
+        Off,
     }
 }

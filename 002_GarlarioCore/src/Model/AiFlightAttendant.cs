@@ -116,7 +116,7 @@ namespace Garlario.Core.Model
                     {
                         returnedAiFA.Add(aiFA);
                     }
-                    else if (StaffFlightAttendant.GetStaffFAsByAIFAID(aiFA.Id, ownerId, isMsfs24) != null && StaffFlightAttendant.GetStaffFAsByAIFAID(aiFA.Id, ownerId, isMsfs24).Status == EStaffPilotStatus.Ghost)
+                    else if (StaffFlightAttendant.GetStaffFAsByAIFAID(aiFA.Id, ownerId, isMsfs24) != null && StaffFlightAttendant.GetStaffFAsByAIFAID(aiFA.Id, ownerId, isMsfs24).Status == Enums.EStaffPilotStatus.Ghost)
                     {
                         returnedAiFA.Add(aiFA);
                     }

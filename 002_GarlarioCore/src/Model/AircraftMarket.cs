@@ -85,7 +85,7 @@ namespace Garlario.Core.Model
 					{
 						if ((model.WheelType == EWheelsType.Floats && airport.WaterRunways > 0)
 							|| (model.WheelType == EWheelsType.Amphibian && (airport.HardRunways > 0 || airport.WaterRunways > 0))
-							|| (model.WheelType == EWheelsType.StandardLandingGear && (airport.HardRunways > 0 || airport.SoftRunways > 0) && getAllowedPlaneCategories(airport.GetCategory()).Contains(model.Qualification))
+							|| (model.WheelType == EWheelsType.Wheels && (airport.HardRunways > 0 || airport.SoftRunways > 0) && getAllowedPlaneCategories(airport.GetCategory()).Contains(model.Qualification))
 							|| (model.Qualification == "H" && (airport.HardRunways > 0 || airport.SoftRunways > 0 || airport.Helipad)))
 						{
 							mp.Add();
@@ -299,7 +299,7 @@ namespace Garlario.Core.Model
 					{
 						if ((model2.WheelType == EWheelsType.Floats && airp.WaterRunways > 0)
 							|| (model2.WheelType == EWheelsType.Amphibian && (airp.HardRunways > 0 || airp.WaterRunways > 0))
-							|| (model2.WheelType == EWheelsType.StandardLandingGear && (airp.HardRunways > 0 || airp.SoftRunways > 0))
+							|| (model2.WheelType == EWheelsType.Wheels && (airp.HardRunways > 0 || airp.SoftRunways > 0))
 							|| (model2.Qualification == "H" && (airp.HardRunways > 0 || airp.SoftRunways > 0 || airp.Helipad)))
 						{
 							mp.Add();

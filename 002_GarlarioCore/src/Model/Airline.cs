@@ -157,7 +157,7 @@ namespace Garlario.Core.Model{
         /// </summary>
         public Tuple<string,double> GetSatisfactionRate(EJobStatus status,Job job,ECrewType crewtype) {
             if(status== EJobStatus.Failed) {
-                if (crewtype == ECrewType.Self) {
+                if (crewtype == ECrewType.Player) {
                     if (job.Type == EJobType.Sensitive) {
                         SatisfactionRate -= 0.02;
                         // Clamping at each branch keeps the value returned in the tuple within
@@ -194,7 +194,7 @@ namespace Garlario.Core.Model{
 
 
             }else if(status== EJobStatus.Done) {
-                if (crewtype == ECrewType.Self) {
+                if (crewtype == ECrewType.Player) {
                     if (job.Type == EJobType.Sensitive) {
                         SatisfactionRate += 0.015;
                         if (SatisfactionRate > 1) SatisfactionRate = 1;
@@ -231,7 +231,7 @@ namespace Garlario.Core.Model{
 
 
             }else if(status==EJobStatus.Bonus) {
-                if (crewtype == ECrewType.Self) {
+                if (crewtype == ECrewType.Player) {
                     if (job.Type == EJobType.Sensitive ||job.Type == EJobType.Dangerous) {
                         SatisfactionRate += 0.015;
                         if (SatisfactionRate > 1) SatisfactionRate = 1;
@@ -275,7 +275,7 @@ namespace Garlario.Core.Model{
         /// </summary>
         public Tuple<string,double> GetSatisfactionRateOnline(EJobStatus status, Core.Model.JobOnline job, ECrewType crewtype) {
             if (status == EJobStatus.Failed) {
-                if (crewtype == ECrewType.Self) {
+                if (crewtype == ECrewType.Player) {
                     if (job.Type == EJobType.Sensitive) {
                         SatisfactionRate -= 0.02;
                         if (SatisfactionRate < 0) SatisfactionRate = 0;
@@ -314,7 +314,7 @@ namespace Garlario.Core.Model{
 
             }
             else if (status == EJobStatus.Done) {
-                if (crewtype == ECrewType.Self) {
+                if (crewtype == ECrewType.Player) {
                     if (job.Type == EJobType.Sensitive) {
                         SatisfactionRate += 0.015;
                         if (SatisfactionRate > 1) SatisfactionRate = 1;
@@ -351,7 +351,7 @@ namespace Garlario.Core.Model{
                 }
             }
             else if (status == EJobStatus.Bonus) {
-                if (crewtype == ECrewType.Self) {
+                if (crewtype == ECrewType.Player) {
                     if (job.Type == EJobType.Sensitive || job.Type == EJobType.Dangerous) {
                         SatisfactionRate += 0.015;
                         if (SatisfactionRate > 1) SatisfactionRate = 1;

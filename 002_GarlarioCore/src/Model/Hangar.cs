@@ -25,11 +25,11 @@ namespace Garlario.Core.Model
         {
             Hangar hangar = new Hangar();
             // Destroyed and ghosted planes are hidden from the normal hangar view.
-            string statement = $"SELECT * FROM hangar WHERE ownerId={player.Id} AND status!={(int)EPlaneStatus.Destroyed} AND status!={(int)EPlaneStatus.Ghosted} ORDER BY id DESC ";
+            string statement = $"SELECT * FROM hangar WHERE ownerId={player.Id} AND status!={(int)EPlaneStatus.Crashed} AND status!={(int)EPlaneStatus.Ghost} ORDER BY id DESC ";
             // A worker also sees the planes owned by its master, so both owner ids are queried.
             if (player.Worker)
             {
-                statement = $"SELECT * FROM hangar WHERE ownerId IN({player.MasterId}, {player.Id}) AND status!={(int)EPlaneStatus.Destroyed} AND status!={(int)EPlaneStatus.Ghosted} ORDER BY id DESC ";
+                statement = $"SELECT * FROM hangar WHERE ownerId IN({player.MasterId}, {player.Id}) AND status!={(int)EPlaneStatus.Crashed} AND status!={(int)EPlaneStatus.Ghost} ORDER BY id DESC ";
             }
             using (System.Data.SQLite.SQLiteDataReader reader = Database.GetGarlaRioReader(statement))
             {
@@ -52,7 +52,7 @@ namespace Garlario.Core.Model
         public static Hangar LoadPlayerHangar(int playerId)
         {
             Hangar hangar = new Hangar();
-            string statement = $"SELECT * FROM hangar WHERE ownerId={playerId} AND status!={(int)EPlaneStatus.Destroyed} AND status!={(int)EPlaneStatus.Ghosted} ORDER BY id DESC ";
+            string statement = $"SELECT * FROM hangar WHERE ownerId={playerId} AND status!={(int)EPlaneStatus.Crashed} AND status!={(int)EPlaneStatus.Ghost} ORDER BY id DESC ";
             using (System.Data.SQLite.SQLiteDataReader reader = Database.GetGarlaRioReader(statement))
             {
                 while (reader.Read())
@@ -74,7 +74,7 @@ namespace Garlario.Core.Model
         {
             Hangar hangar = new Hangar();
             // No HS marking is applied here, so planes keep the status stored in the database.
-            string statement = $"SELECT * FROM hangar WHERE status!={(int)EPlaneStatus.Destroyed} AND status!={(int)EPlaneStatus.Ghosted} ORDER BY id DESC ";
+            string statement = $"SELECT * FROM hangar WHERE status!={(int)EPlaneStatus.Crashed} AND status!={(int)EPlaneStatus.Ghost} ORDER BY id DESC ";
             using (System.Data.SQLite.SQLiteDataReader reader = Database.GetGarlaRioReader(statement))
             {
                 while (reader.Read())
@@ -124,7 +124,7 @@ namespace Garlario.Core.Model
         {
             // Ghosted planes are still returned here, only destroyed ones are excluded; null means
             // no match for that owner.
-            string statement = $"SELECT * FROM hangar WHERE ownerId={playerId} AND id={planeId} AND status!={(int)EPlaneStatus.Destroyed}";
+            string statement = $"SELECT * FROM hangar WHERE ownerId={playerId} AND id={planeId} AND status!={(int)EPlaneStatus.Crashed}";
             using (System.Data.SQLite.SQLiteDataReader reader = Database.GetGarlaRioReader(statement))
             {
                 while (reader.Read())
@@ -162,7 +162,7 @@ namespace Garlario.Core.Model
         {
             Plane plane = null;
             bool planeInDatabase = false;
-            string statement = $"SELECT id FROM hangar WHERE ownerId={playerId} AND liveryId={liveryId} AND status={(int)EPlaneStatus.Ghosted} AND source = {(int)EPlaneSourceType.job}";
+            string statement = $"SELECT id FROM hangar WHERE ownerId={playerId} AND liveryId={liveryId} AND status={(int)EPlaneStatus.Ghost} AND source = {(int)EPlaneSourceType.job}";
             using (var reader = Database.GetGarlaRioReader(statement))
             {
                 if (reader.HasRows)
@@ -203,7 +203,7 @@ namespace Garlario.Core.Model
         {
             Plane plane = null;
             bool planeInDatabase = false;
-            string statement = $"SELECT id FROM hangar WHERE ownerId={playerId} AND liveryId={liveryId} AND status={(int)EPlaneStatus.Ghosted} AND source = {(int)EPlaneSourceType.shared}";
+            string statement = $"SELECT id FROM hangar WHERE ownerId={playerId} AND liveryId={liveryId} AND status={(int)EPlaneStatus.Ghost} AND source = {(int)EPlaneSourceType.shared}";
             using (var reader = Database.GetGarlaRioReader(statement))
             {
                 if (reader.HasRows)

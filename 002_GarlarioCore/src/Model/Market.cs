@@ -1,7 +1,6 @@
 using Garlario.Core.Data;
 using Garlario.Core.Enums;
 using Garlario.Core.Util;
-using Garlario.Core.Util.Rng;
 using System;
 using System.Collections.Generic;
 using System.Data.SQLite;

@@ -639,7 +639,7 @@ namespace Garlario.Core.Model
             List<Job> jobOnPlane = GetJobs();
             // A job that refuses stacking needs an empty plane. A cargo-only-stack job is refused
             // if any job already on board carries passengers.
-            if (job.Stackable == EStackable.None && jobOnPlane.Count > 0)
+            if (job.Stackable == EStackable.No && jobOnPlane.Count > 0)
                 return EJobAvailable.Stacked;
             else if (job.Stackable == EStackable.WithCargoOnly)
             {
@@ -655,7 +655,7 @@ namespace Garlario.Core.Model
             foreach(Job jPlane in jobOnPlane)
             {
                 //there is a mission which don't let stack is on the plane 
-                if (jPlane.Stackable == EStackable.None)
+                if (jPlane.Stackable == EStackable.No)
                     return EJobAvailable.StackedOnPlane;
             }
             if (job.Pax > 0)
@@ -719,7 +719,7 @@ namespace Garlario.Core.Model
         }
         public List<Job> GetJobs()
         {
-            return Job.GetPlaneJobs(Id);
+            return JobFBO.GetPlaneJobs(Id);
         }
         public int GetJobsTotalWeight()
         {

@@ -245,7 +245,7 @@ namespace Garlario.Core.Model
                         foreach (Livery objLivery in liveries)
                         {
                             Aircraft aircraft2 = new Aircraft(objLivery.ModelId);
-                            if (aircraft2.WheelType == EWheelsType.Regular)
+                            if (aircraft2.WheelType == EWheelsType.Wheels)
                             {
                                 qualificationLocation.LiveryId = objLivery.Id;
                                 // Price is the qualification cost plus 0.005% of the aircraft
@@ -259,7 +259,7 @@ namespace Garlario.Core.Model
                             }
                         }
                     }
-                    else if(aircraft.WheelType == EWheelsType.Regular && airport.WaterRunways > 0 && airport.SoftRunways == 0 && airport.HardRunways == 0)
+                    else if(aircraft.WheelType == EWheelsType.Wheels && airport.WaterRunways > 0 && airport.SoftRunways == 0 && airport.HardRunways == 0)
                     {
                         foreach (Livery objLivery in liveries)
                         {
@@ -313,7 +313,7 @@ namespace Garlario.Core.Model
                         foreach (Livery objLivery in liveries)
                         {
                             Aircraft aircraft2 = new Aircraft(objLivery.ModelId);
-                            if (aircraft2.WheelType == EWheelsType.Regular)
+                            if (aircraft2.WheelType == EWheelsType.Wheels)
                             {
                                 qualificationLocation.LiveryId = objLivery.Id;
                                 qualificationLocation.Cost = (int)Math.Round(qualif.Cost + (aircraft2.Cost * 0.00005));

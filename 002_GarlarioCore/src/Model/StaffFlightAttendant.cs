@@ -157,7 +157,7 @@ namespace Garlario.Core.Model
         {
             List<StaffFlightAttendant> list = new List<StaffFlightAttendant>();
 
-            using (var reader = Database.GetGarlaRioReader($"SELECT * FROM staffFlightAttendant WHERE ownerId={ownerId} AND status<{(int)EStaffPilotStatus.Ghosted}"))
+            using (var reader = Database.GetGarlaRioReader($"SELECT * FROM staffFlightAttendant WHERE ownerId={ownerId} AND status<{(int)EStaffPilotStatus.Ghost}"))
             {
                 while (reader.Read())
                 {
@@ -187,7 +187,7 @@ namespace Garlario.Core.Model
         public static List<StaffFlightAttendant> GetGhostedSaffFA(int ownerId, bool isMsfs24)
         {
             List<StaffFlightAttendant> list = new List<StaffFlightAttendant>();
-            using (var reader = Database.GetGarlaRioReader($"SELECT * FROM staffFlightAttendant WHERE ownerId={ownerId} AND status={(int)EStaffPilotStatus.Ghosted}"))
+            using (var reader = Database.GetGarlaRioReader($"SELECT * FROM staffFlightAttendant WHERE ownerId={ownerId} AND status={(int)EStaffPilotStatus.Ghost}"))
             {
                 while (reader.Read())
                 {
@@ -296,7 +296,7 @@ namespace Garlario.Core.Model
         /// </summary>
         public static bool RemovePlaneToAllStaffFA(bool isMsfs24)
         {
-            using (var reader = Database.GetGarlaRioReader($"SELECT * FROM staffFlightAttendant WHERE status<{(int)EStaffPilotStatus.Ghosted}"))
+            using (var reader = Database.GetGarlaRioReader($"SELECT * FROM staffFlightAttendant WHERE status<{(int)EStaffPilotStatus.Ghost}"))
             {
                 while (reader.Read())
                 {

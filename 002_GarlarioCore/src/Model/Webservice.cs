@@ -163,7 +163,7 @@ namespace Garlario.Core.Model
             // Garlario-owned jobs that are not dropzones are checked.
             foreach (Job j in removeList)
             {
-                if (j.OwnerType == EOwnerType.Garlario && !j.IsDropzone())
+                if (j.OwnerType == ESourceType.Local && !j.IsDropzone())
                 {
                     var destinationAP = Airport.GetAirport(j.Arrival, isMsfs24);
                     // A destination that cannot be found deletes the job from the database, along
@@ -227,7 +227,7 @@ namespace Garlario.Core.Model
                         && (!filterILS || Airport.GetAirport(job.Arrival, isMsfs24).Ils) && (!filterLight || Airport.GetAirport(job.Arrival, isMsfs24).Night)
                         && (!filterFuel || Airport.GetAirport(job.Arrival, isMsfs24).Fuel) && (!filterAtc || Airport.GetAirport(job.Arrival, isMsfs24).Atc)))
                 {
-                    if ((int)plane.CanTakeJob(job, isMsfs24) == (int)EReturnCode.OK && !job.RequireSpecificPlane())
+                    if ((int)plane.CanTakeJob(job, isMsfs24) == (int)EJobAvailable.Ok && !job.RequireSpecificPlane())
                         newJobs.Add(new TinyJob(job));
                     // BannerTow and WildFire jobs are also added when the player stands at the
                     // departure. This can add a job a second time if it already passed the check

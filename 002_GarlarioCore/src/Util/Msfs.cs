@@ -688,7 +688,7 @@ namespace Garlario.Core.Util
             // not used here.
             localAircraft.Passengers = 1;
             localAircraft.Cost = -1;
-            localAircraft.WheelType = scData.Float>0 ? EWheelsType.Float : EWheelsType.Standard;
+            localAircraft.WheelType = scData.Float>0 ? EWheelsType.Floats : EWheelsType.Wheels;
 
             currentAircraft = localAircraft;
 
@@ -730,7 +730,7 @@ namespace Garlario.Core.Util
             aircraft.Qualification = getMSFSQualif(aircraft);
             aircraft.Passengers = 1;
             aircraft.Cost = -1;
-            aircraft.WheelType = scData.Float > 0 ? EWheelsType.Float : EWheelsType.Standard;
+            aircraft.WheelType = scData.Float > 0 ? EWheelsType.Floats : EWheelsType.Wheels;
 
             currentAircraft = aircraft;
 

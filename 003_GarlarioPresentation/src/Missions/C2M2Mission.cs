@@ -1,9 +1,6 @@
 using Garlario.Core.Data;
 using Garlario.Core.Model;
-using Garlario.Core.Services;
-using Garlario.Core.Simulator;
 using Garlario.Core.Util;
-using Garlario.Services;
 using System;
 using System.Globalization;
 

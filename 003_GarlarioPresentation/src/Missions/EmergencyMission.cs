@@ -132,7 +132,7 @@ namespace Garlario.Presentation.Missions
                         // lists are then indexed with no check for being empty.
                         foreach (MSFSObject mo in MSFSObject.Load3DObjects())
                         {
-                            if(mo.Type == (int)EMSFSObjectType.Vehicule)
+                            if(mo.Type == MSFSObject.VEHICULE)
                             {
                                vehicules.Add(mo);
                             }
@@ -141,7 +141,7 @@ namespace Garlario.Presentation.Missions
                         var people = new System.Collections.Generic.List<MSFSObject>();
                         foreach (MSFSObject mo in MSFSObject.Load3DObjects())
                         {
-                            if (mo.Type == (int)EMSFSObjectType.People)
+                            if (mo.Type == MSFSObject.PEOPLE)
                             {
                                 people.Add(mo);
                             }

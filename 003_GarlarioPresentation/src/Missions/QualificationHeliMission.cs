@@ -1,7 +1,6 @@
 using System;
 using System.Timers;
 using System.Threading.Tasks;
-using Garlario.Core.Interface;
 using Garlario.Core.Model;
 using Garlario.Core.Data;
 using Garlario.Core.Util;

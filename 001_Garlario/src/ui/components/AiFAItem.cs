@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Garlario.Presentation;
-using Garlario.ui.dialogs;
-using Garlario.ui.formComponents;
 using Garlario.Core.Enums;
 using Garlario.Core.Model;
 using Garlario.Core.Util;

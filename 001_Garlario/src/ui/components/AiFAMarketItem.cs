@@ -2,12 +2,10 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
-using Garlario.Core.Eto;
 using Garlario.Presentation;
 using Garlario.Core.Model;
 using Garlario.Core.Util;
 using System.Drawing.Drawing2D;
-using Garlario.Presentation.Maps.Geometry;
 using Garlario.Properties;
 using Garlario.Core.Enums;
 

@@ -5,7 +5,6 @@ using System.Drawing;
 using Garlario.Core.Model;
 using Garlario.Presentation;
 using Garlario.Core.Enums;
-using Garlario.Core.Ai;
 using Garlario.Core;
 using Garlario.ui.common;
 

@@ -3,23 +3,16 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using CodeArtEng.Controls;
 using Garlario.Util;
 using Garlario.Item;
 using Garlario.Core.Enums;
-using Garlario.NavDataComponent;
-using Garlario.GoogleMapComponent;
-using Garlario.Core.Service;
-using Garlario.Core.Interface;
 using Garlario.Core.Util;
 using Garlario.Core.Model;
 using GMap.NET;
 using GMap.NET.WindowsForms;
 using GMap.NET.WindowsForms.Markers;
-using GMap.NET.WindowsForms.ToolTips;
 using Garlario.Core;
 using System.Net.Mail;
-using Garlario.Core.ViewPresenter;
 using Garlario.Presentation;
 
 namespace Garlario.ui.panels

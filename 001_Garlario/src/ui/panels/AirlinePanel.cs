@@ -1,6 +1,5 @@
 using CodeArtEng.Gauge;
 using GMap.NET;
-using GMap.NET.Internals;
 using GMap.NET.MapProviders;
 using GMap.NET.WindowsForms;
 using GMap.NET.WindowsForms.Markers;
@@ -13,8 +12,6 @@ using Garlario.Presentation;
 using Garlario.Properties;
 using Garlario.ui.common;
 using Garlario.ui.components;
-using Garlario.ui.forms;
-using Garlario.ui.forms.fbosettings;
 using RandomNameGen;
 using System;
 using System.Collections.Generic;

@@ -6,7 +6,7 @@ using System.Drawing.Drawing2D;
 using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Linq.Dynamic;
+using System.Linq.Dynamic.Core;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Garlario.Core.Enums;

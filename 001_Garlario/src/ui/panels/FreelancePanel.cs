@@ -9,8 +9,6 @@ using Garlario.Core.Model;
 using Garlario.Core.Util;
 using Garlario.Presentation;
 using Garlario.ui.components;
-using Garlario.ui.panels.garlario;
-using Garlario.ui.panels.view;
 
 namespace Garlario.ui.panels
 {

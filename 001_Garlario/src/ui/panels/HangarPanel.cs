@@ -10,7 +10,7 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using System.Linq.Dynamic;
+using System.Linq.Dynamic.Core;
 using Garlario.ui.common;
 using Garlario.Item;
 using System.Runtime.InteropServices;

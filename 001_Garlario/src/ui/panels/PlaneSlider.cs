@@ -8,7 +8,6 @@ using Garlario.Core.Enums;
 using Garlario.Core.Model;
 using Garlario.Presentation;
 using Garlario.ui.components;
-using Garlario.ui.forms;
 
 namespace Garlario.ui.panels
 {

@@ -5,7 +5,7 @@ using System.Diagnostics;
 using System.Drawing;
 using Garlario.Item;
 using System.Linq;
-using System.Linq.Dynamic;
+using System.Linq.Dynamic.Core;
 using System.Windows.Forms;
 using Microsoft.Maps.MapControl.WPF;
 using Garlario.Core.Model;
@@ -14,7 +14,6 @@ using Garlario.ui.components;
 using Garlario.Util;
 using Garlario.Core.Enums;
 using Garlario.Presentation;
-using Garlario.Core.Manager;
 
 namespace Garlario.ui.panels
 {

@@ -72,7 +72,7 @@ namespace Garlario.Core.Model.Jobs {
             Available = true;
             // Offers from this constructor expire in 60..89 minutes.
             Expiration = DateTime.Now.AddMinutes(Rng.Random.Next(60, 90));
-            Rank = ERank.Trainee;
+            Rank = (int)ERank.Cadet;
 
             if (freelance) {
                 Xp = 2;
@@ -238,7 +238,7 @@ namespace Garlario.Core.Model.Jobs {
             // Upper bound is exclusive, so + 1 makes 48 reachable: expiry is 2..48 whole hours
             // from now.
             Expiration = DateTime.Now.AddHours(Rng.Random.Next(minExpirationHours, maxExpirationHours + 1));
-            Rank = ERank.Trainee;
+            Rank = (int)ERank.Cadet;
             Xp = getXP(Distance, Weight);
             Heading = Geolocation.GetHeadingFrom2Coordinate(departure.Location, arrival.Location);
             Stackable = EStackable.Yes;

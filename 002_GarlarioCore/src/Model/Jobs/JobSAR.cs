@@ -158,7 +158,7 @@ namespace Garlario.Core.Model.Jobs
         {
             List<Job> jobs = new List<Job>();
 
-            if (GameBalance.GetMissionsTypeByRank(rank, plane.GetPilot().Type).Contains(EJobType.Sar))
+            if (GameBalance.GetMissionsTypeByRank(rank, plane.GetPilot().type).Contains(EJobType.Sar))
             {
                 if (allowedDepartureAirportsCat.Contains(airport.GetCategory()))
                 {

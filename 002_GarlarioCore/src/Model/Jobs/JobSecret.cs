@@ -155,7 +155,7 @@ namespace Garlario.Core.Model.Jobs
         {
             List<Job> jobs = new List<Job>();
 
-            if (GameBalance.GetMissionsTypeByRank(rank, plane.GetPilot().Type).Contains(EJobType.SecretPax))
+            if (GameBalance.GetMissionsTypeByRank(rank, plane.GetPilot().type).Contains(EJobType.SecretPax))
             {
                 if (plane.Model.Passengers > 0)
                 {

@@ -78,8 +78,8 @@ namespace Garlario.Core.Model.Jobs
 
             
             var pilotTuple = plane.GetPilot();
-            ECrewType pilotType = pilotTuple.Type;
-            int pilotNumber = pilotTuple.Number;
+            ECrewType pilotType = pilotTuple.type;
+            int pilotNumber = pilotTuple.id;
             // Only AI crew change the reserved weight; for any other pilot type the 170 default
             // stays.
             if(pilotType == ECrewType.AiPilot)
@@ -88,8 +88,8 @@ namespace Garlario.Core.Model.Jobs
             }
 
             var coPilotTuple = plane.GetCoPilot();
-            ECrewType coPilotType = coPilotTuple.Type;
-            int coPilotNumber = coPilotTuple.Number;
+            ECrewType coPilotType = coPilotTuple.type;
+            int coPilotNumber = coPilotTuple.id;
 
             if (coPilotType == ECrewType.AiPilot)
             {
@@ -100,20 +100,20 @@ namespace Garlario.Core.Model.Jobs
             }
 
             var flightAttendantTuple = plane.GetFA();
-            if (flightAttendantTuple.Type == ECrewType.Attendent)
+            if (flightAttendantTuple.type == ECrewType.Attendent)
             {
                 // A zero attendant number means the slot is empty, so it adds neither weight nor a
                 // seat.
-                if (flightAttendantTuple.Number1 != 0)
+                if (flightAttendantTuple.idf != 0)
                 {
-                    StaffFlightAttendant fa = new StaffFlightAttendant(flightAttendantTuple.Number1, true);
+                    StaffFlightAttendant fa = new StaffFlightAttendant(flightAttendantTuple.idf, true);
                     
                     accessoryWeight += fa.AiFlightAt.Weight;
                     accessorynPax++;
                 }
-                if (flightAttendantTuple.Number2 != 0)
+                if (flightAttendantTuple.idr != 0)
                 {
-                    StaffFlightAttendant fa = new StaffFlightAttendant(flightAttendantTuple.Number2, true);
+                    StaffFlightAttendant fa = new StaffFlightAttendant(flightAttendantTuple.idr, true);
 
                     accessoryWeight += fa.AiFlightAt.Weight;
                     accessorynPax++;
@@ -358,7 +358,7 @@ namespace Garlario.Core.Model.Jobs
         {
             List<Job> jobs = new List<Job>();
 
-            if (GameBalance.GetMissionsTypeByRank(rank, plane.GetPilot().Type).Contains(EJobType.Vip))
+            if (GameBalance.GetMissionsTypeByRank(rank, plane.GetPilot().type).Contains(EJobType.Vip))
             {
                 if (plane.Model.Passengers > 0)
                 {

@@ -4,8 +4,6 @@ using Garlario.Core.Model;
 using Garlario.Core.Util;
 using Garlario.Presentation;
 using Garlario.Properties;
-using Garlario.ui.forms;
-using Garlario.ui.forms.Hangar;
 using System;
 using System.Drawing;
 using System.Runtime.InteropServices;

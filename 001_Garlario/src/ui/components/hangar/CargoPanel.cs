@@ -9,7 +9,6 @@ using Garlario.Core.Util;
 using Garlario.Item;
 using Garlario.Presentation;
 using Garlario.Properties;
-using Garlario.ui.components.takeoff;
 
 namespace Garlario.ui.components.hangar
 {

@@ -1,6 +1,5 @@
 using Garlario.Properties;
 using Garlario.ui.components;
-using Garlario.ui.panels.hangar;
 using System.Drawing;
 using System.Windows.Forms;
 

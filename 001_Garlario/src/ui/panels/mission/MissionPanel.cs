@@ -9,7 +9,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Linq;
-using System.Linq.Dynamic;
+using System.Linq.Dynamic.Core;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using static System.Resources.ResXFileRef;
@@ -22,6 +22,7 @@ using System.Text;
 using Newtonsoft.Json;
 using GMap.NET;
 using Garlario.ui.components;
+using Settings = Garlario.Core.Model.Settings;
 
 namespace Garlario.ui.panels.mission
 {

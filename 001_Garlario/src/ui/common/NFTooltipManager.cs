@@ -1,0 +1,28 @@
+using Garlario.Core.Enums;
+using Garlario.ui.components;
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+namespace Garlario.ui.common
+{
+    /// <summary>
+    /// Keeps one NfTooltip per control: the first SetTooltip for a control creates it (it hooks
+    /// the control's mouse events), later calls only change its message and icon.
+    /// </summary>
+    public class NFTooltipManager
+    {
+        private readonly Dictionary<Control, NfTooltip> tooltips = new Dictionary<Control, NfTooltip>();
+
+        public void SetTooltip(Control elem, string message, ELogType type, ApplicationController appController)
+        {
+            if (tooltips.TryGetValue(elem, out NfTooltip tooltip))
+            {
+                tooltip.Update(message, type);
+            }
+            else
+            {
+                tooltips[elem] = new NfTooltip(message, appController, elem, type);
+            }
+        }
+    }
+}

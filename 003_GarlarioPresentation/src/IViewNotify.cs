@@ -1,0 +1,10 @@
+namespace Garlario.Presentation
+{
+    /// <summary>
+    /// Events log window.
+    /// </summary>
+    public interface IViewNotify : IView<IViewNotifyPresenter>
+    {
+        void CloseWindow();
+    }
+}

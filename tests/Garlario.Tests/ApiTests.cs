@@ -1,0 +1,50 @@
+using System.Net;
+using System.Net.Http;
+using System.Net.Sockets;
+using System.Reflection;
+using Garlario.Core.Enums;
+using Garlario.Core.Model;
+using Garlario.Util;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace Garlario.Tests
+{
+    public class ApiTests
+    {
+        [Fact]
+        public void LocalApiAnswersPlayerInfoForTheCurrentPlayerAndRefusesUnknownRoutes()
+        {
+            _ = GameFolder.Dir;
+            Player created = Player.CreatePlayer("ApiTester", "LFPG", EGamePlayMode.Career, EMsfsVersion.Standard, "avatar_1", 12345, 0);
+            var controller = new ApplicationController();
+            controller.SetPlayerId(created.Id);
+            // Init loads the current player into this field before it starts the server on 18080;
+            // the rest of Init needs the whole main window.
+            typeof(ApplicationController).GetField("player", BindingFlags.NonPublic | BindingFlags.Instance)
+                .SetValue(controller, new Player(created.Id));
+            var server = new HTTPServer(controller);
+            server.Start(18080);
+            try
+            {
+                using (var client = new HttpClient())
+                {
+                    // The server closes each connection after one answer.
+                    client.DefaultRequestHeaders.ConnectionClose = true;
+                    JObject info = JObject.Parse(client.GetStringAsync("http://localhost:18080/api/player/info").Result);
+                    Assert.Equal(12345L, (long)info["Cash"]);
+                    Assert.Equal(created.Xp + "/" + GameBalance.GetNextRankXp((int)created.Rank), (string)info["Xp"]);
+                    Assert.Equal(((int)created.Rank).ToString(), (string)info["Rank"]);
+
+                    Assert.Equal(HttpStatusCode.NotFound, client.GetAsync("http://localhost:18080/api/player/none").Result.StatusCode);
+                }
+            }
+            finally
+            {
+                // The listening loop only sees Stop after one more connection.
+                server.Stop();
+                new TcpClient("localhost", 18080).Close();
+            }
+        }
+    }
+}

@@ -1,0 +1,89 @@
+using System.Collections.Generic;
+using System.Data.SQLite;
+using System.Linq;
+using Garlario.Core.Data;
+using Garlario.Core.Enums;
+using Garlario.Core.Model;
+using Garlario.Core.Model.Jobs;
+using Garlario.Core.Util;
+using Xunit;
+
+namespace Garlario.Tests
+{
+    public class JobTests
+    {
+        // A small piston single, flown by the player whose current plane is this (unsaved) id 0.
+        private static Plane cessna()
+        {
+            Player.CreatePlayer("JobTester", "", EGamePlayMode.Career, EMsfsVersion.Standard, "avatar_1", 0, 0);
+            return new Plane
+            {
+                Model = new Aircraft { Type = EAircraftType.General, Qualification = "A", MaxPayload = 900, Passengers = 3, Range = 600, CruiseSpeed = 120 },
+                Livery = new Livery()
+            };
+        }
+
+        private static Airport shippedAirport()
+        {
+            using (SQLiteDataReader reader = Database.GetNavdataReader("SELECT ident FROM airport ORDER BY ident LIMIT 1"))
+            {
+                reader.Read();
+                return Airport.GetAirport(reader.GetString(0), false);
+            }
+        }
+
+        [Fact]
+        public void GeneratedCargoJobsArriveWithinTheAskedRangeAndLoadBackAsSaved()
+        {
+            _ = GameFolder.Dir;
+            Plane plane = cessna();
+            Airport departure = shippedAirport();
+
+            List<Job> jobs = Job.GenerateJobs(EJobType.Cargo, 5, 300, departure, plane, ERank.Cadet, new Settings(), new List<Job>()).Result;
+
+            Assert.NotEmpty(jobs);
+            foreach (Job generated in jobs)
+            {
+                Assert.IsType<JobCargo>(generated);
+                Assert.Equal(departure.Ident, generated.Departure);
+                double distance = Geolocation.GetDistanceInNM(departure.Location, Airport.GetAirport(generated.Arrival, false).Location);
+                Assert.InRange(distance, 5, 300);
+            }
+
+            Job job = jobs[0];
+            job.Create();
+            Job loaded = Job.GetJob(job.Guid);
+            Assert.IsType<JobCargo>(loaded);
+            Assert.Equal(job.Id, loaded.Id);
+            foreach (var property in new[] { "Departure", "Arrival", "Distance", "Type", "Pax", "Weight", "GoodId", "Reward", "AirportName", "Available", "Rank", "Xp", "Heading", "Stackable", "AircraftType", "Request" })
+                Assert.Equal(typeof(Job).GetProperty(property).GetValue(job), typeof(Job).GetProperty(property).GetValue(loaded));
+            Assert.Equal(job.Expiration.ToString("yyyyMMddHHmmss"), loaded.Expiration.ToString("yyyyMMddHHmmss"));
+            Assert.Equal(job.ArrivalLocation.Latitude, loaded.ArrivalLocation.Latitude, 6);
+            Assert.Equal(job.Consignes, loaded.Consignes);
+            Assert.Contains(Job.GetJobsAtAirport(departure.Ident, 5, 300, EAircraftType.General, EJobType.Cargo), j => j.Guid == job.Guid);
+
+            loaded.Remove();
+            Assert.Null(Job.GetJob(job.Id));
+        }
+
+        [Fact]
+        public void ConsignesAndOwnerSurviveTheRoundTripAndExpiredJobsAreRemovedUnlessTaken()
+        {
+            _ = GameFolder.Dir;
+            var shared = new Job { Type = EJobType.Vip, Departure = "ZZZZ", Arrival = "YYYY", AirlineId = -1, Available = true,
+                Consignes = new List<EConsigne> { EConsigne.Bank, EConsigne.Soft }, Expiration = System.DateTime.Now.AddHours(-1) };
+            shared.Create();
+            var taken = new Job { Type = EJobType.Cargo, Departure = "ZZZZ", Arrival = "YYYY", Available = true, Expiration = System.DateTime.Now.AddHours(-1) };
+            taken.Create();
+            new Plane { Id = 777 }.TakeJob(taken.Id);
+
+            Job loaded = Job.GetJob(shared.Id);
+            Assert.Equal(new[] { EConsigne.Bank, EConsigne.Soft }, loaded.Consignes);
+            Assert.Equal(ESourceType.Shared, loaded.OwnerType);
+
+            Job.RemoveExpiredJobs();
+            Assert.Null(Job.GetJob(shared.Guid));
+            Assert.NotNull(Job.GetJob(taken.Guid));
+        }
+    }
+}

@@ -1,0 +1,141 @@
+using System.Drawing;
+using System.Reflection;
+using System.Windows.Forms;
+using Garlario.Core.Enums;
+using Garlario.Core.Model;
+using Garlario.Presentation;
+using Garlario.ui.panels;
+using Moq;
+using Xunit;
+
+namespace Garlario.Tests
+{
+    /// <summary>
+    /// Each missing view joined to its presenter as ApplicationController does (new view, new
+    /// presenter on it, the application side mocked), shown on a form, then driven through its
+    /// controls. Needs a display: run under xvfb-run.
+    /// </summary>
+    public class ViewTests
+    {
+        private readonly Mock<IApplicationController> app = new Mock<IApplicationController>();
+        private readonly Player player = new Player("ACE", default, "ZZZZ", "avatar_3", default, 1000, 0);
+
+        public ViewTests()
+        {
+            string unused = GameFolder.Dir;
+            app.Setup(a => a.GetPlayer()).Returns(player);
+            app.Setup(a => a.GetSettings()).Returns(new Settings());
+        }
+
+        private static T Get<T>(object view, string name) =>
+            (T)view.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view);
+
+        private static Form Show(UserControl panel)
+        {
+            Form form = new Form { ClientSize = new Size(1440, 900) };
+            form.Controls.Add(panel);
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        [Fact]
+        public void LoginWithoutPilotsOpensCreationThenChosenPilotStartsTheGame()
+        {
+            ViewLogin view = new ViewLogin(false);
+            ViewLoginPresenter presenter = new ViewLoginPresenter(view, app.Object);
+            view.Show();
+            Application.DoEvents();
+            Assert.Equal(Player.LoadPlayers().Count == 0, Get<Panel>(view, "newPilotPanel").Visible);
+
+            presenter.LoadMainView(7);
+            app.Verify(a => a.SetPlayerId(7));
+            Assert.False(view.ClosedByAltF4);
+            Assert.False(view.Visible);
+        }
+
+        [Fact]
+        public void StoreSendsKeyToTheLicenceCheckAndShowsActivatedAddon()
+        {
+            StorePanel view = new StorePanel();
+            PanelStorePresenter presenter = new PanelStorePresenter(view, app.Object);
+            using (Show(view))
+            {
+                Get<TextBox>(view, "emailTextBox").Text = "me@example.org";
+                Get<TextBox>(view, "keyTextBox").Text = "ABCD-1234";
+                Get<Button>(view, "validateButton").PerformClick();
+                app.Verify(a => a.ActivateKey("me@example.org", "ABCD-1234"));
+
+                presenter.ActivateAirlineUI(true);
+                Assert.Equal("Activated", Get<Label>(view, "airlineStatusLabel").Text);
+            }
+        }
+
+        [Fact]
+        public void SettingsAreShownAndSavedThroughTheController()
+        {
+            SettingsPanel view = new SettingsPanel();
+            PanelSettingsPresenter presenter = new PanelSettingsPresenter(view, app.Object);
+            using (Show(view))
+            {
+                presenter.LoadSettings(new Settings { ToolTip = true, Autofuel = true, EventProba = 0.1, FailureProba = 0.2, CommunityFolder = "C:\\Community" });
+                Assert.True(Get<CheckBox>(view, "autofuelCheckBox").Checked);
+
+                Get<Button>(view, "saveButton").PerformClick();
+                app.Verify(a => a.UpdateSettings(true, false, false, false, false, true, false, 0.1, 0.2, "C:\\Community", It.IsAny<string>(), false, It.IsAny<string>(), It.IsAny<string>()));
+            }
+        }
+
+        [Fact]
+        public void QualificationPanelListsTheRatingsWhenShown()
+        {
+            QualificationPanel view = new QualificationPanel { Visible = false };
+            new PanelQualificationPresenter(view, app.Object);
+            using (Show(view))
+            {
+                view.Visible = true;
+                Assert.Equal(QualificationsMarket.GetAllQualificationMarket().Count, Get<ListBox>(view, "qualificationListBox").Items.Count);
+            }
+        }
+
+        [Fact]
+        public void PlaneMarketSearchOfUnknownAirportIsRefused()
+        {
+            PlaneMarketPanel view = new PlaneMarketPanel();
+            new PanelPlaneMarketPresenter(view, app.Object);
+            using (Show(view))
+            {
+                Get<TextBox>(view, "icaoTextBox").Text = "QQ9Q";
+                Get<Button>(view, "searchButton").PerformClick();
+                app.Verify(a => a.showDialogBox("Aircraft Market", "Invalid ICAO", "", "", It.IsAny<EDialogueType>()));
+            }
+        }
+
+        [Fact]
+        public void GoodMarketComparisonWithUnknownAirportIsRefused()
+        {
+            GoodMarketPanel view = new GoodMarketPanel();
+            new PanelGoodMarkerPresenter(view, app.Object);
+            using (Show(view))
+            {
+                Get<TextBox>(view, "icaoTextBox").Text = "QQ9Q";
+                Get<TextBox>(view, "compareTextBox").Text = "QQ8Q";
+                Get<Button>(view, "searchMarketButton").PerformClick();
+                app.Verify(a => a.showDialogBox("Goods Market", "Invalid ICAO", "", "", It.IsAny<EDialogueType>()));
+            }
+        }
+
+        [Fact]
+        public void CareerShowsThePilotAndPrefillsTheAvatarChange()
+        {
+            CareerPanel view = new CareerPanel();
+            PanelCareerPresenter presenter = new PanelCareerPresenter(view, app.Object);
+            using (Show(view))
+            {
+                presenter.ShowPilotInfos(player);
+                Assert.StartsWith("ACE", Get<Label>(view, "pilotNameLabel").Text);
+                Assert.Equal(3, Get<NumericUpDown>(view, "avatarNumericUpDown").Value);
+            }
+        }
+    }
+}
