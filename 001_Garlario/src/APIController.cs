@@ -270,7 +270,7 @@ namespace Garlario
                                     // Cash is raised before the finance line is written, because
                                     // that line records the new balance.
                                     _appController.GetPlayer().Cash += Convert.ToInt32(cargo.Quantity * marketGood.UnitPrice);
-                                    _appController.AddFinanceLine("Selling goods: " + marketGood.Good.Name, Convert.ToInt32(cargo.Quantity * marketGood.UnitPrice), 0, EFinanceType.Game, ESourceType.Mission, _appController.GetPlayer().Cash, true);
+                                    _appController.AddFinanceLine("Selling goods: " + marketGood.Good.Name, Convert.ToInt32(cargo.Quantity * marketGood.UnitPrice), 0, EFinanceType.Market, ESourceType.Local, _appController.GetPlayer().Cash, true);
                                     _appController.RefreshPlayer(false);
                                     _appController.RefreshGoodMarket();
                                     // The final flag tells SellCargo whether the whole cargo left
@@ -285,7 +285,7 @@ namespace Garlario
                                     cargo.Save();
 
                                     _appController.GetPlayer().Cash += Convert.ToInt32(marketGood.Quantity * marketGood.UnitPrice);
-                                    _appController.AddFinanceLine("Selling goods: " + marketGood.Good.Name, Convert.ToInt32(marketGood.Quantity * marketGood.UnitPrice), 0, EFinanceType.Game, ESourceType.Mission, _appController.GetPlayer().Cash, true);
+                                    _appController.AddFinanceLine("Selling goods: " + marketGood.Good.Name, Convert.ToInt32(marketGood.Quantity * marketGood.UnitPrice), 0, EFinanceType.Market, ESourceType.Local, _appController.GetPlayer().Cash, true);
                                     _appController.RefreshPlayer(false);
                                     _appController.RefreshGoodMarket();
                                     _appController.SellCargo(cargo, false);
@@ -380,7 +380,7 @@ namespace Garlario
                                     // Cash is lowered before the finance line is added, because
                                     // that line records the resulting balance.
                                     _appController.GetPlayer().Cash -= Convert.ToInt32(quantity * marketGood.UnitPrice);
-                                    _appController.AddFinanceLine("Buying goods: " + marketGood.Good.Name, 0, Convert.ToInt32(quantity * marketGood.UnitPrice), EFinanceType.Game, ESourceType.Mission, _appController.GetPlayer().Cash, true);
+                                    _appController.AddFinanceLine("Buying goods: " + marketGood.Good.Name, 0, Convert.ToInt32(quantity * marketGood.UnitPrice), EFinanceType.Market, ESourceType.Local, _appController.GetPlayer().Cash, true);
                                     _appController.RefreshPlayer(false);
 
                                     // An entry sold down to zero is removed instead of being kept
@@ -634,7 +634,7 @@ namespace Garlario
                     {
                         switch (consigne)
                         {
-                            case EConsigne.Altitude:
+                            case EConsigne.AltMax:
                                 if(!dict.ContainsKey("AltMax"))
                                     dict.Add("AltMax", "1000");
                                 break;
@@ -642,7 +642,7 @@ namespace Garlario
                                 if (!dict.ContainsKey("Bank"))
                                     dict.Add("Bank", "31°");
                                 break;
-                            case EConsigne.Landing:
+                            case EConsigne.Soft:
                                 if (!dict.ContainsKey("Soft"))
                                     dict.Add("Soft", "-200");
                                 break;
@@ -650,7 +650,7 @@ namespace Garlario
                                 if (!dict.ContainsKey("Night"))
                                     dict.Add("Night", "Night");
                                 break;
-                            case EConsigne.Time:
+                            case EConsigne.Delay:
                                 // For jobs, Delay is the allowed flight time. The smallest value
                                 // over all timed jobs is kept.
                                 if (!dict.ContainsKey("Delay"))
@@ -678,7 +678,7 @@ namespace Garlario
                 {
                     switch (cargo.Consigne)
                     {
-                        case EConsigne.Altitude:
+                        case EConsigne.AltMax:
                             if (!dict.ContainsKey("AltMax"))
                                 dict.Add("AltMax", "1000");
                             break;
@@ -686,7 +686,7 @@ namespace Garlario
                             if (!dict.ContainsKey("Bank"))
                                 dict.Add("Bank", "31°");
                             break;
-                        case EConsigne.Landing:
+                        case EConsigne.Soft:
                             if (!dict.ContainsKey("Soft"))
                                 dict.Add("Soft", "-200");
                             break;
@@ -694,7 +694,7 @@ namespace Garlario
                             if (!dict.ContainsKey("Night"))
                                 dict.Add("Night", "Night");
                             break;
-                        case EConsigne.Time:
+                        case EConsigne.Delay:
                             // For cargo, Delay is the minutes left until expiration, measured from
                             // now. It goes below zero once the expiration has passed.
                             if (!dict.ContainsKey("Delay"))
@@ -770,7 +770,7 @@ namespace Garlario
             //default param values
             if(_appController.GetPlayer().Plane != null)
             {
-                ERunwayType runway = ERunwayType.All;
+                ERunwayType runway = ERunwayType.Soft;
                 bool light = false;
                 bool fuel = false;
                 bool ils = false;
@@ -784,7 +784,7 @@ namespace Garlario
                     if(splittedParam[0] == "runway")
                     {
                         // Only the runway values 0, 1, 2 and 4 are accepted before casting to
-                        // ERunwayType. Any other value keeps ERunwayType.All.
+                        // ERunwayType. Any other value keeps ERunwayType.Soft.
                         if (System.Text.RegularExpressions.Regex.Match(splittedParam[1], @"^[0124]$").Success)
                         {
                             runway = (ERunwayType)int.Parse(splittedParam[1]);
@@ -997,7 +997,7 @@ namespace Garlario
                                     // Fuel is set before Pay and before the notifications, so
                                     // FuelChanged and the panel refresh see the new level. The
                                     // plane is saved last.
-                                    _appController.Pay(cost, "Buying fuel: " + plane.Model.Name, EFinanceType.Fuel, ESourceType.Mission);
+                                    _appController.Pay(cost, "Buying fuel: " + plane.Model.Name, EFinanceType.Fuel, ESourceType.Local);
                                     _appController.FuelChanged(plane);
                                     if (_appController.GetCurrentPlane() != null && _appController.GetCurrentPlane().Id == plane.Id)
                                     {
@@ -1057,7 +1057,7 @@ namespace Garlario
                             Job job = new Job(int.Parse(splittedParam[1]));
                             if (job.Available)
                             {
-                                if (_appController.GetPlayer().Plane.EnginesOff() && _appController.GetPlayer().Plane.Status == EPlaneStatus.Missionless)
+                                if (_appController.GetPlayer().Plane.EnginesOff() && _appController.GetPlayer().Plane.Status == EPlaneStatus.Idle)
                                 {
                                     if (_appController.GetPlayer().Plane.GetRemainingPayloadCapacity(_appController.GetSettings().IsMSFS2024) >= job.Weight)
                                     {

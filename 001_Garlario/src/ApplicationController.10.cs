@@ -33,7 +33,7 @@ namespace Garlario
             }
             if (Airport.GetAirport(destination, settings.IsMSFS2024).GetCategory() == Airport.CATEGORY_HELIPORT)
             {
-                showDialogBox("Transit", "The destination airport can't be a helipad", "","",EDialogueType.OK);
+                showDialogBox("Transit", "The destination airport can't be a helipad", "","",EDialogueType.Info);
                 return;
             }
 
@@ -47,7 +47,7 @@ namespace Garlario
             Plane ccurrentPlane = choosenPilot.Plane;
             if (ccurrentPlane == null)
             {
-                showDialogBox("Transit", "This pilot has no plane assigned","","",EDialogueType.OK);
+                showDialogBox("Transit", "This pilot has no plane assigned","","",EDialogueType.Info);
                 return;
             }
                 
@@ -57,20 +57,20 @@ namespace Garlario
             {
                 if (ccurrentJob.Type ==EJobType.Transit)
                 {
-                    showDialogBox("Transit", "You can only add one transit job by aircraft", "", "", EDialogueType.OK);
+                    showDialogBox("Transit", "You can only add one transit job by aircraft", "", "", EDialogueType.Info);
                     return;
                 }
             }
 
-            if (choosenPilot.Status == EStaffPilotStatus.Airborne)
+            if (choosenPilot.Status == EStaffPilotStatus.Flying)
             {
-                showDialogBox("Transit", "This pilot is already airborne","", "", EDialogueType.OK);
+                showDialogBox("Transit", "This pilot is already airborne","", "", EDialogueType.Info);
                 return;
             }
 
             if (choosenPilot.Status == EStaffPilotStatus.Tired)
             {
-                showDialogBox("Transit", "This pilot is too tired to fly", "", "", EDialogueType.OK);
+                showDialogBox("Transit", "This pilot is too tired to fly", "", "", EDialogueType.Info);
                 return;
             }
 
@@ -81,7 +81,7 @@ namespace Garlario
                 Job job = new Core.Model.Jobs.JobTransit(Airport.GetAirport(ccurrentPlane.AirportIcao, settings.IsMSFS2024), Airport.GetAirport(destination, settings.IsMSFS2024), ccurrentPlane);
                 // The dialog's third line loads the livery by id just to show its name. The fourth
                 // argument is the pilot name with an "m_p_" prefix.
-                DialogResult dialogResult = showDialogBox("Transit", "Do you want to create a transit mission for " + choosenPilot.AiPilot.Name +" to " + job.Arrival + " ?", "Aircraft: " + new Livery(ccurrentPlane.Livery.Id).Name, "m_p_" + choosenPilot.AiPilot.Name, EDialogueType.YesNo);
+                DialogResult dialogResult = showDialogBox("Transit", "Do you want to create a transit mission for " + choosenPilot.AiPilot.Name +" to " + job.Arrival + " ?", "Aircraft: " + new Livery(ccurrentPlane.Livery.Id).Name, "m_p_" + choosenPilot.AiPilot.Name, EDialogueType.Question);
 
                 // Only OK counts as consent. Any other result leaves the job uncreated.
                 if (dialogResult != DialogResult.OK)
@@ -107,7 +107,7 @@ namespace Garlario
             if (menuClicked == "market_buy")
             {
                 ShowGoodMarket();
-                menuPresenter.UpdateButtons(EPanel.PanelGoodMarkt);
+                menuPresenter.UpdateButtons(EPanel.Market);
                 // Only the buy path opens the market panel explicitly. The sell path only switches
                 // the button state before searching.
                 menuPresenter.ShowGoodMarketPanel();
@@ -117,7 +117,7 @@ namespace Garlario
             else if (menuClicked == "market_sell")
             {
                 ShowGoodMarket();
-                menuPresenter.UpdateButtons(EPanel.PanelGoodMarkt);
+                menuPresenter.UpdateButtons(EPanel.Market);
                 HideSearchGoodPanel();
                 goodMarketPresenter.SearchMarketGoods(icao);
             }
@@ -128,7 +128,7 @@ namespace Garlario
                 Plane ccurrentPlane = GetCurrentPlane();
                 if (ccurrentPlane == null)
                 {
-                    showDialogBox("Transit","Please select a pilot before","","",EDialogueType.OK);
+                    showDialogBox("Transit","Please select a pilot before","","",EDialogueType.Info);
                     return;
                 }
 
@@ -137,7 +137,7 @@ namespace Garlario
                 pilotId = pilotId2;
                 // A solo crew uses the player's own transit overload, with no pilot id. Every
                 // other crew type needs a non-zero pilot id.
-                if (pilotcrewType == ECrewType.Solo)
+                if (pilotcrewType == ECrewType.Player)
                 {
                     CreateTransitMission(icao);
                     return;
@@ -146,7 +146,7 @@ namespace Garlario
                 {
                     if (pilotId == 0)
                     {
-                        showDialogBox("Transit", "Please select a pilot first", "","", EDialogueType.OK);
+                        showDialogBox("Transit", "Please select a pilot first", "","", EDialogueType.Info);
                         return;
                     }
                     CreateTransitMission(icao, pilotId);
@@ -160,7 +160,7 @@ namespace Garlario
                 {
                     (ECrewType pilotcrewType, int pilotId) = ccurrentPlane.GetPilot();
                     // From the pilot market, only Pro crews may receive transit jobs.
-                    if (pilotcrewType == ECrewType.Pro)
+                    if (pilotcrewType == ECrewType.AiPilot)
                     {
                         CreateTransitMission(icao,pilotId);
                         return;
@@ -168,14 +168,14 @@ namespace Garlario
                     }
                     else
                     {
-                        showDialogBox("Transit", "Transit jobs can only be added to planes with hired pilots", "", "", EDialogueType.OK);
+                        showDialogBox("Transit", "Transit jobs can only be added to planes with hired pilots", "", "", EDialogueType.Info);
                         return;
                     }
 
                 }
                 else
                 {
-                    showDialogBox("Transit","Please select a plane with ai pilot first","","",EDialogueType.OK);
+                    showDialogBox("Transit","Please select a plane with ai pilot first","","",EDialogueType.Info);
                     return;
                 }
             }
@@ -265,9 +265,9 @@ namespace Garlario
         public List<SkyLog> GetBriefingLogs(long date = 0)
         {
             List<SkyLog> logs = new List<SkyLog>();
-            // The Garnono sound pack turns every log into a Crew message. Any other pack uses
-            // Query.
-            EDispatcher dispatcher = settings.SoundPack ==  ESoundPack.Garnono ? EDispatcher.Crew : EDispatcher.Query;
+            // The Garnono sound pack turns every log into a Garnono message. Any other pack uses
+            // Elena.
+            EDispatcher dispatcher = settings.SoundPack ==  ESoundPack.Garnono ? EDispatcher.Garnono : EDispatcher.Elena;
             foreach (Log log in briefingPresenter.GetLogs())
             {
                 logs.Add(new SkyLog(log, dispatcher));
@@ -302,7 +302,7 @@ namespace Garlario
         {
             if (License.RegisterHiredPilots(email, serial))
             {
-                if (player.ProfilMode == EGamePlayMode.simOnly)
+                if (player.ProfilMode == EGamePlayMode.Career)
                 {
                     // A sim-only profile is switched to company mode before the grants, so they
                     // land on the updated profile.
@@ -316,7 +316,7 @@ namespace Garlario
             }
             else if (License.RegisterAirline(email, serial))
             {
-                if (player.ProfilMode == EGamePlayMode.simOnly)
+                if (player.ProfilMode == EGamePlayMode.Career)
                 {
                     createCompanyMode();
                 }
@@ -328,17 +328,17 @@ namespace Garlario
             }
             else if (License.RegisterCampaignCleopatra(email, serial))
             {
-                showDialogBox("Campaign", "Cleopatra campaign is now activated. Go to Campaign panel and select Cleopatra tab","","", EDialogueType.OK);
+                showDialogBox("Campaign", "Cleopatra campaign is now activated. Go to Campaign panel and select Cleopatra tab","","", EDialogueType.Info);
             }
             else if (License.RegisterGarnono(email, serial))
             {
-                showDialogBox("Garnono Voice Pack", "Garnono voice pack is now activated.", "", "", EDialogueType.OK);
+                showDialogBox("Garnono Voice Pack", "Garnono voice pack is now activated.", "", "", EDialogueType.Info);
                 settingsPresenter.ChangeSoundPack(ESoundPack.Garnono);
                 storePresenter.ActivateGarnonoPilotUI(true);
             }
             else
             {
-                showDialogBox("Registration", "Invalid email address or key", "", "", EDialogueType.OK);
+                showDialogBox("Registration", "Invalid email address or key", "", "", EDialogueType.Info);
             }
 
             // The license state is refreshed whether or not the key was accepted.
@@ -362,7 +362,7 @@ namespace Garlario
                 if (sp.PilotAIId == 1)
                 {
                     sp.DateHiring = DateTime.Now;
-                    sp.Status = EStaffPilotStatus.Available;
+                    sp.Status = EStaffPilotStatus.Idle;
                     sp.ChainJobs = true;
                     sp.ChainMarket = true;
                     sp.Location = player.Location;
@@ -384,7 +384,7 @@ namespace Garlario
                 sp2.PilotAIId = 1;
                 sp2.Location = player.Location;
                 sp2.Health = 100;
-                sp2.Status = EStaffPilotStatus.Available;
+                sp2.Status = EStaffPilotStatus.Idle;
                 sp2.ChainJobs = true;
                 sp2.ChainMarket = true;
                 sp2.HealthDelay = true;
@@ -414,7 +414,7 @@ namespace Garlario
                 // Cash is raised before the line is added, so the line records the balance after
                 // the credit.
                 player.Cash = player.Cash + 10000;
-                AddFinanceLine("Company starting cash", 10000, 0, EFinanceType.Credit, ESourceType.Player, player.Cash);
+                AddFinanceLine("Company starting cash", 10000, 0, EFinanceType.Mission, ESourceType.Local, player.Cash);
             }         
 
             RefreshPlayer(false);
@@ -466,13 +466,13 @@ namespace Garlario
                 RefreshSliderPlane();
             }
 
-            if (player.ProfilMode == EGamePlayMode.simOnly)
+            if (player.ProfilMode == EGamePlayMode.Career)
             {
-                showDialogBox("Hired pilot", "Pilots is now activated, logout and login with your Comapny profile", "", "", EDialogueType.OK);
+                showDialogBox("Hired pilot", "Pilots is now activated, logout and login with your Comapny profile", "", "", EDialogueType.Info);
                 return;
             }
             
-            showDialogBox("Hired pilot", "Pilots is now activated", "", "", EDialogueType.OK);
+            showDialogBox("Hired pilot", "Pilots is now activated", "", "", EDialogueType.Info);
         }
 
         /// <summary>
@@ -521,19 +521,19 @@ namespace Garlario
                 // Cash rises by 15000 in total. It is logged as a 10000 credit plus a 5000 debit,
                 // and both lines carry the same final balance.
                 player.Cash = player.Cash + 15000;
-                AddFinanceLine("Airline starting cash", 10000, 0, EFinanceType.Credit, ESourceType.Player, player.Cash);
-                AddFinanceLine("Airline help to rent first hub", 5000, 0, EFinanceType.Debit, ESourceType.Player, player.Cash);
+                AddFinanceLine("Airline starting cash", 10000, 0, EFinanceType.Mission, ESourceType.Local, player.Cash);
+                AddFinanceLine("Airline help to rent first hub", 5000, 0, EFinanceType.Airline, ESourceType.Local, player.Cash);
             }
 
             RefreshPlayer(false);
 
-            if (player.ProfilMode == EGamePlayMode.simOnly)
+            if (player.ProfilMode == EGamePlayMode.Career)
             {
-                showDialogBox("Airline", "Airline is now activated, logout and login with your Comapny profile", "", "", EDialogueType.OK);
+                showDialogBox("Airline", "Airline is now activated, logout and login with your Comapny profile", "", "", EDialogueType.Info);
             }
             else
             {
-                showDialogBox("Airline", "Airline is now activated", "", "", EDialogueType.OK);
+                showDialogBox("Airline", "Airline is now activated", "", "", EDialogueType.Info);
             }
         }
 
@@ -548,14 +548,14 @@ namespace Garlario
             {
                 if (pl.Name.ToUpper() == player.Name.ToUpper())
                 {
-                    if (player.ProfilMode == EGamePlayMode.simAndpro || player.ProfilMode == EGamePlayMode.notInstalled)
+                    if (player.ProfilMode == EGamePlayMode.Company || player.ProfilMode == EGamePlayMode.PracticeMode)
                     {
                         return;
                     }
                 }
             }
             Core.Model.Player.DuplicatePilot(player.Id);
-            player.ProfilMode = EGamePlayMode.simAndpro;
+            player.ProfilMode = EGamePlayMode.Company;
             player.Save();
         }
 
@@ -573,26 +573,26 @@ namespace Garlario
         }
 
         /// <summary>
-        /// Map clicks act only on the Airline panel. A Longlat click clears the selected FBO (id 0)
+        /// Map clicks act only on the Airline panel. A Left click clears the selected FBO (id 0)
         /// before searching.
         /// </summary>
         public void AirportFBOClicked(string icao, EButtonClicked buttonClicked)
         {
             switch (currentPanel)
             {
-                case EPanel.PanelFbo:
+                case EPanel.Staff:
                     {
                         break;
                     }
-                case EPanel.PanelAirline:
+                case EPanel.Airline:
                     {
-                        if (buttonClicked == EButtonClicked.Longlat)
+                        if (buttonClicked == EButtonClicked.Left)
                         {
                             fboPresenter.SelectFBOById(0);
                             airlinePresenter.SearchFBO(icao);
                             break;
                         }
-                        else if (buttonClicked == EButtonClicked.Loaclt)
+                        else if (buttonClicked == EButtonClicked.Right)
                         {
                             airlinePresenter.SetLineDestination(icao);
                         }
@@ -620,16 +620,16 @@ namespace Garlario
             plane.AirFrame = 0;
             plane.Fuel = currentMSFSAircraft.FuelCapacity;
             plane.Owner = player.Id;
-            plane.Status = EPlaneStatus.Available;
+            plane.Status = EPlaneStatus.Idle;
             plane.Insurance = false;
-            plane.Source = EPlaneSourceType.Freelance;
+            plane.Source = EPlaneSourceType.freelance;
 
             missionController = new MissionController(this, plane, jobfreelance, true);
             briefingMapPresenter.Update(plane);
             briefingPresenter.GenerateFreelanceBriefing(jobfreelance, plane);
             briefingPresenter.UpdateStatusBarFreelance(currentMSFSLocation, "Freelance mode", "Freelance mode", "Freelance mode", 0, 0);
             ShowBriefingPanel();
-            menuPresenter.UpdateButtons(EPanel.PanelBriefing);
+            menuPresenter.UpdateButtons(EPanel.Briefing);
             disableFreelanceMenu(true);
         }
 
@@ -645,9 +645,9 @@ namespace Garlario
             plane.AirFrame = 0;
             plane.Fuel = currentMSFSAircraft.FuelCapacity;
             plane.Owner = player.Id;
-            plane.Status = EPlaneStatus.Available;
+            plane.Status = EPlaneStatus.Idle;
             plane.Insurance = false;
-            plane.Source = EPlaneSourceType.Community;
+            plane.Source = EPlaneSourceType.community;
 
             // The qualifications depend on the job id: -2 gives C,D, -3 gives E,F, and any other
             // id gives A,B,H.
@@ -665,7 +665,7 @@ namespace Garlario
             // is replaced, so a refusal leaves any current mission untouched.
             if (currentMSFSLocation != jobCommunity.Departure)
             {
-                ViewDialogue dialogClass = new ViewDialogue("Community", "You must be at " + jobCommunity.Departure + " into MSFS to start the community mission", "", "", EDialogueType.OK);
+                ViewDialogue dialogClass = new ViewDialogue("Community", "You must be at " + jobCommunity.Departure + " into MSFS to start the community mission", "", "", EDialogueType.Info);
                 dialogClass.ShowDialog();
                 return;
             }
@@ -675,7 +675,7 @@ namespace Garlario
             briefingPresenter.GenerateFreelanceBriefing(jobCommunity, plane);
             briefingPresenter.UpdateStatusBarCommunity(currentMSFSLocation, jobCommunity.Departure, currentMSFSAircraft.Qualification, playerQualification, currentMSFSAircraft.MaxPayload, jobCommunity.Weight);
             ShowBriefingPanel();
-            menuPresenter.UpdateButtons(EPanel.PanelBriefing);
+            menuPresenter.UpdateButtons(EPanel.Briefing);
             disableFreelanceMenu(true);
         }
 

@@ -52,7 +52,7 @@ namespace Garlario
                             // IDs must stay in step with the enum's values.
                             switch ((EDailyType)test.ID)
                             {
-                                case EDailyType.Event:
+                                case EDailyType.Custom:
                                     dailyGoal = new DailyCustom((EDailyType)test.ID);
                                     dailyGoal.Location = test.Location;
                                     // If the item ID is unknown, the description is left as the
@@ -130,7 +130,7 @@ namespace Garlario
                                     dailyGoal = new DailyMissionSecret((EDailyType)test.ID);
                                     dailyGoal.Description = test.Description;
                                     break;
-                                case EDailyType.MissionMechanical:
+                                case EDailyType.Mechanical:
                                     dailyGoal = new DailyMissionMechanical((EDailyType)test.ID);
                                     dailyGoal.Description = test.Description;
                                     break;
@@ -138,35 +138,35 @@ namespace Garlario
                                     dailyGoal = new DailyExplo((EDailyType)test.ID);
                                     dailyGoal.Description = test.Description;
                                     break;
-                                case EDailyType.CatA:
+                                case EDailyType.FlyCatA:
                                     dailyGoal = new DailyCatA((EDailyType)test.ID);
                                     dailyGoal.Description = test.Description;
                                     break;
-                                case EDailyType.CatB:
+                                case EDailyType.FlyCatB:
                                     dailyGoal = new DailyCatB((EDailyType)test.ID);
                                     dailyGoal.Description = test.Description;
                                     break;
-                                case EDailyType.CatC:
+                                case EDailyType.FlyCatC:
                                     dailyGoal = new DailyCatC((EDailyType)test.ID);
                                     dailyGoal.Description = test.Description;
                                     break;
-                                case EDailyType.CatD:
+                                case EDailyType.FlyCatD:
                                     dailyGoal = new DailyCatD((EDailyType)test.ID);
                                     dailyGoal.Description = test.Description;
                                     break;
-                                case EDailyType.CatE:
+                                case EDailyType.FlyCatE:
                                     dailyGoal = new DailyCatE((EDailyType)test.ID);
                                     dailyGoal.Description = test.Description;
                                     break;
-                                case EDailyType.CatF:
+                                case EDailyType.FlyCatF:
                                     dailyGoal = new DailyCatF((EDailyType)test.ID);
                                     dailyGoal.Description = test.Description;
                                     break;
-                                case EDailyType.CatH:
+                                case EDailyType.FlyCatH:
                                     dailyGoal = new DailyCatH((EDailyType)test.ID);
                                     dailyGoal.Description = test.Description;
                                     break;
-                                case EDailyType.CatM:
+                                case EDailyType.FlyCatM:
                                     dailyGoal = new DailyCatM((EDailyType)test.ID);
                                     dailyGoal.Description = test.Description;
                                     break;
@@ -215,7 +215,7 @@ namespace Garlario
                                 // In the other branches an empty description is shown as it is.
                                 if (dailyGoal.Description == "")
                                     dailyGoal.Description = "Missing description";
-                                if (dailyGoal.Type == EDailyType.Event)
+                                if (dailyGoal.Type == EDailyType.Custom)
                                     NotifyIcon("Event", dailyGoal.Description, "info", 100);
                                 else
                                     NotifyIcon("Daily Goal", dailyGoal.Description, "info", 100);
@@ -228,7 +228,7 @@ namespace Garlario
                                 this.headerPresenter.SetCustomLog("Daily goal", "Daily goal already done");
                             else
                             {
-                                if (dailyGoal.Type == EDailyType.Event)
+                                if (dailyGoal.Type == EDailyType.Custom)
                                     NotifyIcon("Event", dailyGoal.Description, "info", 100);
                                 else
                                     NotifyIcon("Daily Goal", dailyGoal.Description, "info", 100);
@@ -391,7 +391,7 @@ namespace Garlario
                             // next run.
                             if (test.Last().ID > Updater.getCurrentNewsVersion())
                             {
-                                Updater.IncreaseVersion(EProduct.GARLARIO, test.Last().ID);
+                                Updater.IncreaseVersion(EProduct.News, test.Last().ID);
                             }
                         }
                     }
@@ -514,7 +514,7 @@ namespace Garlario
             this.manageLicense();
             // Airline and DailyGoal profiles reload the FBO list without the flag and fill in the
             // airline info. Other modes show the panel for creating a new airline.
-            if (player.ProfilMode == EGamePlayMode.Airline || player.ProfilMode == EGamePlayMode.DailyGoal)
+            if (player.ProfilMode == EGamePlayMode.Company || player.ProfilMode == EGamePlayMode.PracticeMode)
             {
                 this.fboPresenter.ReloadFBO(false);
                 this.fboPresenter.Run();
@@ -534,7 +534,7 @@ namespace Garlario
                 this.briefingMapPresenter.RemoveWreckIcon();
             this.GenerateBriefing();
             this.ShowMissionPanel();
-            AddLog(new Log("Awaiting MSFS connection...", ELogType.Notification));
+            AddLog(new Log("Awaiting MSFS connection...", ELogType.Info));
         }
 
         public void ManageUpdates()
@@ -754,7 +754,7 @@ namespace Garlario
                         menuPresenter.UpdateButtons(EPanel.Briefing);
                     }
                     break;
-                case EPanel.GoodMarket:
+                case EPanel.Market:
                     {
                         ShowBriefingPanel();
                         menuPresenter.UpdateButtons(EPanel.Briefing);
@@ -786,13 +786,13 @@ namespace Garlario
                 case EPanel.Finance:
                     ShowFinancePanel();
                     break;
-                case EPanel.Log:
+                case EPanel.FlightsLog:
                     ShowLogPanel();
                     break;
                 case EPanel.Hangar:
                     ShowHangarPanel();
                     break;
-                case EPanel.GoodMarket:
+                case EPanel.Market:
                     ShowGoodMarket();
                     break;
                 case EPanel.PlaneMarket:
@@ -882,7 +882,7 @@ namespace Garlario
             currentPanel = EPanel.Briefing;
             // The header and briefing are refreshed only when there is no mission, or when the
             // mission plane is neither Airline nor Wet. A mission with a null plane skips both.
-            if (missionController == null || (missionController != null && missionController.Plane != null && missionController.Plane.Source != EPlaneSourceType.Airline & missionController.Plane.Source != EPlaneSourceType.Wet))
+            if (missionController == null || (missionController != null && missionController.Plane != null && missionController.Plane.Source != EPlaneSourceType.shared & missionController.Plane.Source != EPlaneSourceType.rented))
             {
                 UpdateHeader();
                 briefingPresenter.Started();
@@ -910,7 +910,7 @@ namespace Garlario
             _view.ShowGoodMarketPanel();
             _view.ShowPlaneSlider();
             lastPanel = currentPanel;
-            currentPanel = EPanel.GoodMarket;
+            currentPanel = EPanel.Market;
             this.goodMarketMapPresenter.ShowAirports = true;
             goodMarketPresenter.Started();
             goodMarketMapPresenter.Started();
@@ -979,7 +979,7 @@ namespace Garlario
             HidePlaneSlider();
             _view.ShowLogPanel();
             lastPanel = currentPanel;
-            currentPanel = EPanel.Log;
+            currentPanel = EPanel.FlightsLog;
             logPresenter.Started();
             UpdateHeader();
         }
@@ -1021,7 +1021,7 @@ namespace Garlario
         {
             // Any sub-panel other than Event or WorldChampioship is reset to Event before the
             // panel opens.
-            if (currentSubPanel != ESubPanel.Event & currentSubPanel != ESubPanel.WorldChampioship) currentSubPanel = ESubPanel.Event; //Par défaut on montre l'onglet event
+            if (currentSubPanel != ESubPanel.None & currentSubPanel != ESubPanel.None) currentSubPanel = ESubPanel.None; //Par défaut on montre l'onglet event
 
             HideAllPanels();
             HidePlaneSlider();

@@ -7,7 +7,6 @@ using Garlario.Core.Model;
 using Garlario.Core.Util;
 using Garlario.Presentation;
 using Garlario.ui.components;
-using RandomNameGeneratorLibrary;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -58,21 +57,21 @@ namespace Garlario
             // currentPlane when they are shown.
             switch (currentPanel)
             {
-                case EPanel.MISSION:
+                case EPanel.Mission:
                     missionPresenter.PlaneChanged(plane);
                     missionMapPresenter.PlaneChanged(plane);
                     ShowNearbyAirportsOnMap();
                     break;
-                case EPanel.HANGAR:
+                case EPanel.Hangar:
                     hangarPresenter.PlaneChanged(plane);
                     break;
-                case EPanel.MARKET:
+                case EPanel.Market:
                     goodMarketPresenter.PlaneChanged(plane);
                     break;
-                case EPanel.PLANE_INFO:
+                case EPanel.Briefing:
                     hangarPresenter.PlaneChanged(plane);
                     break;
-                case EPanel.FREELANCE_JOB:
+                case EPanel.Freelance:
                    
                     break;
             }
@@ -87,9 +86,9 @@ namespace Garlario
         public void ShowPilotSelectPanel(int id)
         {
             Garlario.Core.Model.Plane plane = new Garlario.Core.Model.Plane(id);
-            if (plane != null && plane.Status == EPlaneStatus.FLYING)
+            if (plane != null && plane.Status == EPlaneStatus.Airborne)
             {
-                ViewDialogue dial = new ViewDialogue("Pilot", "You cannot change pilot while aircraft is airborne", "", "", EDialogueType.OK);
+                ViewDialogue dial = new ViewDialogue("Pilot", "You cannot change pilot while aircraft is airborne", "", "", EDialogueType.Info);
                 dial.ShowDialog();
                 return;
             }
@@ -107,15 +106,15 @@ namespace Garlario
         public void ShowCoPilotSelectPanel(int id)
         {
             Garlario.Core.Model.Plane plane = new Garlario.Core.Model.Plane(id);
-            if (plane.Source == EPlaneSourceType.QUALIFICATION)
+            if (plane.Source == EPlaneSourceType.qualification)
             {
-                ViewDialogue dial = new ViewDialogue("CO-Pilot", "You cannot add a co pilot to a qualification flight", "", "", EDialogueType.OK);
+                ViewDialogue dial = new ViewDialogue("CO-Pilot", "You cannot add a co pilot to a qualification flight", "", "", EDialogueType.Info);
                 dial.ShowDialog();
                 return;
             }
-            if (plane != null && plane.Status == EPlaneStatus.FLYING)
+            if (plane != null && plane.Status == EPlaneStatus.Airborne)
             {
-                ViewDialogue dial = new ViewDialogue("CO-Pilot", "You cannot change co pilot while aircraft is airborne", "", "", EDialogueType.OK);
+                ViewDialogue dial = new ViewDialogue("CO-Pilot", "You cannot change co pilot while aircraft is airborne", "", "", EDialogueType.Info);
                 dial.ShowDialog();
                 return;
             }
@@ -133,15 +132,15 @@ namespace Garlario
         public void ShowFASelectPanel(int id, bool FA2)
         {
             Garlario.Core.Model.Plane plane = new Garlario.Core.Model.Plane(id);
-            if (plane.Source == EPlaneSourceType.QUALIFICATION)
+            if (plane.Source == EPlaneSourceType.qualification)
             {
-                ViewDialogue dial = new ViewDialogue("Flight attendant", "You cannot add a flight attendant to a qualification flight", "", "", EDialogueType.OK);
+                ViewDialogue dial = new ViewDialogue("Flight attendant", "You cannot add a flight attendant to a qualification flight", "", "", EDialogueType.Info);
                 dial.ShowDialog();
                 return;
             }
-            if (plane != null && plane.Status == EPlaneStatus.FLYING)
+            if (plane != null && plane.Status == EPlaneStatus.Airborne)
             {
-                ViewDialogue dial = new ViewDialogue("Flight attendant", "You cannot change flight attendant while aircraft is airborne", "", "", EDialogueType.OK);
+                ViewDialogue dial = new ViewDialogue("Flight attendant", "You cannot change flight attendant while aircraft is airborne", "", "", EDialogueType.Info);
                 dial.ShowDialog();
                 return;
             }
@@ -188,7 +187,7 @@ namespace Garlario
                 player.ChangePlane(plane.Id);
                 GenerateBriefing();
             }
-            AddLog(new Log("Player plane changed", ELogType.DEFAULT));
+            AddLog(new Log("Player plane changed", ELogType.Info));
         }
         
         /// <summary>
@@ -198,16 +197,16 @@ namespace Garlario
         public void ChangePlaneCoPilot(int planeId, ECrewType type, int id)
         {
             Garlario.Core.Model.Plane plane = new Garlario.Core.Model.Plane(planeId);
-            if (player.Plane != null && player.Plane.Id == planeId && player.Plane.Status == EPlaneStatus.FLYING)
+            if (player.Plane != null && player.Plane.Id == planeId && player.Plane.Status == EPlaneStatus.Airborne)
                 return;
 
-            if (type == ECrewType.STAFF)
+            if (type == ECrewType.AiPilot)
             {
                 StaffPilot staffPilot = new StaffPilot(id, settings.IsMSFS2024);
                 // A full cabin blocks a new co-pilot only when the co-pilot slot shows "empty";
                 // replacing a co-pilot frees the seat they held. Helicopters and military aircraft
                 // skip this seat check.
-                if (plane.GetRemainingPax() == 0 && plane.Model.Type != EAircraftType.HELICOPTER && plane.Model.Type != EAircraftType.MILITARY && (hangarPresenter.GetCoPilotName() == "empty"))
+                if (plane.GetRemainingPax() == 0 && plane.Model.Type != EAircraftType.Helicopter && plane.Model.Type != EAircraftType.Military && (hangarPresenter.GetCoPilotName() == "empty"))
                 {
                     showDialogInfo("Copilot", "There is no place remaining for a copilot");
                     return;
@@ -220,12 +219,12 @@ namespace Garlario
                     return;
                 }
 
-                if (staffPilot.Status == EStaffPilotStatus.FLYING)
+                if (staffPilot.Status == EStaffPilotStatus.Flying)
                 {
                     showDialogInfo("Copilot", "This pilot is already flying");                 
                     return;
                 }
-                if (staffPilot.Status == EStaffPilotStatus.TIRED)
+                if (staffPilot.Status == EStaffPilotStatus.Tired)
                 {
                     showDialogInfo("Copilot", "This pilot is too tired to fly");                   
                     return;
@@ -234,12 +233,12 @@ namespace Garlario
                 // cleared before the new seat is given.
                 if (staffPilot.Plane != null)
                 {                 
-                    planePresenter.SetPlanePilot(staffPilot.Plane.Id, ECrewType.DEFAULT, id);
+                    planePresenter.SetPlanePilot(staffPilot.Plane.Id, ECrewType.Empty, id);
                 }
 
                 if (staffPilot.CoPilotPlane != null)
                 {
-                    hangarPresenter.SetPlaneCoPilot(staffPilot.CoPilotPlane.Id, ECrewType.DEFAULT, id);
+                    hangarPresenter.SetPlaneCoPilot(staffPilot.CoPilotPlane.Id, ECrewType.Empty, id);
                 }
                 // If this staff pilot is already the pilot of this plane, they leave that seat to
                 // become its co-pilot.
@@ -259,7 +258,7 @@ namespace Garlario
                     staffPresenter.SetCoPilotStatus(old, false);
                 }
                 staffPilot.ChangeCoPilotPlane(planeId);
-                hangarPresenter.SetPlaneCoPilot(planeId, ECrewType.STAFF, id);
+                hangarPresenter.SetPlaneCoPilot(planeId, ECrewType.AiPilot, id);
                 staffPresenter.SetCoPilotStatus(staffPilot, true);
                 GenerateBriefing();
             }
@@ -273,7 +272,7 @@ namespace Garlario
                     StaffPilot oldCoPilot = new StaffPilot(pilotId, settings.IsMSFS2024);
                     if (oldCoPilot.CoPilotPlane != null && planeId == oldCoPilot.CoPilotPlane.Id)
                     {
-                        hangarPresenter.SetPlaneCoPilot(oldCoPilot.CoPilotPlane.Id ,ECrewType.DEFAULT, id);
+                        hangarPresenter.SetPlaneCoPilot(oldCoPilot.CoPilotPlane.Id ,ECrewType.Empty, id);
                         oldCoPilot.ChangeCoPilotPlane(0);
                         staffPresenter.SetCoPilotStatus(oldCoPilot, false);
                     }
@@ -297,13 +296,13 @@ namespace Garlario
         public void ChangePlaneFA(int planeId, ECrewType type, int id)
         {
             Garlario.Core.Model.Plane plane = new Garlario.Core.Model.Plane(planeId);
-            if (player.Plane != null && player.Plane.Id == planeId && player.Plane.Status == EPlaneStatus.FLYING)
+            if (player.Plane != null && player.Plane.Id == planeId && player.Plane.Status == EPlaneStatus.Airborne)
                 return;
 
-            if (type == ECrewType.FLIGHT_ATTENDANT)
+            if (type == ECrewType.Attendent)
             {
                 StaffFlightAttendant sfa = new StaffFlightAttendant(id, settings.IsMSFS2024);
-                if (plane.GetRemainingPax() == 0 && plane.Model.Type != EAircraftType.HELICOPTER && plane.Model.Type != EAircraftType.MILITARY && (hangarPresenter.GetFA1Name() == "empty"))
+                if (plane.GetRemainingPax() == 0 && plane.Model.Type != EAircraftType.Helicopter && plane.Model.Type != EAircraftType.Military && (hangarPresenter.GetFA1Name() == "empty"))
                 {
                     showDialogInfo("Flight attendant", "There is no place remaining for a flight attendant");
                     return;
@@ -321,12 +320,12 @@ namespace Garlario
                     return;
                 }
 
-                if (sfa.Status == EStaffPilotStatus.FLYING)
+                if (sfa.Status == EStaffPilotStatus.Flying)
                 {
                     showDialogInfo("Flight attendant", "This flight attendant is already flying");
                     return;
                 }
-                if (sfa.Status == EStaffPilotStatus.TIRED)
+                if (sfa.Status == EStaffPilotStatus.Tired)
                 {
                     showDialogInfo("Flight attendant", "This pilot is too tired to fly");
                     return;
@@ -368,7 +367,7 @@ namespace Garlario
                     StaffFlightAttendant oldFa1 = new StaffFlightAttendant(idfa1, settings.IsMSFS2024);
                     if (oldFa1.AiFlightAt.Name == nameFa1)
                     {
-                        hangarPresenter.SetPlaneFA(oldFa1.Plane.Id, ECrewType.DEFAULT, id);
+                        hangarPresenter.SetPlaneFA(oldFa1.Plane.Id, ECrewType.Empty, id);
                         oldFa1.ChangePlane(0);
                         staffPresenter.SetFAAssigned(oldFa1, false);
                     }
@@ -379,7 +378,7 @@ namespace Garlario
                     StaffFlightAttendant oldFa2 = new StaffFlightAttendant(idfa2, settings.IsMSFS2024);
                     if (oldFa2.AiFlightAt.Name == nameFa1)
                     {
-                        hangarPresenter.SetPlaneFA(oldFa2.Plane.Id, ECrewType.DEFAULT, id);
+                        hangarPresenter.SetPlaneFA(oldFa2.Plane.Id, ECrewType.Empty, id);
                         oldFa2.ChangePlane(0);
                         staffPresenter.SetFAAssigned(oldFa2, false);
                     }
@@ -388,7 +387,7 @@ namespace Garlario
                 // The new attendant is saved only after the old one in this slot has been
                 // released.
                 sfa.ChangePlane(planeId);
-                hangarPresenter.SetPlaneFA(planeId, ECrewType.FLIGHT_ATTENDANT, id);
+                hangarPresenter.SetPlaneFA(planeId, ECrewType.Attendent, id);
                 staffPresenter.SetFAAssigned(sfa, true);
                 GenerateBriefing();
             }
@@ -419,7 +418,7 @@ namespace Garlario
                     StaffFlightAttendant oldFa1 = new StaffFlightAttendant(idfa1, settings.IsMSFS2024);
                     if (oldFa1.AiFlightAt.Name == nameFa1)
                     {
-                        hangarPresenter.SetPlaneFA(oldFa1.Plane.Id, ECrewType.DEFAULT, id);
+                        hangarPresenter.SetPlaneFA(oldFa1.Plane.Id, ECrewType.Empty, id);
                         oldFa1.ChangePlane(0);
                         staffPresenter.SetFAAssigned(oldFa1, false);
                     }
@@ -430,7 +429,7 @@ namespace Garlario
                     StaffFlightAttendant oldFa2 = new StaffFlightAttendant(idfa2, settings.IsMSFS2024);
                     if (oldFa2.AiFlightAt.Name == nameFa1)
                     {
-                        hangarPresenter.SetPlaneFA(oldFa2.Plane.Id, ECrewType.DEFAULT, id);
+                        hangarPresenter.SetPlaneFA(oldFa2.Plane.Id, ECrewType.Empty, id);
                         oldFa2.ChangePlane(0);
                         staffPresenter.SetFAAssigned(oldFa2, false);
                     }
@@ -447,13 +446,13 @@ namespace Garlario
         public void ChangePlaneFA2(int planeId, ECrewType type, int id)
         {
             Garlario.Core.Model.Plane plane = new Garlario.Core.Model.Plane(planeId);
-            if (player.Plane != null && player.Plane.Id == planeId && player.Plane.Status == EPlaneStatus.FLYING)
+            if (player.Plane != null && player.Plane.Id == planeId && player.Plane.Status == EPlaneStatus.Airborne)
                 return;
 
-            if (type == ECrewType.FLIGHT_ATTENDANT)
+            if (type == ECrewType.Attendent)
             {
                 StaffFlightAttendant sfa = new StaffFlightAttendant(id, settings.IsMSFS2024);
-                if (plane.GetRemainingPax() == 0 && plane.Model.Type != EAircraftType.HELICOPTER && plane.Model.Type != EAircraftType.MILITARY && (hangarPresenter.GetFA1Name() == "empty"))
+                if (plane.GetRemainingPax() == 0 && plane.Model.Type != EAircraftType.Helicopter && plane.Model.Type != EAircraftType.Military && (hangarPresenter.GetFA1Name() == "empty"))
                 {
                     showDialogInfo("Flight attendant", "There is no place remaining for a flight attendant");
                     return;
@@ -471,12 +470,12 @@ namespace Garlario
                     return;
                 }
 
-                if (sfa.Status == EStaffPilotStatus.FLYING)
+                if (sfa.Status == EStaffPilotStatus.Flying)
                 {
                     showDialogInfo("Flight attendant", "This flight attendant is already flying");
                     return;
                 }
-                if (sfa.Status == EStaffPilotStatus.TIRED)
+                if (sfa.Status == EStaffPilotStatus.Tired)
                 {
                     showDialogInfo("Flight attendant", "This pilot is too tired to fly");
                     return;
@@ -513,7 +512,7 @@ namespace Garlario
                     StaffFlightAttendant oldFa1 = new StaffFlightAttendant(idfa1, settings.IsMSFS2024);
                     if (oldFa1.AiFlightAt.Name == nameFa2)
                     {
-                        hangarPresenter.SetPlaneFA2(oldFa1.Plane.Id, ECrewType.DEFAULT, id);
+                        hangarPresenter.SetPlaneFA2(oldFa1.Plane.Id, ECrewType.Empty, id);
                         oldFa1.ChangePlane(0);
                         staffPresenter.SetFAAssigned(oldFa1, false);
                     }
@@ -524,14 +523,14 @@ namespace Garlario
                     StaffFlightAttendant oldFa2 = new StaffFlightAttendant(idfa2, settings.IsMSFS2024);
                     if (oldFa2.AiFlightAt.Name == nameFa2)
                     {
-                        hangarPresenter.SetPlaneFA2(oldFa2.Plane.Id, ECrewType.DEFAULT, id);
+                        hangarPresenter.SetPlaneFA2(oldFa2.Plane.Id, ECrewType.Empty, id);
                         oldFa2.ChangePlane(0);
                         staffPresenter.SetFAAssigned(oldFa2, false);
                     }
                 }
 
                 sfa.ChangePlane(planeId);
-                hangarPresenter.SetPlaneFA2(planeId, ECrewType.FLIGHT_ATTENDANT, id);
+                hangarPresenter.SetPlaneFA2(planeId, ECrewType.Attendent, id);
                 staffPresenter.SetFAAssigned(sfa, true);
                 GenerateBriefing();
             }
@@ -559,7 +558,7 @@ namespace Garlario
                     StaffFlightAttendant oldFa1 = new StaffFlightAttendant(idfa1, settings.IsMSFS2024);
                     if (oldFa1.AiFlightAt.Name == nameFa2)
                     {
-                        hangarPresenter.SetPlaneFA2(oldFa1.Plane.Id, ECrewType.DEFAULT, id);
+                        hangarPresenter.SetPlaneFA2(oldFa1.Plane.Id, ECrewType.Empty, id);
                         oldFa1.ChangePlane(0);
                         staffPresenter.SetFAAssigned(oldFa1, false);
                     }
@@ -570,7 +569,7 @@ namespace Garlario
                     StaffFlightAttendant oldFa2 = new StaffFlightAttendant(idfa2, settings.IsMSFS2024);
                     if (oldFa2.AiFlightAt.Name == nameFa2)
                     {
-                        hangarPresenter.SetPlaneFA2(oldFa2.Plane.Id, ECrewType.DEFAULT, id);
+                        hangarPresenter.SetPlaneFA2(oldFa2.Plane.Id, ECrewType.Empty, id);
                         oldFa2.ChangePlane(0);
                         staffPresenter.SetFAAssigned(oldFa2, false);
                     }
@@ -586,18 +585,18 @@ namespace Garlario
         public void ChangePlanePilot(int planeId, ECrewType type, int id)
         {
             Garlario.Core.Model.Plane plane = new Garlario.Core.Model.Plane(planeId);
-            if (player.Plane != null && player.Plane.Id == planeId && player.Plane.Status == EPlaneStatus.FLYING)
+            if (player.Plane != null && player.Plane.Id == planeId && player.Plane.Status == EPlaneStatus.Airborne)
                 return;
 
-            if (type == ECrewType.PLAYER)
+            if (type == ECrewType.Player)
             {
                 // The player flies one plane at a time; a previous plane that is READY or ENDED
                 // loses its pilot and its mission is ended first.
                 if (player.Plane != null)
                 {
-                    if (player.Plane.Status == EPlaneStatus.READY || player.Plane.Status == EPlaneStatus.ENDED)
+                    if (player.Plane.Status == EPlaneStatus.Idle || player.Plane.Status == EPlaneStatus.HS)
                     {
-                        planePresenter.SetPlanePilot(player.Plane.Id, ECrewType.DEFAULT, 0);
+                        planePresenter.SetPlanePilot(player.Plane.Id, ECrewType.Empty, 0);
                         player.Plane.Save();
                         MissionEnded();
                     }
@@ -617,7 +616,7 @@ namespace Garlario
                 // can take it; if the dialog is cancelled the player is not placed on this plane.
                 if (jobs.Where(j => j.Rank > (int)player.Rank).Count() > 0)
                 {
-                    ViewDialogue dial = new ViewDialogue("Pilot Rank too low.", "Some jobs assigned to this plane require an higher rank than the pilot you selected. These jobs will be removed from plane.", "Remove jobs?", "lRank", EDialogueType.OKCANCEL);
+                    ViewDialogue dial = new ViewDialogue("Pilot Rank too low.", "Some jobs assigned to this plane require an higher rank than the pilot you selected. These jobs will be removed from plane.", "Remove jobs?", "lRank", EDialogueType.Question);
                     if (dial.ShowDialog() == DialogResult.OK)
                     {
                         foreach (Job j in jobs)
@@ -652,7 +651,7 @@ namespace Garlario
 
                 GenerateBriefing();
             }
-            else if (type == ECrewType.STAFF)
+            else if (type == ECrewType.AiPilot)
             {
                 // Staff pilots can fly for AI only with the Pilots perk.
                 if (License.IsRegisteredToAiPilots())
@@ -662,7 +661,7 @@ namespace Garlario
                     // first.
                     if (sp.Plane != null)
                     {
-                        planePresenter.SetPlanePilot(sp.Plane.Id, ECrewType.DEFAULT, id);
+                        planePresenter.SetPlanePilot(sp.Plane.Id, ECrewType.Empty, id);
                     }
 
                     // If the player flew this plane, the player leaves it and the mission ends.
@@ -690,7 +689,7 @@ namespace Garlario
                     // is cleared.
                     if (sp.CoPilotPlane != null)
                     {
-                        hangarPresenter.SetPlaneCoPilot(sp.CoPilotPlane.Id, ECrewType.DEFAULT, id);
+                        hangarPresenter.SetPlaneCoPilot(sp.CoPilotPlane.Id, ECrewType.Empty, id);
                         sp.ChangeCoPilotPlane(0);
                         staffPresenter.SetCoPilotStatus(sp, false);
                         staffPresenter.SetPilotAssigned(sp, false);
@@ -782,15 +781,15 @@ namespace Garlario
 
         public void ShowRightClickMenu(string ICAO)
         {
-            if (currentPanel == EPanel.MISSION)
+            if (currentPanel == EPanel.Mission)
             {
                 _view.ShowRightClickMenuMission(ICAO);
             }
-            else if (currentPanel == EPanel.MARKET)
+            else if (currentPanel == EPanel.Market)
             {
                 _view.ShowRightClickMenuMarket(ICAO);
             }
-            else if (currentPanel == EPanel.AIRLINE)
+            else if (currentPanel == EPanel.Airline)
             {
                 _view.ShowRightClickMenuAirline(ICAO);
             }
@@ -850,11 +849,11 @@ namespace Garlario
                     PlaneChanged(np.Id);
                     planePresenter.SelectPlaneById(np.Id);
 
-                    ChangePlanePilot(np.Id, ECrewType.PLAYER, player.Id);
+                    ChangePlanePilot(np.Id, ECrewType.Player, player.Id);
                 }
                 else
                 {
-                    ChangePlanePilot(currentPlane.Id, ECrewType.PLAYER, player.Id);
+                    ChangePlanePilot(currentPlane.Id, ECrewType.Player, player.Id);
                 }
             }
 
@@ -872,16 +871,16 @@ namespace Garlario
                     PlaneChanged(np.Id);
                     planePresenter.SelectPlaneById(np.Id);
 
-                    ChangePlanePilot(np.Id, ECrewType.PLAYER, player.Id);
+                    ChangePlanePilot(np.Id, ECrewType.Player, player.Id);
                 }
                 else
                 {
-                    ChangePlanePilot(currentPlane.Id, ECrewType.PLAYER, player.Id);
+                    ChangePlanePilot(currentPlane.Id, ECrewType.Player, player.Id);
                 }
             }
 
 
-            if (currentPlane.CanTakeJob(job, settings.IsMSFS2024) == EJobAvailable.OK)
+            if (currentPlane.CanTakeJob(job, settings.IsMSFS2024) == EJobAvailable.Ok)
             {
                 if (missionController != null)
                 {
@@ -943,7 +942,7 @@ namespace Garlario
         public void AddJobToPlaneFromStaffSlider(Guid jobId, StaffPilot staffPilot)
         {
             Job job = Job.GetJob(jobId);
-            if (staffPilot.Plane.CanTakeJob(job, settings.IsMSFS2024) == EJobAvailable.OK)
+            if (staffPilot.Plane.CanTakeJob(job, settings.IsMSFS2024) == EJobAvailable.Ok)
             {
                 staffPilot.Plane.TakeJob(job.Id);
                 hangarPresenter.AddJob(job);

@@ -48,7 +48,7 @@ namespace Garlario
             // The job is detached from the plane whether or not a mission is running.
             currentPlane.RemoveJob(job.Id);
             //If not ai and job type is not cargo or ferrying and not a discord job
-            if (job.AirlineId != -1 && job.Type != EJobType.FERRY && job.Type != EJobType.CARGO && job.Type != EJobType.EVTOL && job.Type != EJobType.FBO && job.Type != EJobType.CHARTER && !api)
+            if (job.AirlineId != -1 && job.Type != EJobType.Transit && job.Type != EJobType.Cargo && job.Type != EJobType.VipHelico && job.Type != EJobType.Airline && job.Type != EJobType.Passenger && !api)
             {
                 // Only regular airline job types go back into the mission list. Ferry, cargo,
                 // eVTOL, FBO and charter jobs, and AirlineId -1 jobs, are deleted further down
@@ -72,7 +72,7 @@ namespace Garlario
 
             // These job kinds exist only while attached to a plane, so they are deleted outright
             // rather than re-enabled.
-            if (job.AirlineId == -1 || job.Type == EJobType.FERRY || job.Type == EJobType.FBO || job.Type == EJobType.CHARTER || job.Type == EJobType.EVTOL)
+            if (job.AirlineId == -1 || job.Type == EJobType.Transit || job.Type == EJobType.Airline || job.Type == EJobType.Passenger || job.Type == EJobType.VipHelico)
             {
                 //Wealthy Ai and CargoJob can remove job
                 job.Remove();
@@ -91,7 +91,7 @@ namespace Garlario
             }
             // Removing cargo also ends the mission and reloads the plane, so the load sheet no
             // longer counts that cargo.
-            if (job.Type == EJobType.CARGO)
+            if (job.Type == EJobType.Cargo)
             {
                 job.Remove();
                 MissionEnded();
@@ -117,11 +117,11 @@ namespace Garlario
             List<Garlario.Core.Model.Plane> planes = Hangar.LoadPlayerHangar(GetPlayer().Id).Planes;
             foreach (Garlario.Core.Model.Plane plane in planes)
             {
-                if (plane.Source == EPlaneSourceType.CONV_SHARED && plane.Status != EPlaneStatus.MAINTENANCE && plane.GetJobs().Count == 0)
+                if (plane.Source == EPlaneSourceType.shared && plane.Status != EPlaneStatus.HS && plane.GetJobs().Count == 0)
                 {
                     RemoveSharedPlane(plane, false);
                 }
-                else if (plane.Source == EPlaneSourceType.CONVENTIONAL && plane.Status != EPlaneStatus.MAINTENANCE && plane.GetJobs().Count == 0)
+                else if (plane.Source == EPlaneSourceType.bought && plane.Status != EPlaneStatus.HS && plane.GetJobs().Count == 0)
                 {
                     RemoveSpecificPlane(plane, false);
                 }
@@ -167,27 +167,27 @@ namespace Garlario
         {
             if (mode)
             {
-                missionMapPresenter.setMapMode(EMapMode.FIXED);
-                airlineMapPresenter.setMapMode(EMapMode.FIXED);
-                briefingMapPresenter.setMapMode(EMapMode.FIXED);
-                goodMarketMapPresenter.setMapMode(EMapMode.FIXED);
-                planeMarketMapPresenter.setMapMode(EMapMode.FIXED);
-                qualificationMapPresenter.setMapMode(EMapMode.FIXED);
-                staffMapPresenter.setMapMode(EMapMode.FIXED);
-                logMapPresenter.setMapMode(EMapMode.FIXED);
-                freelanceMapPresenter.setMapMode(EMapMode.FIXED);
+                missionMapPresenter.setMapMode(EMapMode.Aerial);
+                airlineMapPresenter.setMapMode(EMapMode.Aerial);
+                briefingMapPresenter.setMapMode(EMapMode.Aerial);
+                goodMarketMapPresenter.setMapMode(EMapMode.Aerial);
+                planeMarketMapPresenter.setMapMode(EMapMode.Aerial);
+                qualificationMapPresenter.setMapMode(EMapMode.Aerial);
+                staffMapPresenter.setMapMode(EMapMode.Aerial);
+                logMapPresenter.setMapMode(EMapMode.Aerial);
+                freelanceMapPresenter.setMapMode(EMapMode.Aerial);
             }
             else
             {
-                missionMapPresenter.setMapMode(EMapMode.DYNAMIC);
-                airlineMapPresenter.setMapMode(EMapMode.DYNAMIC);
-                briefingMapPresenter.setMapMode(EMapMode.DYNAMIC);
-                goodMarketMapPresenter.setMapMode(EMapMode.DYNAMIC);
-                planeMarketMapPresenter.setMapMode(EMapMode.DYNAMIC);
-                qualificationMapPresenter.setMapMode(EMapMode.DYNAMIC);
-                staffMapPresenter.setMapMode(EMapMode.DYNAMIC);
-                logMapPresenter.setMapMode(EMapMode.DYNAMIC);
-                freelanceMapPresenter.setMapMode(EMapMode.DYNAMIC);
+                missionMapPresenter.setMapMode(EMapMode.Road);
+                airlineMapPresenter.setMapMode(EMapMode.Road);
+                briefingMapPresenter.setMapMode(EMapMode.Road);
+                goodMarketMapPresenter.setMapMode(EMapMode.Road);
+                planeMarketMapPresenter.setMapMode(EMapMode.Road);
+                qualificationMapPresenter.setMapMode(EMapMode.Road);
+                staffMapPresenter.setMapMode(EMapMode.Road);
+                logMapPresenter.setMapMode(EMapMode.Road);
+                freelanceMapPresenter.setMapMode(EMapMode.Road);
             }
         }
 
@@ -195,11 +195,11 @@ namespace Garlario
         {
             if (mode)
             {
-                briefingMapPresenter.setMapMode(EMapMode.FIXED);
+                briefingMapPresenter.setMapMode(EMapMode.Aerial);
             }
             else
             {
-                briefingMapPresenter.setMapMode(EMapMode.DYNAMIC);
+                briefingMapPresenter.setMapMode(EMapMode.Road);
             }
         }
 
@@ -294,7 +294,7 @@ namespace Garlario
         /// </summary>
         public void ChangeHubManager(int fboId, ECrewType type, int id)
         {
-            if (type == ECrewType.MANAGER)
+            if (type == ECrewType.Manager)
             {
                 StaffManager hubManager = new StaffManager(id);
                 hubManager.AiManager = new Garlario.Core.Model.AiManager(hubManager.ManagerAiId);
@@ -302,7 +302,7 @@ namespace Garlario
                 fboInfo.ManagerId = hubManager.Id;
                 fboInfo.Save();
             }
-            else if (type == ECrewType.EMPTY)
+            else if (type == ECrewType.Empty)
             {
                 FBO fboInfo = FBO.GetFBO(fboId, GetSettings().IsMSFS2024);
                 fboInfo.ManagerId = 0;
@@ -425,7 +425,7 @@ namespace Garlario
             {
                 connectedToMSFS = true;
                 headerPresenter.Connect();
-                AddLog(new Log("Connected to MSFS", ELogType.Connect));
+                AddLog(new Log("Connected to MSFS", ELogType.Info));
             }
         }
 
@@ -454,20 +454,20 @@ namespace Garlario
         /// </summary>
         public void SimconnectUpdate(SimconnectData scData)
         {
-            if (IsFreelanceAvailable() && currentPanel == EPanel.MISSION && currentSubPanel == ESubPanel.FREELANCE)
+            if (IsFreelanceAvailable() && currentPanel == EPanel.Mission && currentSubPanel == ESubPanel.Freelance)
             {
                 UpdateFreelanceJobs(scData);
             }
-            if (currentPanel == EPanel.MISSION && currentSubPanel == ESubPanel.COMMUNITY && webCommunity != null && webCommunity.Status)
+            if (currentPanel == EPanel.Mission && currentSubPanel == ESubPanel.Community && webCommunity != null && webCommunity.Status)
             {
                 UpdateCommunityJobs(scData);
             }
-            else if ((webCommunity == null) && currentSubPanel == ESubPanel.COMMUNITY)
+            else if ((webCommunity == null) && currentSubPanel == ESubPanel.Community)
             {
                 freelancePresenter.CloseCommunityEvent();
                 currentMSFSPlane = "";
             }
-            if (currentPanel == EPanel.SETTINGS)
+            if (currentPanel == EPanel.Settings)
             {
                 UpdateSettingsMSFSAircraft(scData);
             }
@@ -539,7 +539,7 @@ namespace Garlario
                     }
 
                     // A deleted plane is never treated as matching, whatever its title or weights.
-                    if (player.Plane.Status == EPlaneStatus.DELETED)
+                    if (player.Plane.Status == EPlaneStatus.Ghost)
                     {
                         sameLivery = false;
                     }
@@ -554,14 +554,14 @@ namespace Garlario
                     int crewWeightKg = 170; // 150 + 20 for small bag
                     //pilot
                     (ECrewType copilotType, int copilotId) = player.Plane.GetCoPilot();
-                    if (copilotType == ECrewType.PILOT)
+                    if (copilotType == ECrewType.AiPilot)
                     {
                         crewWeightKg += StaffPilot.GetStaffPilotsByID(copilotId, settings.IsMSFS2024).AiPilot.Weight;
                     }
                     //if copilot receive flightAttendant
                     (ECrewType faType, int faId, int faId2) = player.Plane.GetFA();
                     //pilot
-                    if (faType == ECrewType.FLIGHTATTENDANT)
+                    if (faType == ECrewType.Attendent)
                     {
                         // An id of 0 means that attendant seat is empty.
                         if (faId != 0)
@@ -623,7 +623,7 @@ namespace Garlario
                     }
 
 
-                    if (player.Plane.Status == EPlaneStatus.DELETED)
+                    if (player.Plane.Status == EPlaneStatus.Ghost)
                     {
                         briefingPresenter.UpdateStatusBar(currentLoc, "No aircraft", Garlario.Core.Util.Sanitization.NormaliseUTF8(scData.Title), "No aircraft", totalWeight, 0, false);
                         briefingPresenter.Update(null);
@@ -652,7 +652,7 @@ namespace Garlario
             {
                 // For AI-flown planes, the AI plane is updated and evaluated instead of the
                 // player's plane.
-                if (missionController.Plane.Source == EPlaneSourceType.AI_SOLO || missionController.Plane.Source == EPlaneSourceType.AI_GROUP)
+                if (missionController.Plane.Source == EPlaneSourceType.community || missionController.Plane.Source == EPlaneSourceType.shared)
                 {
                     missionController.Plane.Update(scData);
                     briefingMapPresenter.UpdatePlayerPlanePosition(missionController.Plane);
@@ -730,7 +730,7 @@ namespace Garlario
                 //complete mission for heavy job prevent fuel issue
                 if (player.Plane != null && !player.Plane.IsAssignedToScenarizedMission() && !player.Plane.IsAssignedToCampaignMission())
                 {
-                    if (player.Plane.OnAir && player.Plane.Status != EPlaneStatus.DELETED)
+                    if (player.Plane.OnAir && player.Plane.Status != EPlaneStatus.Ghost)
                     {
                         // A 0,0 position means no position was ever received, so no relocation is
                         // done.
@@ -739,7 +739,7 @@ namespace Garlario
                             double minimumRunwayLength = player.Plane.GetMinimumRunwayLength();
                             string location = Core.Model.Airport.GetNearestAirportMatchingPlaneRunway(player.Plane.Location, settings.IsMSFS2024, minimumRunwayLength);
                             Landed(location);
-                            player.Plane.Status = EPlaneStatus.CONV_LANDED;
+                            player.Plane.Status = EPlaneStatus.Idle;
                             player.Plane.Save();
                             RefreshPlane(player.Plane);
                             showDialogInfo("MSFS disconnected", "MSFS disconnected while flying:\r Your pilot has been relocated at " + location);
@@ -758,7 +758,7 @@ namespace Garlario
                 missionController = null;
                 ControllerAwaitingAction(false);
                 headerPresenter.Disconnect();
-                AddLog(new Log("Disconnected from MSFS", ELogType.Disconnect));
+                AddLog(new Log("Disconnected from MSFS", ELogType.Warning));
             }
         }
 
@@ -879,7 +879,7 @@ namespace Garlario
                 PushSimconnectValue("PAYLOAD STATION WEIGHT:21", "Pounds", weight);
         }
 
-        public void Add3dObject(string objectTitle, EDATA_REQUEST_ID7 request, bool staticObject, Location location, int altitude, int speed, int heading, double pitch, double bank, int onGround){
+        public void Add3dObject(string objectTitle, EDATA_REQUEST_ID7 request, bool staticObject, Location location, int altitude = 0, int speed = 0, int heading = 0, double pitch = 0, double bank = 0, int onGround = 1){
           _view.Add3DObject(objectTitle, request, staticObject, location, altitude, speed, heading, pitch, bank, onGround);
         }
 

@@ -204,9 +204,9 @@ namespace Garlario
                 // A daily goal is only evaluated when the mission plane's Source is neither
                 // EquipMX nor EquipMXSim, the goal, the player's plane and the saved daily record
                 // all exist, and today's goal has not already succeeded.
-                if(missionController.Plane.Source != EPlaneSourceType.EquipMX && missionController.Plane.Source != EPlaneSourceType.EquipMXSim && (goal != null && player.Plane != null && daily != null && !daily.Success))
+                if(missionController.Plane.Source != EPlaneSourceType.job && missionController.Plane.Source != EPlaneSourceType.qualification && (goal != null && player.Plane != null && daily != null && !daily.Success))
                 {
-                    if (goal.Type == EDailyType.RepairEngines)
+                    if (goal.Type == EDailyType.Mechanical)
                     {
                         foreach (var j in player.Plane.GetCargos())
                         {
@@ -218,7 +218,7 @@ namespace Garlario
                                 if (!goal.Success)
                                     break;
 
-                                AddLog(new Log("Daily goal success: " + goal.Description + " => engine fully repaired", ELogType.Daily));
+                                AddLog(new Log("Daily goal success: " + goal.Description + " => engine fully repaired", ELogType.Star));
                                 // On success the engine is set to full, and that one cargo is
                                 // removed and sold before the panels and briefing are rebuilt.
                                 player.Plane.StatusEngine = 100;
@@ -233,7 +233,7 @@ namespace Garlario
                             }
                         }                        
                     }
-                    else if (goal.Type == EDailyType.RescuePlane)
+                    else if (goal.Type == EDailyType.FlyCatA)
                     {
                         // Each rescue and myth goal is evaluated against the plane model's
                         // Qualification. The XP amount is repeated in the log text, the AddXp call
@@ -241,77 +241,77 @@ namespace Garlario
                         goal.Evaluate(0, player.Plane.Model.Qualification);
                         if (goal.Success)
                         {
-                            AddLog(new Log("Daily goal success: " + goal.Description + " => XP + 10", ELogType.Daily));
+                            AddLog(new Log("Daily goal success: " + goal.Description + " => XP + 10", ELogType.Star));
                             player.AddXp(10);
                             SetDailyGoalSuccess(goal.Description + " => XP + 10");
                         }
                     }
-                    else if (goal.Type == EDailyType.RescueHelicopter)
+                    else if (goal.Type == EDailyType.FlyCatB)
                     {
                         goal.Evaluate(0, player.Plane.Model.Qualification);
                         if (goal.Success)
                         {
-                            AddLog(new Log("Daily goal success: " + goal.Description + " => XP + 20", ELogType.Daily));
+                            AddLog(new Log("Daily goal success: " + goal.Description + " => XP + 20", ELogType.Star));
                             player.AddXp(20);
                             SetDailyGoalSuccess(goal.Description + " => XP + 20");
                         }
                     }
-                    else if (goal.Type == EDailyType.RescueJet)
+                    else if (goal.Type == EDailyType.FlyCatC)
                     {
                         goal.Evaluate(0, player.Plane.Model.Qualification);
                         if (goal.Success)
                         {
-                            AddLog(new Log("Daily goal success: " + goal.Description + " => XP + 30", ELogType.Daily));
+                            AddLog(new Log("Daily goal success: " + goal.Description + " => XP + 30", ELogType.Star));
                             player.AddXp(30);
                             SetDailyGoalSuccess(goal.Description + " => XP + 30");
                         }
                     }
-                    else if (goal.Type == EDailyType.MythAlaska)
+                    else if (goal.Type == EDailyType.FlyCatD)
                     {
                         goal.Evaluate(0, player.Plane.Model.Qualification);
                         if (goal.Success)
                         {
-                            AddLog(new Log("Daily goal success: " + goal.Description + " => XP + 40", ELogType.Daily));
+                            AddLog(new Log("Daily goal success: " + goal.Description + " => XP + 40", ELogType.Star));
                             player.AddXp(40);
                             SetDailyGoalSuccess(goal.Description + " => XP + 40");
                         }
                     }
-                    else if (goal.Type == EDailyType.MythHimalayas)
+                    else if (goal.Type == EDailyType.FlyCatE)
                     {
                         goal.Evaluate(0, player.Plane.Model.Qualification);
                         if (goal.Success)
                         {
-                            AddLog(new Log("Daily goal success: " + goal.Description + " => XP + 50", ELogType.Daily));
+                            AddLog(new Log("Daily goal success: " + goal.Description + " => XP + 50", ELogType.Star));
                             player.AddXp(50);
                             SetDailyGoalSuccess(goal.Description + " => XP + 50");
                         }
                     }
-                    else if (goal.Type == EDailyType.MythRockies)
+                    else if (goal.Type == EDailyType.FlyCatF)
                     {
                         goal.Evaluate(0, player.Plane.Model.Qualification);
                         if (goal.Success)
                         {
-                            AddLog(new Log("Daily goal success: " + goal.Description + " => XP + 60", ELogType.Daily));
+                            AddLog(new Log("Daily goal success: " + goal.Description + " => XP + 60", ELogType.Star));
                             player.AddXp(60);
                             SetDailyGoalSuccess(goal.Description + " => XP + 60");
                         }
                     }
-                    else if (goal.Type == EDailyType.MythDeserts)
+                    else if (goal.Type == EDailyType.FlyCatH)
                     {
                         goal.Evaluate(0, player.Plane.Model.Qualification);
                         if (goal.Success)
                         {
-                            AddLog(new Log("Daily goal success: " + goal.Description + " => XP + 30", ELogType.Daily));
+                            AddLog(new Log("Daily goal success: " + goal.Description + " => XP + 30", ELogType.Star));
                             player.AddXp(30);
                             SetDailyGoalSuccess(goal.Description + " => XP + 30");
                         }
                     }
-                    else if (goal.Type == EDailyType.MythArctic)
+                    else if (goal.Type == EDailyType.FlyCatM)
                     {
                         goal.Evaluate(0, player.Plane.Model.Qualification);
                         if (goal.Success)
                         {
-                            AddLog(new Log("Daily goal success: " + goal.Description + " => XP + 30", ELogType.Daily));
+                            AddLog(new Log("Daily goal success: " + goal.Description + " => XP + 30", ELogType.Star));
                             player.AddXp(30);
                             SetDailyGoalSuccess(goal.Description + " => XP + 30");
                         }
@@ -346,7 +346,7 @@ namespace Garlario
             Airport ap = Airport.GetAirport(player.Location, settings.IsMSFS2024);
             player.Cash -= ap.GetFees(player.Plane.Model.EmptyWeight);
             RefreshPlayer(false);
-            AddFinanceLine("Airport fees", 0, ap.GetFees(player.Plane.Model.EmptyWeight), EFinanceType.Upkeep, ESourceType.Other, player.Cash);
+            AddFinanceLine("Airport fees", 0, ap.GetFees(player.Plane.Model.EmptyWeight), EFinanceType.Fees, ESourceType.Local, player.Cash);
             AddLog(new Log("Airport fees: " + Convertion.NumberToStringDollar(ap.GetFees(player.Plane.Model.EmptyWeight)), ELogType.Fees));
         }
 
@@ -354,12 +354,12 @@ namespace Garlario
         /// Subtracts value from cash without checking the balance, so the cash can go negative. The
         /// finance line records value as an expense together with the balance after the payment.
         /// </summary>
-        public void Pay(int value, string subject, EFinanceType type, ESourceType source = ESourceType.Other)
+        public void Pay(int value, string subject, EFinanceType type, ESourceType source = ESourceType.Local)
         {
             player.Cash -= value;
             RefreshPlayer(false);
             AddFinanceLine(subject, 0, value, type, source, player.Cash);
-            AddLog(new Log(subject + ": " + Convertion.NumberToStringDollar(value), ELogType.Payment));
+            AddLog(new Log(subject + ": " + Convertion.NumberToStringDollar(value), ELogType.Financial));
         }
     }
 }

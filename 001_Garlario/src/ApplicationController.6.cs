@@ -88,20 +88,20 @@ namespace Garlario
             }
         }
 
-        public void CompleteMissions(List<Job> jobs, FlightLog log, bool eventSuccess, EEventsType eventType = EEventsType.EEventFailBadMeteo, Plane plane = null)
+        public void CompleteMissions(List<Job> jobs, FlightLog log, bool eventSuccess, EEventsType eventType = EEventsType.BadMeteo, Plane plane = null)
         {
             if (plane == null)
             {
                 plane = player.Plane;
             }
-           EJobStatus success = EJobStatus.FAILED;
+           EJobStatus success = EJobStatus.Failed;
             
             RemoveAllmissionPlots();
             Job communityJob = null;
             string missionDestination = Airport.GetNearestBoxAirport(missionController.Plane.Location, this.GetSettings().IsMSFS2024);
-            if (missionController.Plane.Source == EPlaneSourceType.FREELANCE || missionController.Plane.Source == EPlaneSourceType.COMMUNITY )
+            if (missionController.Plane.Source == EPlaneSourceType.freelance || missionController.Plane.Source == EPlaneSourceType.community )
             {
-                if (missionController.Plane.Source == EPlaneSourceType.COMMUNITY && jobs.Count == 1)
+                if (missionController.Plane.Source == EPlaneSourceType.community && jobs.Count == 1)
                 {
                     communityJob = jobs[0];
                 }
@@ -110,7 +110,7 @@ namespace Garlario
                     //success
                     PlaySound(jobs[0].GetChild().SuccessMissionSound, 4000);
                 }
-                else if (jobs.Count == 1 && jobs[0].GetChild().Evaluate(missionDestination) == EJobStatus.FAILED)
+                else if (jobs.Count == 1 && jobs[0].GetChild().Evaluate(missionDestination) == EJobStatus.Failed)
                 {
                     PlaySound(jobs[0].GetChild().FailedMissionSound, 6000);
                 }
@@ -119,11 +119,11 @@ namespace Garlario
                     var resJob = jobs.ToList();
                     foreach (Job job in resJob)
                     {
-                        if(job.Type == EJobType.EDangerous &&  job.GetChild().Evaluate(missionDestination) == 0)
+                        if(job.Type == EJobType.Dangerous &&  job.GetChild().Evaluate(missionDestination) == 0)
                         {
                             PlaySound(job.GetChild().SuccessMissionSound, 4000);
                         }
-                        else if(job.Type == EJobType.EDangerous && job.GetChild().Evaluate(missionDestination) == EJobStatus.FAILED)
+                        else if(job.Type == EJobType.Dangerous && job.GetChild().Evaluate(missionDestination) == EJobStatus.Failed)
                         {
                             PlaySound(job.GetChild().FailedMissionSound, 4000);
 
@@ -140,7 +140,7 @@ namespace Garlario
                     //success
                     PlaySound(jobs[0].GetChild().SuccessMissionSound, 4000);
                 }
-                else if (jobs.Count == 1 && jobs[0].GetChild().Evaluate(player.Location) == EJobStatus.FAILED)
+                else if (jobs.Count == 1 && jobs[0].GetChild().Evaluate(player.Location) == EJobStatus.Failed)
                 {
                     PlaySound(jobs[0].GetChild().FailedMissionSound, 6000);
                 }
@@ -148,13 +148,13 @@ namespace Garlario
                 {
                     var resJob = jobs.ToList();
                     foreach (Job job in resJob) {
-                        if (job.Type == EJobType.EDangerous && job.GetChild().Evaluate(player.Location) == 0)
+                        if (job.Type == EJobType.Dangerous && job.GetChild().Evaluate(player.Location) == 0)
                         {
                             //success
                             PlaySound(job.GetChild().SuccessMissionSound, 4000);
                             break;
                         }
-                        else if (job.Type == EJobType.EDangerous &&  job.GetChild().Evaluate(player.Location) == EJobStatus.FAILED)
+                        else if (job.Type == EJobType.Dangerous &&  job.GetChild().Evaluate(player.Location) == EJobStatus.Failed)
                         {
                             PlaySound(job.GetChild().FailedMissionSound, 4000);
                             break;
@@ -170,31 +170,31 @@ namespace Garlario
             
             if (eventSuccess)
             {
-                if (eventType == EEventsType.EEventFailUnreliableFlightPlan)
+                if (eventType == EEventsType.UnfairCompetitor)
                 {
                     PlaySound(@"/Sounds/e_unfairCompEnd.mp3", false);
                 }
-                else if (eventType == EEventsType.EEventFailBadMeteo)
+                else if (eventType == EEventsType.BadMeteo)
                 {
                     PlaySound(@"/Sounds/e_badMeteoAirportEnd.mp3", false);
                 }
-                else if (eventType == EEventsType.EEventFailHurryPassenger)
+                else if (eventType == EEventsType.CustomerHurry)
                 {
                     PlaySound(@"/Sounds/e_customerHurryEnd.mp3", false);
                 }
-                else if (eventType == EEventsType.EEventFailPassengerRequest)
+                else if (eventType == EEventsType.PaxRequest)
                 {
                     PlaySound(@"/Sounds/e_paxRequestEnd.mp3", false);
                 }
-                else if (eventType == EEventsType.EEventFailPassengerWanted)
+                else if (eventType == EEventsType.PeopleWanted)
                 {
                     PlaySound(@"/Sounds/e_paxWantedEnd.mp3", false);
                 }
-                else if (eventType == EEventsType.EEventFailPassengerSick)
+                else if (eventType == EEventsType.SickPax)
                 {
                     PlaySound(@"/Sounds/e_sickPassengerEnd.mp3", false);
                 }
-                else if (eventType == EEventsType.EEventFailSuspectCargo)
+                else if (eventType == EEventsType.SuspectCargo)
                 {
                     PlaySound(@"/Sounds/e_suspectCargoEnd.mp3", false);
                 }
@@ -218,13 +218,13 @@ namespace Garlario
             {
                 
                 JobLog mission = new JobLog(job);
-                if (missionController.Plane.Source != EPlaneSourceType.FREELANCE && missionController.Plane.Source != EPlaneSourceType.COMMUNITY)
+                if (missionController.Plane.Source != EPlaneSourceType.freelance && missionController.Plane.Source != EPlaneSourceType.community)
                 {
                     mission = JobLog.GetJobAssociatedLog(job);
                 }
                 mission.Owner = player.Id;
 
-                if (missionController.Plane.Source != EPlaneSourceType.FREELANCE && missionController.Plane.Source != EPlaneSourceType.COMMUNITY)
+                if (missionController.Plane.Source != EPlaneSourceType.freelance && missionController.Plane.Source != EPlaneSourceType.community)
                 {
                     mission.Plane = player.Plane.Id;
                 }
@@ -239,8 +239,8 @@ namespace Garlario
 
                 mission.Source = job.OwnerType;
 
-                EJobStatus status = EJobStatus.COMPLETED;
-                if (missionController.Plane.Source == EPlaneSourceType.FREELANCE || missionController.Plane.Source == EPlaneSourceType.COMMUNITY)
+                EJobStatus status = EJobStatus.Success;
+                if (missionController.Plane.Source == EPlaneSourceType.freelance || missionController.Plane.Source == EPlaneSourceType.community)
                 {
                     status = job.GetChild().Evaluate(missionDestination);
                 }
@@ -250,44 +250,44 @@ namespace Garlario
                 }
                 #region COMPANY SATISFACTION
 
-                if (airlineJob != null && job.OwnerType == ESourceType.AIRLINE)
+                if (airlineJob != null && job.OwnerType == ESourceType.Company)
                 {
                     Tuple<string, double> satisfactionRateData = player.GetAirline().GetSatisfactionRate(status, job, plane.GetPilot().type);
                     airlineJob.SatisfactionRate = satisfactionRateData.Item2;
-                    AddLog(new Log(" " + satisfactionRateData.Item1 + ": " + (satisfactionRateData.Item2 * 100) + "%", ELogType.NEUTRAL));
+                    AddLog(new Log(" " + satisfactionRateData.Item1 + ": " + (satisfactionRateData.Item2 * 100) + "%", ELogType.Info));
                     airlineJob.Save();
                 }
                 #endregion
                 switch (status)
                 {
-                    case EJobStatus.COMPLETED:
-                        success = EJobStatus.COMPLETED;
-                        mission.Status = EJobStatus.COMPLETED;
+                    case EJobStatus.Success:
+                        success = EJobStatus.Success;
+                        mission.Status = EJobStatus.Success;
                         mission.Weight += job.Weight;
                         mission.Pax += job.Pax;
                         int reward = job.Reward;
-                        if (player.Plane != null && player.Plane.Source == EPlaneSourceType.OWNED)
+                        if (player.Plane != null && player.Plane.Source == EPlaneSourceType.bought)
                         {
                             reward = (int)Math.Round(job.Reward / 3.0);
                         }
                         reward = (int)Math.Round(reward * rewardRate);
                         if (eventSuccess) {
                             reward *= 2;
-                            AddLog(new Log("Event success: reward doubled", ELogType.WARNING));
+                            AddLog(new Log("Event success: reward doubled", ELogType.Warning));
 
                         }
-                        AddLog(new Log("Payment for mission " + job.Departure + " > " + job.Arrival + ": " + Convertion.NumberToStringDollar(reward), ELogType.WARNING));
+                        AddLog(new Log("Payment for mission " + job.Departure + " > " + job.Arrival + ": " + Convertion.NumberToStringDollar(reward), ELogType.Warning));
                         if (!completedTypes.Contains(job.Type))
                         {
                             if (!this.missionController.CrashDetection)
                             {
                                 job.Xp = job.Xp / 2;
                             }
-                            AddLog(new Log(String.Format("XP for {0}: {1} XP", Job.GetJobString(job.Type), job.Xp), ELogType.INFO));
+                            AddLog(new Log(String.Format("XP for {0}: {1} XP", Job.GetJobString(job.Type), job.Xp), ELogType.Info));
                             player.AddXp(job.Xp);
                             completedTypes.Add(job.Type);
                             var co = plane.GetCoPilot();
-                            if (co.type == ECrewType.PILOT)
+                            if (co.type == ECrewType.AiPilot)
                             {
                                 StaffPilot pilot = new StaffPilot(co.id, this.settings.IsMSFS2024);
                                 if (pilot.AiPilot.AddXp(job.Xp / 2))
@@ -302,8 +302,8 @@ namespace Garlario
                             string.Format("Payment for mission {0}", job.Type),
                             reward,
                             0,
-                            EFinanceType.DAILY,
-                            ESourceType.FREELANCE,
+                            EFinanceType.Mission,
+                            ESourceType.Shared,
                             player.Cash,
                             false
                         );
@@ -327,7 +327,7 @@ namespace Garlario
                             RemoveSpecificPlane(player.Plane, false);
 
                         }
-                        if (job.AirlineId == -1 && job.AircraftType != EAircraftType.NONE)
+                        if (job.AirlineId == -1 && job.AircraftType != EAircraftType.Unknown)
                         {
                             RemoveSharedPlane(player.Plane, false);
                         }
@@ -337,25 +337,25 @@ namespace Garlario
                         try
                         {
                            
-                                if (!(missionController.Plane.Source == EPlaneSourceType.FREELANCE || missionController.Plane.Source == EPlaneSourceType.COMMUNITY)){
+                                if (!(missionController.Plane.Source == EPlaneSourceType.freelance || missionController.Plane.Source == EPlaneSourceType.community)){
 
                                     var dailyGoalSaved = DailyGoalSaved.GetDailyGoalSaved(GetPlayer().Id);
                                     var dailyGoal = GetDailyGoal();
                                     if (dailyGoal != null && dailyGoalSaved != null && !(dailyGoalSaved.Success))
                                     {
-                                    if (dailyGoal.Type == EDailyType.E5_LONGCARGO_JOB)
+                                    if (dailyGoal.Type == EDailyType.MissionEmergency)
                                     {
                                         dailyGoal.Evaluate((int)job.Type, "");
                                         if (dailyGoal.Success)
                                         {
-                                            AddLog(new Log("Daily goal success: " + dailyGoal.Description + " => " + Convertion.NumberToStringDollar(5000), ELogType.PURPLE));
+                                            AddLog(new Log("Daily goal success: " + dailyGoal.Description + " => " + Convertion.NumberToStringDollar(5000), ELogType.Star));
                                             player.AddCash(5000);
                                             AddFinanceLine(
                                             string.Format("Daily goal success: "),
                                             5000,
                                             0,
-                                            EFinanceType.DAILY,
-                                            ESourceType.FREELANCE,
+                                            EFinanceType.Mission,
+                                            ESourceType.Shared,
                                             GetPlayer().Cash,
                                             false
                                         );
@@ -367,7 +367,7 @@ namespace Garlario
                                         }
 
                                     }
-                                    else if (dailyGoal.Type == EDailyType.E9_SATISFACTION_JOB)
+                                    else if (dailyGoal.Type == EDailyType.MissionAdvertising)
                                     {
                                         dailyGoal.Evaluate((int)job.Type, "");
                                         if (dailyGoal.Success)
@@ -377,31 +377,31 @@ namespace Garlario
                                                 airlineJob.SatisfactionRate += 0.01;
                                                 airlineJob.Save();
 
-                                                AddLog(new Log("Daily goal success: " + dailyGoal.Description + " => Airline satisfaction rate + 0.01", ELogType.PURPLE));
+                                                AddLog(new Log("Daily goal success: " + dailyGoal.Description + " => Airline satisfaction rate + 0.01", ELogType.Star));
                                                 
                                                 SetDailyGoalSuccess(dailyGoal.Description + " => Airline satisfaction rate + 0.01");
 
                                             }
                                             else
                                             {
-                                                AddLog(new Log("Daily goal : " + dailyGoal.Description + " => you must own an airline to get this daily goal reward", ELogType.ERROR));
+                                                AddLog(new Log("Daily goal : " + dailyGoal.Description + " => you must own an airline to get this daily goal reward", ELogType.Crash));
                                             }
 
                                         }
                                     }
-                                    else if (dailyGoal.Type == EDailyType.E11_CARGO_AREA_JOB)
+                                    else if (dailyGoal.Type == EDailyType.MissionFire)
                                     {
                                         dailyGoal.Evaluate((int)job.Type, job.Departure);
                                         if (dailyGoal.Success)
                                         {
-                                            AddLog(new Log("Daily goal success: " + dailyGoal.Description + " => " + Convertion.NumberToStringDollar(10000), ELogType.PURPLE));
+                                            AddLog(new Log("Daily goal success: " + dailyGoal.Description + " => " + Convertion.NumberToStringDollar(10000), ELogType.Star));
                                             player.AddCash(10000);
                                             AddFinanceLine(
                                                 string.Format("Daily goal success: "),
                                                 10000,
                                                 0,
-                                                EFinanceType.DAILY,
-                                                ESourceType.FREELANCE,
+                                                EFinanceType.Mission,
+                                                ESourceType.Shared,
                                                 GetPlayer().Cash,
                                                 false
                                             );
@@ -411,19 +411,19 @@ namespace Garlario
                                         }
 
                                     }
-                                    else if (dailyGoal.Type == EDailyType.E8_PASSENGER_JOB)
+                                    else if (dailyGoal.Type == EDailyType.MissionSAR)
                                     {
                                         dailyGoal.Evaluate((int)job.Type, "");
                                         if (dailyGoal.Success)
                                         {
-                                            AddLog(new Log("Daily goal success: " + dailyGoal.Description + " =>" + Convertion.NumberToStringDollar(10000), ELogType.PURPLE));
+                                            AddLog(new Log("Daily goal success: " + dailyGoal.Description + " =>" + Convertion.NumberToStringDollar(10000), ELogType.Star));
                                             player.AddCash(10000);
                                             AddFinanceLine(
                                                 string.Format("Daily goal success: "),
                                                 10000,
                                                 0,
-                                                EFinanceType.DAILY,
-                                                ESourceType.FREELANCE,
+                                                EFinanceType.Mission,
+                                                ESourceType.Shared,
                                                 GetPlayer().Cash,
                                                 false
                                             );
@@ -432,19 +432,19 @@ namespace Garlario
                                         }
 
                                     }
-                                    else if (dailyGoal.Type == EDailyType.E10_HUMANITARY_JOB)
+                                    else if (dailyGoal.Type == EDailyType.MissionInterception)
                                     {
                                         dailyGoal.Evaluate((int)job.Type, "");
                                         if (dailyGoal.Success)
                                         {
                                             player.AddCash(5000);
-                                            AddLog(new Log("Daily goal success: " + dailyGoal.Description + " => " + Convertion.NumberToStringDollar(5000), ELogType.PURPLE));
+                                            AddLog(new Log("Daily goal success: " + dailyGoal.Description + " => " + Convertion.NumberToStringDollar(5000), ELogType.Star));
                                             AddFinanceLine(
                                                 string.Format("Daily goal success: "),
                                                 5000,
                                                 0,
-                                                EFinanceType.DAILY,
-                                                ESourceType.FREELANCE,
+                                                EFinanceType.Mission,
+                                                ESourceType.Shared,
                                                 GetPlayer().Cash,
                                                 false
                                             );
@@ -453,19 +453,19 @@ namespace Garlario
                                         }
 
                                     }
-                                    else if (dailyGoal.Type == EDailyType.E13_SPECIAL_LONG_PASSENGER_JOB)
+                                    else if (dailyGoal.Type == EDailyType.MissionParachute)
                                     {
                                         dailyGoal.Evaluate((int)job.Type, "");
                                         if (dailyGoal.Success)
                                         {
-                                            AddLog(new Log("Daily goal success: " + dailyGoal.Description + " => " + Convertion.NumberToStringDollar(5000), ELogType.PURPLE));
+                                            AddLog(new Log("Daily goal success: " + dailyGoal.Description + " => " + Convertion.NumberToStringDollar(5000), ELogType.Star));
                                             player.AddCash(5000);
                                             AddFinanceLine(
                                                 string.Format("Daily goal success: "),
                                                 5000,
                                                 0,
-                                                EFinanceType.DAILY,
-                                                ESourceType.FREELANCE,
+                                                EFinanceType.Mission,
+                                                ESourceType.Shared,
                                                 GetPlayer().Cash,
                                                 false
                                             );
@@ -474,19 +474,19 @@ namespace Garlario
                                         }
 
                                     }
-                                    else if (dailyGoal.Type == EDailyType.E14_LONG_PASSENGER_JOB)
+                                    else if (dailyGoal.Type == EDailyType.MissionSecret)
                                     {
                                         dailyGoal.Evaluate((int)job.Type, "");
                                         if (dailyGoal.Success)
                                         {
-                                            AddLog(new Log("Daily goal success: " + dailyGoal.Description + " => " + Convertion.NumberToStringDollar(5000), ELogType.PURPLE));
+                                            AddLog(new Log("Daily goal success: " + dailyGoal.Description + " => " + Convertion.NumberToStringDollar(5000), ELogType.Star));
                                             player.AddCash(5000);
                                             AddFinanceLine(
                                                 string.Format("Daily goal success: "),
                                                 5000,
                                                 0,
-                                                EFinanceType.DAILY,
-                                                ESourceType.FREELANCE,
+                                                EFinanceType.Mission,
+                                                ESourceType.Shared,
                                                 GetPlayer().Cash,
                                                 false
                                             );
@@ -495,19 +495,19 @@ namespace Garlario
                                         }
 
                                     }
-                                    else if (dailyGoal.Type == EDailyType.E18_SPECIAL_SHORT_PASSENGER_JOB)
+                                    else if (dailyGoal.Type == EDailyType.MissionVIP)
                                     {
                                         dailyGoal.Evaluate((int)job.Type, "");
                                         if (dailyGoal.Success)
                                         {
-                                            AddLog(new Log("Daily goal success: " + dailyGoal.Description + " => " + Convertion.NumberToStringDollar(7000), ELogType.PURPLE));
+                                            AddLog(new Log("Daily goal success: " + dailyGoal.Description + " => " + Convertion.NumberToStringDollar(7000), ELogType.Star));
 
                                             player.AddCash(7000);AddFinanceLine(
                                                 string.Format("Daily goal success: "),
                                                 7000,
                                                 0,
-                                                EFinanceType.DAILY,
-                                                ESourceType.FREELANCE,
+                                                EFinanceType.Mission,
+                                                ESourceType.Shared,
                                                 GetPlayer().Cash,
                                                 false
                                             );
@@ -515,20 +515,20 @@ namespace Garlario
                                         }
 
                                     }
-                                    else if (dailyGoal.Type == EDailyType.E19_SHORT_PASSENGER_JOB)
+                                    else if (dailyGoal.Type == EDailyType.MissionVIPHelico)
                                     {
                                         dailyGoal.Evaluate((int)job.Type, "");
                                         if (dailyGoal.Success)
                                         {
-                                            AddLog(new Log("Daily goal success: " + dailyGoal.Description + " => " + Convertion.NumberToStringDollar(7000), ELogType.PURPLE));
+                                            AddLog(new Log("Daily goal success: " + dailyGoal.Description + " => " + Convertion.NumberToStringDollar(7000), ELogType.Star));
 
                                             player.AddCash(7000);
                                             AddFinanceLine(
                                                 string.Format("Daily goal success: "),
                                                 7000,
                                                 0,
-                                                EFinanceType.DAILY,
-                                                ESourceType.FREELANCE,
+                                                EFinanceType.Mission,
+                                                ESourceType.Shared,
                                                 GetPlayer().Cash,
                                                 false
                                             );
@@ -537,19 +537,19 @@ namespace Garlario
                                         }
 
                                     }
-                                    else if (dailyGoal.Type == EDailyType.E15_SPECIAL_SHORT_CARGO_JOB)
+                                    else if (dailyGoal.Type == EDailyType.MissionExpress)
                                     {
                                         dailyGoal.Evaluate((int)job.Type, "");
                                         if (dailyGoal.Success)
                                         {
-                                            AddLog(new Log("Daily goal success: " + dailyGoal.Description + " => " + Convertion.NumberToStringDollar(10000), ELogType.PURPLE));
+                                            AddLog(new Log("Daily goal success: " + dailyGoal.Description + " => " + Convertion.NumberToStringDollar(10000), ELogType.Star));
                                             player.AddCash(10000);
                                             AddFinanceLine(
                                                 string.Format("Daily goal success: "),
                                                 10000,
                                                 0,
-                                                EFinanceType.DAILY,
-                                                ESourceType.FREELANCE,
+                                                EFinanceType.Mission,
+                                                ESourceType.Shared,
                                                 GetPlayer().Cash,
                                                 false
                                             );
@@ -558,19 +558,19 @@ namespace Garlario
                                         }
 
                                     }
-                                    else if (dailyGoal.Type == EDailyType.E16_SHORT_CARGO_JOB)
+                                    else if (dailyGoal.Type == EDailyType.MissionSensitive)
                                     {
                                         dailyGoal.Evaluate((int)job.Type, "");
                                         if (dailyGoal.Success)
                                         {
-                                            AddLog(new Log("Daily goal success: " + dailyGoal.Description + " => " + Convertion.NumberToStringDollar(10000), ELogType.PURPLE));
+                                            AddLog(new Log("Daily goal success: " + dailyGoal.Description + " => " + Convertion.NumberToStringDollar(10000), ELogType.Star));
                                             player.AddCash(10000);
                                             AddFinanceLine(
                                                 string.Format("Daily goal success: "),
                                                 10000,
                                                 0,
-                                                EFinanceType.DAILY,
-                                                ESourceType.FREELANCE,
+                                                EFinanceType.Mission,
+                                                ESourceType.Shared,
                                                 GetPlayer().Cash,
                                                 false
                                             );
@@ -579,19 +579,19 @@ namespace Garlario
                                         }
 
                                     }
-                                    else if (dailyGoal.Type == EDailyType.E12_CARGO_JOB)
+                                    else if (dailyGoal.Type == EDailyType.MissionDangerous)
                                     {
                                         dailyGoal.Evaluate((int)job.Type, "");
                                         if (dailyGoal.Success)
                                         {
-                                            AddLog(new Log("Daily goal success: " + dailyGoal.Description + " => " + Convertion.NumberToStringDollar(15000), ELogType.PURPLE));
+                                            AddLog(new Log("Daily goal success: " + dailyGoal.Description + " => " + Convertion.NumberToStringDollar(15000), ELogType.Star));
                                             player.AddCash(15000);
                                             AddFinanceLine(
                                                 string.Format("Daily goal success: "),
                                                 15000,
                                                 0,
-                                                EFinanceType.DAILY,
-                                                ESourceType.FREELANCE,
+                                                EFinanceType.Mission,
+                                                ESourceType.Shared,
                                                 GetPlayer().Cash,
                                                 false
                                             );
@@ -600,19 +600,19 @@ namespace Garlario
                                         }
 
                                     }
-                                    else if (dailyGoal.Type == EDailyType.E20_PASSENGER_AREA_JOB)
+                                    else if (dailyGoal.Type == EDailyType.MissionTourist)
                                     {
                                         dailyGoal.Evaluate((int)job.Type, job.Departure);
                                         if (dailyGoal.Success)
                                         {
-                                            AddLog(new Log("Daily goal success: " + dailyGoal.Description + " => " + Convertion.NumberToStringDollar(5000), ELogType.PURPLE));
+                                            AddLog(new Log("Daily goal success: " + dailyGoal.Description + " => " + Convertion.NumberToStringDollar(5000), ELogType.Star));
                                             player.AddCash(5000);
                                             AddFinanceLine(
                                                 string.Format("Daily goal success: "),
                                                 5000,
                                                 0,
-                                                EFinanceType.DAILY,
-                                                ESourceType.FREELANCE,
+                                                EFinanceType.Mission,
+                                                ESourceType.Shared,
                                                 GetPlayer().Cash,
                                                 false
                                             );
@@ -621,19 +621,19 @@ namespace Garlario
                                         }
 
                                     }
-                                    else if (dailyGoal.Type == EDailyType.E17_HUMANITARY_JOB)
+                                    else if (dailyGoal.Type == EDailyType.MissionAirline)
                                     {
                                         dailyGoal.Evaluate((int)job.Type, "");
                                         if (dailyGoal.Success)
                                         {
-                                            AddLog(new Log("Daily goal success: " + dailyGoal.Description + " => " + Convertion.NumberToStringDollar(10000), ELogType.PURPLE));
+                                            AddLog(new Log("Daily goal success: " + dailyGoal.Description + " => " + Convertion.NumberToStringDollar(10000), ELogType.Star));
                                             player.AddCash(10000);
                                             AddFinanceLine(
                                                 string.Format("Daily goal success: "),
                                                 10000,
                                                 0,
-                                                EFinanceType.DAILY,
-                                                ESourceType.FREELANCE,
+                                                EFinanceType.Mission,
+                                                ESourceType.Shared,
                                                 GetPlayer().Cash,
                                                 false
                                             );
@@ -642,24 +642,24 @@ namespace Garlario
                                         }
 
                                     }
-                                    else if (dailyGoal.Type == EDailyType.E5_SHORT)
+                                    else if (dailyGoal.Type == EDailyType.Distance200)
                                     {
                                         dailyGoal.Evaluate(job.Distance, "");
                                         if (dailyGoal.Success)
                                         {
-                                            AddLog(new Log("Daily goal success: " + dailyGoal.Description + " => XP +40", ELogType.PURPLE));
+                                            AddLog(new Log("Daily goal success: " + dailyGoal.Description + " => XP +40", ELogType.Star));
                                             player.AddXp(40);
                                             SetDailyGoalSuccess(dailyGoal.Description + " => XP +40");
 
                                         }
 
                                     }
-                                    else if (dailyGoal.Type == EDailyType.E6_LONG)
+                                    else if (dailyGoal.Type == EDailyType.Distance500)
                                     {
                                         dailyGoal.Evaluate(job.Distance, "");
                                         if (dailyGoal.Success)
                                         {
-                                            AddLog(new Log("Daily goal success: " + dailyGoal.Description + " => XP +80", ELogType.PURPLE));
+                                            AddLog(new Log("Daily goal success: " + dailyGoal.Description + " => XP +80", ELogType.Star));
                                             player.AddXp(80);
                                             SetDailyGoalSuccess(dailyGoal.Description + " => XP +80");
 
@@ -685,19 +685,19 @@ namespace Garlario
                         #endregion
                         break;
 
-                    case EJobStatus.FAILED:
-                        mission.Status = EJobStatus.FAILED;
-                        if (job.Type == EJobType.EDangerous)
+                    case EJobStatus.Failed:
+                        mission.Status = EJobStatus.Failed;
+                        if (job.Type == EJobType.Dangerous)
                         {
-                            AddLog(new Log("Mission hazardous failed. No reward and XP allowed.", ELogType.DANGER));
+                            AddLog(new Log("Mission hazardous failed. No reward and XP allowed.", ELogType.Failed));
                         }
                         else
                         {
-                            AddLog(new Log("Mission " + job.Departure + " > " + job.Arrival + " failed. No reward and XP allowed.", ELogType.DANGER));
+                            AddLog(new Log("Mission " + job.Departure + " > " + job.Arrival + " failed. No reward and XP allowed.", ELogType.Failed));
                         }
                         double reputationModifier = -0.1;
                         GetPlayer().UpdateReputation(reputationModifier);
-                        AddLog(new Log("Reputation dropped to " + GetPlayer().Reputation, ELogType.DANGER));
+                        AddLog(new Log("Reputation dropped to " + GetPlayer().Reputation, ELogType.Failed));
 
                         if (job.AirlineId > 0)
                         {
@@ -707,14 +707,14 @@ namespace Garlario
                         jobs.Remove(job);
                         job.Remove();
                         this.missionController.RemoveSpecificMission(job);
-                        if (missionController.Plane.Source == EPlaneSourceType.FREELANCE)
+                        if (missionController.Plane.Source == EPlaneSourceType.freelance)
                         {
                             if (job.RequireSpecificPlane())
                             {
                                 RemoveSpecificPlane(player.Plane, false);
                             }
                         }
-                        if (job.AirlineId == -1 && job.AircraftType != EAircraftType.NONE)
+                        if (job.AirlineId == -1 && job.AircraftType != EAircraftType.Unknown)
                         {
                             RemoveSharedPlane(player.Plane, false);
                         }
@@ -724,17 +724,17 @@ namespace Garlario
                         }
                         break;
 
-                    case EJobStatus.HELD:
-                        success = EJobStatus.HELD;
+                    case EJobStatus.InProgress:
+                        success = EJobStatus.InProgress;
 
-                        if (missionController.Plane.Source == EPlaneSourceType.FREELANCE || missionController.Plane.Source == EPlaneSourceType.COMMUNITY)
+                        if (missionController.Plane.Source == EPlaneSourceType.freelance || missionController.Plane.Source == EPlaneSourceType.community)
                         {
                             job.Escale = missionDestination;
                             job.EscaleLocation = missionController.Plane.Location;
                         }
                         else
                         {
-                            mission.Status = EJobStatus.HELD;
+                            mission.Status = EJobStatus.InProgress;
                             job.Escale = player.Location;
                             job.EscaleLocation = player.Plane.Location;
                             job.Save();
@@ -744,13 +744,13 @@ namespace Garlario
                     default:
                         break;
                 }
-                if (missionController.Plane.Source != EPlaneSourceType.FREELANCE && missionController.Plane.Source != EPlaneSourceType.COMMUNITY)
+                if (missionController.Plane.Source != EPlaneSourceType.freelance && missionController.Plane.Source != EPlaneSourceType.community)
                 {
                     AddJobLog(mission);
                 }
 
             }
-            if (missionController.Plane.Source != EPlaneSourceType.FREELANCE && missionController.Plane.Source != EPlaneSourceType.COMMUNITY)
+            if (missionController.Plane.Source != EPlaneSourceType.freelance && missionController.Plane.Source != EPlaneSourceType.community)
             {
                 RefreshPlane(player.Plane);
             }
@@ -758,11 +758,11 @@ namespace Garlario
 
             RefreshPlayer(false);
             RefreshAirlineInfos();
-            if (missionController.Plane.Source == EPlaneSourceType.FREELANCE)
+            if (missionController.Plane.Source == EPlaneSourceType.freelance)
             {
                 EndFreelanceJob(success);
             }
-            else if (missionController.Plane.Source == EPlaneSourceType.COMMUNITY)
+            else if (missionController.Plane.Source == EPlaneSourceType.community)
             {
                 EndCommunityJob(success, communityJob);
                 this.manageCommunity();
@@ -780,7 +780,7 @@ namespace Garlario
 
         public void EndCommunityJob(EJobStatus success, Job job)
         {
-            if (success == EJobStatus.HELD)
+            if (success == EJobStatus.InProgress)
             {
                 return;
             }
@@ -789,18 +789,18 @@ namespace Garlario
                 briefingPresenter.Update(this.currentPlane);
                 this.missionController = null;
                 ControllerAwaitingAction(false);
-                if (success == EJobStatus.COMPLETED)
+                if (success == EJobStatus.Success)
                 {
-                    AddLog(new Log("Community Job Completed.", ELogType.PURPLE));
+                    AddLog(new Log("Community Job Completed.", ELogType.Star));
                     postHttpAsync(job);
                 }
-                else if (success == EJobStatus.FAILED)
+                else if (success == EJobStatus.Failed)
                 {
-                    AddLog(new Log("Community Job Failed.", ELogType.RED));
+                    AddLog(new Log("Community Job Failed.", ELogType.Failed));
                 }
-                else if (success == EJobStatus.NOT_EVALUATED)
+                else if (success == EJobStatus.Crashed)
                 {
-                    AddLog(new Log("Aicraft crashed: Community Job cancelled.", ELogType.RED));
+                    AddLog(new Log("Aicraft crashed: Community Job cancelled.", ELogType.Failed));
                 }
                 disableFreelanceMenu(false);
             }

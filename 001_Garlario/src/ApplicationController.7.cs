@@ -29,7 +29,7 @@ namespace Garlario {
             string weight = job.Weight.ToString();
             // For passenger-type jobs the weight field carries the passenger count instead of the
             // cargo weight, so the server reads one field for both.
-            if (job.Type == EJobType.VIP || job.Type == EJobType.ORGANPARTS || job.Type == EJobType.ATSANDBOX || job.Type == EJobType.PAX) {
+            if (job.Type == EJobType.Vip || job.Type == EJobType.Emergency || job.Type == EJobType.Passenger || job.Type == EJobType.Passenger) {
                 weight = job.Pax.ToString();
             }
             string name = GetPlayer().Name;
@@ -74,8 +74,8 @@ namespace Garlario {
                     briefingPresenter.Update(currentPlane);
                     StopSounds();
                     freelancePresenter.ResetCurrentFreelanceJob();
-                    player.Plane.Status = EPlaneStatus.NORMAL;
-                    AddLog(new Log("Mission ended.", ELogType.INFO));
+                    player.Plane.Status = EPlaneStatus.Idle;
+                    AddLog(new Log("Mission ended.", ELogType.Info));
                     disableFreelanceMenu(false);
                 } else {
                     briefingPresenter.Update(currentPlane);
@@ -102,20 +102,20 @@ namespace Garlario {
             }
         }
         public void EndFreelanceJob(EJobStatus success) {
-            // PENDING means the job is still running, so nothing is reset and the job list is not
+            // InProgress means the job is still running, so nothing is reset and the job list is not
             // regenerated.
-            if (success == EJobStatus.PENDING) return;
+            if (success == EJobStatus.InProgress) return;
             if (missionController != null) {
                 briefingPresenter.Update(currentPlane);
                 freelancePresenter.ResetCurrentFreelanceJob();
                 missionController = null;
                 ControllerAwaitingAction(false);
-                if (success == EJobStatus.SUCCESS) {
-                    AddLog(new Log("Freelance Job Completed.", ELogType.OK));
-                } else if (success == EJobStatus.FAILED) {
-                    AddLog(new Log("Freelance Job Failed.", ELogType.KO));
-                } else if (success == EJobStatus.CRASHED) {
-                    AddLog(new Log("Aicraft crashed: freelance Job cancelled.", ELogType.KO));
+                if (success == EJobStatus.Success) {
+                    AddLog(new Log("Freelance Job Completed.", ELogType.Success));
+                } else if (success == EJobStatus.Failed) {
+                    AddLog(new Log("Freelance Job Failed.", ELogType.Failed));
+                } else if (success == EJobStatus.Crashed) {
+                    AddLog(new Log("Aicraft crashed: freelance Job cancelled.", ELogType.Failed));
                 }
                 disableFreelanceMenu(false);
             }
@@ -129,14 +129,14 @@ namespace Garlario {
             freelancePresenter.ResetCurrentFreelanceJob();
             missionController = null;
             ControllerAwaitingAction(false);
-            player.Plane.Status = EPlaneStatus.NORMAL;
+            player.Plane.Status = EPlaneStatus.Idle;
             player.Plane.Save();
             RefreshPlane(player.Plane);
             // The back-to-menu warning is logged once per session flag, so repeated menu returns
             // do not flood the log.
             if (!BackMSFSMenuShown) {
                 BackMSFSMenuShown = true;
-                AddLog(new Log("MSFS is back to menu", ELogType.WARNING));
+                AddLog(new Log("MSFS is back to menu", ELogType.Warning));
             }
             disableFreelanceMenu(false);
             briefingPresenter.ResetPaxGrid();
@@ -146,27 +146,27 @@ namespace Garlario {
         /// large XP gain needs repeated calls to climb several ranks.
         /// </summary>
         public void CheckRanking() {
-            if (player.Xp > GameBalance.XpForRank1 && player.Rank == ERank.CADET) {
-                ChangeRank(ERank.SECOND_OFFICER);
+            if (player.Xp > GameBalance.XpForRank1 && player.Rank == ERank.Cadet) {
+                ChangeRank(ERank.SecondOfficer);
                 missionPresenter.GetJobs();
-            } else if (player.Xp > GameBalance.XpForRank2 && player.Rank == ERank.SECOND_OFFICER) {
-                ChangeRank(ERank.FIRST_OFFICER);
+            } else if (player.Xp > GameBalance.XpForRank2 && player.Rank == ERank.SecondOfficer) {
+                ChangeRank(ERank.FirstOfficer);
                 missionPresenter.GetJobs();
-            } else if (player.Xp > GameBalance.XpForRank3 && player.Rank == ERank.FIRST_OFFICER) {
-                ChangeRank(ERank.CAPTAIN);
+            } else if (player.Xp > GameBalance.XpForRank3 && player.Rank == ERank.FirstOfficer) {
+                ChangeRank(ERank.Captain);
                 missionPresenter.GetJobs();
-            } else if (player.Xp > GameBalance.XpForRank4 && player.Rank == ERank.CAPTAIN) {
-                ChangeRank(ERank.SENIOR_CAPTAIN);
+            } else if (player.Xp > GameBalance.XpForRank4 && player.Rank == ERank.Captain) {
+                ChangeRank(ERank.SeniorCaptain);
                 missionPresenter.GetJobs();
             }
         }
         public void ChangeRank(ERank newRank) {
             string rank = " You are now " + newRank.ToString();
-            if (newRank == ERank.FIRST_OFFICER) {
+            if (newRank == ERank.FirstOfficer) {
                 rank = " You are now First Officer";
-            } else if (newRank == ERank.SECOND_OFFICER) {
+            } else if (newRank == ERank.SecondOfficer) {
                 rank = " You are now Second Officer";
-            } else if (newRank == ERank.SENIOR_CAPTAIN) {
+            } else if (newRank == ERank.SeniorCaptain) {
                 rank = " You are now Senior Captain";
             }
             // The rank image name comes from the enum's integer value, for example "r2" for the
@@ -208,14 +208,14 @@ namespace Garlario {
                     player.NbrCrash++;
                     // Only purchased or rented planes get insurance handling and lose their jobs;
                     // other sources keep their jobs after a crash.
-                    if (player.Plane.Source == EPlaneSourceType.PURCHASED || player.Plane.Source == EPlaneSourceType.RENTED) {
+                    if (player.Plane.Source == EPlaneSourceType.bought || player.Plane.Source == EPlaneSourceType.rented) {
                         // Insurance repairs the plane to a random 50-84 percent hull and engine
                         // (upper bound exclusive), moves it to the rescue airport and then cancels
                         // the policy, so a second crash is uninsured.
                         if (player.Plane.Insurance) {
-                            AddLog(new Log("You crashed. You have been rescued to the closest airport (" + rescueLocationIcao + ") Insurance repaired your aircraft but you lost everything on board.", ELogType.ERROR));
-                            AddLog(new Log("After reparing your aircraft your insurance compagny decided to cancel your contract. This aircraft is not insure anymore.", ELogType.WARNING));
-                            player.Plane.Status = EPlaneStatus.NORMAL;
+                            AddLog(new Log("You crashed. You have been rescued to the closest airport (" + rescueLocationIcao + ") Insurance repaired your aircraft but you lost everything on board.", ELogType.Crash));
+                            AddLog(new Log("After reparing your aircraft your insurance compagny decided to cancel your contract. This aircraft is not insure anymore.", ELogType.Warning));
+                            player.Plane.Status = EPlaneStatus.Idle;
                             player.Plane.StatusHull = Rng.Random.Next(50, 85);
                             player.Plane.StatusEngine = Rng.Random.Next(50, 85);
                             player.Plane.AirportIcao = rescueLocationIcao;
@@ -224,12 +224,12 @@ namespace Garlario {
                                 player.Plane.RemoveCargo(cargo);
                             }
                             briefingMapPresenter.PlaneChanged(player.Plane);
-                        } else if (player.Plane.Status == EPlaneStatus.BROKEN) {
-                            AddLog(new Log("You crashed. You have been rescued to the closest airport (" + rescueLocationIcao + ") but your plane is out of service.", ELogType.ERROR));
+                        } else if (player.Plane.Status == EPlaneStatus.HS) {
+                            AddLog(new Log("You crashed. You have been rescued to the closest airport (" + rescueLocationIcao + ") but your plane is out of service.", ELogType.Crash));
                             foreach (var cargo in player.Plane.GetCargos()) {
                                 player.Plane.RemoveCargo(cargo);
                             }
-                            player.Plane.Status = EPlaneStatus.CRASHED;
+                            player.Plane.Status = EPlaneStatus.Crashed;
                         }
                         foreach (var job in player.Plane.GetJobs()) {
                             // Airline id -1 marks a community job, whose status is reported to the
@@ -254,13 +254,13 @@ namespace Garlario {
                     // Reputation
                     double reputation = -0.01;
                     GetPlayer().UpdateReputation(reputation);
-                    AddLog(new Log("Crashed: reputation " + reputation.ToString(), ELogType.REPUTATION));
+                    AddLog(new Log("Crashed: reputation " + reputation.ToString(), ELogType.Crash));
                     (ECrewType TYPE, int crewId) coPilot = player.Plane.GetCoPilot();
-                    if (coPilot.TYPE == ECrewType.STAFF) {
+                    if (coPilot.TYPE == ECrewType.AiPilot) {
                         StaffPilot staffPilot = new StaffPilot(coPilot.crewId, settings.IsMSFS2024);
                         staffPilot.ChangeCoPilotPlane(0);
                         staffPresenter.SetCoPilotStatus(staffPilot, false);
-                        staffPilot.Status = EStaffPilotStatus.IDLE;
+                        staffPilot.Status = EStaffPilotStatus.Idle;
                         staffPilot.Save();
                     }
                     // At most two flight attendants are released; ids beyond the second in the
@@ -277,14 +277,14 @@ namespace Garlario {
                         StaffFlightAttendant staffFA1 = new StaffFlightAttendant(FA1, settings.IsMSFS2024);
                         staffFA1.ChangePlane(0);
                         staffPresenter.SetFAAssigned(staffFA1, false);
-                        staffFA1.Status = EStaffPilotStatus.IDLE;
+                        staffFA1.Status = EStaffPilotStatus.Idle;
                         staffFA1.Save();
                     }
                     if (FA2 != 0) {
                         StaffFlightAttendant staffFA2 = new StaffFlightAttendant(FA2, settings.IsMSFS2024);
                         staffFA2.ChangePlane(0);
                         staffPresenter.SetFAAssigned(staffFA2, false);
-                        staffFA2.Status = EStaffPilotStatus.IDLE;
+                        staffFA2.Status = EStaffPilotStatus.Idle;
                         staffFA2.Save();
                     }
                 }
@@ -316,9 +316,9 @@ namespace Garlario {
             Airport airport = Airport.GetAirport(player.Location, settings.IsMSFS2024);
             planeMarketMapPresenter.AddMarketAircrafts(airport, planes);
             planeMarketMapPresenter.SetDeparture(airport);
-            if (settings.MapType == EMapType.MAP_2D) {
+            if (settings.MapType == EMapType.Openstreet) {
                 // Nearby airports within 50 are drawn only on the 2D map.
-                planeMarketMapPresenter.SetNearbyAirportsOnMap(airport.Location, 50, EPanel.PLANEMARKET);
+                planeMarketMapPresenter.SetNearbyAirportsOnMap(airport.Location, 50, EPanel.PlaneMarket);
             }
         }
         public void RefreshPlaneMarket(string icao) {
@@ -339,7 +339,7 @@ namespace Garlario {
             }
         }
         public void showDialogInfo(string title, string description) {
-            ViewDialogue dialog = new ViewDialogue(title, description, "", "", EDialogueType.INFO);
+            ViewDialogue dialog = new ViewDialogue(title, description, "", "", EDialogueType.Info);
             dialog.ShowDialog();
         }
         public void showDialogInfoWithTimer(string title, string description) {
@@ -421,7 +421,7 @@ namespace Garlario {
             } else {
                 previousPlaneId = plane.Id;
             }
-            plane.Status = EPlaneStatus.NORMAL;
+            plane.Status = EPlaneStatus.Idle;
             plane.StatusEngine = 90;
             plane.StatusHull = 90;
             // The qualification plane starts at 90 percent hull, engine and fuel capacity, for
@@ -461,7 +461,7 @@ namespace Garlario {
             // The cost is deducted without a balance check, so cash can go negative.
             player.Cash -= qualificationLocation.Cost;
             player.Save();
-            AddFinanceLine("Qualification purchased (no flight): " + qualificationLocation.QualificationMarket.Name, 0, qualificationLocation.Cost, EFinanceType.JOB, ESourceType.NONE, player.Cash, true);
+            AddFinanceLine("Qualification purchased (no flight): " + qualificationLocation.QualificationMarket.Name, 0, qualificationLocation.Cost, EFinanceType.Mission, ESourceType.Local, player.Cash, true);
             RefreshPlayer(false);
             qualificationPresenter.GetQualificationMarket();
             showDialogInfo("Qualification", "Qualification acquired successfully. You can now fly this aircraft type. Note: You have 0 stars; fly the qualification mission to earn star bonuses.");

@@ -1,7 +1,6 @@
 using GMap.NET;
 using GMap.NET.WindowsForms;
 using GMap.NET.WindowsForms.Markers;
-using MACTrackBarLib;
 using Garlario.Core.Enums;
 using Garlario.Core.Model;
 using Garlario.Core.Model.Jobs;
@@ -53,17 +52,17 @@ namespace Garlario
                     // The availability result is tested against three values in turn. Any other
                     // result falls through every branch: the job is neither created nor shown, and
                     // the user gets no dialog.
-                    if (selectedPlane.CanTakeJob(jobC1M1, settings.IsMSFS2024) == EJobAvailable.HAS_NOCREW)
+                    if (selectedPlane.CanTakeJob(jobC1M1, settings.IsMSFS2024) == EJobAvailable.NoPilot)
                     {
                         showDialogInfo("Campaign mission", "Please assign a pilot to the selected aircraft");
                         return;
                     }
-                    else if (selectedPlane.CanTakeJob(jobC1M1, settings.IsMSFS2024) == EJobAvailable.HAS_JOB)
+                    else if (selectedPlane.CanTakeJob(jobC1M1, settings.IsMSFS2024) == EJobAvailable.Stacked)
                     {
                         showDialogInfo("Campaign mission", "You cannot stack a campaign mission");
                         return;
                     }
-                    else if (selectedPlane.CanTakeJob(jobC1M1, settings.IsMSFS2024) == EJobAvailable.OK)
+                    else if (selectedPlane.CanTakeJob(jobC1M1, settings.IsMSFS2024) == EJobAvailable.Ok)
                     {
                         // The job is created before the plane takes it. Its Id is only read
                         // afterwards, so the plane is linked to the job that was just created.
@@ -86,17 +85,17 @@ namespace Garlario
 
                 case "1-2":
                     JobC1M2 jobC1M2 = new JobC1M2(settings.IsMSFS2024);
-                    if (selectedPlane.CanTakeJob(jobC1M2, settings.IsMSFS2024) == EJobAvailable.HAS_NOCREW)
+                    if (selectedPlane.CanTakeJob(jobC1M2, settings.IsMSFS2024) == EJobAvailable.NoPilot)
                     {
                         showDialogInfo("Campaign mission", "Please assign a pilot to the selected aircraft");
                         return;
                     }
-                    else if (selectedPlane.CanTakeJob(jobC1M2, settings.IsMSFS2024) == EJobAvailable.HAS_JOB)
+                    else if (selectedPlane.CanTakeJob(jobC1M2, settings.IsMSFS2024) == EJobAvailable.Stacked)
                     {
                         showDialogInfo("Campaign mission", "You cannot stack a campaign mission");
                         return;
                     }
-                    else if (selectedPlane.CanTakeJob(jobC1M2, settings.IsMSFS2024) == EJobAvailable.OK)
+                    else if (selectedPlane.CanTakeJob(jobC1M2, settings.IsMSFS2024) == EJobAvailable.Ok)
                     {
                         jobC1M2.Create();
                         selectedPlane.TakeJob(jobC1M2.Id);
@@ -112,17 +111,17 @@ namespace Garlario
 
                 case "1-3":
                     JobC1M3 jobC1M31 = new JobC1M3(settings.IsMSFS2024);
-                    if (selectedPlane.CanTakeJob(jobC1M31, settings.IsMSFS2024) == EJobAvailable.HAS_NOCREW)
+                    if (selectedPlane.CanTakeJob(jobC1M31, settings.IsMSFS2024) == EJobAvailable.NoPilot)
                     {
                         showDialogInfo("Campaign mission", "Please assign a pilot to the selected aircraft");
                         return;
                     }
-                    else if (selectedPlane.CanTakeJob(jobC1M31, settings.IsMSFS2024) == EJobAvailable.HAS_JOB)
+                    else if (selectedPlane.CanTakeJob(jobC1M31, settings.IsMSFS2024) == EJobAvailable.Stacked)
                     {
                         showDialogInfo("Campaign mission", "You cannot stack a campaign mission");
                         return;
                     }
-                    else if (selectedPlane.CanTakeJob(jobC1M31, settings.IsMSFS2024) == EJobAvailable.OK)
+                    else if (selectedPlane.CanTakeJob(jobC1M31, settings.IsMSFS2024) == EJobAvailable.Ok)
                     {
                         jobC1M31.Create();
                         selectedPlane.TakeJob(jobC1M31.Id);
@@ -138,17 +137,17 @@ namespace Garlario
 
                 case "1-4":
                     JobC1M4 jobC1M4 = new JobC1M4(settings.IsMSFS2024);
-                    if (selectedPlane.CanTakeJob(jobC1M4, settings.IsMSFS2024) == EJobAvailable.HAS_NOCREW)
+                    if (selectedPlane.CanTakeJob(jobC1M4, settings.IsMSFS2024) == EJobAvailable.NoPilot)
                     {
                         showDialogInfo("Campaign mission", "Please assign a pilot to the selected aircraft");
                         return;
                     }
-                    else if (selectedPlane.CanTakeJob(jobC1M4, settings.IsMSFS2024) == EJobAvailable.HAS_JOB)
+                    else if (selectedPlane.CanTakeJob(jobC1M4, settings.IsMSFS2024) == EJobAvailable.Stacked)
                     {
                         showDialogInfo("Campaign mission", "You cannot stack a campaign mission");
                         return;
                     }
-                    else if (selectedPlane.CanTakeJob(jobC1M4, settings.IsMSFS2024) == EJobAvailable.OK)
+                    else if (selectedPlane.CanTakeJob(jobC1M4, settings.IsMSFS2024) == EJobAvailable.Ok)
                     {
                         jobC1M4.Create();
                         selectedPlane.TakeJob(jobC1M4.Id);
@@ -164,17 +163,17 @@ namespace Garlario
 
                 case "1-5":
                     JobC1M5 jobC1M5 = new JobC1M5(settings.IsMSFS2024);
-                    if (selectedPlane.CanTakeJob(jobC1M5, settings.IsMSFS2024) == EJobAvailable.HAS_NOCREW)
+                    if (selectedPlane.CanTakeJob(jobC1M5, settings.IsMSFS2024) == EJobAvailable.NoPilot)
                     {
                         showDialogInfo("Campaign mission", "Please assign a pilot to the selected aircraft");
                         return;
                     }
-                    else if (selectedPlane.CanTakeJob(jobC1M5, settings.IsMSFS2024) == EJobAvailable.HAS_JOB)
+                    else if (selectedPlane.CanTakeJob(jobC1M5, settings.IsMSFS2024) == EJobAvailable.Stacked)
                     {
                         showDialogInfo("Campaign mission", "You cannot stack a campaign mission");
                         return;
                     }
-                    else if (selectedPlane.CanTakeJob(jobC1M5, settings.IsMSFS2024) == EJobAvailable.OK)
+                    else if (selectedPlane.CanTakeJob(jobC1M5, settings.IsMSFS2024) == EJobAvailable.Ok)
                     {
                         jobC1M5.Create();
                         selectedPlane.TakeJob(jobC1M5.Id);
@@ -190,17 +189,17 @@ namespace Garlario
 
                 case "1-6":
                     JobC1M6 JobC1M6 = new JobC1M6(settings.IsMSFS2024);
-                    if (selectedPlane.CanTakeJob(JobC1M6, settings.IsMSFS2024) == EJobAvailable.HAS_NOCREW)
+                    if (selectedPlane.CanTakeJob(JobC1M6, settings.IsMSFS2024) == EJobAvailable.NoPilot)
                     {
                         showDialogInfo("Campaign mission", "Please assign a pilot to the selected aircraft");
                         return;
                     }
-                    else if (selectedPlane.CanTakeJob(JobC1M6, settings.IsMSFS2024) == EJobAvailable.HAS_JOB)
+                    else if (selectedPlane.CanTakeJob(JobC1M6, settings.IsMSFS2024) == EJobAvailable.Stacked)
                     {
                         showDialogInfo("Campaign mission", "You cannot stack a campaign mission");
                         return;
                     }
-                    else if (selectedPlane.CanTakeJob(JobC1M6, settings.IsMSFS2024) == EJobAvailable.OK)
+                    else if (selectedPlane.CanTakeJob(JobC1M6, settings.IsMSFS2024) == EJobAvailable.Ok)
                     {
                         JobC1M6.Create();
                         selectedPlane.TakeJob(JobC1M6.Id);
@@ -216,17 +215,17 @@ namespace Garlario
 
                 case "2-1":
                     JobC2M1 jobC2M1 = new JobC2M1(settings.IsMSFS2024);
-                    if (selectedPlane.CanTakeJob(jobC2M1, settings.IsMSFS2024) == EJobAvailable.HAS_NOCREW)
+                    if (selectedPlane.CanTakeJob(jobC2M1, settings.IsMSFS2024) == EJobAvailable.NoPilot)
                     {
                         showDialogInfo("Campaign mission", "Please assign a pilot to the selected aircraft");
                         return;
                     }
-                    else if (selectedPlane.CanTakeJob(jobC2M1, settings.IsMSFS2024) == EJobAvailable.HAS_JOB)
+                    else if (selectedPlane.CanTakeJob(jobC2M1, settings.IsMSFS2024) == EJobAvailable.Stacked)
                     {
                         showDialogInfo("Campaign mission", "You cannot stack a campaign mission");
                         return;
                     }
-                    else if (selectedPlane.CanTakeJob(jobC2M1, settings.IsMSFS2024) == EJobAvailable.OK)
+                    else if (selectedPlane.CanTakeJob(jobC2M1, settings.IsMSFS2024) == EJobAvailable.Ok)
                     {
                         jobC2M1.Create();
                         selectedPlane.TakeJob(jobC2M1.Id);
@@ -243,17 +242,17 @@ namespace Garlario
                 case "2-2":
 
                     JobC2M2 jobC2M2 = new JobC2M2(settings.IsMSFS2024);
-                    if (selectedPlane.CanTakeJob(jobC2M2, settings.IsMSFS2024) == EJobAvailable.HAS_NOCREW)
+                    if (selectedPlane.CanTakeJob(jobC2M2, settings.IsMSFS2024) == EJobAvailable.NoPilot)
                     {
                         showDialogInfo("Campaign mission", "Please assign a pilot to the selected aircraft");
                         return;
                     }
-                    else if (selectedPlane.CanTakeJob(jobC2M2, settings.IsMSFS2024) == EJobAvailable.HAS_JOB)
+                    else if (selectedPlane.CanTakeJob(jobC2M2, settings.IsMSFS2024) == EJobAvailable.Stacked)
                     {
                         showDialogInfo("Campaign mission", "You cannot stack a campaign mission");
                         return;
                     }
-                    else if (selectedPlane.CanTakeJob(jobC2M2, settings.IsMSFS2024) == EJobAvailable.OK)
+                    else if (selectedPlane.CanTakeJob(jobC2M2, settings.IsMSFS2024) == EJobAvailable.Ok)
                     {
                         jobC2M2.Create();
                         selectedPlane.TakeJob(jobC2M2.Id);
@@ -270,17 +269,17 @@ namespace Garlario
                 case "2-3":
 
                     JobC2M3 jobC2M3 = new JobC2M3(settings.IsMSFS2024);
-                    if (selectedPlane.CanTakeJob(jobC2M3, settings.IsMSFS2024) == EJobAvailable.HAS_NOCREW)
+                    if (selectedPlane.CanTakeJob(jobC2M3, settings.IsMSFS2024) == EJobAvailable.NoPilot)
                     {
                         showDialogInfo("Campaign mission", "Please assign a pilot to the selected aircraft");
                         return;
                     }
-                    else if (selectedPlane.CanTakeJob(jobC2M3, settings.IsMSFS2024) == EJobAvailable.HAS_JOB)
+                    else if (selectedPlane.CanTakeJob(jobC2M3, settings.IsMSFS2024) == EJobAvailable.Stacked)
                     {
                         showDialogInfo("Campaign mission", "You cannot stack a campaign mission");
                         return;
                     }
-                    else if (selectedPlane.CanTakeJob(jobC2M3, settings.IsMSFS2024) == EJobAvailable.OK)
+                    else if (selectedPlane.CanTakeJob(jobC2M3, settings.IsMSFS2024) == EJobAvailable.Ok)
                     {
                         jobC2M3.Create();
                         selectedPlane.TakeJob(jobC2M3.Id);
@@ -296,17 +295,17 @@ namespace Garlario
 
                 case "2-4":
                     JobC2M4 jobC2M4 = new JobC2M4(settings.IsMSFS2024);
-                    if (selectedPlane.CanTakeJob(jobC2M4, settings.IsMSFS2024) == EJobAvailable.HAS_NOCREW)
+                    if (selectedPlane.CanTakeJob(jobC2M4, settings.IsMSFS2024) == EJobAvailable.NoPilot)
                     {
                         showDialogInfo("Campaign mission", "Please assign a pilot to the selected aircraft");
                         return;
                     }
-                    else if (selectedPlane.CanTakeJob(jobC2M4, settings.IsMSFS2024) == EJobAvailable.HAS_JOB)
+                    else if (selectedPlane.CanTakeJob(jobC2M4, settings.IsMSFS2024) == EJobAvailable.Stacked)
                     {
                         showDialogInfo("Campaign mission", "You cannot stack a campaign mission");
                         return;
                     }
-                    else if (selectedPlane.CanTakeJob(jobC2M4, settings.IsMSFS2024) == EJobAvailable.OK)
+                    else if (selectedPlane.CanTakeJob(jobC2M4, settings.IsMSFS2024) == EJobAvailable.Ok)
                     {
                         jobC2M4.Create();
                         selectedPlane.TakeJob(jobC2M4.Id);
@@ -323,17 +322,17 @@ namespace Garlario
                 case "2-5":
 
                     JobC2M5 jobC2M5 = new JobC2M5(settings.IsMSFS2024);
-                    if (selectedPlane.CanTakeJob(jobC2M5, settings.IsMSFS2024) == EJobAvailable.HAS_NOCREW)
+                    if (selectedPlane.CanTakeJob(jobC2M5, settings.IsMSFS2024) == EJobAvailable.NoPilot)
                     {
                         showDialogInfo("Campaign mission", "Please assign a pilot to the selected aircraft");
                         return;
                     }
-                    else if (selectedPlane.CanTakeJob(jobC2M5, settings.IsMSFS2024) == EJobAvailable.HAS_JOB)
+                    else if (selectedPlane.CanTakeJob(jobC2M5, settings.IsMSFS2024) == EJobAvailable.Stacked)
                     {
                         showDialogInfo("Campaign mission", "You cannot stack a campaign mission");
                         return;
                     }
-                    else if (selectedPlane.CanTakeJob(jobC2M5, settings.IsMSFS2024) == EJobAvailable.OK)
+                    else if (selectedPlane.CanTakeJob(jobC2M5, settings.IsMSFS2024) == EJobAvailable.Ok)
                     {
                         jobC2M5.Create();
                         selectedPlane.TakeJob(jobC2M5.Id);
@@ -350,17 +349,17 @@ namespace Garlario
                 case "2-6":
 
                     JobC2M6 jobC2M6 = new JobC2M6(settings.IsMSFS2024);
-                    if (selectedPlane.CanTakeJob(jobC2M6, settings.IsMSFS2024) == EJobAvailable.HAS_NOCREW)
+                    if (selectedPlane.CanTakeJob(jobC2M6, settings.IsMSFS2024) == EJobAvailable.NoPilot)
                     {
                         showDialogInfo("Campaign mission", "Please assign a pilot to the selected aircraft");
                         return;
                     }
-                    else if (selectedPlane.CanTakeJob(jobC2M6, settings.IsMSFS2024) == EJobAvailable.HAS_JOB)
+                    else if (selectedPlane.CanTakeJob(jobC2M6, settings.IsMSFS2024) == EJobAvailable.Stacked)
                     {
                         showDialogInfo("Campaign mission", "You cannot stack a campaign mission");
                         return;
                     }
-                    else if (selectedPlane.CanTakeJob(jobC2M6, settings.IsMSFS2024) == EJobAvailable.OK)
+                    else if (selectedPlane.CanTakeJob(jobC2M6, settings.IsMSFS2024) == EJobAvailable.Ok)
                     {
                         jobC2M6.Create();
                         selectedPlane.TakeJob(jobC2M6.Id);
@@ -377,17 +376,17 @@ namespace Garlario
                 case "2-7":
 
                     JobC2M7 jobC2M7 = new JobC2M7(settings.IsMSFS2024);
-                    if (selectedPlane.CanTakeJob(jobC2M7, settings.IsMSFS2024) == EJobAvailable.HAS_NOCREW)
+                    if (selectedPlane.CanTakeJob(jobC2M7, settings.IsMSFS2024) == EJobAvailable.NoPilot)
                     {
                         showDialogInfo("Campaign mission", "Please assign a pilot to the selected aircraft");
                         return;
                     }
-                    else if (selectedPlane.CanTakeJob(jobC2M7, settings.IsMSFS2024) == EJobAvailable.HAS_JOB)
+                    else if (selectedPlane.CanTakeJob(jobC2M7, settings.IsMSFS2024) == EJobAvailable.Stacked)
                     {
                         showDialogInfo("Campaign mission", "You cannot stack a campaign mission");
                         return;
                     }
-                    else if (selectedPlane.CanTakeJob(jobC2M7, settings.IsMSFS2024) == EJobAvailable.OK)
+                    else if (selectedPlane.CanTakeJob(jobC2M7, settings.IsMSFS2024) == EJobAvailable.Ok)
                     {
                         jobC2M7.Create();
                         selectedPlane.TakeJob(jobC2M7.Id);
@@ -420,8 +419,8 @@ namespace Garlario
                 // Cash is added before the finance line is written, so the balance passed as
                 // player.Cash already includes this reward.
                 player.AddCash(job.Reward);
-                AddFinanceLine("Payment for  mission " + job.Type, job.Reward, 0, EFinanceType.REVENUE, ESourceType.PLAYER, player.Cash, false);
-                AddLog(new Log("XP for campaign mission " + job.Departure + " > " + job.Arrival + ": " + job.Xp + " XP", ELogType.XP));
+                AddFinanceLine("Payment for  mission " + job.Type, job.Reward, 0, EFinanceType.Mission, ESourceType.Local, player.Cash, false);
+                AddLog(new Log("XP for campaign mission " + job.Departure + " > " + job.Arrival + ": " + job.Xp + " XP", ELogType.Xp));
                 // XP is added before CheckRanking, so the rank is evaluated with the new total.
                 player.AddXp(job.Xp);
                 CheckRanking();
@@ -435,7 +434,7 @@ namespace Garlario
             {
                 // A failed mission pays nothing and does not mark the mission done. The player has
                 // to fly it again before the next one unlocks.
-                AddLog(new Log("Campaign mission failed, you can try it again", ELogType.DANGER));
+                AddLog(new Log("Campaign mission failed, you can try it again", ELogType.Failed));
             }
 
 
@@ -478,7 +477,7 @@ namespace Garlario
         /// </summary>
         public void ShowAllStaffPilotsOnMap()
         {
-            if (currentPanel == EPanel.STAFF)
+            if (currentPanel == EPanel.Staff)
             {
                 staffMapPresenter.ShowAllStaffPilotsOnMap();
             }
@@ -612,7 +611,7 @@ namespace Garlario
             {
                 ShowHangarPanel();
                 planePresenter.SelectPlaneById(pl.Id);
-                menuPresenter.UpdateButtons(EPanel.PLANES);
+                menuPresenter.UpdateButtons(EPanel.Hangar);
             }
 
             // Checked after the pilot's own aircraft. If both are set, the co-piloted aircraft is
@@ -621,7 +620,7 @@ namespace Garlario
             {
                 ShowHangarPanel();
                 planePresenter.SelectPlaneById(sp.CurrentCoPilotPlane);
-                menuPresenter.UpdateButtons(EPanel.PLANES);
+                menuPresenter.UpdateButtons(EPanel.Hangar);
             }
         }
 
@@ -637,7 +636,7 @@ namespace Garlario
             {
                 ShowHangarPanel();
                 planePresenter.SelectPlaneById(pl.Id);
-                menuPresenter.UpdateButtons(EPanel.PLANES);
+                menuPresenter.UpdateButtons(EPanel.Hangar);
             }
         }
 
@@ -653,7 +652,7 @@ namespace Garlario
             {
                 ShowHangarPanel();
                 planePresenter.SelectPlaneById(pl.Id);
-                menuPresenter.UpdateButtons(EPanel.PLANES);
+                menuPresenter.UpdateButtons(EPanel.Hangar);
             }
         }
 
@@ -681,9 +680,9 @@ namespace Garlario
         {
             if (plane != null)
             {
-                if (plane.Source != EPlaneSourceType.TRAINING)
+                if (plane.Source != EPlaneSourceType.qualification)
                 {
-                    if (missionController != null && missionController.Plane.Source != EPlaneSourceType.TUTORIAL)
+                    if (missionController != null && missionController.Plane.Source != EPlaneSourceType.job)
                     {
                         this.planePresenter.RefreshPlane(plane);
 
@@ -722,7 +721,7 @@ namespace Garlario
         /// </summary>
         public void ShowNearbyAirportsOnMap()
         {
-            if (currentPanel == EPanel.MISSIONS)
+            if (currentPanel == EPanel.Mission)
             {
                 if ((missionMapPresenter.ShowAirports) && (currentPlane != null))
                 {
@@ -730,11 +729,11 @@ namespace Garlario
                     if (airport != null)
                     {
                         Location location = airport.Location;
-                        missionMapPresenter.SetNearbyAirportsOnMap(location, 50, EPanel.MISSIONS);
+                        missionMapPresenter.SetNearbyAirportsOnMap(location, 50, EPanel.Mission);
                     }
                 }
             }
-            if (currentPanel == EPanel.FREELANCE)
+            if (currentPanel == EPanel.Freelance)
             {
                 // The simulator location must be non-null and non-empty before it is looked up as
                 // an airport.
@@ -744,11 +743,11 @@ namespace Garlario
                     if (airport != null)
                     {
                         Location location = airport.Location;
-                        freelanceMapPresenter.SetNearbyAirportsOnMap(location, 50, EPanel.FREELANCE);
+                        freelanceMapPresenter.SetNearbyAirportsOnMap(location, 50, EPanel.Freelance);
                     }
                 }
             }
-            if (currentPanel == EPanel.BRIEFING)
+            if (currentPanel == EPanel.Briefing)
             {
                 // The briefing and qualification panels use the player's location rather than the
                 // selected plane's.
@@ -758,12 +757,12 @@ namespace Garlario
                     if (airport != null)
                     {
                         Location location = airport.Location;
-                        briefingMapPresenter.SetNearbyAirportsOnMap(location, 50, EPanel.BRIEFING);
+                        briefingMapPresenter.SetNearbyAirportsOnMap(location, 50, EPanel.Briefing);
                     }
                 }
             }
 
-            if (currentPanel == EPanel.QLF)
+            if (currentPanel == EPanel.Qualification)
             {
                 if (qualificationMapPresenter.ShowAirports)
                 {
@@ -771,12 +770,12 @@ namespace Garlario
                     if (airport != null)
                     {
                         Location location = airport.Location;
-                        qualificationMapPresenter.SetNearbyAirportsOnMap(location, 50, EPanel.QLF);
+                        qualificationMapPresenter.SetNearbyAirportsOnMap(location, 50, EPanel.Qualification);
                     }
                 }
             }
 
-            if (currentPanel == EPanel.MARKETPLACE)
+            if (currentPanel == EPanel.PlaneMarket)
             {
                 if ((goodMarketMapPresenter.ShowAirports) && (currentPlane != null))
                 {
@@ -784,17 +783,17 @@ namespace Garlario
                     if (airport != null)
                     {
                         Location location = airport.Location;
-                        goodMarketMapPresenter.SetNearbyAirportsOnMap(location, 50, EPanel.MARKETPLACE);
+                        goodMarketMapPresenter.SetNearbyAirportsOnMap(location, 50, EPanel.PlaneMarket);
                     }
                 }
             }
-            if (currentPanel == EPanel.STAFF)
+            if (currentPanel == EPanel.Staff)
             {
                 if (staffMapPresenter.ShowAirports)
                 {
                     // On the staff panel the centre follows the active sub-panel. Other
                     // sub-panels, such as the studio, draw nothing.
-                    if (currentSubPanel == ESubPanel.STAFF_FA_MANAGER)
+                    if (currentSubPanel == ESubPanel.StaffManager)
                     {
                         StaffManager sm = GetCurrentStaffManager();
 
@@ -806,11 +805,11 @@ namespace Garlario
                             {
                                 Location location = Airport.GetAirport(sm.Location, settings.IsMSFS2024).Location;
 
-                                staffMapPresenter.SetNearbyAirportsOnMap(location, 50, EPanel.STAFF);
+                                staffMapPresenter.SetNearbyAirportsOnMap(location, 50, EPanel.Staff);
                             }
                         }
                     }
-                    else if (currentSubPanel == ESubPanel.STAFF_PILOT)
+                    else if (currentSubPanel == ESubPanel.StaffPilot)
                     {
                         StaffPilot sp = GetCurrentStaffPilot();
                         if (sp != null)
@@ -819,11 +818,11 @@ namespace Garlario
                             if (airport != null)
                             {
                                 Location location = airport.Location;
-                                staffMapPresenter.SetNearbyAirportsOnMap(location, 50, EPanel.STAFF);
+                                staffMapPresenter.SetNearbyAirportsOnMap(location, 50, EPanel.Staff);
                             }
                         }
                     }
-                    else if (currentSubPanel == ESubPanel.STAFF_FA)
+                    else if (currentSubPanel == ESubPanel.FlightAttendant)
                     {
                         // Despite the variable name, this is the current flight attendant stored
                         // by SelectStaffFA.
@@ -836,13 +835,13 @@ namespace Garlario
                             {
                                 Location location = airport.Location;
 
-                                staffMapPresenter.SetNearbyAirportsOnMap(location, 50, EPanel.STAFF);
+                                staffMapPresenter.SetNearbyAirportsOnMap(location, 50, EPanel.Staff);
                             }
                         }
                     }
                 }
             }
-            if (currentPanel == EPanel.AIRLINE)
+            if (currentPanel == EPanel.Airline)
             {
                 // Requires a current FBO with an ICAO code before the lookup.
                 if ((airlineMapPresenter.ShowAirports) && (currentFBO != null) && (currentFBO.ICAO != null))
@@ -851,7 +850,7 @@ namespace Garlario
                     if (airport != null)
                     {
                         Location location = airport.Location;
-                        airlineMapPresenter.SetNearbyAirportsOnMap(location, 50, EPanel.AIRLINE);
+                        airlineMapPresenter.SetNearbyAirportsOnMap(location, 50, EPanel.Airline);
                     }
                 }
             }
@@ -863,7 +862,7 @@ namespace Garlario
         /// </summary>
         public void SetHomebaseLocation(Location location)
         {
-            if (currentPanel == EPanel.STAFF && currentSubPanel == ESubPanel.STAFF_STUDIO)
+            if (currentPanel == EPanel.Staff && currentSubPanel == ESubPanel.HomeBase)
             {
                 staffPresenter.SetHomebaseLocation(location);
             }
@@ -875,7 +874,7 @@ namespace Garlario
         /// </summary>
         public void ShowAirportBox(Location location)
         {
-            if (currentPanel == EPanel.BRIEFING)
+            if (currentPanel == EPanel.Briefing)
             {
                 (string icao, double distance) = Airport.GetNearestAirport(location, GetSettings().IsMSFS2024);
                 string depICAO = icao;

@@ -47,11 +47,11 @@ namespace Garlario
                     planeMarketMapPresenter.SetNearbyAirportsOnMap(location, 50, EPanel.PlaneMarket);
                 }
             }
-            if (currentPanel == EPanel.GoodMarket)
+            if (currentPanel == EPanel.Market)
             {
                 if (goodMarketMapPresenter.ShowAirports && location != null)
                 {
-                    goodMarketMapPresenter.SetNearbyAirportsOnMap(location, 50, EPanel.GoodMarket);
+                    goodMarketMapPresenter.SetNearbyAirportsOnMap(location, 50, EPanel.Market);
                 }
             }
             if (currentPanel == EPanel.Staff)
@@ -242,9 +242,9 @@ namespace Garlario
                 ShowNearbyAirportsOnMap(departure.Location);
                 // On the relief map, nearby airports are drawn around the point. Other map types
                 // only move the view there.
-                if (settings.MapType == EMapType.Relief)
+                if (settings.MapType == EMapType.GoogleHybrid)
                 {
-                    goodMarketMapPresenter.SetNearbyAirportsOnMap(departure.Location, 50, EPanel.GoodMarket);
+                    goodMarketMapPresenter.SetNearbyAirportsOnMap(departure.Location, 50, EPanel.Market);
                 }
                 else
                 {
@@ -257,9 +257,9 @@ namespace Garlario
                 Airport arrival = Airport.GetAirport(compare, settings.IsMSFS2024);
                 goodMarketMapPresenter.SetArrivalMarketIcon(Airport.GetAirport(compare, settings.IsMSFS2024));
                 ShowNearbyAirportsOnMap(arrival.Location);
-                if (settings.MapType == EMapType.Relief)
+                if (settings.MapType == EMapType.GoogleHybrid)
                 {
-                    goodMarketMapPresenter.SetNearbyAirportsOnMap(arrival.Location, 50, EPanel.GoodMarket);
+                    goodMarketMapPresenter.SetNearbyAirportsOnMap(arrival.Location, 50, EPanel.Market);
                 }
                 else
                 {
@@ -285,9 +285,9 @@ namespace Garlario
                 locations.Add(Airport.GetAirport(currentPlane.AirportIcao, settings.IsMSFS2024).Location);
                 locations.Add(destination.Location);
                 goodMarketMapPresenter.SetPolyline(locations);
-                if (settings.MapType == EMapType.Relief)
+                if (settings.MapType == EMapType.GoogleHybrid)
                 {
-                    goodMarketMapPresenter.SetNearbyAirportsOnMap(destination.Location, 50, EPanel.GoodMarket);
+                    goodMarketMapPresenter.SetNearbyAirportsOnMap(destination.Location, 50, EPanel.Market);
                 }
                 else
                 {
@@ -323,7 +323,7 @@ namespace Garlario
 
         public void RefreshGoodMarket()
         {
-            if (currentPanel == EPanel.GoodMarket)
+            if (currentPanel == EPanel.Market)
             {
                 goodMarketPresenter.PlaneChanged(currentPlane);
             }
@@ -333,7 +333,7 @@ namespace Garlario
         {
             // Only planes that are not owned are released here. For Own and OwnPlusShared sources
             // the method does nothing, including the MissionEnded call.
-            if (plane.Source != EPlaneSourceType.Own && plane.Source != EPlaneSourceType.OwnPlusShared)
+            if (plane.Source != EPlaneSourceType.bought && plane.Source != EPlaneSourceType.shared)
             {
                 //copilot in database
                 (ECrewType, int) CoPilot = plane.GetCoPilot();
@@ -342,7 +342,7 @@ namespace Garlario
                     StaffPilot coPilot = new StaffPilot(CoPilot.Item2, settings.IsMSFS2024);
                     coPilot.ChangeCoPilotPlane(0);
                     staffPresenter.SetCoPilotStatus(coPilot, false);
-                    coPilot.Status = EStaffPilotStatus.Available;
+                    coPilot.Status = EStaffPilotStatus.Idle;
                     coPilot.Save();
                 }
 
@@ -371,7 +371,7 @@ namespace Garlario
                     StaffFlightAttendant purser = new StaffFlightAttendant(hoss, settings.IsMSFS2024);
                     purser.ChangePlane(0);
                     staffPresenter.SetFAAssigned(purser, false);
-                    purser.Status = EStaffPilotStatus.Available;
+                    purser.Status = EStaffPilotStatus.Idle;
                     purser.Save();
                 }
                 if (ssh != 0)
@@ -379,7 +379,7 @@ namespace Garlario
                     StaffFlightAttendant secPurser = new StaffFlightAttendant(ssh, settings.IsMSFS2024);
                     secPurser.ChangePlane(0);
                     staffPresenter.SetFAAssigned(secPurser, false);
-                    secPurser.Status = EStaffPilotStatus.Available;
+                    secPurser.Status = EStaffPilotStatus.Idle;
                     secPurser.Save();
                 }
                 // The hangar is loaded before the plane is removed or marked Sold, so this
@@ -389,22 +389,22 @@ namespace Garlario
                 bool planeavalaible = false;
                 // Rented planes are deleted. Other non-owned planes are kept and marked Sold, so
                 // their record stays.
-                if (plane.Source == EPlaneSourceType.Rented)
+                if (plane.Source == EPlaneSourceType.rented)
                 {
                     plane.Remove();
                 }
                 else
                 {
-                    plane.Status = EPlaneStatus.Sold;
+                    plane.Status = EPlaneStatus.Ghost;
                     plane.Save();
                 }
                 foreach (Plane planeAvailable in hangar.Planes)
                 {
                     // The replacement must be available, flyable by the player, owned, and parked
                     // at the player's airport. The first match wins.
-                    if (planeAvailable.Status == EPlaneStatus.Available && player.CanFly(planeAvailable))
+                    if (planeAvailable.Status == EPlaneStatus.Idle && player.CanFly(planeAvailable))
                     {
-                        if (planeAvailable.Source == EPlaneSourceType.Own || planeAvailable.Source == EPlaneSourceType.OwnPlusShared)
+                        if (planeAvailable.Source == EPlaneSourceType.bought || planeAvailable.Source == EPlaneSourceType.shared)
                         {
                             if (planeAvailable.AirportIcao == player.Location)
                             {
@@ -458,7 +458,7 @@ namespace Garlario
                 StaffPilot coPilot = new StaffPilot(CoPilot.Item2, settings.IsMSFS2024);
                 coPilot.ChangeCoPilotPlane(0);
                 staffPresenter.SetCoPilotStatus(coPilot, false);
-                coPilot.Status = EStaffPilotStatus.Available;
+                coPilot.Status = EStaffPilotStatus.Idle;
                 coPilot.Save();
             }
             //FA in database
@@ -484,7 +484,7 @@ namespace Garlario
                 StaffFlightAttendant purser = new StaffFlightAttendant(hoss, settings.IsMSFS2024);
                 purser.ChangePlane(0);
                 staffPresenter.SetFAAssigned(purser, false);
-                purser.Status = EStaffPilotStatus.Available;
+                purser.Status = EStaffPilotStatus.Idle;
                 purser.Save();
             }
             if (ssh != 0)
@@ -492,18 +492,18 @@ namespace Garlario
                 StaffFlightAttendant secPurser = new StaffFlightAttendant(ssh, settings.IsMSFS2024);
                 secPurser.ChangePlane(0);
                 staffPresenter.SetFAAssigned(secPurser, false);
-                secPurser.Status = EStaffPilotStatus.Available;
+                secPurser.Status = EStaffPilotStatus.Idle;
                 secPurser.Save();
             }
             Hangar hangar = Hangar.LoadPlayerHangar(player);
             bool planeavalaible = false;
-            plane.Status = EPlaneStatus.Sold;
+            plane.Status = EPlaneStatus.Ghost;
             plane.Save();
             foreach (Plane planeAvailable in hangar.Planes)
             {
-                if (planeAvailable.Status == EPlaneStatus.Available && player.CanFly(planeAvailable))
+                if (planeAvailable.Status == EPlaneStatus.Idle && player.CanFly(planeAvailable))
                 {
-                    if (planeAvailable.Source == EPlaneSourceType.Own || planeAvailable.Source == EPlaneSourceType.OwnPlusShared)
+                    if (planeAvailable.Source == EPlaneSourceType.bought || planeAvailable.Source == EPlaneSourceType.shared)
                     {
                         if (planeAvailable.AirportIcao == player.Location)
                         {
@@ -591,7 +591,7 @@ namespace Garlario
                     settings.FilterAirline = value;
                     break;
 
-                case EJobType.Advertising:
+                case EJobType.BannerTow:
                     settings.FilterAdvertising = value;
                     break;
 
@@ -599,7 +599,7 @@ namespace Garlario
                     settings.FilterCargo = value;
                     break;
 
-                case EJobType.Express:
+                case EJobType.Deadline:
                     settings.FilterExpress = value;
                     break;
 
@@ -611,7 +611,7 @@ namespace Garlario
                     settings.FilterHumanitarian = value;
                     break;
 
-                case EJobType.Illicit:
+                case EJobType.IllicitCargo:
                     settings.FilterIllicit = value;
                     break;
 
@@ -619,11 +619,11 @@ namespace Garlario
                     settings.FilterInterception = value;
                     break;
 
-                case EJobType.Parachutist:
+                case EJobType.Parachute:
                     settings.FilterParachut = value;
                     break;
 
-                case EJobType.Pax:
+                case EJobType.Passenger:
                     settings.FilterPax = value;
                     break;
 
@@ -631,7 +631,7 @@ namespace Garlario
                     settings.FilterSar = value;
                     break;
 
-                case EJobType.Secret:
+                case EJobType.SecretPax:
                     settings.FilterSecret = value;
                     break;
 
@@ -651,7 +651,7 @@ namespace Garlario
                     settings.FilterVIPHelico = value;
                     break;
 
-                case EJobType.Fire:
+                case EJobType.WildFire:
                     settings.FilterFire = value;
                     break;
 
@@ -854,7 +854,7 @@ namespace Garlario
                   weightCrew = weightCrew +  StaffPilot.GetStaffPilotsByID(id, settings.IsMSFS2024).AiPilot.Weight;
               }
               (ECrewType, int, int) fa = plane.GetFA();
-              if (fa.Item1 == ECrewType.AiFlightAttendant)
+              if (fa.Item1 == ECrewType.Attendent)
               {
                 // An id of 0 in a flight attendant slot means the slot is empty, so that slot adds
                 // no weight.
@@ -940,16 +940,16 @@ namespace Garlario
             {
                 return;
             }
-            ECrewType crewType = ECrewType.None;
+            ECrewType crewType = ECrewType.Empty;
             int id = 0;
             (ECrewType, int) pilot = plane.GetPilot();
             crewType = pilot.Item1;
             id = pilot.Item2;
             // Transit jobs need a hired pilot. With no pilot, or the player as pilot, a dialog is
             // shown instead.
-            if (crewType == ECrewType.None || crewType == ECrewType.Player)
+            if (crewType == ECrewType.Empty || crewType == ECrewType.Player)
             {
-                showDialogBox(Localization.Strings["View_MainWindow_TransitPanel"], Localization.Strings["MainWindowV2_TransitPanelNotHired"], "", "", EDialogueType.Ok);
+                showDialogBox(Localization.Strings["View_MainWindow_TransitPanel"], Localization.Strings["MainWindowV2_TransitPanelNotHired"], "", "", EDialogueType.Info);
                 return;
             }
             StaffPilot aiPilot = new StaffPilot(id, settings.IsMSFS2024);
@@ -963,18 +963,18 @@ namespace Garlario
             {
                 if (rdjob.Type == EJobType.Transit)
                 {
-                    showDialogBox(Localization.Strings["View_MainWindow_TransitPanel"], Localization.Strings["MainWindowV2_TransitPanelOneJob"], "", "", EDialogueType.Ok);
+                    showDialogBox(Localization.Strings["View_MainWindow_TransitPanel"], Localization.Strings["MainWindowV2_TransitPanelOneJob"], "", "", EDialogueType.Info);
                     return;
                 }
             }
-            if (aiPilot.Status == EStaffPilotStatus.Airborne)
+            if (aiPilot.Status == EStaffPilotStatus.Flying)
             {
-                showDialogBox(Localization.Strings["View_MainWindow_TransitPanel"], Localization.Strings["MainWindowV2_TransitPanelPilotAirborne"], "", "", EDialogueType.Ok);
+                showDialogBox(Localization.Strings["View_MainWindow_TransitPanel"], Localization.Strings["MainWindowV2_TransitPanelPilotAirborne"], "", "", EDialogueType.Info);
                 return;
             }
-            else if (aiPilot.Status == EStaffPilotStatus.Fatigued)
+            else if (aiPilot.Status == EStaffPilotStatus.Tired)
             {
-                showDialogBox(Localization.Strings["View_MainWindow_TransitPanel"], Localization.Strings["MainWindowV2_TransitPanelPilotTired"], "", "", EDialogueType.Ok);
+                showDialogBox(Localization.Strings["View_MainWindow_TransitPanel"], Localization.Strings["MainWindowV2_TransitPanelPilotTired"], "", "", EDialogueType.Info);
                 return;
             }
             if (plane != null)
@@ -985,7 +985,7 @@ namespace Garlario
                     Job job = new Core.Model.Jobs.JobTransit(Airport.GetAirport(plane.AirportIcao, settings.IsMSFS2024), Airport.GetAirport(arrival, settings.IsMSFS2024), plane);
                     // The job is built before the confirmation so its arrival can appear in the
                     // prompt. Any answer other than OK discards it without saving.
-                    if (showDialogBox(Localization.Strings["View_MainWindow_TransitPanel"], Localization.Strings["MainWindowV2_TransitPanelCreateMission"] + " " + aiPilot.AiPilot.Name + " " + Localization.Strings["MainWindowV2_TransitPanelTo"] + " " + job.Arrival + " ?", Localization.Strings["View_MainWindow_TransitPanelAircraft"] + " " + new Livery(plane.Livery.Id).Name, "m_p_" + aiPilot.AiPilot.Name, EDialogueType.OkCancel) != DialogResult.OK)
+                    if (showDialogBox(Localization.Strings["View_MainWindow_TransitPanel"], Localization.Strings["MainWindowV2_TransitPanelCreateMission"] + " " + aiPilot.AiPilot.Name + " " + Localization.Strings["MainWindowV2_TransitPanelTo"] + " " + job.Arrival + " ?", Localization.Strings["View_MainWindow_TransitPanelAircraft"] + " " + new Livery(plane.Livery.Id).Name, "m_p_" + aiPilot.AiPilot.Name, EDialogueType.Question) != DialogResult.OK)
                     {
                         return;
                     }

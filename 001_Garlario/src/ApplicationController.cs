@@ -110,7 +110,7 @@ namespace Garlario
             // one means another instance is already running.
             if (Process.GetProcessesByName("Garlario").Count() > 1)
             {
-                ViewDialogue dialog = new ViewDialogue("Already running", "Another Garlario instance is running. Garlario will now exit.", "", "", EDialogueType.OkText);
+                ViewDialogue dialog = new ViewDialogue("Already running", "Another Garlario instance is running. Garlario will now exit.", "", "", EDialogueType.Info);
                 dialog.ShowDialog();
                 // Kill ends the process at once, so nothing below runs and no cleanup or save
                 // happens for this copy.
@@ -125,7 +125,7 @@ namespace Garlario
         {
             if (Restored)
             {
-                ViewUpdate viewUpdate = new ViewUpdate(Aircraft.GetAircraftAddons().Where(a => a.MsfsVersion == EMsfsVersion.MSFS2024).ToList());
+                ViewUpdate viewUpdate = new ViewUpdate(Aircraft.GetAircraftAddons().Where(a => a.MsfsVersion == EMsfsVersion.AddonEnabled).ToList());
                 viewUpdate.ShowDialog();
             }
             List<Aircraft> aircraftNewMs2020 = null;
@@ -160,7 +160,7 @@ namespace Garlario
             if (Aircraft.GetAllAircrafts().Count == 0 && aircraftNewMs2020.Count == 0)
             {
                 // Display warning
-                ViewDialogue dialog = new ViewDialogue("Internet connection required", "You need an active internet connection to download aircraft data. Garlario will now exit. Connect your computer to internet and restart Garlario.", "", "", EDialogueType.OkText);
+                ViewDialogue dialog = new ViewDialogue("Internet connection required", "You need an active internet connection to download aircraft data. Garlario will now exit. Connect your computer to internet and restart Garlario.", "", "", EDialogueType.Info);
                 dialog.ShowDialog();
                 Environment.Exit(0);
             }
@@ -349,7 +349,7 @@ namespace Garlario
             }
             GenerateBriefing();
 
-            AddLog(new Log("Awaiting MSFS connection...", ELogType.INFO));
+            AddLog(new Log("Awaiting MSFS connection...", ELogType.Info));
             // Msfs.Init reads the simulator version setting, so it runs after settings are loaded.
             Msfs.Init(settings.IsMSFS2024);
             // Install the add-ons if any community folder was found
@@ -430,7 +430,7 @@ namespace Garlario
         {
             // AI pilots require both the license and a Hard or Company profile; any other mode
             // turns the feature off even when licensed.
-            if (License.IsRegisteredToAiPilots() && (player.ProfilMode == EGamePlayMode.Hard || player.ProfilMode == EGamePlayMode.Company))
+            if (License.IsRegisteredToAiPilots() && (player.ProfilMode == EGamePlayMode.PracticeMode || player.ProfilMode == EGamePlayMode.Company))
             {
                 storePresenter.ActivateHiredPilotUI(true);
                 staffPresenter.ActivatePilot(true);
@@ -441,7 +441,7 @@ namespace Garlario
                 staffPresenter.ActivatePilot(false);
             }
 
-            if (License.IsRegisteredToAirline() && (player.ProfilMode == EGamePlayMode.Hard || player.ProfilMode == EGamePlayMode.Company))
+            if (License.IsRegisteredToAirline() && (player.ProfilMode == EGamePlayMode.PracticeMode || player.ProfilMode == EGamePlayMode.Company))
             {
                 airlinePresenter.ActivateAirline(true);
                 storePresenter.ActivateAirlineUI(true);
@@ -459,7 +459,7 @@ namespace Garlario
             // campaign in every mode.
             if (License.IsRegisteredBundle())
             {
-                if (player.ProfilMode == EGamePlayMode.Hard || player.ProfilMode == EGamePlayMode.Company)
+                if (player.ProfilMode == EGamePlayMode.PracticeMode || player.ProfilMode == EGamePlayMode.Company)
                 {
                     storePresenter.ActivateHiredPilotUI(true);
                     staffPresenter.ActivatePilot(true);
@@ -473,7 +473,7 @@ namespace Garlario
 
             // Manage Company
             if ((License.IsRegisteredToAiPilots() || License.IsRegisteredToAirline() || License.IsRegisteredBundle())
-                && (player.ProfilMode == EGamePlayMode.Hard || player.ProfilMode == EGamePlayMode.Company))
+                && (player.ProfilMode == EGamePlayMode.PracticeMode || player.ProfilMode == EGamePlayMode.Company))
             {
                 staffPresenter.ActivateCompany(true);
             }
@@ -484,7 +484,7 @@ namespace Garlario
 
             // Manage Airline
             if ((License.IsRegisteredToAirline() || License.IsRegisteredBundle())
-                && (player.ProfilMode == EGamePlayMode.Hard || player.ProfilMode == EGamePlayMode.Company))
+                && (player.ProfilMode == EGamePlayMode.PracticeMode || player.ProfilMode == EGamePlayMode.Company))
             {
                 airlinePresenter.ActivateAirline(true);
             }

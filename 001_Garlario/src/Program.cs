@@ -87,7 +87,7 @@ namespace Garlario
                 {
                     File.Delete(AppDomain.CurrentDomain.BaseDirectory + @"\std.bin");
                     ExtractZip();
-                    Updater.ResetVersion(EProduct.ProductStandard);
+                    Updater.ResetVersion(EProduct.Aircrafts);
                     restored = true;
                 }
             }

@@ -73,7 +73,7 @@ namespace Garlario
             // "Title" image text, a visible image and both buttons.
             switch (type)
             {
-                case EDialogueType.QUESTION:
+                case EDialogueType.Question:
                     {
                         typeDialoguePictureBox.Image= new Bitmap((Image)Properties.Resources.dialogue_question);
                         // Question-only dialogs clear the image caption and hide the picture. The
@@ -82,7 +82,7 @@ namespace Garlario
                         imageDialoguePictureBox.Visible=false;
                         break;
                     }
-                case EDialogueType.INFORMATION:
+                case EDialogueType.Info:
                     {
                         typeDialoguePictureBox.Image = new Bitmap((Image)Properties.Resources.dialogue_info);
                         ImageTextLabel.Text = "";
@@ -91,7 +91,7 @@ namespace Garlario
                         cancelButton.Visible = false;
                         break;
                     }
-                case EDialogueType.INFORMATION_WITH_IMAGE:
+                case EDialogueType.InfoWithImage:
                     {
                         typeDialoguePictureBox.Image = new Bitmap((Image)Properties.Resources.dialogue_info);
                         ImageTextLabel.Text = imageText;
@@ -107,7 +107,7 @@ namespace Garlario
                         cancelButton.Visible = false;
                         break;
                     }
-                case EDialogueType.QUESTION_WITH_IMAGE:
+                case EDialogueType.QuestionWithImage:
                     {
                         // Same as INFORMATION_WITH_IMAGE, except both OK and Cancel stay visible
                         // so the user can answer.

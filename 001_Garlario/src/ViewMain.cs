@@ -415,7 +415,7 @@ namespace Garlario
         {
             if (e.CloseReason != CloseReason.WindowsShutDown)
             {
-                ViewDialogue diag = new ViewDialogue("Exit", "Are you sure you want to exit Garlario?", "", "", EDialogueType.Confirm);
+                ViewDialogue diag = new ViewDialogue("Exit", "Are you sure you want to exit Garlario?", "", "", EDialogueType.Question);
                 DialogResult dialogresult = diag.ShowDialog();
                 if (dialogresult == DialogResult.OK)
                 {
@@ -872,7 +872,7 @@ namespace Garlario
         /// </summary>
         private void exitToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            ViewDialogue diag = new ViewDialogue("Exit", "Are you sure you want to exit Garlario?", "", "", EDialogueType.Confirm);
+            ViewDialogue diag = new ViewDialogue("Exit", "Are you sure you want to exit Garlario?", "", "", EDialogueType.Question);
             DialogResult dialogresult = diag.ShowDialog();
             if (dialogresult == DialogResult.OK)
             {

@@ -70,18 +70,18 @@ namespace Garlario
             // rank name.
             switch (rank)
             {
-                case ERank.JUNIOR:
+                case ERank.SecondOfficer:
                     // The \r splits the intro line from the mission list inside the multiline text
                     // box.
                     desc= "You can now fly these new missions:\rExpress, Advertising, Sensitive, Secret passenger, Parachutist";
                     break;
-                case ERank.CONFIRMED:
+                case ERank.FirstOfficer:
                     desc = "You can now fly these new missions:\rInterception, VIP, Search And Rescue, Emergency";
                     break;
-                case ERank.HYPERSONIC:
+                case ERank.Captain:
                     desc="You can now fly these new missions:\rFire";
                     break;
-                case ERank.STEALTH:
+                case ERank.SeniorCaptain:
                     desc = "You can now fly these new missions:\rAirline, Humanitarian";
                     break;
             }

@@ -157,7 +157,7 @@ namespace Garlario
                 updateProgressLabel("Extracting...");
                 extractZip();
                 install();
-                if (productToUpdate == EProduct.MSFSAircraftData)
+                if (productToUpdate == EProduct.Aircrafts)
                 {
                     updateProgressLabel("Installing...");
                     install();
@@ -243,7 +243,7 @@ namespace Garlario
                         {
                             continue;
                         }
-                        if (parentAircraft.MsfsVersion != EMsfsVersion.Microsoft)
+                        if (parentAircraft.MsfsVersion != EMsfsVersion.AddonDisabled)
                         {
                             if (isValid)
                             {
@@ -271,7 +271,7 @@ namespace Garlario
                             continue;
                         }
                         var aircraftLiveries = Livery.GetAllAircraftLiveries(parentAircraft.Id);
-                        if (parentAircraft.MsfsVersion != EMsfsVersion.Microsoft || aircraftLiveries.Count == 0)
+                        if (parentAircraft.MsfsVersion != EMsfsVersion.AddonDisabled || aircraftLiveries.Count == 0)
                         {
                             if (isValid)
                             {

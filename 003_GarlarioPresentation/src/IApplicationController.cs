@@ -92,7 +92,7 @@ namespace Garlario.Presentation
         /// Spawns a sim object under the given request id. SAR reuses obj1, obj4 and obj15 for the
         /// wreck, the people and the smoke.
         /// </summary>
-        void Add3dObject(string objectTitle, EDATA_REQUEST_ID7 request,bool staticObject, Location location, int altitude, int speed, int heading, double pitch, double bank, int onGround);
+        void Add3dObject(string objectTitle, EDATA_REQUEST_ID7 request,bool staticObject, Location location, int altitude = 0, int speed = 0, int heading = 0, double pitch = 0, double bank = 0, int onGround = 1);
         void Logout();
         void ShowNearbyAirportsOnMap();
         void RemoveSimconnectObject(EScObject bannerID, EDATA_REQUEST_ID7 req);
@@ -151,7 +151,7 @@ namespace Garlario.Presentation
         void ShowSettingPanel();
         void ShowStorePanel();
         void ShowFreelancePanel();
-        void CompleteMissions(List<Job> jobs, FlightLog log, bool eventSuccess, EEventsType eventType= EEventsType.EEventFailBadMeteo, Plane plane=null );
+        void CompleteMissions(List<Job> jobs, FlightLog log, bool eventSuccess, EEventsType eventType= EEventsType.BadMeteo, Plane plane=null );
         void ShowManagerSelectPanel(int FBOid);
         void RemoveTooltip();
         void ShowFBOClickedOnSlider(int id);

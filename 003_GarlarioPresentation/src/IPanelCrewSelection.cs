@@ -31,7 +31,7 @@ namespace Garlario.Presentation
         void RemoveCrewSelectionPanel();
         void ChangePilot(int id, ECrewType type);
         EPanel GetActivePanel();
-        void SetTooltip(Control item, string v, ELogType info);
+        void SetTooltip(Control item, string v, ELogType info = ELogType.Info);
         void ChangeCoPilot(int id, ECrewType type);
         void RemoveCoPilotSelectionPanel();
         void ChangeFA(int id, ECrewType type);

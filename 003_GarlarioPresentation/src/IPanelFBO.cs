@@ -36,7 +36,7 @@ namespace Garlario.Presentation
         void ShowManagerSelectPanel(int id);
         void RemoveFBO(FBO fbo);
         void RefreshFBO();
-        void SetTooltip(Control control, string v, ELogType info);
+        void SetTooltip(Control control, string v, ELogType info = ELogType.Info);
         /// <summary>
         /// Returns the single hub next to the given one, one step forward.
         /// </summary>

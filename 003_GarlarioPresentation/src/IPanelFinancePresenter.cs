@@ -32,7 +32,7 @@ namespace Garlario.Presentation
         void getIncomesStatsBetweenDates(string v, EStatSource statsSource);
         void getIncomesExpensesByTypeStats(EStatSource statsSource);
         void getIncomesExpensesByTypeBetweenDates(string v, EStatSource statsSource);
-        void SetTooltip(Control sControlPictureBox, string v, ELogType info);
+        void SetTooltip(Control sControlPictureBox, string v, ELogType info = ELogType.Info);
 
         void SetInformationBoxList(Core.Enums.EPanel career, bool status);
         List<InformationBox> GetInformationBoxList();

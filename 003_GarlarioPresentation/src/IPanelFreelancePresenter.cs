@@ -12,7 +12,7 @@ namespace Garlario.Presentation
     public interface IPanelFreelancePresenter : IPresenter<IPanelFreelance>
     {
         WebCommunity CurrentWebCommunity { get; set; }
-        void SetTooltip(Control control, string v, ELogType info);
+        void SetTooltip(Control control, string v, ELogType info = ELogType.Info);
         void SelectedFreelanceItem(Job jobFreelance);
         void SetMapMode(bool mapSat);
         void SetOtherAirportButton(bool v);

@@ -31,7 +31,7 @@ namespace Garlario.Presentation
         void SellPlane();
         double GetInsuranceCost();
         void GetMainenanceCost(EMaintenancePanelMode hull);
-        void SetTooltip(Control sControlPictureBox, string v, ELogType info);
+        void SetTooltip(Control sControlPictureBox, string v, ELogType info = ELogType.Info);
         void Repaint(string newPaint);
         void SetInformationBoxList(EPanel mission, bool status);
         List<InformationBox> GetInformationBoxList();

@@ -24,7 +24,7 @@ namespace Garlario.Presentation
         void ShowSettingPanel();
         void ShowInfoPanel();
         void ShowQualificationPanel();
-        void SetTooltip(Control control, string v, ELogType info);
+        void SetTooltip(Control control, string v, ELogType info = ELogType.Info);
         void Logout();
         /// <summary>
         /// Lets the view ask whether freelance mode is available, for example to grey out its

@@ -28,7 +28,7 @@ namespace Garlario.Presentation
         void RefreshBrieffing();
         void SetSelectedJob(Guid jobId);
         void SelectedJobChanged(int selectedJobId);
-        void SetTooltip(Control elem, string v, ELogType info);
+        void SetTooltip(Control elem, string v, ELogType info = ELogType.Info);
         void ShowMissionTarget();
         void ShowNearbyAirportsOnMap();
         void SetOtherAirportButton(bool v);

@@ -14,7 +14,7 @@ namespace Garlario.Presentation
         void ShowPilotSelectPanel(int id);
         void SelectPlaneById(int v);
         void LaunchAiJobs(int planeId);
-        void SetTooltip(Control elem, string v, ELogType type);
+        void SetTooltip(Control elem, string v, ELogType type = ELogType.Info);
         void SelectPlanSlider(int planeId);
         /// <summary>
         /// Returns the single plane after or before the given id within the slider window.

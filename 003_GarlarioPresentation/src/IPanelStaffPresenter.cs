@@ -18,7 +18,7 @@ namespace Garlario.Presentation
         void FirePilot(int id);
         void GetMarketManagers();
         void SelectStaffPilot(int id);
-        void SetTooltip(Control eleme, string v, ELogType info);
+        void SetTooltip(Control eleme, string v, ELogType info = ELogType.Info);
         void FlyAiPilotJobs(int id);
         void HireManager(int id, string location);
         void FireManager(int id);
@@ -42,7 +42,7 @@ namespace Garlario.Presentation
         void DeleteManagerLog();
         List<Plane> GetAllPlanes();
         void MovePilotToNewLocation(string text, int id);
-        (int, int) CalculateMovingPilotCost(string text, int id);
+        (int cost, int distance) CalculateMovingPilotCost(string text, int id);
         void SelectStaffManager(int id);
         void SetMapMode(bool mapSat);
         List<InformationBox> GetInformationBoxList();

@@ -374,11 +374,11 @@ namespace Garlario.Presentation
 
             foreach (Job job in this.Mission.Jobs)
             {
-                if (job.Type == EJobType.Express)
+                if (job.Type == EJobType.Deadline)
                 {
                     job.Expiration = DateTime.Now.AddMinutes(job.AllowedFlightTime);
                     string expirationTime = job.Expiration.ToString(System.Globalization.CultureInfo.CurrentCulture);
-                    _appController.AddLog(new Log(job.Departure + " > " + job.Arrival + " - You have to deliver cargo before " + expirationTime + ".", ELogType.Job));
+                    _appController.AddLog(new Log(job.Departure + " > " + job.Arrival + " - You have to deliver cargo before " + expirationTime + ".", ELogType.Delay));
                 }
                 addSpecificMission(job);
             }
@@ -400,11 +400,11 @@ namespace Garlario.Presentation
 
                 foreach (Job j in this.Mission.Jobs)
                 {
-                    if (j.Type == EJobType.Express)
+                    if (j.Type == EJobType.Deadline)
                     {
                         j.Expiration = DateTime.Now.AddMinutes(j.AllowedFlightTime);
                         string expirationTime = j.Expiration.ToString(System.Globalization.CultureInfo.CurrentCulture);
-                        _appController.AddLog(new Log(j.Departure + " > " + j.Arrival + " - You have to deliver cargo before " + expirationTime + ".", ELogType.Job));
+                        _appController.AddLog(new Log(j.Departure + " > " + j.Arrival + " - You have to deliver cargo before " + expirationTime + ".", ELogType.Delay));
                     }
                 }
 
@@ -424,13 +424,13 @@ namespace Garlario.Presentation
 
                 foreach (Job j in this.Mission.Jobs)
                 {
-                    if (j.Type == EJobType.Express)
+                    if (j.Type == EJobType.Deadline)
                     {
                         // Every express job in the freelance mission takes its allowed time from
                         // the passed job, not from its own.
                         j.Expiration = DateTime.Now.AddMinutes(job.AllowedFlightTime);
                         string expirationTime = job.Expiration.ToString(System.Globalization.CultureInfo.CurrentCulture);
-                        _appController.AddLog(new Log(j.Departure + " > " + j.Arrival + " - You have to deliver cargo before " + expirationTime + ".", ELogType.Job));
+                        _appController.AddLog(new Log(j.Departure + " > " + j.Arrival + " - You have to deliver cargo before " + expirationTime + ".", ELogType.Delay));
                     }
                     addSpecificMission(j);
                 }
@@ -449,11 +449,11 @@ namespace Garlario.Presentation
         {
             _appController.AddLog(new Log("Add new " + Job.GetJobString(job.Type) + " job", ELogType.Info));
 
-            if (job.Type == EJobType.Express)
+            if (job.Type == EJobType.Deadline)
             {
                 job.Expiration = DateTime.Now.AddMinutes(job.AllowedFlightTime);
                 string expirationTime = job.Expiration.ToString(System.Globalization.CultureInfo.CurrentCulture);
-                _appController.AddLog(new Log(job.Departure + " > " + job.Arrival + " - You have to deliver cargo before " + expirationTime + ".", ELogType.Job));
+                _appController.AddLog(new Log(job.Departure + " > " + job.Arrival + " - You have to deliver cargo before " + expirationTime + ".", ELogType.Delay));
             }
 
             Mission.AddJob(job);
@@ -488,15 +488,15 @@ namespace Garlario.Presentation
                     // still counts as one.
                     _unitsToLoad = (int)Math.Ceiling(_weightToLoad / goodRef.Unitweight);
 
-                    if (job.Type == EJobType.Express)
+                    if (job.Type == EJobType.Deadline)
                     {
                         cargoUrgentRequired = _unitsToLoad;
                     }
-                    else if (job.Type == EJobType.Freight)
+                    else if (job.Type == EJobType.Cargo)
                     {
                         cargoStandardRequired = _unitsToLoad;
                     }
-                    else if (job.Type == EJobType.Fragile)
+                    else if (job.Type == EJobType.Sensitive)
                     {
                         cargoFragileRequired = _unitsToLoad;
                     }
@@ -517,7 +517,7 @@ namespace Garlario.Presentation
             {
                 eventCancelled = false;
             }
-            Mission.Status = EMissionStatus.AfterAddedJob;
+            Mission.Status = EMissionStatus.WaitingEngineStart;
             addSpecificMission(job);
             ActionDone();
         }
@@ -569,15 +569,15 @@ namespace Garlario.Presentation
                         int _unitsToLoad = 0;                      
                         _unitsToLoad = (int)Math.Ceiling(_weightToLoad / goodRef.Unitweight);
 
-                        if (job.Type == EJobType.Express)
+                        if (job.Type == EJobType.Deadline)
                         {
                             cargoUrgentRequired = _unitsToLoad ;
                         }
-                        else if (job.Type == EJobType.Freight)
+                        else if (job.Type == EJobType.Cargo)
                         {
                             cargoStandardRequired = _unitsToLoad;
                         }
-                        else if (job.Type == EJobType.Fragile)
+                        else if (job.Type == EJobType.Sensitive)
                         {
                             cargoFragileRequired = _unitsToLoad;
                         }
@@ -591,7 +591,7 @@ namespace Garlario.Presentation
                     
                 }
 
-                Mission.Status = EMissionStatus.AfterAddedJob;
+                Mission.Status = EMissionStatus.WaitingEngineStart;
                 RemoveSpecificMission(job);
             }
             ActionDone();
@@ -637,7 +637,7 @@ namespace Garlario.Presentation
                     specificMissions.Add(new EmergencyMission(job));
                     break;
 
-                case EJobType.Illicite:
+                case EJobType.IllicitCargo:
                     specificMissions.Add(new IlliciteMission(job));
                     break;
 
@@ -645,7 +645,7 @@ namespace Garlario.Presentation
                     specificMissions.Add(new HumanitarianMission(job));
                     break;
 
-                case EJobType.Wildfire:
+                case EJobType.WildFire:
                     specificMissions.Add(new WildfireMission(job));
                     break;
 
@@ -657,7 +657,7 @@ namespace Garlario.Presentation
                     specificMissions.Add(new RegionalAirlineMission(job));
                     break;
 
-                case EJobType.VipHeli:
+                case EJobType.VipHelico:
                     specificMissions.Add(new VIPHelicoMission(job));
                     break;
 
@@ -667,7 +667,7 @@ namespace Garlario.Presentation
 
                 // For military jobs, GoodId selects the campaign mission. Ids outside the listed
                 // values add no evaluator.
-                case EJobType.Military:
+                case EJobType.Campaign:
                     if (job.GoodId == 11)
                     {
                         specificMissions.Add(new C1M1Mission(job));
@@ -787,7 +787,7 @@ namespace Garlario.Presentation
             {
                 if (job.Departure == plane.AirportIcao)
                 {
-                    if (job.Type == EJobType.Freight)
+                    if (job.Type == EJobType.Cargo)
                     {
                         Job childJob = job.GetChild();
                         GoodRef goodRef = GoodRef.GetGoodById(childJob.GoodId);
@@ -795,7 +795,7 @@ namespace Garlario.Presentation
                         int _unitsToLoad = (int)Math.Ceiling(_weightToLoad / goodRef.Unitweight);
                         cargoStandardRequired = _unitsToLoad;
                     }
-                    else if (job.Type == EJobType.Express)
+                    else if (job.Type == EJobType.Deadline)
                     {
                         Job childJob = job.GetChild();
                         GoodRef goodRef = GoodRef.GetGoodById(childJob.GoodId);
@@ -803,7 +803,7 @@ namespace Garlario.Presentation
                         int _unitsToLoad = (int)Math.Ceiling(_weightToLoad / goodRef.Unitweight);
                         cargoUrgentRequired = _unitsToLoad;
                     }
-                    else if (job.Type == EJobType.Fragile)
+                    else if (job.Type == EJobType.Sensitive)
                     {
                         Job childJob = job.GetChild();
                         GoodRef goodRef = GoodRef.GetGoodById(childJob.GoodId);
@@ -839,7 +839,7 @@ namespace Garlario.Presentation
             {
                 if (job.Arrival == plane.AirportIcao)
                 {
-                    if (job.Type == EJobType.Freight)
+                    if (job.Type == EJobType.Cargo)
                     {
                         Job childJob = job.GetChild();
                         GoodRef goodRef = GoodRef.GetGoodById(childJob.GoodId);
@@ -847,7 +847,7 @@ namespace Garlario.Presentation
                         int _unitsToLoad = (int)Math.Ceiling(_weightToLoad / goodRef.Unitweight);
                         cargoStandardRequired = _unitsToLoad;
                     }
-                    else if (job.Type == EJobType.Express)
+                    else if (job.Type == EJobType.Deadline)
                     {
                         Job childJob = job.GetChild();
                         GoodRef goodRef = GoodRef.GetGoodById(childJob.GoodId);
@@ -855,7 +855,7 @@ namespace Garlario.Presentation
                         int _unitsToLoad = (int)Math.Ceiling(_weightToLoad / goodRef.Unitweight);
                         cargoUrgentRequired = _unitsToLoad;
                     }
-                    else if (job.Type == EJobType.Fragile)
+                    else if (job.Type == EJobType.Sensitive)
                     {
                         Job childJob = job.GetChild();
                         GoodRef goodRef = GoodRef.GetGoodById(childJob.GoodId);
@@ -941,7 +941,7 @@ namespace Garlario.Presentation
             }
 
             // slew detection
-            if (scData.Slew > 0 && (Mission.Status != EMissionStatus.OnDemand || scenarizedMission) && !_appController.IsDevMode)
+            if (scData.Slew > 0 && (Mission.Status != EMissionStatus.Init || scenarizedMission) && !_appController.IsDevMode)
             {
                 _appController.NotifyIcon("Flight", "Slew mode detected, flight cancelled", "info", 100);
                 _appController.AddLog(new Log("Slew mode detected, flight cancelled", ELogType.Failed));
@@ -951,7 +951,7 @@ namespace Garlario.Presentation
             }
 
             // teleportation detection
-            if (detectTeleportation(scData) && (Mission.Status != EMissionStatus.OnDemand || scenarizedMission) && !_appController.IsDevMode)
+            if (detectTeleportation(scData) && (Mission.Status != EMissionStatus.Init || scenarizedMission) && !_appController.IsDevMode)
             {
                 if (!inMenu)
                 {
@@ -980,10 +980,10 @@ namespace Garlario.Presentation
             }
 
             // Simrate 1/2, 1/4, 1/8, 1/16
-            if (scData.Simrate > 1 && (Mission.Status != EMissionStatus.OnDemand || scenarizedMission))
+            if (scData.Simrate > 1 && (Mission.Status != EMissionStatus.Init || scenarizedMission))
             {
                 // Not not cheat in community
-                if (plane.Source == EPlaneSourceType.Community)
+                if (plane.Source == EPlaneSourceType.community)
                 {
                     _appController.NotifyIcon("Community event", "No Sim rate allowed on community event mission", "info", 100);
                     _appController.AddLog(new Log("No Sim rate allowed on community event mission", ELogType.Failed));
@@ -1022,7 +1022,7 @@ namespace Garlario.Presentation
             // Wreck mission
             Wreck wreck = _appController.GetWreck();
             // Wreck exploration is only for owned or rented planes and never for worker players.
-            if (wreck != null && !wreck.Status && plane.Source != EPlaneSourceType.Freelance && !(plane.Source == EPlaneSourceType.Community))
+            if (wreck != null && !wreck.Status && plane.Source != EPlaneSourceType.freelance && !(plane.Source == EPlaneSourceType.community))
             {
                 if (!_appController.GetPlayer().Worker)
                 {
@@ -1058,7 +1058,7 @@ namespace Garlario.Presentation
             }
 
             // Failure monitor on ground
-            if (failurePossible && Mission.Status == EMissionStatus.OnDemand)
+            if (failurePossible && Mission.Status == EMissionStatus.Init)
             {
                 if (plane.StatusEngine <= 25)
                 {
@@ -1094,7 +1094,7 @@ namespace Garlario.Presentation
 
                 switch (Mission.Status)
                 {
-                    case EMissionStatus.OnDemand:
+                    case EMissionStatus.Init:
                         // In MSFS 2024, init waits until the comm frequency ident shows the user
                         // is in the cockpit.
                         if (_appController.GetSettings().IsMSFS2024)
@@ -1109,25 +1109,25 @@ namespace Garlario.Presentation
                             evaluateOnInit(scData);
                         }
                         break;
-                    case EMissionStatus.OnParking:
+                    case EMissionStatus.ParkingStart:
                         evaluateOnParkingStart(scData);
                         break;
-                    case EMissionStatus.AfterAddedJob:
+                    case EMissionStatus.WaitingEngineStart:
                         evaluateWaitingEngineStart(scData);
                         break;
-                    case EMissionStatus.EngineStarted:
+                    case EMissionStatus.WaitingTakeoff:
                         evaluateWaitingTakeoff(scData);
                         break;
                     case EMissionStatus.InFlight:
                         evaluateInFlight(scData);
                         break;
-                    case EMissionStatus.Landed:
+                    case EMissionStatus.LandingFinal:
                         evaluateWaitingEngineStop(scData);
                         break;
-                    case EMissionStatus.Unboarding:
+                    case EMissionStatus.Unloading:
                         evaluateUnloading(scData);
                         break;
-                    case EMissionStatus.MissionCompletion:
+                    case EMissionStatus.Finished:
                         evaluateMissionCompletion(scData);
                         break;
                 }
@@ -1151,7 +1151,7 @@ namespace Garlario.Presentation
         {
             // A mission made of a single wildfire job skips all anomaly warnings and crash
             // handling here.
-            if (Mission.Jobs.Count == 1 && Mission.Jobs[0].Type == EJobType.Wildfire)
+            if (Mission.Jobs.Count == 1 && Mission.Jobs[0].Type == EJobType.WildFire)
             {
                 return;
             }
@@ -1161,7 +1161,7 @@ namespace Garlario.Presentation
             {
                 switch (flightAnomalyElement)
                 {
-                    case EFlightMonitorElement.LandingLightsOff:
+                    case EFlightMonitorElement.LandingLights:
                         if (plane.Model.Qualification == "E" || plane.Model.Qualification == "F")
                         {
                             _appController.AddLog(new Log("Landing lights off under 10000 ft", ELogType.Warning));
@@ -1172,50 +1172,50 @@ namespace Garlario.Presentation
                         _appController.AddLog(new Log("Landing lights off during takeoff/landing", ELogType.Warning));
                         }
                         break;
-                    case EFlightMonitorElement.TaxiSpeed:
+                    case EFlightMonitorElement.Taxi:
                         _appController.AddLog(new Log("Taxi speed > 30 kt", ELogType.Warning));
                         break;
-                    case EFlightMonitorElement.SpeedUnderFl100:
+                    case EFlightMonitorElement.SpeedLimit:
                         _appController.AddLog(new Log("speed > 250 under FL100", ELogType.Warning));
                         break;
-                    case EFlightMonitorElement.OverSpeed:
+                    case EFlightMonitorElement.Overspeed:
                         _appController.AddLog(new Log("Overspeed", ELogType.Warning));
                         // Overspeed, excess G and stall all raise the security need shown to
                         // passengers. It is cleared only by a security bonus expiring or by a
                         // timer reset.
                         malusSecu = true;
-                        _appController.UpdatePaxStatusUI(EPaxStatus.Security, EPaxStatus.None);
+                        _appController.UpdatePaxStatusUI(EPaxStatus.Fear, EPaxStatus.None);
                         break;
-                    case EFlightMonitorElement.Gforce:
+                    case EFlightMonitorElement.GForce:
                         _appController.AddLog(new Log("G-force to high", ELogType.Warning));
                         malusSecu = true;
-                        _appController.UpdatePaxStatusUI(EPaxStatus.Security, EPaxStatus.None);
+                        _appController.UpdatePaxStatusUI(EPaxStatus.Fear, EPaxStatus.None);
                         break;
-                    case EFlightMonitorElement.StrobeOrBeaconOff:
+                    case EFlightMonitorElement.RecognitionLights:
                         _appController.AddLog(new Log("Beacon or strobe were off while engine running", ELogType.Warning));
                         break;
                     case EFlightMonitorElement.Stall:
                         _appController.AddLog(new Log("Stall", ELogType.Warning));
                         malusSecu = true;
-                        _appController.UpdatePaxStatusUI(EPaxStatus.Security, EPaxStatus.None);
+                        _appController.UpdatePaxStatusUI(EPaxStatus.Fear, EPaxStatus.None);
                         break;
                     // Crash routing depends on the plane source. A banner-tow-only mission also
                     // removes its banner object before the crash is processed.
                     case EFlightMonitorElement.Crash:
-                        Mission.Status = EMissionStatus.Crashed;
-                        if (plane.Source == EPlaneSourceType.Freelance)
+                        Mission.Status = EMissionStatus.Crash;
+                        if (plane.Source == EPlaneSourceType.freelance)
                         {
-                            _appController.EndFreelanceJob(EJobStatus.CanceledOrCrashed);
+                            _appController.EndFreelanceJob(EJobStatus.Crashed);
                         }
-                        else if (plane.Source == EPlaneSourceType.Community)
+                        else if (plane.Source == EPlaneSourceType.community)
                         {
-                            _appController.EndCommunityJob(EJobStatus.CanceledOrCrashed, this.Mission.Jobs[0]);
+                            _appController.EndCommunityJob(EJobStatus.Crashed, this.Mission.Jobs[0]);
                         }
                         else
                         {
                             if (this.Mission.Jobs.Count == 1 && this.Mission.Jobs[0].Type == EJobType.BannerTow)
                             {
-                                _appController.RemoveSimconnectObject(EScObject.AirplaneBannerW, EDATA_REQUEST_ID7.BannerTowBanner);
+                                _appController.RemoveSimconnectObject(EScObject.BannerID, EDATA_REQUEST_ID7.REQUEST_BANNER);
                             }
                             _appController.Crash(false);
                         }
@@ -1249,13 +1249,13 @@ namespace Garlario.Presentation
             _appController.BackMSFSMenuShown = false;
             _appController.RemoveAllmissionPlots();
             firstTitlePlane = scData.Title;
-            if (plane.Source != EPlaneSourceType.Freelance && !(plane.Source == EPlaneSourceType.Community))
+            if (plane.Source != EPlaneSourceType.freelance && !(plane.Source == EPlaneSourceType.community))
             {
                 // Freelance and community planes skip all crew requirements.
                 paxNumber = plane.getJobsPassengers();
                 (ECrewType type, int faAt1Id, int faAt2Id) = _appController.GetPlayer().Plane.GetFA();
 
-                if (type == ECrewType.FlightAttendant)
+                if (type == ECrewType.Attendent)
                 {
                     if (faAt1Id != 0)
                     {
@@ -1299,7 +1299,7 @@ namespace Garlario.Presentation
                 }
 
                 (ECrewType typePilot, int staffid) = plane.GetCoPilot();
-                if (typePilot == ECrewType.CoPilot)
+                if (typePilot == ECrewType.AiPilot)
                 {
                     CoPilot = new StaffPilot(staffid, _appController.GetSettings().IsMSFS2024);
                 }
@@ -1355,13 +1355,13 @@ namespace Garlario.Presentation
                 }
                 return;
             }
-            else if (copilotMatch && faMatched && scData.ParkingBrake > 0 && !soundPlayed && !_appController.GetSettings().ManualStart || (plane.ActionTrigger && !soundPlayed) || ((plane.Source == EPlaneSourceType.Freelance || plane.Source == EPlaneSourceType.Community) && !soundPlayed && !_appController.GetSettings().ManualStart))
+            else if (copilotMatch && faMatched && scData.ParkingBrake > 0 && !soundPlayed && !_appController.GetSettings().ManualStart || (plane.ActionTrigger && !soundPlayed) || ((plane.Source == EPlaneSourceType.freelance || plane.Source == EPlaneSourceType.community) && !soundPlayed && !_appController.GetSettings().ManualStart))
             {
                 messageShown = true;
                 ActionDone();
-                if (plane.Source != EPlaneSourceType.Freelance && !(plane.Source == EPlaneSourceType.Community)) { _appController.PlaySound(helloSounds, 3000); }
+                if (plane.Source != EPlaneSourceType.freelance && !(plane.Source == EPlaneSourceType.community)) { _appController.PlaySound(helloSounds, 3000); }
                 soundPlayed = true;
-                _appController.AddLog(new Log("Crew matching plane", ELogType.GreenStanding));
+                _appController.AddLog(new Log("Crew matching plane", ELogType.Success));
             }
 
             // Shows the start hint once, while crew matches but no start condition has been met.
@@ -1377,7 +1377,7 @@ namespace Garlario.Presentation
             if (!_appController.IsSoundActive() && soundPlayed)
             {
                 soundPlayed = messageShown = false;
-                Mission.Status = EMissionStatus.OnParking;
+                Mission.Status = EMissionStatus.ParkingStart;
                 _appController.AddLog(new Log("Welcome aboard pilot.", ELogType.Info));
                 if (_appController.GetSettings().CargoObject)
                 {
@@ -1431,8 +1431,8 @@ namespace Garlario.Presentation
                 locationStandardCargo = new Location(latitude + latitudeOffset, longitude + longitudeOffset);
                 if (Msfs.StandardCargoLoading.Count() > 0)
                 {
-                    _appController.Add3dObject("Marshaller_Female_Summer_African", EDATA_REQUEST_ID7.StandardCargoMarshaller1, true, locationStandardCargo);
-                    _appController.Add3dObject("Neoflycargo_forklift_01", EDATA_REQUEST_ID7.StandardCargoForklift1, true, locationStandardCargo);
+                    _appController.Add3dObject("Marshaller_Female_Summer_African", EDATA_REQUEST_ID7.REQUEST_WORKER, true, locationStandardCargo);
+                    _appController.Add3dObject("Neoflycargo_forklift_01", EDATA_REQUEST_ID7.REQUEST_FORKLIFT, true, locationStandardCargo);
                     // Unit count picks the animation tier: 1–5 uses index 0, 6–10 index 1, 11–15
                     // index 2, and 16 or more index 3. The code assumes at least four entries in
                     // both the loading and unloading lists.
@@ -1443,7 +1443,7 @@ namespace Garlario.Presentation
                         {
                             cargoInstruction = Msfs.StandardCargoUnloading[0];
                         }
-                        _appController.Add3dObject(cargoInstruction, EDATA_REQUEST_ID7.StandardCargoMarshaller2, true, locationStandardCargo);
+                        _appController.Add3dObject(cargoInstruction, EDATA_REQUEST_ID7.REQUEST_STANDARDCARGO, true, locationStandardCargo);
                     }
                     else if (cargoStandardRequired <= 10)
                     {
@@ -1452,7 +1452,7 @@ namespace Garlario.Presentation
                         {
                             cargoInstruction = Msfs.StandardCargoUnloading[1];
                         }
-                        _appController.Add3dObject(cargoInstruction, EDATA_REQUEST_ID7.StandardCargoMarshaller2, true, locationStandardCargo);
+                        _appController.Add3dObject(cargoInstruction, EDATA_REQUEST_ID7.REQUEST_STANDARDCARGO, true, locationStandardCargo);
                     }
                     else if (cargoStandardRequired <= 15)
                     {
@@ -1461,7 +1461,7 @@ namespace Garlario.Presentation
                         {
                             cargoInstruction = Msfs.StandardCargoUnloading[2];
                         }
-                        _appController.Add3dObject(cargoInstruction, EDATA_REQUEST_ID7.StandardCargoMarshaller2, true, locationStandardCargo);
+                        _appController.Add3dObject(cargoInstruction, EDATA_REQUEST_ID7.REQUEST_STANDARDCARGO, true, locationStandardCargo);
                     }
                     else if (cargoStandardRequired > 15)
                     {
@@ -1470,7 +1470,7 @@ namespace Garlario.Presentation
                         {
                             cargoInstruction = Msfs.StandardCargoUnloading[3];
                         }
-                        _appController.Add3dObject(cargoInstruction, EDATA_REQUEST_ID7.StandardCargoMarshaller2, true, locationStandardCargo);
+                        _appController.Add3dObject(cargoInstruction, EDATA_REQUEST_ID7.REQUEST_STANDARDCARGO, true, locationStandardCargo);
                     }
                 }
             }
@@ -1487,8 +1487,8 @@ namespace Garlario.Presentation
                 locationFragileCargo = new Location(latitude + latitudeOffset, longitude + longitudeOffset);
                 // Unlike standard cargo, the marshaller and forklift here are placed even if the
                 // loading list is empty.
-                _appController.Add3dObject("Marshaller_Female_Summer_African", EDATA_REQUEST_ID7.FragileCargoMarshaller1, true, locationFragileCargo);
-                _appController.Add3dObject("Neoflycargo_forklift_01", EDATA_REQUEST_ID7.FragileCargoForklift1, true, locationFragileCargo);
+                _appController.Add3dObject("Marshaller_Female_Summer_African", EDATA_REQUEST_ID7.REQUEST_WORKER2, true, locationFragileCargo);
+                _appController.Add3dObject("Neoflycargo_forklift_01", EDATA_REQUEST_ID7.REQUEST_FORKLIFT2, true, locationFragileCargo);
                 if (Msfs.FragileCargoLoading.Count() > 0)
                 {
                     if (cargoFragileRequired <= 5)
@@ -1498,7 +1498,7 @@ namespace Garlario.Presentation
                         {
                             cargoInstruction = Msfs.FragileCargoUnloading[0];
                         }
-                        _appController.Add3dObject(cargoInstruction, EDATA_REQUEST_ID7.FragileCargoMarshaller2, true, locationFragileCargo);
+                        _appController.Add3dObject(cargoInstruction, EDATA_REQUEST_ID7.REQUEST_FRAGILECARGO, true, locationFragileCargo);
                     }
                     else if (cargoFragileRequired <= 10)
                     {
@@ -1507,7 +1507,7 @@ namespace Garlario.Presentation
                         {
                             cargoInstruction = Msfs.FragileCargoUnloading[1];
                         }
-                        _appController.Add3dObject(cargoInstruction, EDATA_REQUEST_ID7.FragileCargoMarshaller2, true, locationFragileCargo);
+                        _appController.Add3dObject(cargoInstruction, EDATA_REQUEST_ID7.REQUEST_FRAGILECARGO, true, locationFragileCargo);
                     }
                     else if (cargoFragileRequired <= 15)
                     {
@@ -1516,7 +1516,7 @@ namespace Garlario.Presentation
                         {
                             cargoInstruction = Msfs.FragileCargoUnloading[2];
                         }
-                        _appController.Add3dObject(cargoInstruction, EDATA_REQUEST_ID7.FragileCargoMarshaller2, true, locationFragileCargo);
+                        _appController.Add3dObject(cargoInstruction, EDATA_REQUEST_ID7.REQUEST_FRAGILECARGO, true, locationFragileCargo);
                     }
                     else if (cargoFragileRequired > 15)
                     {
@@ -1525,7 +1525,7 @@ namespace Garlario.Presentation
                         {
                             cargoInstruction = Msfs.FragileCargoUnloading[3];
                         }
-                        _appController.Add3dObject(cargoInstruction, EDATA_REQUEST_ID7.FragileCargoMarshaller2, true, locationFragileCargo);
+                        _appController.Add3dObject(cargoInstruction, EDATA_REQUEST_ID7.REQUEST_FRAGILECARGO, true, locationFragileCargo);
                     }
                 }
             }
@@ -1540,8 +1540,8 @@ namespace Garlario.Presentation
                 double latitudeOffset = Math.Sin(_angle) * factorLocation * radius;
                 double longitudeOffset = Math.Cos(_angle) * factorLocation * radius;
                 locationUrgentCargo = new Location(latitude + latitudeOffset, longitude + longitudeOffset);
-                _appController.Add3dObject("Marshaller_Female_Summer_African", EDATA_REQUEST_ID7.UrgentCargoMarshaller1, true, locationUrgentCargo);
-                _appController.Add3dObject("Neoflycargo_forklift_01", EDATA_REQUEST_ID7.UrgentCargoForklift1, true, locationUrgentCargo);
+                _appController.Add3dObject("Marshaller_Female_Summer_African", EDATA_REQUEST_ID7.REQUEST_WORKER3, true, locationUrgentCargo);
+                _appController.Add3dObject("Neoflycargo_forklift_01", EDATA_REQUEST_ID7.REQUEST_FORKLIFT3, true, locationUrgentCargo);
                 if (Msfs.UrgentCargoLoading.Count() > 0)
                 {
                     if (cargoUrgentRequired <= 5)
@@ -1551,7 +1551,7 @@ namespace Garlario.Presentation
                         {
                             cargoInstruction = Msfs.UrgentCargoUnloading[0];
                         }
-                        _appController.Add3dObject(cargoInstruction, EDATA_REQUEST_ID7.UrgentCargoMarshaller2, true, locationUrgentCargo);
+                        _appController.Add3dObject(cargoInstruction, EDATA_REQUEST_ID7.REQUEST_URGENTCARGO, true, locationUrgentCargo);
                     }
                     else if (cargoUrgentRequired <= 10)
                     {
@@ -1560,7 +1560,7 @@ namespace Garlario.Presentation
                         {
                             cargoInstruction = Msfs.UrgentCargoUnloading[1];
                         }
-                        _appController.Add3dObject(cargoInstruction, EDATA_REQUEST_ID7.UrgentCargoMarshaller2, true, locationUrgentCargo);
+                        _appController.Add3dObject(cargoInstruction, EDATA_REQUEST_ID7.REQUEST_URGENTCARGO, true, locationUrgentCargo);
                     }
                     else if (cargoUrgentRequired <= 15)
                     {
@@ -1569,7 +1569,7 @@ namespace Garlario.Presentation
                         {
                             cargoInstruction = Msfs.UrgentCargoUnloading[2];
                         }
-                        _appController.Add3dObject(cargoInstruction, EDATA_REQUEST_ID7.UrgentCargoMarshaller2, true, locationUrgentCargo);
+                        _appController.Add3dObject(cargoInstruction, EDATA_REQUEST_ID7.REQUEST_URGENTCARGO, true, locationUrgentCargo);
                     }
                     else if (cargoUrgentRequired > 15)
                     {
@@ -1578,7 +1578,7 @@ namespace Garlario.Presentation
                         {
                             cargoInstruction = Msfs.UrgentCargoUnloading[3];
                         }
-                        _appController.Add3dObject(cargoInstruction, EDATA_REQUEST_ID7.UrgentCargoMarshaller2, true, locationUrgentCargo);
+                        _appController.Add3dObject(cargoInstruction, EDATA_REQUEST_ID7.REQUEST_URGENTCARGO, true, locationUrgentCargo);
                     }
                 }
             }
@@ -1594,8 +1594,8 @@ namespace Garlario.Presentation
                 double latitudeOffset = Math.Sin(_angle) * factorLocation * radius;
                 double longitudeOffset = Math.Cos(_angle) * factorLocation * radius;
                 locationDangerousCargo = new Location(latitude + latitudeOffset, longitude + longitudeOffset);
-                _appController.Add3dObject("Neoflycargo_biohazardsuit_01", EDATA_REQUEST_ID7.DangerousCargoHazard1, true, locationDangerousCargo);
-                _appController.Add3dObject("Neoflycargo_forklift_01", EDATA_REQUEST_ID7.DangerousCargoForklift1, true, locationDangerousCargo);
+                _appController.Add3dObject("Neoflycargo_biohazardsuit_01", EDATA_REQUEST_ID7.REQUEST_WORKER4, true, locationDangerousCargo);
+                _appController.Add3dObject("Neoflycargo_forklift_01", EDATA_REQUEST_ID7.REQUEST_FORKLIFT4, true, locationDangerousCargo);
                 if (Msfs.DangerousCargoLoading.Count() > 0)
                 {
                     if (cargoDangerousRequired <= 5)
@@ -1605,7 +1605,7 @@ namespace Garlario.Presentation
                         {
                             cargoInstruction = Msfs.DangerousCargoUnloading[0];
                         }
-                        _appController.Add3dObject(cargoInstruction, EDATA_REQUEST_ID7.DangerousCargoHazard2, true, locationDangerousCargo);
+                        _appController.Add3dObject(cargoInstruction, EDATA_REQUEST_ID7.REQUEST_DANGEROUSCARGO, true, locationDangerousCargo);
                     }
                     else if (cargoDangerousRequired <= 10)
                     {
@@ -1614,7 +1614,7 @@ namespace Garlario.Presentation
                         {
                             cargoInstruction = Msfs.DangerousCargoUnloading[1];
                         }
-                        _appController.Add3dObject(cargoInstruction, EDATA_REQUEST_ID7.DangerousCargoHazard2, true, locationDangerousCargo);
+                        _appController.Add3dObject(cargoInstruction, EDATA_REQUEST_ID7.REQUEST_DANGEROUSCARGO, true, locationDangerousCargo);
                     }
                     else if (cargoDangerousRequired <= 15)
                     {
@@ -1623,7 +1623,7 @@ namespace Garlario.Presentation
                         {
                             cargoInstruction = Msfs.DangerousCargoUnloading[2];
                         }
-                        _appController.Add3dObject(cargoInstruction, EDATA_REQUEST_ID7.DangerousCargoHazard2, true, locationDangerousCargo);
+                        _appController.Add3dObject(cargoInstruction, EDATA_REQUEST_ID7.REQUEST_DANGEROUSCARGO, true, locationDangerousCargo);
                     }
                     else if (cargoDangerousRequired > 15)
                     {
@@ -1632,7 +1632,7 @@ namespace Garlario.Presentation
                         {
                             cargoInstruction = Msfs.DangerousCargoUnloading[3];
                         }
-                        _appController.Add3dObject(cargoInstruction, EDATA_REQUEST_ID7.DangerousCargoHazard2, true, locationDangerousCargo);
+                        _appController.Add3dObject(cargoInstruction, EDATA_REQUEST_ID7.REQUEST_DANGEROUSCARGO, true, locationDangerousCargo);
                     }
                 }
             }
@@ -1647,7 +1647,7 @@ namespace Garlario.Presentation
         {
             detectLocationChange(scData);
 
-            if (Plane.Source != EPlaneSourceType.Freelance && !(Plane.Source == EPlaneSourceType.Community)) { _appController.UpdateBriefingPayloadStatusBar(); }
+            if (Plane.Source != EPlaneSourceType.freelance && !(Plane.Source == EPlaneSourceType.community)) { _appController.UpdateBriefingPayloadStatusBar(); }
 
             if (!soundManagerInitialised)
             {
@@ -1737,8 +1737,8 @@ namespace Garlario.Presentation
                 if (paxSoundPlayed && cargoSoundPlayed && !_appController.IsSoundActive() && soundPlayed)
                 {
                     soundPlayed = false;
-                    Mission.Status = EMissionStatus.AfterAddedJob;
-                    _appController.AddLog(new Log("Ready for engine start", ELogType.GreenStanding));
+                    Mission.Status = EMissionStatus.WaitingEngineStart;
+                    _appController.AddLog(new Log("Ready for engine start", ELogType.Success));
                     // Loading objects are cleared as the plane becomes ready for engine start.
                     this.remove3DCargo();
                     if (plane.getJobsPassengers() > 0)
@@ -1833,21 +1833,21 @@ namespace Garlario.Presentation
         /// </summary>
         private void remove3DCargo()
         {
-            _appController.RemoveSimconnectObject(EScObject.StandardCargoMarshaller2, EDATA_REQUEST_ID7.StandardCargoMarshaller2);
-            _appController.RemoveSimconnectObject(EScObject.FragileCargoMarshaller2, EDATA_REQUEST_ID7.FragileCargoMarshaller2);
-            _appController.RemoveSimconnectObject(EScObject.UrgentCargoMarshaller2, EDATA_REQUEST_ID7.UrgentCargoMarshaller2);
-            _appController.RemoveSimconnectObject(EScObject.FlammableCargoMarshaller2, EDATA_REQUEST_ID7.FlammableCargoMarshaller2);
-            _appController.RemoveSimconnectObject(EScObject.DangerousCargoHazard2, EDATA_REQUEST_ID7.DangerousCargoHazard2);
-            _appController.RemoveSimconnectObject(EScObject.DangerousCargoMarshaller2, EDATA_REQUEST_ID7.DangerousCargoMarshaller2);
-            _appController.RemoveSimconnectObject(EScObject.FlammableCargoMarshaller1, EDATA_REQUEST_ID7.FlammableCargoMarshaller1);
-            _appController.RemoveSimconnectObject(EScObject.StandardCargoMarshaller1, EDATA_REQUEST_ID7.StandardCargoMarshaller1);
-            _appController.RemoveSimconnectObject(EScObject.StandardCargoForklift1, EDATA_REQUEST_ID7.StandardCargoForklift1);
-            _appController.RemoveSimconnectObject(EScObject.FragileCargoMarshaller1, EDATA_REQUEST_ID7.FragileCargoMarshaller1);
-            _appController.RemoveSimconnectObject(EScObject.FragileCargoForklift1, EDATA_REQUEST_ID7.FragileCargoForklift1);
-            _appController.RemoveSimconnectObject(EScObject.UrgentCargoMarshaller1, EDATA_REQUEST_ID7.UrgentCargoMarshaller1);
-            _appController.RemoveSimconnectObject(EScObject.UrgentCargoForklift1, EDATA_REQUEST_ID7.UrgentCargoForklift1);
-            _appController.RemoveSimconnectObject(EScObject.DangerousCargoHazard1, EDATA_REQUEST_ID7.DangerousCargoHazard1);
-            _appController.RemoveSimconnectObject(EScObject.DangerousCargoForklift1, EDATA_REQUEST_ID7.DangerousCargoForklift1);
+            _appController.RemoveSimconnectObject(EScObject.StandardCargoID, EDATA_REQUEST_ID7.REQUEST_STANDARDCARGO);
+            _appController.RemoveSimconnectObject(EScObject.FragileCargoID, EDATA_REQUEST_ID7.REQUEST_FRAGILECARGO);
+            _appController.RemoveSimconnectObject(EScObject.UrgentCargoID, EDATA_REQUEST_ID7.REQUEST_URGENTCARGO);
+            _appController.RemoveSimconnectObject(EScObject.FlammableCargoID, EDATA_REQUEST_ID7.REQUEST_FLAMMABLECARGO);
+            _appController.RemoveSimconnectObject(EScObject.DangerousCargoID, EDATA_REQUEST_ID7.REQUEST_DANGEROUSCARGO);
+            _appController.RemoveSimconnectObject(EScObject.EmptyCargo1ID, EDATA_REQUEST_ID7.REQUEST_EMPTYCARGO1);
+            _appController.RemoveSimconnectObject(EScObject.EmptyCargo2ID, EDATA_REQUEST_ID7.REQUEST_EMPTYCARGO2);
+            _appController.RemoveSimconnectObject(EScObject.WorkerID, EDATA_REQUEST_ID7.REQUEST_WORKER);
+            _appController.RemoveSimconnectObject(EScObject.ForkliftID, EDATA_REQUEST_ID7.REQUEST_FORKLIFT);
+            _appController.RemoveSimconnectObject(EScObject.WorkerID2, EDATA_REQUEST_ID7.REQUEST_WORKER2);
+            _appController.RemoveSimconnectObject(EScObject.ForkliftID2, EDATA_REQUEST_ID7.REQUEST_FORKLIFT2);
+            _appController.RemoveSimconnectObject(EScObject.WorkerID3, EDATA_REQUEST_ID7.REQUEST_WORKER3);
+            _appController.RemoveSimconnectObject(EScObject.ForkliftID3, EDATA_REQUEST_ID7.REQUEST_FORKLIFT3);
+            _appController.RemoveSimconnectObject(EScObject.WorkerID4, EDATA_REQUEST_ID7.REQUEST_WORKER4);
+            _appController.RemoveSimconnectObject(EScObject.ForkliftID4, EDATA_REQUEST_ID7.REQUEST_FORKLIFT4);
         }
 
         /// <summary>
@@ -1865,7 +1865,7 @@ namespace Garlario.Presentation
                 hasUnoadedNewCargo = false;
             }
 
-            if (Plane.Source != EPlaneSourceType.Freelance && !(Plane.Source == EPlaneSourceType.Community)) { _appController.UpdateBriefingPayloadStatusBar(); }
+            if (Plane.Source != EPlaneSourceType.freelance && !(Plane.Source == EPlaneSourceType.community)) { _appController.UpdateBriefingPayloadStatusBar(); }
 
             detectLocationChange(scData);
 
@@ -1966,7 +1966,7 @@ namespace Garlario.Presentation
             {
                 (ECrewType type, int faAt1Id, int faAt2Id) = _appController.GetPlayer().Plane.GetFA();
 
-                if (type == ECrewType.FlightAttendant)
+                if (type == ECrewType.Attendent)
                 {
                     if (FA1 == null && faAt1Id != 0)
                     {
@@ -2011,11 +2011,11 @@ namespace Garlario.Presentation
                 Location scDataLocation = new Location(scData.Latitude, scData.Longitude);
                 double distance = Geolocation.GetDistanceInNM(airplaneLocation, scDataLocation);
                 // cant start time if airport is not listed in db and far from the airport
-                if ((distance < 2.5 && scData.AltAgl < 50) || plane.Source == EPlaneSourceType.Freelance || plane.Source == EPlaneSourceType.Community)
+                if ((distance < 2.5 && scData.AltAgl < 50) || plane.Source == EPlaneSourceType.freelance || plane.Source == EPlaneSourceType.community)
                 {
                     Mission.EngineStartTime = DateTime.Now;
                     soundPlayed = false;
-                    Mission.Status = EMissionStatus.EngineStarted;
+                    Mission.Status = EMissionStatus.WaitingTakeoff;
                     Mission.RefreshConsignes();
                     engineStarted();
                     _appController.AddLog(new Log("Ready for taxi and takeoff", ELogType.Info));
@@ -2079,7 +2079,7 @@ namespace Garlario.Presentation
                 eventFailureDebris();
             }
 
-            if (Plane.Source != EPlaneSourceType.Freelance && !(Plane.Source == EPlaneSourceType.Community)) { _appController.UpdateBriefingPayloadStatusBar(); }
+            if (Plane.Source != EPlaneSourceType.freelance && !(Plane.Source == EPlaneSourceType.community)) { _appController.UpdateBriefingPayloadStatusBar(); }
 
             // Update bonus status
             if (plane.PayloadReady())
@@ -2114,7 +2114,7 @@ namespace Garlario.Presentation
             // waiting for engine start
             if (!plane.EnginesRunning())
             {
-                Mission.Status = EMissionStatus.AfterAddedJob;
+                Mission.Status = EMissionStatus.WaitingEngineStart;
                 plane.Status = EPlaneStatus.Idle;
                 plane.Save();
                 _appController.RefreshPlane(plane);
@@ -2152,7 +2152,7 @@ namespace Garlario.Presentation
                     bool soundPlaying = false;
                     foreach (Job job in Mission.Jobs)
                     {
-                        if (job.Consignes.Contains(EConsigne.Hazardous))
+                        if (job.Consignes.Contains(EConsigne.Pressure))
                         {
                             _appController.PlaySound(job.GetChild().TakeOffSound, false);
                             soundPlaying = true;
@@ -2202,12 +2202,12 @@ namespace Garlario.Presentation
                     }
 
                     soundPlayed = false;
-                    Mission.Status = EMissionStatus.Landed;
+                    Mission.Status = EMissionStatus.LandingFinal;
                     _appController.AddLog(new Log("Landing at: " + icao + ". Speed: " + Math.Round(scData.Airspeed).ToString() + "kts, VS: " + Math.Round(this.plane.VsPrevious).ToString() + " fpm", ELogType.Info));
                     _appController.NotifyIcon("Flight", "Landing at: " + icao + ". Speed: " + Math.Round(scData.Airspeed).ToString() + "kts, VS: " + Math.Round(this.plane.VsPrevious).ToString() + " fpm", "info", 1000);
 
                     evaluateLanding(icao);
-                    if (plane.Source != EPlaneSourceType.Freelance && !(plane.Source == EPlaneSourceType.Community))
+                    if (plane.Source != EPlaneSourceType.freelance && !(plane.Source == EPlaneSourceType.community))
                     {
                         _appController.Landed(icao);
                     }
@@ -2278,7 +2278,7 @@ namespace Garlario.Presentation
         /// </summary>
         private void evaluateWaitingEngineStop(SimconnectData scData)
         {
-            if (Plane.Source != EPlaneSourceType.Freelance && !(Plane.Source == EPlaneSourceType.Community)) { _appController.UpdateBriefingPayloadStatusBar(); }
+            if (Plane.Source != EPlaneSourceType.freelance && !(Plane.Source == EPlaneSourceType.community)) { _appController.UpdateBriefingPayloadStatusBar(); }
 
             if (scData.OnGround == 0 && scData.AltAgl > 25 && !_appController.IsSoundActive())
             {
@@ -2310,10 +2310,10 @@ namespace Garlario.Presentation
                 counterPressure = 0;
                 // The status changes before engineStopped runs, so a failure inside it cannot
                 // repeat the settlement on the next sample.
-                Mission.Status = EMissionStatus.Unboarding;
+                Mission.Status = EMissionStatus.Unloading;
                 engineStopped(scData);
 
-                if (plane.Source != EPlaneSourceType.Freelance && !(Plane.Source == EPlaneSourceType.Community))
+                if (plane.Source != EPlaneSourceType.freelance && !(Plane.Source == EPlaneSourceType.community))
                 {
                     _appController.GetQualificationMarket();
                     _appController.PayFees();
@@ -2345,7 +2345,7 @@ namespace Garlario.Presentation
             string icao = Airport.GetNearestBoxAirport(plane.Location, _appController.GetSettings().IsMSFS2024);
             // A single job is checked against both the plane's airport and the nearest airport, so
             // one of them matching is enough.
-            if (Mission.Jobs.Count == 1 && (Mission.Jobs[0].GetChild().Evaluate(plane.AirportIcao) == EJobStatus.Succeeded || Mission.Jobs[0].GetChild().Evaluate(icao) == EJobStatus.Succeeded))
+            if (Mission.Jobs.Count == 1 && (Mission.Jobs[0].GetChild().Evaluate(plane.AirportIcao) == EJobStatus.Success || Mission.Jobs[0].GetChild().Evaluate(icao) == EJobStatus.Success))
             {
                 if (!soundPlayed)
                 {
@@ -2406,7 +2406,7 @@ namespace Garlario.Presentation
             if (paxSoundPlayed && cargoSoundPlayed && !_appController.IsSoundActive() && soundPlayed)
             {
                 soundPlayed = false;
-                Mission.Status = EMissionStatus.MissionCompletion;
+                Mission.Status = EMissionStatus.Finished;
 
                 // remove cargo objects
                 this.remove3DCargo();
@@ -2421,7 +2421,7 @@ namespace Garlario.Presentation
         {
             cargoManagerInitialised = false;
             Mission.NextObjective = null;
-            Mission.Status = EMissionStatus.AfterAddedJob; // back to add job status
+            Mission.Status = EMissionStatus.WaitingEngineStart; // back to add job status
 
             if (freelance)
             {
@@ -2441,28 +2441,28 @@ namespace Garlario.Presentation
         private void evaluateConsignes(SimconnectData scData)
         {
             // No consigne is enforced before the first job has been accepted.
-            if (Mission.Status != EMissionStatus.OnDemand)
+            if (Mission.Status != EMissionStatus.Init)
             {
                 foreach (EConsigne consigne in this.Mission.Consignes)
                 {
                     switch (consigne)
                     {
-                        case EConsigne.DontFlyOver1000:
+                        case EConsigne.AltMax:
                             evaluateAltMax(scData);
                             break;
-                        case EConsigne.Fragile:
+                        case EConsigne.Bank:
                             if (Mission.Status == EMissionStatus.InFlight)
                             {
                                 evaluateBankMax(scData);
                             }
                             break;
-                        case EConsigne.Express:
+                        case EConsigne.Delay:
                             evaluateDelay(scData);
                             break;
-                        case EConsigne.ByNight:
+                        case EConsigne.Night:
                             evaluateNight(scData);
                             break;
-                        case EConsigne.Hazardous:
+                        case EConsigne.Pressure:
                             if (Mission.Status == EMissionStatus.InFlight)
                             {
                                 evaluatePressure(scData);
@@ -2483,7 +2483,7 @@ namespace Garlario.Presentation
             {
                 foreach (Job job in Mission.Jobs)
                 {
-                    if (job.Consignes.Contains(EConsigne.ByNight) && !job.Failed)
+                    if (job.Consignes.Contains(EConsigne.Night) && !job.Failed)
                     {
                         job.Failed = true;
                         job.Reward = 0;
@@ -2502,14 +2502,14 @@ namespace Garlario.Presentation
         {
             foreach (Job job in Mission.Jobs)
             {
-                if (job.Consignes.Contains(EConsigne.Express))
+                if (job.Consignes.Contains(EConsigne.Delay))
                 {
                     // Warning 5 minutes
                     if (job.Warning == EJobWarning.None && DateTime.Now > job.Expiration.AddMinutes(-5))
                     {
-                        job.Warning = EJobWarning.Last5minutesBeforeExpiration;
+                        job.Warning = EJobWarning.WarningCritical;
                         _appController.PlaySound("/Sounds/express_5mn_1.mp3", false);
-                        _appController.AddLog(new Log(job.Departure + " > " + job.Arrival + " - 5 minutes remaining.", ELogType.Job));
+                        _appController.AddLog(new Log(job.Departure + " > " + job.Arrival + " - 5 minutes remaining.", ELogType.Delay));
                     }
 
                     // Failed delay expired
@@ -2529,7 +2529,7 @@ namespace Garlario.Presentation
             // check if goods are expired
             for (int i = Mission.Cargos.Count() - 1; i >= 0; i--)
             {
-                if (Mission.Cargos[i].Consigne == EConsigne.Express)
+                if (Mission.Cargos[i].Consigne == EConsigne.Delay)
                 {
                     // Compares against engine start, not the current time, so goods expiring
                     // mid-flight are kept until the next engine start.
@@ -2553,12 +2553,12 @@ namespace Garlario.Presentation
             {
                 foreach (Job job in Mission.Jobs)
                 {
-                    if (job.Consignes.Contains(EConsigne.Fragile) || job.Consignes.Contains(EConsigne.Hazardous))
+                    if (job.Consignes.Contains(EConsigne.Bank) || job.Consignes.Contains(EConsigne.Pressure))
                     {
                         // 0.55 rad ≈ 31.5° of bank or pitch, either direction.
                         if (scData.Bank >= 0.55 || scData.Bank <= -0.55 || scData.Pitch >= 0.55 || scData.Pitch <= -0.55)
                         { 
-                            if (job.Type == EJobType.VipHeliTest || job.Type == EJobType.VipHeli)
+                            if (job.Type == EJobType.QualificationHeli || job.Type == EJobType.VipHelico)
                             {
                                 _appController.PlaySound("/Sounds/vip_fail_bank_1.mp3", true);
                             }
@@ -2583,7 +2583,7 @@ namespace Garlario.Presentation
             {
                 Console.WriteLine("counter " + counterPressure.ToString());
                 Console.WriteLine("vs fpm" + Math.Abs(scData.Vs * 60));
-                if (job.Consignes.Contains(EConsigne.Hazardous))
+                if (job.Consignes.Contains(EConsigne.Pressure))
                 {
                     //more_drop incrementation
                     if (oneSecondAbove.AddSeconds(1) <= DateTime.Now && pressureMoreTicking == true)
@@ -2662,7 +2662,7 @@ namespace Garlario.Presentation
         {
             drinkCooldownTimer.Stop();
             this.bonusDrinkCoolDown = false;
-            _appController.UpdatePaxStatusUI(EPaxStatus.None, EPaxStatus.NoRefreshment);
+            _appController.UpdatePaxStatusUI(EPaxStatus.None, EPaxStatus.Thirsty);
 
             //FA
             if (FA1 != null && FA1.IsBusy)
@@ -2699,7 +2699,7 @@ namespace Garlario.Presentation
         {
             mealCooldownTimer.Stop();
             this.bonusMealCoolDown = false;
-            _appController.UpdatePaxStatusUI(EPaxStatus.None, EPaxStatus.NoFood);
+            _appController.UpdatePaxStatusUI(EPaxStatus.None, EPaxStatus.Hungry);
 
             // FA handling
             if (FA1 != null && FA1.IsBusy)
@@ -2734,7 +2734,7 @@ namespace Garlario.Presentation
         {
             movieCooldownTimer.Stop();
             this.bonusMovieCoolDown = false;
-            _appController.UpdatePaxStatusUI(EPaxStatus.None, EPaxStatus.NoEntertainement);
+            _appController.UpdatePaxStatusUI(EPaxStatus.None, EPaxStatus.Bored);
 
             // FA handling
             if (FA1 != null && FA1.IsBusy)
@@ -2769,7 +2769,7 @@ namespace Garlario.Presentation
         {
             sleepCooldownTimer.Stop();
             this.bonusSleepCoolDown = false;
-            _appController.UpdatePaxStatusUI(EPaxStatus.None, EPaxStatus.Uncomfortable);
+            _appController.UpdatePaxStatusUI(EPaxStatus.None, EPaxStatus.Tired);
 
             //FA
             if (FA1 != null && FA1.IsBusy)
@@ -2804,7 +2804,7 @@ namespace Garlario.Presentation
         {
             secuCooldownTimer.Stop();
             this.bonusSecuCoolDown = false;
-            _appController.UpdatePaxStatusUI(EPaxStatus.None, EPaxStatus.Security);
+            _appController.UpdatePaxStatusUI(EPaxStatus.None, EPaxStatus.Fear);
 
             // FA handling
             if (FA1 != null && FA1.IsBusy)
@@ -2931,7 +2931,7 @@ namespace Garlario.Presentation
             {
                 this.malusDrink = true;
                 this.malusDrinkCounter = 0; // reset malus
-                _appController.UpdatePaxStatusUI(EPaxStatus.NoRefreshment, EPaxStatus.None);
+                _appController.UpdatePaxStatusUI(EPaxStatus.Thirsty, EPaxStatus.None);
                 if (_appController.GetSettings().faSound == true)
                     _appController.PlaySound("/Sounds/ding.mp3", false);
             }
@@ -2940,7 +2940,7 @@ namespace Garlario.Presentation
             {
                 this.malusSleep = true;
                 this.malusSleepCounter = 0; // reset malus
-                _appController.UpdatePaxStatusUI(EPaxStatus.Uncomfortable, EPaxStatus.None);
+                _appController.UpdatePaxStatusUI(EPaxStatus.Tired, EPaxStatus.None);
                 if (_appController.GetSettings().faSound == true)
                     _appController.PlaySound("/Sounds/ding.mp3", false);
             }
@@ -2949,7 +2949,7 @@ namespace Garlario.Presentation
             {
                 this.malusMeal = true;
                 this.malusMealCounter = 0; // reset malus
-                _appController.UpdatePaxStatusUI(EPaxStatus.NoFood, EPaxStatus.None);
+                _appController.UpdatePaxStatusUI(EPaxStatus.Hungry, EPaxStatus.None);
                 if (_appController.GetSettings().faSound == true)
                     _appController.PlaySound("/Sounds/ding.mp3", false);
             }
@@ -2958,7 +2958,7 @@ namespace Garlario.Presentation
             {
                 this.malusMovie = true;
                 this.malusMovieCounter = 0; // reset malus
-                _appController.UpdatePaxStatusUI(EPaxStatus.NoEntertainement, EPaxStatus.None);
+                _appController.UpdatePaxStatusUI(EPaxStatus.Bored, EPaxStatus.None);
                 if (_appController.GetSettings().faSound == true)
                     _appController.PlaySound("/Sounds/ding.mp3", false);
             }
@@ -3148,19 +3148,19 @@ namespace Garlario.Presentation
 
                     if (dailyGoal != null && dailyGoalSaved != null && !dailyGoalSaved.Success)
                     {
-                        if (dailyGoal.Type == EDailyType.SmoothLanding && !freelance)
+                        if (dailyGoal.Type == EDailyType.FPS100 && !freelance)
                         {
                             dailyGoal.Evaluate((int)plane.VsPrevious);
                             if (dailyGoal.Success)
                             {
-                                _appController.AddLog(new Log("Daily goal success: " + dailyGoal.Description + " => $5000", ELogType.GreenStanding));
+                                _appController.AddLog(new Log("Daily goal success: " + dailyGoal.Description + " => $5000", ELogType.Success));
                                 _appController.GetPlayer().AddCash(5000);
-                                _appController.AddFinanceLine("Daily goal success", 5000, 0, EFinanceType.Turnover, ESourceType.Daily, _appController.GetPlayer().Cash, true);                                
+                                _appController.AddFinanceLine("Daily goal success", 5000, 0, EFinanceType.Mission, ESourceType.Local, _appController.GetPlayer().Cash, true);                                
                                 _appController.RefreshPlayer(false);
                                 _appController.SetDailyGoalSuccess(dailyGoal.Description + " => $5000");
                             }
                         }
-                        else if (dailyGoal.Type == EDailyType.SmoothLandingWithQualif && !freelance)
+                        else if (dailyGoal.Type == EDailyType.FPS30 && !freelance)
                         {
                             dailyGoal.Evaluate((int)plane.VsPrevious);
                             if (dailyGoal.Success)
@@ -3175,7 +3175,7 @@ namespace Garlario.Presentation
                                 }
                                 playerQualification.Save();
                                 _appController.SetPlayerQualification();
-                                _appController.AddLog(new Log("Daily goal success: " + dailyGoal.Description + " => Qualif" + qualification + " + 1 star (max 3)", ELogType.GreenStanding));
+                                _appController.AddLog(new Log("Daily goal success: " + dailyGoal.Description + " => Qualif" + qualification + " + 1 star (max 3)", ELogType.Success));
                                 _appController.SetDailyGoalSuccess(dailyGoal.Description + " => Qualif" + qualification + " + 1 star (max 3)");
 
                             }
@@ -3192,7 +3192,7 @@ namespace Garlario.Presentation
                         {
                             foreach (Job job in Mission.Jobs)
                             {
-                                if (job.Type == EJobType.Fragile)
+                                if (job.Type == EJobType.Sensitive)
                                 {
                                     _soft = true;
                                     break;
@@ -3208,7 +3208,7 @@ namespace Garlario.Presentation
                     }
 
                     // Evaluate leaking
-                    if (Mission.Consignes.Contains(EConsigne.Hazardous) && isGoodLeaking == false) //if leaking no good 
+                    if (Mission.Consignes.Contains(EConsigne.Pressure) && isGoodLeaking == false) //if leaking no good 
                     {
                         if (this.plane.VsPrevious < -200)
                         {
@@ -3295,17 +3295,17 @@ namespace Garlario.Presentation
                     }
                     else if (eventSuccess) //Event Success
                     {
-                        if (eventType == EEventsType.CompTakeover)
+                        if (eventType == EEventsType.UnfairCompetitor)
                         {
                             _appController.PlaySound("/Sounds/e_unfairCompLanding.mp3", false);
                             soundPlayed = true;
                         }
-                        else if (eventType == EEventsType.MeteoBadAirport)
+                        else if (eventType == EEventsType.BadMeteo)
                         {
                             _appController.PlaySound("/Sounds/e_badMeteoAirportLanding.mp3", false);
                             soundPlayed = true;
                         }
-                        else if (eventType == EEventsType.CustomerUpset)
+                        else if (eventType == EEventsType.CustomerHurry)
                         {
                             _appController.PlaySound("/Sounds/e_customerHurryLanding.mp3", false);
                             soundPlayed = true;
@@ -3315,7 +3315,7 @@ namespace Garlario.Presentation
                             _appController.PlaySound("/Sounds/e_paxRequestLanding.mp3", false);
                             soundPlayed = true;
                         }
-                        else if (eventType == EEventsType.PaxWanted)
+                        else if (eventType == EEventsType.PeopleWanted)
                         {
                             _appController.PlaySound("/Sounds/e_paxWantedLanding.mp3", false);
                             soundPlayed = true;
@@ -3340,17 +3340,17 @@ namespace Garlario.Presentation
                 if (this.plane.VsPrevious > -50 && this.plane.VsPrevious < 0)
                 {
                     Mission.flightXp += 5;
-                    _appController.AddLog(new Log(String.Format("Butter Smooth Landing {0} fpm. Bonus 5 XP granted.", Math.Round(this.plane.VsPrevious)), ELogType.InfoGreen));
+                    _appController.AddLog(new Log(String.Format("Butter Smooth Landing {0} fpm. Bonus 5 XP granted.", Math.Round(this.plane.VsPrevious)), ELogType.Success));
                 }
                 else if (this.plane.VsPrevious > -200 && this.plane.VsPrevious <= -50)
                 {
                     Mission.flightXp += 3;
-                    _appController.AddLog(new Log(String.Format("Smooth Landing {0} fpm. Bonus 3 XP granted.", Math.Round(this.plane.VsPrevious)), ELogType.InfoGreen));
+                    _appController.AddLog(new Log(String.Format("Smooth Landing {0} fpm. Bonus 3 XP granted.", Math.Round(this.plane.VsPrevious)), ELogType.Success));
                 }
                 else if (this.plane.VsPrevious >= 0)
                 {
                     Mission.flightXp += 5;
-                    _appController.AddLog(new Log("Butter Smooth Landing on sloped runway. Bonus 5 XP granted.", ELogType.InfoGreen));
+                    _appController.AddLog(new Log("Butter Smooth Landing on sloped runway. Bonus 5 XP granted.", ELogType.Success));
                 }
                 else
                 {
@@ -3379,7 +3379,7 @@ namespace Garlario.Presentation
                     _appController.PlaySound(soundPath.ToArray(), 2000);
                     _appController.AddLog(new Log(String.Format("You didn’t land before the leak seriously damaged your plane: job failed"), ELogType.Failed));
                     foreach (Job job in Mission.Jobs) {
-                        if (job.Consignes.Contains(EConsigne.Hazardous))
+                        if (job.Consignes.Contains(EConsigne.Pressure))
                         {
                             job.Reward = 0;
                             job.Arrival = icao;
@@ -3400,7 +3400,7 @@ namespace Garlario.Presentation
 
                         _appController.AddLog(new Log(String.Format("You landed before the leak destroyed your plane"), ELogType.Warning));
                         foreach (Job job in Mission.Jobs) {
-                            if (job.Consignes.Contains(EConsigne.Hazardous))
+                            if (job.Consignes.Contains(EConsigne.Pressure))
                             {
                                 job.Failed = false;
                                 job.Arrival = icao;
@@ -3414,7 +3414,7 @@ namespace Garlario.Presentation
                     {
                         foreach (Job job in Mission.Jobs)
                         {
-                            if (job.Consignes.Contains(EConsigne.Hazardous))
+                            if (job.Consignes.Contains(EConsigne.Pressure))
                             {
                                 job.Failed = true;
                                 job.Arrival = icao;
@@ -3466,7 +3466,7 @@ namespace Garlario.Presentation
             // see if cargo has illegal consign
             for (int i = Mission.Cargos.Count() - 1; i >= 0; i--)
             {
-                if (Mission.Cargos[i].Consigne == EConsigne.DontFlyOver1000)
+                if (Mission.Cargos[i].Consigne == EConsigne.AltMax)
                 {
                     _appController.AddLog(new Log(String.Format("Altitude too high ({0} ft) with illegal goods, {1} will be confiscated at landing.", (int)altitude, Mission.Cargos[i].Good.Name), ELogType.Failed));
                     plane.RemoveCargo(Mission.Cargos[i]);
@@ -3577,7 +3577,7 @@ namespace Garlario.Presentation
                 // deduce job rewards
                 foreach (Job job in Mission.Jobs)
                 {
-                    if (job.Consignes.Contains(EConsigne.Hazardous))
+                    if (job.Consignes.Contains(EConsigne.Pressure))
                     {
                         GoodRef goodRef = new GoodRef(job.GoodId);
                         if (!isComingFromAnotherConsigne)
@@ -3603,7 +3603,7 @@ namespace Garlario.Presentation
                 // if cargo's consigne is hazardous => cargo is aslo damaged
                 for (int i = Mission.Cargos.Count() - 1; i >= 0; i--)
                 {
-                    if (Mission.Cargos[i].Consigne == EConsigne.Hazardous)
+                    if (Mission.Cargos[i].Consigne == EConsigne.Pressure)
                     {
                         if (!isComingFromAnotherConsigne)
                         {
@@ -3653,7 +3653,7 @@ namespace Garlario.Presentation
         {
             foreach (Job job in Mission.Jobs)
             {
-                if (job.Consignes.Contains(EConsigne.Fragile))
+                if (job.Consignes.Contains(EConsigne.Bank))
                 {
                     // Fragile jobs lose 30% of their current reward each time this runs, with XP
                     // cleared. evaluateBankMax latches the caller so it runs once per flight.
@@ -3661,12 +3661,12 @@ namespace Garlario.Presentation
                     job.Reward -= difference;
                     job.Xp = 0;
                     job.Save();
-                    if (!job.Consignes.Contains(EConsigne.Hazardous))
+                    if (!job.Consignes.Contains(EConsigne.Pressure))
                     {
                         _appController.AddLog(new Log("Bank/Pitch > 30°. You get a penalty of -" + difference.NumberToStringDollar() + ". Mission reward is now: " + job.Reward.NumberToStringDollar() + ".", ELogType.Failed));
                     }
                 }
-                if (job.Consignes.Contains(EConsigne.Hazardous))
+                if (job.Consignes.Contains(EConsigne.Pressure))
                 {
                     this.pressureFailed(true, false);
                 }
@@ -3684,14 +3684,14 @@ namespace Garlario.Presentation
             Flightlog.Departure = icao;
 
             // plane status
-            plane.Status = EPlaneStatus.Myself;
+            plane.Status = EPlaneStatus.Airborne;
             plane.Save();
             _appController.RefreshPlane(plane);
 
             // staff status
             if (CoPilot != null)
             {
-                CoPilot.Status = EStaffPilotStatus.OnSchedule;
+                CoPilot.Status = EStaffPilotStatus.Flying;
                 CoPilot.Save();
             }
         }
@@ -3768,7 +3768,7 @@ namespace Garlario.Presentation
                         // Health under 10 puts the staff member on sick leave.
                         if (CoPilot.Health < 10)
                         {
-                            CoPilot.Status = EStaffPilotStatus.SickLeaved;
+                            CoPilot.Status = EStaffPilotStatus.Tired;
                         }
                         CoPilot.DateLastUpdate = DateTime.Now;
 
@@ -3794,7 +3794,7 @@ namespace Garlario.Presentation
                         }
                         if (FA1.Health < 10)
                         {
-                            FA1.Status = EStaffPilotStatus.SickLeaved;
+                            FA1.Status = EStaffPilotStatus.Tired;
                         }
                         FA1.DateLastUpdate = DateTime.Now;
                         FA1.Save();
@@ -3819,7 +3819,7 @@ namespace Garlario.Presentation
                         }
                         if (FA2.Health < 10)
                         {
-                            FA2.Status = EStaffPilotStatus.SickLeaved;
+                            FA2.Status = EStaffPilotStatus.Tired;
                         }
                         FA2.DateLastUpdate = DateTime.Now;
                         FA2.Save();
@@ -3849,7 +3849,7 @@ namespace Garlario.Presentation
                         {
                             ratioSatisf = planeLandingScore * 0.3;
                         }
-                        _appController.AddLog(new Log("Pax satisfaction reputation: " + String.Format("{0:0.000}", ratioSatisf), ELogType.GreenStanding));
+                        _appController.AddLog(new Log("Pax satisfaction reputation: " + String.Format("{0:0.000}", ratioSatisf), ELogType.Success));
 
                         _appController.GetPlayer().UpdateReputation(planeLandingScore + ratioSatisf);
                     }
@@ -3857,22 +3857,22 @@ namespace Garlario.Presentation
                     // store log cockpit and fa
                     if (FA1 != null)
                     {
-                        StaffFALog faLog = new StaffFALog(DateTime.Now, EBonusFA.Reputation, FA1.AiFlightAt.Id, "Reputation: " + String.Format("{0:0.000}", (planeLandingScore + ratioSatisf)), _appController.GetPlayer().Id);
+                        StaffFALog faLog = new StaffFALog(DateTime.Now, EBonusFA.FAReputation, FA1.AiFlightAt.Id, "Reputation: " + String.Format("{0:0.000}", (planeLandingScore + ratioSatisf)), _appController.GetPlayer().Id);
                         faLog.Create();
                         if (paxNumber > 0)
                         {
-                            StaffFALog faLog3 = new StaffFALog(DateTime.Now, EBonusFA.PaxSatisfaction, FA1.AiFlightAt.Id, String.Format("Pax satisfaction: {0}", PaxSatisfaction), _appController.GetPlayer().Id);
+                            StaffFALog faLog3 = new StaffFALog(DateTime.Now, EBonusFA.FAPaxSatisfaction, FA1.AiFlightAt.Id, String.Format("Pax satisfaction: {0}", PaxSatisfaction), _appController.GetPlayer().Id);
                             faLog3.Create();
                         }
                     }
 
                     if (FA2 != null)
                     {
-                        StaffFALog faLog2 = new StaffFALog(DateTime.Now, EBonusFA.Reputation, FA2.AiFlightAt.Id, "Reputation: " + String.Format("{0:0.000}", (planeLandingScore + ratioSatisf)), _appController.GetPlayer().Id);
+                        StaffFALog faLog2 = new StaffFALog(DateTime.Now, EBonusFA.FAReputation, FA2.AiFlightAt.Id, "Reputation: " + String.Format("{0:0.000}", (planeLandingScore + ratioSatisf)), _appController.GetPlayer().Id);
                         faLog2.Create();
                         if (paxNumber > 0)
                         {
-                            StaffFALog faLog4 = new StaffFALog(DateTime.Now, EBonusFA.PaxSatisfaction, FA2.AiFlightAt.Id, String.Format("Pax satisfaction: {0}", PaxSatisfaction), _appController.GetPlayer().Id);
+                            StaffFALog faLog4 = new StaffFALog(DateTime.Now, EBonusFA.FAPaxSatisfaction, FA2.AiFlightAt.Id, String.Format("Pax satisfaction: {0}", PaxSatisfaction), _appController.GetPlayer().Id);
                             faLog4.Create();
                         }
                     }
@@ -3912,7 +3912,7 @@ namespace Garlario.Presentation
                     {
                         if (job.Arrival == icao)
                         {
-                            _appController.AddLog(new Log("Real time flight bonus: $" + (int)(job.Reward * 0.5), ELogType.GreenStanding));
+                            _appController.AddLog(new Log("Real time flight bonus: $" + (int)(job.Reward * 0.5), ELogType.Success));
                             job.Reward = (int)(job.Reward * 1.5);
                         }
                     }
@@ -3921,7 +3921,7 @@ namespace Garlario.Presentation
 
 
                 // hourly cost rent plane
-                if (plane.Source == EPlaneSourceType.RentPlane)
+                if (plane.Source == EPlaneSourceType.rented)
                 {
                     int amount = 0;
                     if (SimRateDiscount == 1)
@@ -3938,9 +3938,9 @@ namespace Garlario.Presentation
                     }
                     _appController.GetPlayer().Cash -= amount;
                     _appController.RefreshPlayer(false);
-                    _appController.AddFinanceLine("Rented aircraft running costs", 0, amount, EFinanceType.RentPlane, ESourceType.Daily, _appController.GetPlayer().Cash,true);
+                    _appController.AddFinanceLine("Rented aircraft running costs", 0, amount, EFinanceType.Rent, ESourceType.Local, _appController.GetPlayer().Cash,true);
 
-                    _appController.AddLog(new Log("Rented aircraft running costs: " + amount.NumberToStringDollar(), ELogType.Expense));
+                    _appController.AddLog(new Log("Rented aircraft running costs: " + amount.NumberToStringDollar(), ELogType.Financial));
                 }
                 if (freelance == false) {
                     this.plane.StatusEngine -= minutes * this.motorUsuryByMinutes;
@@ -3949,7 +3949,7 @@ namespace Garlario.Presentation
 
             foreach (Job job in Mission.Jobs)
             {
-                if (job.Consignes.Contains(EConsigne.Express))
+                if (job.Consignes.Contains(EConsigne.Delay))
                 {
                     // refund time
                     job.AllowedFlightTime += (int)Math.Floor(Mission.EngineStartTime.Subtract(DateTime.Now).TotalMinutes);
@@ -3968,7 +3968,7 @@ namespace Garlario.Presentation
 
                 this.plane.Fuel -= fuelUsed;
                 if (this.plane.Fuel < 0) { this.plane.Fuel = 0; }
-                _appController.AddLog(new Log("Fuel usage: " + fuelUsed.ToString() + " lbs", ELogType.InfoGray));
+                _appController.AddLog(new Log("Fuel usage: " + fuelUsed.ToString() + " lbs", ELogType.Info));
             }
 
             //  Event mission evalutation
@@ -3977,7 +3977,7 @@ namespace Garlario.Presentation
 
             if (dailyGoal != null && dailyGoalSaved != null && !dailyGoalSaved.Success && !freelance)
             {
-                if (dailyGoal.Type == EDailyType.Refuel)
+                if (dailyGoal.Type == EDailyType.Custom)
                 {
                     foreach (Cargo cargo in plane.GetCargos())
                     {
@@ -3993,12 +3993,12 @@ namespace Garlario.Presentation
 
                             if (dailyGoal.Success)
                             {
-                                _appController.AddLog(new Log("Event success: " + dailyGoal.Description + " => Plane refueled", ELogType.GreenStanding));
+                                _appController.AddLog(new Log("Event success: " + dailyGoal.Description + " => Plane refueled", ELogType.Success));
                                 plane.Fuel = plane.Model.FuelCapacity;
 
                                 int amount = ((cargo.Quantity * dailyGoal.Reward) + (dailyGoal.GoalNumber * dailyGoal.Reward));
-                                _appController.AddLog(new Log("Event success: " + dailyGoal.Description + " => Final Reward: " + amount.NumberToStringDollar(), ELogType.GreenStanding));
-                                _appController.AddFinanceLine("Event success", amount, 0, EFinanceType.Turnover, ESourceType.Daily, _appController.GetPlayer().Cash, true);
+                                _appController.AddLog(new Log("Event success: " + dailyGoal.Description + " => Final Reward: " + amount.NumberToStringDollar(), ELogType.Success));
+                                _appController.AddFinanceLine("Event success", amount, 0, EFinanceType.Mission, ESourceType.Local, _appController.GetPlayer().Cash, true);
 
                                 _appController.GetPlayer().AddCash(amount);
                                 _appController.SetDailyGoalSuccess("Event success: " + dailyGoal.Description + " => " + amount.NumberToStringDollar());
@@ -4009,9 +4009,9 @@ namespace Garlario.Presentation
                                 {
                                     int amount = (cargo.Quantity * dailyGoal.Reward);
                                     dailyGoalSaved.Save();
-                                    _appController.AddLog(new Log("Event : " + dailyGoal.Description + " => reward: " + amount.NumberToStringDollar(), ELogType.GreenStanding));
+                                    _appController.AddLog(new Log("Event : " + dailyGoal.Description + " => reward: " + amount.NumberToStringDollar(), ELogType.Success));
                                     _appController.GetPlayer().AddCash(amount);
-                                    _appController.AddFinanceLine("Event", amount, 0, EFinanceType.Turnover, ESourceType.Daily, _appController.GetPlayer().Cash, true);
+                                    _appController.AddFinanceLine("Event", amount, 0, EFinanceType.Mission, ESourceType.Local, _appController.GetPlayer().Cash, true);
 
                                     _appController.AddLog(new Log("Event: units currently brought in: " + qty, ELogType.Info));
                                     _appController.SetCustomLog("Event", "Units currently brought in: " + qty);
@@ -4062,26 +4062,26 @@ namespace Garlario.Presentation
             if (Flightlog.BonusSecurity)
             {
                 Mission.flightXp += (int)Math.Ceiling(time * 0.25);
-                _appController.AddLog(new Log(String.Format("Bonus Security Granted: {0} XP", (int)Math.Ceiling(time * 0.25)), ELogType.InfoGreen));
+                _appController.AddLog(new Log(String.Format("Bonus Security Granted: {0} XP", (int)Math.Ceiling(time * 0.25)), ELogType.Success));
 
                 _appController.GetPlayer().UpdateReputation(0.1);
-                _appController.AddLog(new Log("Bonus Security reputation: " + (0.1).ToString(), ELogType.GreenStanding));
+                _appController.AddLog(new Log("Bonus Security reputation: " + (0.1).ToString(), ELogType.Success));
             }
 
             if (Flightlog.BonusFly)
             {
                 Mission.flightXp += (int)Math.Ceiling(time * 0.25);
-                _appController.AddLog(new Log(String.Format("Aircraft Stress Respect Bonus Granted: {0} XP", (int)Math.Ceiling(time * 0.25)), ELogType.InfoGreen));
+                _appController.AddLog(new Log(String.Format("Aircraft Stress Respect Bonus Granted: {0} XP", (int)Math.Ceiling(time * 0.25)), ELogType.Success));
 
                 _appController.GetPlayer().UpdateReputation(0.1);
-                _appController.AddLog(new Log("Bonus Aircraft Reputation: " + (0.1).ToString(), ELogType.GreenStanding));
+                _appController.AddLog(new Log("Bonus Aircraft Reputation: " + (0.1).ToString(), ELogType.Success));
             }
 
             if (Mission.PayloadRealismRate > 0)
             {
                 // The logged amount uses 0.15 per minute, but the XP added is half a point per
                 // minute times the payload rate.
-                _appController.AddLog(new Log(String.Format("Payload Realism Bonus Granted: {0} XP", (int)Math.Ceiling(time * 0.15)), ELogType.InfoGreen));
+                _appController.AddLog(new Log(String.Format("Payload Realism Bonus Granted: {0} XP", (int)Math.Ceiling(time * 0.15)), ELogType.Success));
                 Mission.flightXp += (int)Math.Ceiling((time / 2) * Mission.PayloadRealismRate);
             }
 
@@ -4090,14 +4090,14 @@ namespace Garlario.Presentation
             if (playerQualification.QualificationMarket != null)
             {
                 double coeff = QualificationsMarket.GetXpRate(playerQualification.QualificationMarket, playerQualification.Score);
-                _appController.AddLog(new Log(String.Format("Your {0} qualification score ({1} stars) grant you an XP rate of: {2}x", playerQualification.QualificationMarket.Name, playerQualification.Score, coeff), ELogType.RankUp));
+                _appController.AddLog(new Log(String.Format("Your {0} qualification score ({1} stars) grant you an XP rate of: {2}x", playerQualification.QualificationMarket.Name, playerQualification.Score, coeff), ELogType.Xp));
                 _appController.GetPlayer().AddXp((int)Math.Ceiling(Mission.flightXp * coeff));
-                _appController.AddLog(new Log(String.Format("Total flight XP reward: {0} XP", (int)Math.Ceiling(Mission.flightXp * coeff)), ELogType.InfoGreen));
+                _appController.AddLog(new Log(String.Format("Total flight XP reward: {0} XP", (int)Math.Ceiling(Mission.flightXp * coeff)), ELogType.Success));
             }
             else
             {
                 _appController.GetPlayer().AddXp((int)Math.Ceiling((double)Mission.flightXp));
-                _appController.AddLog(new Log(String.Format("Total flight XP reward: {0} XP", (int)Math.Ceiling((double)Mission.flightXp)), ELogType.InfoGreen));
+                _appController.AddLog(new Log(String.Format("Total flight XP reward: {0} XP", (int)Math.Ceiling((double)Mission.flightXp)), ELogType.Success));
             }
 
             // Cleared after award, so landing bonuses added before this are not counted twice.
@@ -4360,24 +4360,24 @@ namespace Garlario.Presentation
                         job.EscaleLocation = _airport.Location;
 
                         //eventType selection
-                        if (job.Type == EJobType.Freight || job.Type == EJobType.Express || job.Type == EJobType.Dangerous || job.Type == EJobType.Fragile)
+                        if (job.Type == EJobType.Cargo || job.Type == EJobType.Deadline || job.Type == EJobType.Dangerous || job.Type == EJobType.Sensitive)
                         {
                             // Next(0, 4) gives one of the four events listed.
                             int evenNumber = Rng.Random.Next(0, 4);
                             switch (evenNumber)
                             {
                                 case 0:
-                                    eventType = EEventsType.CompTakeover;
+                                    eventType = EEventsType.UnfairCompetitor;
                                     _appController.AddLog(new Log("Unfair competitor event: try to land at " + job.Escale + " instead of " + job.Arrival + " to get a reward bonus", ELogType.Warning));
                                     _appController.PlaySound("/Sounds/e_unfairComp.mp3", false);
                                     break;
                                 case 1:
-                                    eventType = EEventsType.CustomerUpset;
+                                    eventType = EEventsType.CustomerHurry;
                                     _appController.AddLog(new Log("Customer in a hurry event: try to land at " + job.Escale + " instead of " + job.Arrival + " to get a reward bonus", ELogType.Warning));
                                     _appController.PlaySound("/Sounds/e_customerHurry.mp3", false);
                                     break;
                                 case 2:
-                                    eventType = EEventsType.MeteoBadAirport;
+                                    eventType = EEventsType.BadMeteo;
                                     _appController.AddLog(new Log("Bad meteo event: try to land at " + job.Escale + " instead of " + job.Arrival + " to get a reward bonus", ELogType.Warning));
                                     _appController.PlaySound("/Sounds/e_badMeteoAirport.mp3", false);
                                     break;
@@ -4389,7 +4389,7 @@ namespace Garlario.Presentation
 
                             }
                         }
-                        else if (job.Type == EJobType.AirlineTest || job.Type == EJobType.VipHeliTest || job.Type == EJobType.VipHeli || job.Type == EJobType.Airline || job.Type == EJobType.RegionalAirline)
+                        else if (job.Type == EJobType.Qualification || job.Type == EJobType.QualificationHeli || job.Type == EJobType.VipHelico || job.Type == EJobType.Airline || job.Type == EJobType.RegionalAirline)
                         {
                          int evenNumber = Rng.Random.Next(0, 4);
                             switch (evenNumber)
@@ -4405,12 +4405,12 @@ namespace Garlario.Presentation
                                     _appController.PlaySound("/Sounds/e_paxRequest.mp3", false);
                                     break;
                                 case 2:
-                                    eventType = EEventsType.MeteoBadAirport;
+                                    eventType = EEventsType.BadMeteo;
                                     _appController.AddLog(new Log("Bad meteo event: try to land at " + job.Escale + " instead of " + job.Arrival + " to get a reward bonus", ELogType.Warning));
                                     _appController.PlaySound("/Sounds/e_badMeteoAirport.mp3", false);
                                     break;
                                 case 3:
-                                    eventType = EEventsType.PaxWanted;
+                                    eventType = EEventsType.PeopleWanted;
                                     _appController.AddLog(new Log("'Wanted person event: try to land at " + job.Escale + " instead of " + job.Arrival + " to get a reward bonus", ELogType.Warning));
                                     _appController.PlaySound("/Sounds/e_paxWanted.mp3", false);
                                     break;
@@ -4647,7 +4647,7 @@ namespace Garlario.Presentation
                         }
                         wreck.Location = new Location(wreck.Lat, wreck.Lon);
                     }
-                    _appController.Add3dObject(wreck.Name, EDATA_REQUEST_ID7.WreckObjectId, true, wreck.Location, 0, 50, 50);
+                    _appController.Add3dObject(wreck.Name, EDATA_REQUEST_ID7.REQUEST_WRECK, true, wreck.Location, 0, 50, 50);
                 }
                 else if (distanceToWreck > 11 && wreckStep == EWreckStep.Close && !_appController.IsSoundActive())
                 {
@@ -4656,7 +4656,7 @@ namespace Garlario.Presentation
                 else if (distanceToWreck < 0.5 && wreckStep == EWreckStep.Close && scData.OnGround > 0)
                 {
                     wreckStep = EWreckStep.Landed;
-                    _appController.AddLog(new Log("You found an unexplored wreck", ELogType.Wreck));
+                    _appController.AddLog(new Log("You found an unexplored wreck", ELogType.Star));
                     double _random = Rng.Random.NextDouble();
                     Cargo cargo = new Cargo();
                     cargo.Good = new GoodRef(21);
@@ -4700,7 +4700,7 @@ namespace Garlario.Presentation
                     if (SimRateDiscount == 1)
                     {
                         cargo.Quantity += 1;
-                        _appController.AddLog(new Log("Real time flight bonus: gold bonus", ELogType.Wreck));
+                        _appController.AddLog(new Log("Real time flight bonus: gold bonus", ELogType.Star));
                     }
 
                     // Check daily goal
@@ -4711,12 +4711,12 @@ namespace Garlario.Presentation
 
                         if (dailyGoal != null && dailyGoalSaved != null && !dailyGoalSaved.Success)
                         {
-                            if (dailyGoal.Type == EDailyType.Wreck)
+                            if (dailyGoal.Type == EDailyType.Explo)
                             {
                                 dailyGoal.Evaluate(1, "");
                                 if (dailyGoal.Success)
                                 {
-                                    _appController.AddLog(new Log("Daily goal success: " + dailyGoal.Description + " => +1 gold", ELogType.GreenStanding));
+                                    _appController.AddLog(new Log("Daily goal success: " + dailyGoal.Description + " => +1 gold", ELogType.Success));
                                     cargo.Quantity += 1;
                                     _appController.SetDailyGoalSuccess(dailyGoal.Description + " => +1 gold");
 
@@ -4728,7 +4728,7 @@ namespace Garlario.Presentation
                     cargo.Planeid = plane.Id;
                     plane.AddCargo(cargo);
                     plane.Save();
-                    _appController.AddLog(new Log("Gold found quantity: " + cargo.Quantity.ToString(), ELogType.Wreck));
+                    _appController.AddLog(new Log("Gold found quantity: " + cargo.Quantity.ToString(), ELogType.Star));
                     _appController.RefreshAllCargoAndJobPanels(plane);
                     // Marked as explored and saved, so this wreck cannot be looted again.
                     wreck.Status = true; // play this mission once per save
@@ -4757,7 +4757,7 @@ namespace Garlario.Presentation
                                 plane.Save();
                                 _appController.GenerateBriefing();
                                 _appController.RefreshAllCargoAndJobPanels(plane);
-                                _appController.AddLog(new Log("You found a very rare artifact !", ELogType.Wreck));
+                                _appController.AddLog(new Log("You found a very rare artifact !", ELogType.Star));
                             }
                         }
                     }

@@ -92,7 +92,7 @@ namespace Garlario.Presentation
             ESubPanel sub = this._appController.GetSubPanel();
             // Shared jobs are fetched only while the mission sub-panel is showing. The fetch runs
             // on a new thread because it performs network calls.
-            if (fbo!= null && sub == ESubPanel.FBOMission)
+            if (fbo!= null && sub == ESubPanel.AirlineJobSharing)
             {
                 Thread thr = new Thread(() => GetJobsAsync(fbo.ICAO));
                 thr.Start();
@@ -112,7 +112,7 @@ namespace Garlario.Presentation
             FBO fbo = _appController.GetCurrentFBO();
             if (fbo != null)
             {
-                DialogResult choice = _view.showDialogBox("Remove Hub", "Do you really want to remove this hub?", "", "", EDialogueType.OkCancel);
+                DialogResult choice = _view.showDialogBox("Remove Hub", "Do you really want to remove this hub?", "", "", EDialogueType.Question);
                 if (choice == DialogResult.OK)
                 {
                     fbo.Remove();
@@ -132,7 +132,7 @@ namespace Garlario.Presentation
 
         public void RemoveFBOLine(int id, string ICAO)
         {
-            DialogResult choice = _view.showDialogBox("Remove Line", "Do you really want to remove this hub line?", "", "", EDialogueType.OkCancel);
+            DialogResult choice = _view.showDialogBox("Remove Line", "Do you really want to remove this hub line?", "", "", EDialogueType.Question);
             if (choice == DialogResult.OK)
             {
                 // The line is removed by id among the lines of the hub found by ICAO for the
@@ -238,7 +238,7 @@ namespace Garlario.Presentation
             }
             else if (missionType.Equals("Vip"))
             {
-                fbl.MissionType = EJobType.VIP;
+                fbl.MissionType = EJobType.Vip;
             }
             else if (missionType.Equals("Deadline"))
             {
@@ -287,25 +287,25 @@ namespace Garlario.Presentation
             // The comparison ignores case, so "lfpg" and "LFPG" count as the same airport.
             if (icaoArrival.ToUpper() == icaoDeparture.ToUpper())
             {
-                _view.showDialogBox("Hub Line", "Destination line cannot be same than the departure", "", "", EDialogueType.OK);
+                _view.showDialogBox("Hub Line", "Destination line cannot be same than the departure", "", "", EDialogueType.Info);
                 return;
             }
             // An arrival containing an apostrophe is rejected before any airport lookup.
             if (icaoArrival.Contains("'"))
             {
-                _view.showDialogBox("Hub Line", "Invalid arrival ICAO", "", "", EDialogueType.OK);
+                _view.showDialogBox("Hub Line", "Invalid arrival ICAO", "", "", EDialogueType.Info);
                 return;
             }
             Airport arrival = Airport.GetAirport(icaoArrival, settings.IsMSFS2024);
             if (arrival == null)
             {
-                _view.showDialogBox("Hub Line", "Invalid arrival ICAO", "", "", EDialogueType.OK);
+                _view.showDialogBox("Hub Line", "Invalid arrival ICAO", "", "", EDialogueType.Info);
                 return;
             }
             // Category 4 is rejected here with the helipad message.
             if (arrival.GetCategory() == 4)
             {
-                _view.showDialogBox("Hub Line", "Destination can't be a helipad", "", "", EDialogueType.OK);
+                _view.showDialogBox("Hub Line", "Destination can't be a helipad", "", "", EDialogueType.Info);
                 return;
             }
             Airport departure = Airport.GetAirport(icaoDeparture, settings.IsMSFS2024);
@@ -319,7 +319,7 @@ namespace Garlario.Presentation
             Garlario.Core.Model.FBO fboFromFBO = FBO.GetFBO(fbl.FBO, this._appController.GetPlayer().GetAirline().Id, _appController.GetSettings().IsMSFS2024);
             if (fboFromFBO == null)
             {
-                _view.showDialogBox("Hub Line", icaoDeparture + " is not one of your hubs, please select one of your hubs", "", "", EDialogueType.OK);
+                _view.showDialogBox("Hub Line", icaoDeparture + " is not one of your hubs, please select one of your hubs", "", "", EDialogueType.Info);
                 return;
             }
             if (fboFromFBO != null)
@@ -341,7 +341,7 @@ namespace Garlario.Presentation
             }
             else if (missionType.Equals("Vip"))
             {
-                fbl.MissionType = EJobType.VIP;
+                fbl.MissionType = EJobType.Vip;
             }
             else if (missionType.Equals("Deadline"))
             {
@@ -368,7 +368,7 @@ namespace Garlario.Presentation
             // for example 5 lines at a category 0 hub.
             if (lines.Count() >= getFBOLineMax(departure.GetCategory()))
             {
-                _view.showDialogBox("Hub Line", "You have reached the maximum line for this HUB", "", "", EDialogueType.OK);
+                _view.showDialogBox("Hub Line", "You have reached the maximum line for this HUB", "", "", EDialogueType.Info);
                 return;
             }
             fbl.EstimatedPrice = 0;
@@ -472,7 +472,7 @@ namespace Garlario.Presentation
                 // Each airport can be rented only once per airline.
                 if (FBO.GetFBO(ICAO, _appController.GetPlayer().GetAirline().Id, settings.IsMSFS2024) != null)
                 {
-                    _view.showDialogBox("Hub renting", "This Hub is already rented", "", "", EDialogueType.OK);
+                    _view.showDialogBox("Hub renting", "This Hub is already rented", "", "", EDialogueType.Info);
                     return;
                 }
 
@@ -482,7 +482,7 @@ namespace Garlario.Presentation
                 fbo.Renting = _view.getFBORentingCost(fbo);
                 if (player.Cash < fbo.Renting)
                 {
-                    _view.showDialogBox("Hub Renting", "Not enough money to rent this hub", "", "", EDialogueType.OK);
+                    _view.showDialogBox("Hub Renting", "Not enough money to rent this hub", "", "", EDialogueType.Info);
                     return;
                 }
 
@@ -492,21 +492,21 @@ namespace Garlario.Presentation
                 fbo.ManagerId = 0;
                 fbo.LastPay = DateTime.Now;
 
-                DialogResult action = this._view.showDialogBox("Hub renting", "Do you really want to rent this hub?", fbo.Renting.ToString() + "$/week", "header_cache", EDialogueType.OkCancelWithHeader);
+                DialogResult action = this._view.showDialogBox("Hub renting", "Do you really want to rent this hub?", fbo.Renting.ToString() + "$/week", "header_cache", EDialogueType.QuestionWithImage);
                 if (action == DialogResult.OK)
                 {
                     // The hub is stored before the cash is deducted. The finance line records the
                     // rent as an expense together with the balance after payment.
                     AddFBO(fbo);
                     player.Cash -= fbo.Renting;
-                    _appController.AddFinanceLine("Hub renting at " + fbo.ICAO, 0, fbo.Renting, EFinanceType.HubRenting, ESourceType.FBO, player.Cash, true);
+                    _appController.AddFinanceLine("Hub renting at " + fbo.ICAO, 0, fbo.Renting, EFinanceType.Airline, ESourceType.Company, player.Cash, true);
                     _appController.RefreshPlayer(false);
-                    _view.showDialogBox("Hub renting", "The hub at " + fbo.ICAO + " has been rented", "", "", EDialogueType.OK);
+                    _view.showDialogBox("Hub renting", "The hub at " + fbo.ICAO + " has been rented", "", "", EDialogueType.Info);
                 }
             }
             else
             {
-                _view.showDialogBox("Hub Creation", "Invalid Hub ICAO", "", "", EDialogueType.OK);
+                _view.showDialogBox("Hub Creation", "Invalid Hub ICAO", "", "", EDialogueType.Info);
             }
         }
 
@@ -515,7 +515,7 @@ namespace Garlario.Presentation
             Settings settings = this._appController.GetSettings();
             if (text.Contains("'"))
             {
-                _view.showDialogBox("Hub Creation", "Invalid Hub ICAO", "", "", EDialogueType.OK);
+                _view.showDialogBox("Hub Creation", "Invalid Hub ICAO", "", "", EDialogueType.Info);
                 return;
             }
 
@@ -526,7 +526,7 @@ namespace Garlario.Presentation
             // a runway is allowed.
             if (airport != null && airport.Helipad && airport.RunwayLenghtMax == 0)
             {
-                _view.showDialogBox("Hub Creation", "You cannot rent a helipad", "", "", EDialogueType.OK);
+                _view.showDialogBox("Hub Creation", "You cannot rent a helipad", "", "", EDialogueType.Info);
                 return;
             }
             fbo.AirportFBO = airport;
@@ -546,7 +546,7 @@ namespace Garlario.Presentation
             }
             else
             {
-                _view.showDialogBox("Hub Creation", "Invalid Hub ICAO", "", "", EDialogueType.OK);
+                _view.showDialogBox("Hub Creation", "Invalid Hub ICAO", "", "", EDialogueType.Info);
             }
         }
         public void getAirlineInfos()
@@ -588,7 +588,7 @@ namespace Garlario.Presentation
             {
                 job = new JobDeadline(FBO, dep, arr, FBO.AirlineID, plane);
             }
-            else if (fbl.MissionType == EJobType.VIP)
+            else if (fbl.MissionType == EJobType.Vip)
             {
                 job = new JobVIP(FBO, dep, arr, FBO.AirlineID, plane);
             }
@@ -612,7 +612,7 @@ namespace Garlario.Presentation
             // job stays null when MissionType matches none of the branches, so the line must carry
             // one of the listed types.
             job.AirlineId = FBO.AirlineID;
-            job.OwnerType = ESourceType.FBO;
+            job.OwnerType = ESourceType.Company;
             job.Create();
             // The JobFBO link is created after job.Create so that it refers to the stored job.
             Garlario.Core.Model.JobFBO jobFbo = new JobFBO(job, plane);
@@ -690,7 +690,7 @@ namespace Garlario.Presentation
                         // check for regional Jobs
                         JobsAtDeparture = Job.GetJobsAirlineAtAirport(currentFBO.ICAO, 0, 7000, plane.Id, EJobType.RegionalAirline, fbl.Arrival);
                     }
-                    else if (plane.Model.Type == EAircraftType.Propeller)
+                    else if (plane.Model.Type == EAircraftType.General)
                     {
                         JobsAtDeparture = Job.GetJobsAirlineAtAirport(currentFBO.ICAO, 0, 7000, plane.Id, EJobType.Airline, fbl.Arrival);
                     }
@@ -715,7 +715,7 @@ namespace Garlario.Presentation
                     // the line is due, however many draws then succeed.
                     if (managerResearch && (fbl.LastRefresh.AddHours(24) < DateTime.Now || JobsAtDeparture.Count() == 0))
                     {
-                        Garlario.Core.Model.StaffManagerLog staffManagerLog = new StaffManagerLog(DateTime.Now, EBonusManager.Mission, thisManager.AiManager.Id, "Manager negotiated more jobs for line " + fbl.FBO + ">" + fbl.Arrival, playerId);
+                        Garlario.Core.Model.StaffManagerLog staffManagerLog = new StaffManagerLog(DateTime.Now, EBonusManager.BonusMission, thisManager.AiManager.Id, "Manager negotiated more jobs for line " + fbl.FBO + ">" + fbl.Arrival, playerId);
                         staffManagerLog.Create();
                     }
                     int lineToReturn = 0;
@@ -762,7 +762,7 @@ namespace Garlario.Presentation
 
         public void RemoveAirline()
         {
-            DialogResult choice = _view.showDialogBox("Airline", "Do you really want to delete your Airline?", "", "", EDialogueType.OkCancel);
+            DialogResult choice = _view.showDialogBox("Airline", "Do you really want to delete your Airline?", "", "", EDialogueType.Question);
             if (choice == DialogResult.OK)
             {
                 Airline airline = Airline.GetPlayerAirline(_appController.GetPlayer().Id);
@@ -1072,11 +1072,11 @@ namespace Garlario.Presentation
             {
                 player.AddCash(job.Reward);
                 this._appController.RefreshPlayer(false);
-                this._appController.AddFinanceLine("Shared mission " + job.Type.ToString(), job.Reward, 0, EFinanceType.Job, ESourceType.FBO, player.Cash, false);
+                this._appController.AddFinanceLine("Shared mission " + job.Type.ToString(), job.Reward, 0, EFinanceType.Mission, ESourceType.Company, player.Cash, false);
             }
             // Satisfaction is recomputed from this job and saved. It feeds the random draws in
             // RefreshMissionFBO.
-            Tuple<string, double> infos = airline.GetSatisfactionRateOnline(EJobStatus.Available, job, ECrewType.None);
+            Tuple<string, double> infos = airline.GetSatisfactionRateOnline(EJobStatus.Success, job, ECrewType.Empty);
             airline.SatisfactionRate = infos.Item2;
             airline.Save();
         }
@@ -1093,7 +1093,7 @@ namespace Garlario.Presentation
                 // Jobs whose departure or arrival starts with NFLY cannot be shared.
                 if (job.Departure.StartsWith("NFLY") || job.Arrival.StartsWith("NFLY"))
                 {
-                    this._view.showDialogBox("Share Airline mission", "You cannot share a job using home base as departure or arrival", "", "", EDialogueType.OK);
+                    this._view.showDialogBox("Share Airline mission", "You cannot share a job using home base as departure or arrival", "", "", EDialogueType.Info);
                 }
                 else checkAirportExistInDB(job, sharedPlaneLiveryID);
             }
@@ -1135,7 +1135,7 @@ namespace Garlario.Presentation
                         // arrival check needs the body to equal it exactly.
                         if (responseContent.Contains("not found"))
                         {
-                            this._view.showDialogBox("Share Airline mission", "Departure airport not found in NF online databse", "", "", EDialogueType.OK);
+                            this._view.showDialogBox("Share Airline mission", "Departure airport not found in NF online databse", "", "", EDialogueType.Info);
                             return;
                         }
                     }
@@ -1148,7 +1148,7 @@ namespace Garlario.Presentation
                             string responseContent = await response.Content.ReadAsStringAsync();
                             if (responseContent == "not found")
                             {
-                                this._view.showDialogBox("Share Airline mission", "Arrival airport not found in NF online databse", "", "", EDialogueType.OK);
+                                this._view.showDialogBox("Share Airline mission", "Arrival airport not found in NF online databse", "", "", EDialogueType.Info);
                                 return;
                             }
                         }
@@ -1160,7 +1160,7 @@ namespace Garlario.Presentation
                 }
                 catch (Exception ex)
                 {
-                    this._view.showDialogBox("Share Airline mission", "Exception Error: "+ex.Message, "", "", EDialogueType.OK);
+                    this._view.showDialogBox("Share Airline mission", "Exception Error: "+ex.Message, "", "", EDialogueType.Info);
                     Console.WriteLine("Exception : " + ex.Message);
                 }
 
@@ -1210,17 +1210,17 @@ namespace Garlario.Presentation
                         this._view.RemoveJob(job.Guid);
                         this._appController.RemoveJobFromMissionPanel(job);
                         RefreshSharedJobs();
-                        this._view.showDialogBox("Share Airline mission", "Airline mission has been shared online", "", "", EDialogueType.OK);
+                        this._view.showDialogBox("Share Airline mission", "Airline mission has been shared online", "", "", EDialogueType.Info);
                     }
                     else
                     {
-                        this._view.showDialogBox("Share Airline mission", "Airline mission couldn't been shared online: "+ response.StatusCode + " " + response.ReasonPhrase, "", "", EDialogueType.OK);
+                        this._view.showDialogBox("Share Airline mission", "Airline mission couldn't been shared online: "+ response.StatusCode + " " + response.ReasonPhrase, "", "", EDialogueType.Info);
                         Console.WriteLine($"Erreur : {response.StatusCode}, Raison : {response.ReasonPhrase}");
                     }
                 }
                 catch (Exception ex)
                 {
-                    this._view.showDialogBox("Share Airline mission", "Exception Error: " + ex.Message, "", "", EDialogueType.OK);
+                    this._view.showDialogBox("Share Airline mission", "Exception Error: " + ex.Message, "", "", EDialogueType.Info);
                     Console.WriteLine("Exception : " + ex.Message);
                 }
 

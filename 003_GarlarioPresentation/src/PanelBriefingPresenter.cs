@@ -59,7 +59,7 @@ namespace Garlario.Presentation
 
             foreach (InformationBox box in informationBoxList)
             {
-                if (box.Panel == EPanel.BRIEFING && !box.NeverShowAgain)
+                if (box.Panel == EPanel.Briefing && !box.NeverShowAgain)
                 {
                     _view.ShowInformationBox();
                     break;
@@ -79,13 +79,13 @@ namespace Garlario.Presentation
                 _view.ShowMissionBriefing(job);
                 // Shows the arrival airport unless the job is a drop zone, or a winch launch whose
                 // arrival names a zone.
-                if (!(job.IsDropzone() || job.Type == EJobType.GLIDER_WINCH_LAUNCH) || (job.Type == EJobType.GLIDER_WINCH_LAUNCH && !job.Arrival.Contains("Zone")))
+                if (!(job.IsDropzone() || job.Type == EJobType.Parachute) || (job.Type == EJobType.Parachute && !job.Arrival.Contains("Zone")))
                 {
                     _view.ShowAirportInfo(Airport.GetAirport(job.Arrival, _appController.GetSettings().IsMSFS2024), _appController.GetPlayer().Plane);
                 }
                 // For SAR missions the departure airport is shown as well, or in its place when
                 // the arrival is not shown.
-                if (job.Type == EJobType.MISSION_SAR)
+                if (job.Type == EJobType.Sar)
                 {
                     _view.ShowAirportInfo(Airport.GetAirport(job.Departure, _appController.GetSettings().IsMSFS2024), _appController.GetPlayer().Plane);
                 }
@@ -231,7 +231,7 @@ namespace Garlario.Presentation
             // This logs once when leaving the null or ready state.
             if ((colorPlane == false || colorLocation == false) && (ready == null || ready == true))
             {
-                _appController.AddLog(new Log("Waiting for matching plane and location.", ELogType.INFORMATION));
+                _appController.AddLog(new Log("Waiting for matching plane and location.", ELogType.Info));
                 ready = false;
             }
             else if (colorPlane == true && colorLocation == true && ready == false || ready == null)
@@ -278,7 +278,7 @@ namespace Garlario.Presentation
 
             if ((colorPlane == false || colorLocation == false || colorPayload == false) && (ready == null || ready == true))
             {
-                _appController.AddLog(new Log("Waiting for matching plane and/or location.", ELogType.INFORMATION));
+                _appController.AddLog(new Log("Waiting for matching plane and/or location.", ELogType.Info));
                 ready = false;
             }
             else if (colorPlane == true && colorLocation == true && colorPayload == true && ready == false || ready == null)
@@ -325,7 +325,7 @@ namespace Garlario.Presentation
                 if (ready == false)
                 {
                     ready = true;
-                    _appController.AddLog(new Log("Payload Matching. Payload realism XP granted at the end of the flight.", ELogType.SUCCESS));
+                    _appController.AddLog(new Log("Payload Matching. Payload realism XP granted at the end of the flight.", ELogType.Success));
                 }
             }
             else
@@ -335,7 +335,7 @@ namespace Garlario.Presentation
                 if (ready == true)
                 {
                     ready = false;
-                    _appController.AddLog(new Log("Missing payload. No bonus XP granted.", ELogType.INFORMATION));
+                    _appController.AddLog(new Log("Missing payload. No bonus XP granted.", ELogType.Info));
                 }
             }
 

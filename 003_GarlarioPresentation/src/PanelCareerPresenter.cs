@@ -39,7 +39,7 @@ namespace Garlario.Presentation
 
             foreach (InformationBox box in informationBoxList)
             {
-                if (box.Panel == EPanel.CAREER && !box.NeverShowAgain)
+                if (box.Panel == EPanel.Career && !box.NeverShowAgain)
                 {
                     _view.ShowInformationBox();
                     break;
@@ -352,12 +352,12 @@ namespace Garlario.Presentation
 
             if (newAirport == null)
             {
-                _view.showDialogBox("Pilot", "Invalid airport ICAO", "", "", EDialogueType.OK);
+                _view.showDialogBox("Pilot", "Invalid airport ICAO", "", "", EDialogueType.Info);
                 return;
             }
             if (newAirport.Ident == currAirport.Ident)
             {
-                _view.showDialogBox("Pilot", "Destination must be different than pilot location", "", "", EDialogueType.OK);
+                _view.showDialogBox("Pilot", "Destination must be different than pilot location", "", "", EDialogueType.Info);
                 return;
             }
 
@@ -375,11 +375,11 @@ namespace Garlario.Presentation
             // refuses.
             if (player.Cash < cost)
             {
-                result = _view.showDialogBox("Pilot moving", $"You don't have enough money to move your pilot.", Convertion.NumberToStringDollar(cost), "m_p_", EDialogueType.OK);
+                result = _view.showDialogBox("Pilot moving", $"You don't have enough money to move your pilot.", Convertion.NumberToStringDollar(cost), "m_p_", EDialogueType.Info);
                 return;
             }
 
-            result = _view.showDialogBox("Pilot moving", $"Do you really want to move your pilot to {newAirport.Ident} ({distance} n.m.)?", $"${cost.ToString()}", "header_cache", EDialogueType.OK_CANCEL);
+            result = _view.showDialogBox("Pilot moving", $"Do you really want to move your pilot to {newAirport.Ident} ({distance} n.m.)?", $"${cost.ToString()}", "header_cache", EDialogueType.Question);
             if (result == DialogResult.OK)
             {
                 // Location and cash change before the finance line is written, so the line records
@@ -387,7 +387,7 @@ namespace Garlario.Presentation
                 player.Location = newAirport.Ident;
                 player.Cash = player.Cash - cost;
 
-                _appController.AddFinanceLine($"Moving pilot to: {newAirport.Ident}", 0, cost, EFinanceType.MOVE_PILOT, ESourceType.NONE, player.Cash, true);
+                _appController.AddFinanceLine($"Moving pilot to: {newAirport.Ident}", 0, cost, EFinanceType.Staff, ESourceType.Local, player.Cash, true);
                 _appController.RefreshPlayer(false);
                 // Any assigned plane is detached after a move, because it stays at the old
                 // airport.
@@ -405,14 +405,14 @@ namespace Garlario.Presentation
             // Only the exact empty string is rejected; whitespace-only names pass.
             if (name == "")
             {
-                DialogResult valuet = _view.showDialogBox("Pilot Callsign", "The callsign can't be empty", "", "", EDialogueType.OK);
+                DialogResult valuet = _view.showDialogBox("Pilot Callsign", "The callsign can't be empty", "", "", EDialogueType.Info);
                 return;
             }
 
             // Names containing a single quote are refused outright.
             if (name.Contains("'"))
             {
-                DialogResult valuet = _view.showDialogBox("Pilot Callsign", "Invalid name", "", "", EDialogueType.OK);
+                DialogResult valuet = _view.showDialogBox("Pilot Callsign", "Invalid name", "", "", EDialogueType.Info);
                 return;
             }
 
@@ -423,14 +423,14 @@ namespace Garlario.Presentation
                 // only its case, is not treated as a clash.
                 if (item.Name.ToUpper() == name.ToUpper() && name.ToUpper() != _appController.GetPlayer().Name.ToUpper())
                 {
-                    DialogResult valuet = _view.showDialogBox("Pilot Callsign", "This callsign already exists", "", "", EDialogueType.OK);
+                    DialogResult valuet = _view.showDialogBox("Pilot Callsign", "This callsign already exists", "", "", EDialogueType.Info);
                     return;
                 }
             }
             DialogResult result;
             // This uses an OK-only dialog, so the change goes ahead unless the dialog returns
             // something other than OK.
-            result = _view.showDialogBox("Pilot Callsign", "Do you really want to change your pilot callsign/avatar", "", "", EDialogueType.OK);
+            result = _view.showDialogBox("Pilot Callsign", "Do you really want to change your pilot callsign/avatar", "", "", EDialogueType.Info);
             if (result == DialogResult.OK)
             {
                 Player player = _appController.GetPlayer();
@@ -446,7 +446,7 @@ namespace Garlario.Presentation
                 {
                     // Re-assigns the player as crew on the current plane so it shows the new name
                     // and avatar.
-                    _appController.ChangePlanePilot(plane.Id, ECrewType.PLAYER, _appController.GetPlayer().Id);
+                    _appController.ChangePlanePilot(plane.Id, ECrewType.Player, _appController.GetPlayer().Id);
                 }
                 _view.CloseAvatarPanel();
             }

@@ -68,7 +68,7 @@ namespace Garlario.Presentation
                     if (refundAmount > 0)
                     {
                         plr.Cash += refundAmount;
-                        _appController.AddFinanceLine("Returning goods: " + item.Good.Name, refundAmount, 0, EFinanceType.GOODS_MARKET, ESourceType.Player, plr.Cash, true);
+                        _appController.AddFinanceLine("Returning goods: " + item.Good.Name, refundAmount, 0, EFinanceType.Market, ESourceType.Local, plr.Cash, true);
                         _appController.RefreshPlayer(false);
                     }
                     return;
@@ -97,7 +97,7 @@ namespace Garlario.Presentation
                     if (refundAmount > 0)
                     {
                         plr.Cash += refundAmount;
-                        _appController.AddFinanceLine("Returning goods: " + item.Good.Name, refundAmount, 0, EFinanceType.GOODS_MARKET, ESourceType.Player, plr.Cash, true);
+                        _appController.AddFinanceLine("Returning goods: " + item.Good.Name, refundAmount, 0, EFinanceType.Market, ESourceType.Local, plr.Cash, true);
                         _appController.RefreshPlayer(false);
                     }
 

@@ -58,7 +58,7 @@ namespace Garlario.Presentation
             Player p = _appController.GetPlayer();
             // The player is offered unless their own plane is currently flying. No plane at all
             // counts as available.
-            if (p.Plane == null || (p.Plane != null && p.Plane.Status != EPlaneStatus.Flight))
+            if (p.Plane == null || (p.Plane != null && p.Plane.Status != EPlaneStatus.Airborne))
             {
                 if (p.CanFly(plane))
                 {
@@ -71,7 +71,7 @@ namespace Garlario.Presentation
             List<StaffPilot> staffPilots = StaffPilot.GetAllSfaffPilots(_appController.GetPlayer().Id, _appController.GetSettings().IsMSFS2024);
             foreach (StaffPilot pilot in staffPilots)
             {
-                if (pilot.CanFly(plane) && pilot.Status != EStaffPilotStatus.Flight)
+                if (pilot.CanFly(plane) && pilot.Status != EStaffPilotStatus.Flying)
                 {
                     _view.AddStaffPilot(pilot);
                     count++;
@@ -102,7 +102,7 @@ namespace Garlario.Presentation
             List<StaffPilot> staffPilots = StaffPilot.GetAllSfaffPilots(_appController.GetPlayer().Id, _appController.GetSettings().IsMSFS2024);
             foreach (StaffPilot pilot in staffPilots)
             {
-                if (pilot.CanFly(plane) && pilot.Status != EStaffPilotStatus.Flight)
+                if (pilot.CanFly(plane) && pilot.Status != EStaffPilotStatus.Flying)
                 {
                     _view.AddStaffCoPilot(pilot);
                     count++;
@@ -131,7 +131,7 @@ namespace Garlario.Presentation
             List<StaffFlightAttendant>staffFlightAttendants = StaffFlightAttendant.GetAllSfaffFA(_appController.GetPlayer().Id, _appController.GetSettings().IsMSFS2024);
             foreach (StaffFlightAttendant pilot in staffFlightAttendants)
             {
-                if (pilot.Status != EStaffPilotStatus.Flight && plane.AirportIcao == pilot.Location)
+                if (pilot.Status != EStaffPilotStatus.Flying && plane.AirportIcao == pilot.Location)
                 {
                     _view.AddStaffFA(pilot, FA2);
                     count++;

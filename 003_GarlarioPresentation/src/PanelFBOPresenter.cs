@@ -477,7 +477,7 @@ namespace Garlario.Presentation
         /// </summary>
         public void SetHubManager(int fboID, ECrewType type, int id)
         {
-            if (type == ECrewType.StaffManager){
+            if (type == ECrewType.Manager){
                 StaffManager manager = new StaffManager(id);
                 manager.AiManager = new AiManager(manager.ManagerAiId);
                 

@@ -103,7 +103,7 @@ namespace Garlario.Presentation
 
             if (loan.Remaining <= 0)
             {
-                _view.showDialogBox("Loan", "This loan is already paid off", "", "", EDialogueType.OkOnly);
+                _view.showDialogBox("Loan", "This loan is already paid off", "", "", EDialogueType.Info);
                 return;
             }
             _view.ShowPartialPaymentPanel(loanName, loan.Remaining);
@@ -115,11 +115,11 @@ namespace Garlario.Presentation
 
             if (player.Cash < paymentAmount)
             {
-                _view.showDialogBox("Loan", "You don't have enough money to make this payment", "", "", EDialogueType.OkOnly);
+                _view.showDialogBox("Loan", "You don't have enough money to make this payment", "", "", EDialogueType.Info);
                 return;
             }
 
-            DialogResult result = _view.showDialogBox("Loan", "Do you really want to pay " + Convertion.NumberToStringDollar(paymentAmount) + " toward this loan?", "", "", EDialogueType.YesNo);
+            DialogResult result = _view.showDialogBox("Loan", "Do you really want to pay " + Convertion.NumberToStringDollar(paymentAmount) + " toward this loan?", "", "", EDialogueType.Question);
 
             // The view's yes/no dialog is compared against DialogResult.OK, not DialogResult.Yes,
             // so this branch only runs when the view reports OK for the positive answer.
@@ -149,7 +149,7 @@ namespace Garlario.Presentation
                 loan.Save();
 
                 // Payment recording
-                AddFinanceLine("Loan refund", 0, paymentAmount, EFinanceType.Loan, ESourceType.Player, player.Cash);
+                AddFinanceLine("Loan refund", 0, paymentAmount, EFinanceType.Loan, ESourceType.Local, player.Cash);
 
                 _view.HidePartialPaymentPanel();
                 getLoanInfo();
@@ -179,7 +179,7 @@ namespace Garlario.Presentation
             // Check if the current player is an employee (unauthorized action)
             if (_appController.GetPlayer().Worker)
             {
-                _view.showDialogBox("Loan", "Employee can't take a loan.", "", "", EDialogueType.OkOnly);
+                _view.showDialogBox("Loan", "Employee can't take a loan.", "", "", EDialogueType.Info);
                 return;
             }
 
@@ -191,7 +191,7 @@ namespace Garlario.Presentation
             {
                 if (item.Name == loanName)
                 {
-                    _view.showDialogBox("Loan", "You can only take this loan once", "", "", EDialogueType.OkOnly);
+                    _view.showDialogBox("Loan", "You can only take this loan once", "", "", EDialogueType.Info);
                     return;
                 }
             }
@@ -199,12 +199,12 @@ namespace Garlario.Presentation
             // Validate if the player's reputation/rank is sufficient for this loan
             if (getTheRankForThisLaon(loanName) == false)
             {
-                _view.showDialogBox("Loan", "You don't have the rank to take this loan", "", "", EDialogueType.OkOnly);
+                _view.showDialogBox("Loan", "You don't have the rank to take this loan", "", "", EDialogueType.Info);
             }
             else
             {
                 // Final confirmation dialog
-                DialogResult result = _view.showDialogBox("Loan", "Do you really want to take this loan: \r" + Convertion.NumberToStringDollar(loan.Amount) + "? ", "", "", EDialogueType.YesNo);
+                DialogResult result = _view.showDialogBox("Loan", "Do you really want to take this loan: \r" + Convertion.NumberToStringDollar(loan.Amount) + "? ", "", "", EDialogueType.Question);
 
                 if (result == DialogResult.OK)
                 {
@@ -231,7 +231,7 @@ namespace Garlario.Presentation
                     // is only applied when the due is recomputed after a payment.
                     loanPayment.NextDue = Convert.ToInt32(loanPayment.Remaining * 0.1);
                     loanPayment.Add();
-                    AddFinanceLine("Loan taken", loan.Amount, 0, EFinanceType.Loan, ESourceType.Player, player.Cash);
+                    AddFinanceLine("Loan taken", loan.Amount, 0, EFinanceType.Loan, ESourceType.Local, player.Cash);
                     getLoanInfo();
                     LoadFinance();
                     _appController.RefreshPlayer();
@@ -313,7 +313,7 @@ namespace Garlario.Presentation
                     {
                         // Deduct cost and update timestamp for the next 7-day cycle
                         player.Cash -= cost;
-                        AddFinanceLine("Hub weekly renting cost: " + item.ICAO, 0, cost, EFinanceType.OtherExpenses, ESourceType.Airline, player.Cash, false);
+                        AddFinanceLine("Hub weekly renting cost: " + item.ICAO, 0, cost, EFinanceType.Airline, ESourceType.Company, player.Cash, false);
                         // LastPay is set to now, not moved forward by seven days. Any lateness is
                         // absorbed, and only one week is charged however long the gap was.
                         item.LastPay = DateTime.Now;
@@ -322,7 +322,7 @@ namespace Garlario.Presentation
                     else
                     {
                         // Revocation of the FBO if the player cannot afford the rent
-                        _view.showDialogBox("Airline hub renting", "Not enough money to pay weekly hub renting cost: \r" + item.ICAO + " has been removed from your airline", "", "", EDialogueType.OkOnly);
+                        _view.showDialogBox("Airline hub renting", "Not enough money to pay weekly hub renting cost: \r" + item.ICAO + " has been removed from your airline", "", "", EDialogueType.Info);
                         item.Remove();
                     }
                 }
@@ -352,13 +352,13 @@ namespace Garlario.Presentation
                         if (cost < player.Cash)
                         {
                             player.Cash -= cost;
-                            AddFinanceLine("Manager weekly wage: " + item.AiManager.Name, 0, cost, EFinanceType.Wages, ESourceType.Airline, player.Cash, false);
+                            AddFinanceLine("Manager weekly wage: " + item.AiManager.Name, 0, cost, EFinanceType.Staff, ESourceType.Company, player.Cash, false);
                             item.LastPay = DateTime.Now;
                             item.Save();
                         }
                         else
                         {
-                            _view.showDialogBox("Staff Manager", "Not enough money to pay weekly manager wage: \r" + item.AiManager.Name + " has been removed from your staff", "", "", EDialogueType.OkOnly);
+                            _view.showDialogBox("Staff Manager", "Not enough money to pay weekly manager wage: \r" + item.AiManager.Name + " has been removed from your staff", "", "", EDialogueType.Info);
 
                             // Logistical cleaning: free up the location if a manager is removed
                             Airline playerAirline = _appController.GetPlayer().GetAirline();
@@ -395,13 +395,13 @@ namespace Garlario.Presentation
                         if (cost < player.Cash)
                         {
                             player.Cash -= cost;
-                            AddFinanceLine("Flight Attendant Wage: " + fa.Name, 0, cost, EFinanceType.Wages, ESourceType.Airline, player.Cash, false);
+                            AddFinanceLine("Flight Attendant Wage: " + fa.Name, 0, cost, EFinanceType.Staff, ESourceType.Company, player.Cash, false);
                             item.DateHiring = DateTime.Now;
                             item.Save();
                         }
                         else
                         {
-                            _view.showDialogBox("Flight Attendant", "Not enough money to pay weekly FA wage: \r" + fa.Name + " has been removed from your staff", "", "", EDialogueType.OkOnly);
+                            _view.showDialogBox("Flight Attendant", "Not enough money to pay weekly FA wage: \r" + fa.Name + " has been removed from your staff", "", "", EDialogueType.Info);
                             item.Remove();
                         }
                     }
@@ -432,7 +432,7 @@ namespace Garlario.Presentation
                         if (cost < player.Cash)
                         {
                             player.Cash -= cost;
-                            AddFinanceLine("Pilot daily wages  (" + nbrjour.ToString() + " day(s)):  " + item.AiPilot.Name, 0, cost, EFinanceType.Wages, ESourceType.Player, player.Cash, false);
+                            AddFinanceLine("Pilot daily wages  (" + nbrjour.ToString() + " day(s)):  " + item.AiPilot.Name, 0, cost, EFinanceType.Staff, ESourceType.Local, player.Cash, false);
                             item.DateHiring = DateTime.Now;
                             item.Save();
                         }
@@ -440,7 +440,7 @@ namespace Garlario.Presentation
                         {
                             // The message says "weekly", but pilots are charged per day in this
                             // block.
-                            _view.showDialogBox("Pilot Manager", "Not enough money to pay weekly pilot wage: \r" + item.AiPilot.Name + " has been removed from your staff", "", "", EDialogueType.OkOnly);
+                            _view.showDialogBox("Pilot Manager", "Not enough money to pay weekly pilot wage: \r" + item.AiPilot.Name + " has been removed from your staff", "", "", EDialogueType.Info);
 
                             // Logic to return an active aircraft to the player's hangar if the pilot is leaving
                             List<AiPilotFlight> pilotFlightList = AiPilotFlight.GetAllAiPilotFlight(player.Id, _appController.GetSettings().IsMSFS2024);
@@ -450,16 +450,16 @@ namespace Garlario.Presentation
                                 {
                                     itemFlight.Remove();
                                     Plane pl = item.GetCurrentPlane();
-                                    pl.Status = EPlaneStatus.Hangar;
+                                    pl.Status = EPlaneStatus.Idle;
                                     pl.Save();
                                 }
                             }
 
                             // Unassign the aircraft from the pilot before deletion
-                            _appController.ChangePlanePilot(item.CurrentPlane, ECrewType.Pilot, item.Id);
+                            _appController.ChangePlanePilot(item.CurrentPlane, ECrewType.AiPilot, item.Id);
                             // The pilot is soft-deleted through its status rather than removed, so
                             // the row stays.
-                            item.Status = EStaffPilotStatus.IsDeleted;
+                            item.Status = EStaffPilotStatus.Ghost;
                             item.CurrentPlane = 0;
                             item.Save();
                         }
@@ -490,7 +490,7 @@ namespace Garlario.Presentation
                         if (cost < player.Cash)
                         {
                             player.Cash -= cost;
-                            AddFinanceLine("Aircraft weekly insurance cost: " + item.Model.Name, 0, cost, EFinanceType.Insurance, ESourceType.Player, player.Cash, false);
+                            AddFinanceLine("Aircraft weekly insurance cost: " + item.Model.Name, 0, cost, EFinanceType.Insurance, ESourceType.Local, player.Cash, false);
                             item.LastPayDate = DateTime.Now;
                             item.Save();
                         }
@@ -502,7 +502,7 @@ namespace Garlario.Presentation
                             item.Insurance = false;
                             item.Save();
 
-                            _view.showDialogBox("Aircraft insurance", "Not enough money to pay weekly insurance cost: \r" + item.Model.Name + " has been uninsured", "", "", EDialogueType.OkOnly);
+                            _view.showDialogBox("Aircraft insurance", "Not enough money to pay weekly insurance cost: \r" + item.Model.Name + " has been uninsured", "", "", EDialogueType.Info);
                         }
                     }
                 }
@@ -526,7 +526,7 @@ namespace Garlario.Presentation
             foreach (Plane item in hangar.Planes)
             {
                 // Only manage rental
-                if (item.Source == EPlaneSourceType.Renting && item.Enabled)
+                if (item.Source == EPlaneSourceType.rented && item.Enabled)
                 {
                     DateTime LastPayDate = item.LastPayDate;
                     // Check if 24h have passed since the last payment
@@ -551,13 +551,13 @@ namespace Garlario.Presentation
                         if (cost < player.Cash)
                         {
                             player.Cash -= cost;
-                            AddFinanceLine("Aircraft daily renting cost (" + nbrjour.ToString() + " day(s)): " + item.Model.Name, 0, cost, EFinanceType.PlaneRent, ESourceType.Player, player.Cash, false);
+                            AddFinanceLine("Aircraft daily renting cost (" + nbrjour.ToString() + " day(s)): " + item.Model.Name, 0, cost, EFinanceType.Rent, ESourceType.Local, player.Cash, false);
                             item.LastPayDate = DateTime.Now;
                             item.Save();
                         }
                         else
                         {
-                            item.Status = EPlaneStatus.ReturnRequsted;
+                            item.Status = EPlaneStatus.Ghost;
                             item.Save();
                             // Check if the returned aircraft is the currently active one
                             if (_appController.GetPlayer().Plane != null && item.Id == _appController.GetPlayer().Plane.Id)
@@ -566,7 +566,7 @@ namespace Garlario.Presentation
                             }
 
                             // Notification about the return and security deposit refund
-                            _view.showDialogBox("Aircraft rental", "Not enough money to pay renting daily cost: \r" + item.Model.Name + " has been returned", "", "", EDialogueType.OkOnly);
+                            _view.showDialogBox("Aircraft rental", "Not enough money to pay renting daily cost: \r" + item.Model.Name + " has been returned", "", "", EDialogueType.Info);
                             int rentingPledge = Convert.ToInt32(item.Model.Cost * GameBalance.RentingCautionRate);
                             // The refunded deposit is the caution (Model.Cost ×
                             // RentingCautionRate) minus the unpaid rent. If the rent equals or
@@ -575,7 +575,7 @@ namespace Garlario.Presentation
                             if (pledge > 0)
                             {
                                 player.Cash += pledge;
-                                AddFinanceLine("Aircraft renting deposit back: " + item.Model.Name, pledge, 0, EFinanceType.PlaneRent, ESourceType.Player, player.Cash, false);
+                                AddFinanceLine("Aircraft renting deposit back: " + item.Model.Name, pledge, 0, EFinanceType.Rent, ESourceType.Local, player.Cash, false);
                                 _appController.RefreshPlayer();
                             }
 
@@ -588,7 +588,7 @@ namespace Garlario.Presentation
                                 {
                                     itemFlight.Remove();
                                     StaffPilot sp = StaffPilot.GetStaffPilotsByAIPilotID(itemFlight.AiPilotId, player.Id, _appController.GetSettings().IsMSFS2024);
-                                    sp.Status = EStaffPilotStatus.Active; // Free up the pilot
+                                    sp.Status = EStaffPilotStatus.Idle; // Free up the pilot
                                     sp.Save();
                                 }
                             }
@@ -622,11 +622,11 @@ namespace Garlario.Presentation
                         amountPaid = item.NextDue;
                         player.Cash -= item.NextDue;
                         item.Remaining -= item.NextDue;
-                        AddFinanceLine("Loan weekly due", 0, amountPaid, EFinanceType.Loan, ESourceType.Player, player.Cash, false);
+                        AddFinanceLine("Loan weekly due", 0, amountPaid, EFinanceType.Loan, ESourceType.Local, player.Cash, false);
                         if (item.Remaining <= 0)
                         {
                             item.Remove();
-                            _view.showDialogBox("Loan", "You made your final payment on a loan", "", "", EDialogueType.OkOnly);
+                            _view.showDialogBox("Loan", "You made your final payment on a loan", "", "", EDialogueType.Info);
                         }
                         else
                         {
@@ -645,10 +645,10 @@ namespace Garlario.Presentation
                     }
                     else
                     {
-                        _view.showDialogBox("Loan", "You don't have enough money to pay weekly due\rThe due has been added to your remaining loan", "", "", EDialogueType.OkOnly);
+                        _view.showDialogBox("Loan", "You don't have enough money to pay weekly due\rThe due has been added to your remaining loan", "", "", EDialogueType.Info);
                         // amountPaid is still 0 unless an earlier loan in this loop was paid, so
                         // the expense recorded here carries that value rather than the unpaid due.
-                        AddFinanceLine("Loan weekly due added to remaining", 0, amountPaid, EFinanceType.Loan, ESourceType.Player, player.Cash, false);
+                        AddFinanceLine("Loan weekly due added to remaining", 0, amountPaid, EFinanceType.Loan, ESourceType.Local, player.Cash, false);
                         Loan l = Loan.GetLoanByName(item.Name);
                         int loanMaxPayment = Convert.ToInt32(l.Amount * loanMaxPayPercent);
                         // An unpaid due is added back onto the balance and then accrues interest.

@@ -72,7 +72,7 @@ namespace Garlario.Presentation
             List<InformationBox> informationBox = GetInformationBoxList();
             foreach (InformationBox info in informationBox)
             {
-                if (info.Panel == EPanel.FREELANCE && !info.NeverShowAgain)
+                if (info.Panel == EPanel.Freelance && !info.NeverShowAgain)
                 {
                     _view.ShowInformationBox();
                     break;
@@ -122,7 +122,7 @@ namespace Garlario.Presentation
             List<Airport> airports = new List<Airport>();
             // Float-equipped aircraft pass true as the last argument, so they get a different
             // destination set from wheeled aircraft.
-            if (aircraft.WheelType == EWheelsType.FLOAT)
+            if (aircraft.WheelType == EWheelsType.Floats)
             {
                 airports = Airport.GetAirportsBetweenRangesByCategory(aircraft.Qualification, range / 4, range, airportDep.Location, settings.IsMSFS2024, 0, false, true);
             }
@@ -166,9 +166,9 @@ namespace Garlario.Presentation
             plane.AirFrame = 0;
             plane.Fuel = (double)aircraft.FuelCapacity;
             plane.Owner = _appController.GetPlayer().Id;
-            plane.Status = EPlaneStatus.AVAILABLE;
+            plane.Status = EPlaneStatus.Idle;
             plane.Insurance = false;
-            plane.Source = EPlaneSourceType.FREELANCE;
+            plane.Source = EPlaneSourceType.freelance;
 
             int i = 0;
             // This loop ends only when enough jobs are added or the type list is empty. If every
@@ -193,29 +193,29 @@ namespace Garlario.Presentation
 
                 switch (type)
                 {
-                    case EJobType.PASSENGERS:
+                    case EJobType.Passenger:
                         job = new JobPassenger(airportDep, airports, plane, true, player.Rank);
                         // Id -1 marks a generated freelance job. FlyMissionFreelance treats ids
                         // below -1 as community jobs.
                         job.Id = -1;
                         jobFreelances.Add(job);
                         break;
-                    case EJobType.CARGO:
+                    case EJobType.Cargo:
                         job = new JobCargo(airportDep, airports, plane, true, player.Rank);
                         job.Id = -1;
                         jobFreelances.Add(job);
                         break;
-                    case EJobType.AIRLINE:
+                    case EJobType.Airline:
                         job = new JobAirline(airportDep, airports, plane, true, player.Rank);
                         job.Id = -1;
                         jobFreelances.Add(job);
                         break;
-                    case EJobType.REGIONAL_AIRLINE:
+                    case EJobType.RegionalAirline:
                         job = new JobRegionalAirline(airportDep, airports, plane, true, player.Rank);
                         job.Id = -1;
                         jobFreelances.Add(job);
                         break;
-                    case EJobType.SECRET:
+                    case EJobType.SecretPax:
                         // Secret jobs are skipped while the simulator time value is below 3. The
                         // pass counts as used and another type is drawn.
                         if (scData.Time < 3)
@@ -227,17 +227,17 @@ namespace Garlario.Presentation
                         job.Id = -1;
                         jobFreelances.Add(job);
                         break;
-                    case EJobType.BANNER_TOW:
+                    case EJobType.BannerTow:
                         job = new JobBannerTow(airportDep, plane, true, player.Rank);
                         job.Id = -1;
                         jobFreelances.Add(job);
                         break;
-                    case EJobType.DEADLINE:
+                    case EJobType.Deadline:
                         job = new JobDeadline(airportDep, airports, plane, true, player.Rank);
                         job.Id = -1;
                         jobFreelances.Add(job);
                         break;
-                    case EJobType.EMERGENCY:
+                    case EJobType.Emergency:
                         // The radius-based job types raise range to at least 50. Because range is
                         // a local variable, this also widens later radius jobs on the same run,
                         // but the airport band was already fixed above.
@@ -254,14 +254,14 @@ namespace Garlario.Presentation
                         // A drop zone in water is thrown away for wheeled or ski aircraft. The job
                         // is created but not added. The non-short-circuit & still evaluates both
                         // sides, which here are both plain booleans.
-                        if ((plane.Model.WheelType == EWheelsType.WHEELS || plane.Model.WheelType == EWheelsType.SKIS) & isWater)
+                        if ((plane.Model.WheelType == EWheelsType.Wheels || plane.Model.WheelType == EWheelsType.Skis) & isWater)
                         {
                             break;
                         }
 
                         jobFreelances.Add(job);
                         break;
-                    case EJobType.HUMANITARIAN:
+                    case EJobType.Humanitarian:
                         // Humanitarian hubs are searched within 1000, and a job is kept only if
                         // its distance is below the current range.
                         List<PoiHumanitarian> hubs = PoiHumanitarian.GetNearPoiHumanitarian(airportDep.Location, (int)Math.Round(1000d));
@@ -276,7 +276,7 @@ namespace Garlario.Presentation
                         }
 
                         break;
-                    case EJobType.ILLICIT:
+                    case EJobType.IllicitCargo:
                         if (range < 50)
                         {
                             range = 50;
@@ -286,7 +286,7 @@ namespace Garlario.Presentation
                         job.Id = -1;
                         jobFreelances.Add(job);
                         break;
-                    case EJobType.INTERCEPTION:
+                    case EJobType.Interception:
                         if (range < 50)
                         {
                             range = 50;
@@ -296,7 +296,7 @@ namespace Garlario.Presentation
                         job.Id = -1;
                         jobFreelances.Add(job);
                         break;
-                    case EJobType.PARACHUTIST:
+                    case EJobType.Parachute:
                         if (range < 50)
                         {
                             range = 50;
@@ -306,7 +306,7 @@ namespace Garlario.Presentation
                         job.Id = -1;
                         jobFreelances.Add(job);
                         break;
-                    case EJobType.SAR:
+                    case EJobType.Sar:
                         if (range < 50)
                         {
                             range = 50;
@@ -316,17 +316,17 @@ namespace Garlario.Presentation
                         job.Id = -1;
                         jobFreelances.Add(job);
                         break;
-                    case EJobType.SENSITIVE:
+                    case EJobType.Sensitive:
                         job = new JobSensitive(airportDep, airports, plane, true, player.Rank);
                         job.Id = -1;
                         jobFreelances.Add(job);
                         break;
-                    case EJobType.DANGEROUS:
+                    case EJobType.Dangerous:
                         job = new JobDangerous(airportDep, airports, plane, true, player.Rank);
                         job.Id = -1;
                         jobFreelances.Add(job);
                         break;
-                    case EJobType.TOURIST:
+                    case EJobType.Tourist:
                         List<Poi> pois = Poi.GetNearPois(airportDep.Location, (int)Math.Round(50d));
                         // Tourist jobs need at least two points of interest within 50, while the
                         // VIP helicopter case below needs only one.
@@ -338,12 +338,12 @@ namespace Garlario.Presentation
                         }
 
                         break;
-                    case EJobType.VIP:
+                    case EJobType.Vip:
                         job = new JobVIP(airportDep, airports, plane, true, player.Rank);
                         job.Id = -1;
                         jobFreelances.Add(job);
                         break;
-                    case EJobType.VIP_HELICO:
+                    case EJobType.VipHelico:
                         List<Poi> poisH = Poi.GetNearPois(airportDep.Location, (int)Math.Round(50d));
                         if (poisH.Count > 0)
                         {
@@ -353,7 +353,7 @@ namespace Garlario.Presentation
                         }
 
                         break;
-                    case EJobType.WILDFIRE:
+                    case EJobType.WildFire:
                         if (range < 50)
                         {
                             range = 50;
@@ -414,9 +414,9 @@ namespace Garlario.Presentation
             plane.AirFrame = 0;
             plane.Fuel = (double)aircraft.FuelCapacity;
             plane.Owner = _appController.GetPlayer().Id;
-            plane.Status = EPlaneStatus.AVAILABLE;
+            plane.Status = EPlaneStatus.Idle;
             plane.Insurance = false;
-            plane.Source = EPlaneSourceType.COMMUNITY;
+            plane.Source = EPlaneSourceType.community;
             // The id is decremented before each line is used, so the first line gets -2. This
             // numbering is what the completion checks and scaling factors below rely on.
             int id = -1;
@@ -576,7 +576,7 @@ namespace Garlario.Presentation
                     // Types not listed here add nothing for that line.
                     switch (line.JobType)
                     {
-                        case (int)EJobType.PASSENGERS:
+                        case (int)EJobType.Passenger:
                             job = new JobPassenger(departure, airports, plane, true, player.Rank);
                             job.Id = id;
                             job.Request = "Bring this passengers from " + line.Departure + " to " + line.Arrival + " NF will use the job weight, adjusting your payload is not mandatory";
@@ -586,7 +586,7 @@ namespace Garlario.Presentation
                             job.Reward = line.GoodPrice * job.Pax;
                             jobFreelances.Add(job);
                             break;
-                        case (int)EJobType.AIRLINE:
+                        case (int)EJobType.Airline:
                             job = new JobAirline(departure, airports, plane, true, player.Rank);
                             job.Id = id;
                             job.Request = "Bring this passengers from " + line.Departure + " to " + line.Arrival + " NF will use the job weight, adjusting your payload is not mandatory";
@@ -594,7 +594,7 @@ namespace Garlario.Presentation
                             job.Reward = line.GoodPrice * job.Pax;
                             jobFreelances.Add(job);
                             break;
-                        case (int)EJobType.REGIONAL_AIRLINE:
+                        case (int)EJobType.RegionalAirline:
                             job = new JobRegionalAirline(departure, airports, plane, true, player.Rank);
                             job.Id = id;
                             job.Request = "Bring this passengers from " + line.Departure + " to " + line.Arrival + " NF will use the job weight, adjusting your payload is not mandatory";
@@ -602,7 +602,7 @@ namespace Garlario.Presentation
                             job.Reward = line.GoodPrice * job.Pax;
                             jobFreelances.Add(job);
                             break;
-                        case (int)EJobType.VIP:
+                        case (int)EJobType.Vip:
                             job = new JobVIP(departure, airports, plane, true, player.Rank);
                             job.Id = id;
                             job.Request = "Bring this passengers from " + line.Departure + " to " + line.Arrival + " NF will use the job weight, adjusting your payload is not mandatory";
@@ -610,7 +610,7 @@ namespace Garlario.Presentation
                             job.Reward = line.GoodPrice * job.Pax;
                             jobFreelances.Add(job);
                             break;
-                        case (int)EJobType.CARGO:
+                        case (int)EJobType.Cargo:
                             job = new JobCargo(departure, airports, plane, true, player.Rank);
                             job.Id = id;
                             job.Request = "Bring " + line.GoodText + " from " + line.Departure + " to " + line.Arrival + " NF will use the job weight, adjusting your payload is not mandatory";
@@ -618,7 +618,7 @@ namespace Garlario.Presentation
                             job.Reward = line.GoodPrice * job.Weight;
                             jobFreelances.Add(job);
                             break;
-                        case (int)EJobType.SENSITIVE:
+                        case (int)EJobType.Sensitive:
                             job = new JobSensitive(departure, airports, plane, true, player.Rank);
                             job.Id = id;
                             job.Request = "Bring " + line.GoodText + " from " + line.Departure + " to " + line.Arrival + " NF will use the job weight, adjusting your payload is not mandatory";
@@ -626,7 +626,7 @@ namespace Garlario.Presentation
                             job.Reward = line.GoodPrice * job.Weight;
                             jobFreelances.Add(job);
                             break;
-                        case (int)EJobType.DEADLINE:
+                        case (int)EJobType.Deadline:
                             job = new JobDeadline(departure, airports, plane, true, player.Rank);
                             job.Id = id;
                             job.Request = "Bring " + line.GoodText + " from " + line.Departure + " to " + line.Arrival + " NF will use the job weight, adjusting your payload is not mandatory";
@@ -634,7 +634,7 @@ namespace Garlario.Presentation
                             job.Reward = line.GoodPrice * job.Weight;
                             jobFreelances.Add(job);
                             break;
-                        case (int)EJobType.DANGEROUS:
+                        case (int)EJobType.Dangerous:
                             job = new JobDangerous(departure, airports, plane, true, player.Rank);
                             job.Id = id;
                             job.Request = "Bring " + line.GoodText + " from " + line.Departure + " to " + line.Arrival + " NF will use the job weight, adjusting your payload is not mandatory";
@@ -729,11 +729,11 @@ namespace Garlario.Presentation
 
                 if (_view.CurrentMSFSICAO != jobfreelance.Departure)
                 {
-                    DialogResult result = _view.showDialogBox("Community event", "You must be at " + jobfreelance.Departure + " into MSFS to start this job", "", "", EDialogueType.OK_CANCEL);
+                    DialogResult result = _view.showDialogBox("Community event", "You must be at " + jobfreelance.Departure + " into MSFS to start this job", "", "", EDialogueType.Question);
                 }
                 else if (_view.CurrentMSFSAircraft.MaxPayload < jobfreelance.Weight)
                 {
-                    DialogResult result = _view.showDialogBox("Community event", "Your current MSFS aircrfat has not enough payload to load this job weight", "", "", EDialogueType.OK_CANCEL);
+                    DialogResult result = _view.showDialogBox("Community event", "Your current MSFS aircrfat has not enough payload to load this job weight", "", "", EDialogueType.Question);
                 }
                 else
                 {
@@ -756,9 +756,9 @@ namespace Garlario.Presentation
 
                 // Dangerous freelance jobs require either the AI pilots or the airline
                 // registration. Without one, only a dialog is shown.
-                if (jobfreelance.Type == EJobType.DANGEROUS && !License.IsRegisteredToAiPilots() && !License.IsRegisteredToAirline())
+                if (jobfreelance.Type == EJobType.Dangerous && !License.IsRegisteredToAiPilots() && !License.IsRegisteredToAirline())
                 {
-                    DialogResult result = _view.showDialogBox("Freelance", "You must be in company mode to fly hazardous job. Go to the Store panel for more info", "", "", EDialogueType.OK_CANCEL);
+                    DialogResult result = _view.showDialogBox("Freelance", "You must be in company mode to fly hazardous job. Go to the Store panel for more info", "", "", EDialogueType.Question);
                     return;
                 }
 

@@ -229,7 +229,7 @@ namespace Garlario.Presentation
                 {
                     // Only the first job decides the line. Helicopter jobs use the job's own
                     // departure, and other types start from the plane's current airport.
-                    if(jobs.First().Type == EJobType.Helicopter)
+                    if(jobs.First().Type == EJobType.VipHelico)
                     {
                         _view.AddPolyLine(new List<Location>()
                         {
@@ -390,7 +390,7 @@ namespace Garlario.Presentation
                     }
                     AiPilot testobj = new AiPilot(s.PilotAIId);
                     // Resting pilots get neither a pilot icon nor an airport marker.
-                    if (s.Status != EStaffPilotStatus.RESTING)
+                    if (s.Status != EStaffPilotStatus.Tired)
                     {
                         filtredSP.Add(s);
                         Airport temp = Airport.GetAirport(s.Location, settings.IsMSFS2024);
@@ -415,7 +415,7 @@ namespace Garlario.Presentation
                             break;
                         }
                         AiFlightAttendant testobj = new AiFlightAttendant(s.FlightAtAIId);
-                        if (s.Status != EStaffPilotStatus.RESTING)
+                        if (s.Status != EStaffPilotStatus.Tired)
                         {
                             filtredFA.Add(s);
                             Airport temp = Airport.GetAirport(s.Location, settings.IsMSFS2024);
@@ -434,7 +434,7 @@ namespace Garlario.Presentation
             {
                 // The AEROLATYPE map type clears only the pilot layer. Other map types clear the
                 // whole staff layer.
-                if (_appController.GetSettings().MapType == EMapType.AEROLATYPE)
+                if (_appController.GetSettings().MapType == EMapType.GarlaRioOSM)
                 {
                     _view.CleanStaffPilotMap();
                 }
@@ -461,7 +461,7 @@ namespace Garlario.Presentation
                             break;
                         }
                         AiFlightAttendant testobj = new AiFlightAttendant(s.FlightAtAIId);
-                        if (s.Status != EStaffPilotStatus.RESTING)
+                        if (s.Status != EStaffPilotStatus.Tired)
                         {
                             filtredFA.Add(s);
                             Airport temp = Airport.GetAirport(s.Location, settings.IsMSFS2024);
@@ -478,7 +478,7 @@ namespace Garlario.Presentation
                 else
                 {
                     // Same per-map-type cleanup as for pilots, but on the attendant layer.
-                    if (_appController.GetSettings().MapType == EMapType.AEROLATYPE)
+                    if (_appController.GetSettings().MapType == EMapType.GarlaRioOSM)
                     {
                         _view.CleanStaffFAMap();
                     }
@@ -510,7 +510,7 @@ namespace Garlario.Presentation
                         break;
                     }
                     AiFlightAttendant testobj = new AiFlightAttendant(s.FlightAtAIId);
-                    if (s.Status != EStaffPilotStatus.RESTING)
+                    if (s.Status != EStaffPilotStatus.Tired)
                     {
                         filtredFA.Add(s);
                         Airport temp = Airport.GetAirport(s.Location, settings.IsMSFS2024);
@@ -524,7 +524,7 @@ namespace Garlario.Presentation
             }
             else
             {
-                if (_appController.GetSettings().MapType == EMapType.AEROLATYPE)
+                if (_appController.GetSettings().MapType == EMapType.GarlaRioOSM)
                 {
                     _view.CleanStaffFAMap();
                 }

@@ -62,7 +62,7 @@ namespace Garlario.Presentation
             List<InformationBox> safetyBoxes = GetInformationBoxList();
             foreach (InformationBox safety in safetyBoxes)
             {
-                if (safety.Panel == EPanel.GOODS_MARKET)
+                if (safety.Panel == EPanel.Market)
                 {
                     if (!safety.NeverShowAgain)
                     {
@@ -149,7 +149,7 @@ namespace Garlario.Presentation
             }
             else
             {
-                _appController.showDialogBox("Goods Market", "Invalid ICAO", "", "", EDialogueType.OK);
+                _appController.showDialogBox("Goods Market", "Invalid ICAO", "", "", EDialogueType.Info);
             }
         }
 
@@ -175,7 +175,7 @@ namespace Garlario.Presentation
             }
             else
             {
-                _appController.showDialogBox("Goods Market", "Invalid ICAO", "", "", EDialogueType.OK);
+                _appController.showDialogBox("Goods Market", "Invalid ICAO", "", "", EDialogueType.Info);
             }
         }
         /// <summary>
@@ -211,36 +211,36 @@ namespace Garlario.Presentation
                     int totalCost = good.UnitPrice * quantitySelected;
                     if (good.Icao != currentPlane.AirportIcao)
                     {
-                        _appController.showDialogBox("Wrong market", "The selected aircraft is not at this airport market (Aircraft at: " + currentPlane.AirportIcao + ", market at: " + good.Icao + ")", "", "", EDialogueType.OK);
+                        _appController.showDialogBox("Wrong market", "The selected aircraft is not at this airport market (Aircraft at: " + currentPlane.AirportIcao + ", market at: " + good.Icao + ")", "", "", EDialogueType.Info);
                     }
-                    else if (currentPlane.Source == EPlaneSourceType.Qualification)
+                    else if (currentPlane.Source == EPlaneSourceType.qualification)
                     {
-                        _appController.showDialogBox("Goods Market", "You cannot add goods to a qualification plane", "", "", EDialogueType.OK);
+                        _appController.showDialogBox("Goods Market", "You cannot add goods to a qualification plane", "", "", EDialogueType.Info);
                     }
                     else if (plr.Cash < totalCost)
                     {
-                        _appController.showDialogBox("Goods Market", "Not enough money to buy this good", "", "", EDialogueType.OK);
+                        _appController.showDialogBox("Goods Market", "Not enough money to buy this good", "", "", EDialogueType.Info);
                     }
-                    else if (currentPlane.Status == EPlaneStatus.Flying)
+                    else if (currentPlane.Status == EPlaneStatus.Airborne)
                     {
-                        _appController.showDialogBox("Goods Market", "You cannot do this while the engine is running", "", "", EDialogueType.OK);
+                        _appController.showDialogBox("Goods Market", "You cannot do this while the engine is running", "", "", EDialogueType.Info);
                     }
-                    else if (currentPlane.Status == EPlaneStatus.Damaged)
+                    else if (currentPlane.Status == EPlaneStatus.HS)
                     {
-                        _appController.showDialogBox("Goods Market", "Your plane needs repairs before you can purchase goods", "", "", EDialogueType.OK);
+                        _appController.showDialogBox("Goods Market", "Your plane needs repairs before you can purchase goods", "", "", EDialogueType.Info);
                     }
                     else if (currentPlane.Status != EPlaneStatus.Idle)
                     {
-                        _appController.showDialogBox("Goods Market", "Your plane is not in an idle state. You cannot purchase goods", "", "", EDialogueType.OK);
+                        _appController.showDialogBox("Goods Market", "Your plane is not in an idle state. You cannot purchase goods", "", "", EDialogueType.Info);
                     }
                     else if (quantitySelected * good.Good.Unitweight > currentPlane.GetRemainingPayloadCapacity(_appController.GetSettings().IsMSFS2024))
                     {
-                        _appController.showDialogBox("Goods Market", "Total weight in cargo is greater than the selected plane remaining payload ", "Remaining payload: " + currentPlane.GetRemainingPayloadCapacity(_appController.GetSettings().IsMSFS2024) + " lbs", "", EDialogueType.OK);
+                        _appController.showDialogBox("Goods Market", "Total weight in cargo is greater than the selected plane remaining payload ", "Remaining payload: " + currentPlane.GetRemainingPayloadCapacity(_appController.GetSettings().IsMSFS2024) + " lbs", "", EDialogueType.Info);
                     }
                     else
                     {
                         string iconTitle = "cargo_Item_" + good.Good.Name.Replace(" ", "_");
-                        DialogResult dr = _appController.showDialogBox("Goods Market", "Do you really want to buy " + quantitySelected + " of " + good.Good.Name, "Cost: " + Convertion.NumberToStringDollar(totalCost), iconTitle, EDialogueType.YESNO);
+                        DialogResult dr = _appController.showDialogBox("Goods Market", "Do you really want to buy " + quantitySelected + " of " + good.Good.Name, "Cost: " + Convertion.NumberToStringDollar(totalCost), iconTitle, EDialogueType.Question);
                         // A confirmed YESNO dialog is treated as DialogResult.OK here.
                         if (dr == DialogResult.OK)
                         {
@@ -266,7 +266,7 @@ namespace Garlario.Presentation
                             _view.InitialRemainingCargo = _view.RemainingCargo;
                             GetPlaneCargos(currentPlane);
                             plr.Cash = plr.Cash - Convert.ToInt32(totalCost);
-                            _appController.AddFinanceLine("Buying goods: " + good.Good.Name, 0, Convert.ToInt32(totalCost), EFinanceType.GOODS_MARKET, ESourceType.Player, plr.Cash, true);
+                            _appController.AddFinanceLine("Buying goods: " + good.Good.Name, 0, Convert.ToInt32(totalCost), EFinanceType.Market, ESourceType.Local, plr.Cash, true);
                             _appController.RefreshPlayer(false);
 
                             if (!(good.Quantity > 0))
@@ -289,7 +289,7 @@ namespace Garlario.Presentation
                             var pilotinfo = currentPlane.GetPilot();
                             ECrewType paytype = pilotinfo.type;
                             // Only pay-per-load crews are told about the purchase.
-                            if (paytype == ECrewType.Payperload)
+                            if (paytype == ECrewType.Player)
                             {
                                 _appController.BuyCargo(newCargo);
                             }
@@ -316,16 +316,16 @@ namespace Garlario.Presentation
                 {
                     if (good.Icao != currentPlane.AirportIcao)
                     {
-                        _appController.showDialogBox("Wrong market", "The selected aircraft is not at this airport market (Aircraft at: " + currentPlane.AirportIcao + ", market at: " + good.Icao + ")", "", "", EDialogueType.OK);
+                        _appController.showDialogBox("Wrong market", "The selected aircraft is not at this airport market (Aircraft at: " + currentPlane.AirportIcao + ", market at: " + good.Icao + ")", "", "", EDialogueType.Info);
                     }
-                    else if (currentPlane.Status == EPlaneStatus.Flying)
+                    else if (currentPlane.Status == EPlaneStatus.Airborne)
                     {
-                        _appController.showDialogBox("Goods Market", "You cannot do this while the engine is running", "", "", EDialogueType.OK);
+                        _appController.showDialogBox("Goods Market", "You cannot do this while the engine is running", "", "", EDialogueType.Info);
                     }
                     else
                     {
                         string iconTitle = "cargo_Item_" + good.Good.Name.Replace(" ", "_");
-                        DialogResult dr = _appController.showDialogBox("Goods Market", "Do you really want to sell " + quantitySelected + " of " + good.Good.Name, "Price: " + Convertion.NumberToStringDollar(totalPrice), iconTitle, EDialogueType.YESNO);
+                        DialogResult dr = _appController.showDialogBox("Goods Market", "Do you really want to sell " + quantitySelected + " of " + good.Good.Name, "Price: " + Convertion.NumberToStringDollar(totalPrice), iconTitle, EDialogueType.Question);
                         if (dr == DialogResult.OK)
                         {
                             // Reduces the market's remaining demand for this good. It is removed
@@ -361,7 +361,7 @@ namespace Garlario.Presentation
                                     GetPlaneCargos(currentPlane);
 
                                     plr.Cash = plr.Cash + Convert.ToInt32(totalPrice);
-                                    _appController.AddFinanceLine("Selling goods: " + good.Good.Name, Convert.ToInt32(totalPrice), 0, EFinanceType.GOODS_MARKET, ESourceType.Player, plr.Cash, true);
+                                    _appController.AddFinanceLine("Selling goods: " + good.Good.Name, Convert.ToInt32(totalPrice), 0, EFinanceType.Market, ESourceType.Local, plr.Cash, true);
                                     _appController.RefreshPlayer(false);
 
                                     // At zero the good was already removed above and is saved here
@@ -496,13 +496,13 @@ namespace Garlario.Presentation
 
             while (i >= 0)
             {
-                if (cargos[i].Consigne == EConsigne.Express)
+                if (cargos[i].Consigne == EConsigne.Delay)
                 {
                     // Expired means the day after the expiration date, since it compares against
                     // DateTime.Today. Only express cargo expires.
                     if (DateTime.Today > cargos[i].Expirationdate)
                     {
-                        DialogResult dr = _appController.showDialogBox("Goods Market", "Good expiration date has been reached, you lost all " + cargos[i].Good.Name + " ", "", "", EDialogueType.OK);
+                        DialogResult dr = _appController.showDialogBox("Goods Market", "Good expiration date has been reached, you lost all " + cargos[i].Good.Name + " ", "", "", EDialogueType.Info);
 
                         // Each lost good is reported sold as complete, then removed; panels and
                         // briefing are rebuilt once per item.

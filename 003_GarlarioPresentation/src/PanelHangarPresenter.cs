@@ -179,7 +179,7 @@ namespace Garlario.Presentation
             {
                 if (plane.Status == EPlaneStatus.Airborne)
                 {
-                    _view.showDialogBox("Aircraft Airborne", "You cannot do this while the engine is running", "", "", EDialogueType.OkOnly);
+                    _view.showDialogBox("Aircraft Airborne", "You cannot do this while the engine is running", "", "", EDialogueType.Info);
                     return;
                 }
             }
@@ -288,7 +288,7 @@ namespace Garlario.Presentation
             }
             else
             {
-                if (plane.Status == EPlaneStatus.Mission)
+                if (plane.Status == EPlaneStatus.Ghost)
                 {
                     _view.RefreshPlaneInfo(null, false);
                 }
@@ -341,15 +341,15 @@ namespace Garlario.Presentation
 
             // Only Ready and Broken planes can be refuelled. Every other status, including
             // Mission, gets the engine-running message.
-            if (!(plane.Status == EPlaneStatus.Ready) && !(plane.Status == EPlaneStatus.Broken))
+            if (!(plane.Status == EPlaneStatus.Idle) && !(plane.Status == EPlaneStatus.HS))
             {
-                _view.showDialogBox("Aircraft Airborne", "You cannot do this while the engine is running", "", "", EDialogueType.OkOnly);
+                _view.showDialogBox("Aircraft Airborne", "You cannot do this while the engine is running", "", "", EDialogueType.Info);
             }
             else
             {
                 if (askedFuel < intialFuel)
                 {
-                    DialogResult dialogResult = _view.showDialogBox("Fuel Maintenance", "Do you really want to remove this fuel from your aircraft?", "", "", EDialogueType.OkCancel);
+                    DialogResult dialogResult = _view.showDialogBox("Fuel Maintenance", "Do you really want to remove this fuel from your aircraft?", "", "", EDialogueType.Question);
 
                     if (dialogResult == DialogResult.OK)
                     {
@@ -430,7 +430,7 @@ namespace Garlario.Presentation
                         bonus = Convert.ToInt32(toPay * 0.5);
                         toPay -= bonus;
 
-                        StaffManagerLog log = new StaffManagerLog(DateTime.Now, EBonusManager.Fuel, manager.AiManager.Id, "Gain of fuel cost: " + Convertion.NumberToStringDollar(bonus), player.Id);
+                        StaffManagerLog log = new StaffManagerLog(DateTime.Now, EBonusManager.BonusFuel, manager.AiManager.Id, "Gain of fuel cost: " + Convertion.NumberToStringDollar(bonus), player.Id);
                         textBonus = "m_m_" + manager.AiManager.Name;
                         log.Create();
 
@@ -457,7 +457,7 @@ namespace Garlario.Presentation
                     // Cash is checked against the final price, with bonus and surcharge included.
                     if (toPay > player.Cash)
                     {
-                        _view.showDialogBox("Fuel cost", "You don't have enough money to buy this amount of fuel", "", "", EDialogueType.OkOnly);
+                        _view.showDialogBox("Fuel cost", "You don't have enough money to buy this amount of fuel", "", "", EDialogueType.Info);
                         return;
                     }
 
@@ -465,11 +465,11 @@ namespace Garlario.Presentation
 
                     if (toLog)
                     {
-                        dialogResult = _view.showDialogBox("Fuel Maintenance", feedback + "(Manager bonus applied)", "", "", EDialogueType.OkCancel);
+                        dialogResult = _view.showDialogBox("Fuel Maintenance", feedback + "(Manager bonus applied)", "", "", EDialogueType.Question);
                     }
                     else
                     {
-                        dialogResult = _view.showDialogBox("Fuel Maintenance", feedback, "", "", EDialogueType.OkCancel);
+                        dialogResult = _view.showDialogBox("Fuel Maintenance", feedback, "", "", EDialogueType.Question);
                     }
 
                     if (dialogResult == DialogResult.OK)
@@ -495,7 +495,7 @@ namespace Garlario.Presentation
                         // the finance line, so cash and the log always agree.
                         player.Cash -= Convert.ToInt32(toPay);
 
-                        _appController.AddFinanceLine("Buying fuel: " + plane.Model.Name, 0, Convert.ToInt32(toPay), EFinanceType.PlaneCostFuelRepair, ESourceType.Plane, player.Cash, true);
+                        _appController.AddFinanceLine("Buying fuel: " + plane.Model.Name, 0, Convert.ToInt32(toPay), EFinanceType.Fuel, ESourceType.Local, player.Cash, true);
                         _appController.RefreshPlayer(false);
                     }
                 }
@@ -536,9 +536,9 @@ namespace Garlario.Presentation
                 return;
             }
 
-            if (!(plane.Status == EPlaneStatus.Ready) && !(plane.Status == EPlaneStatus.Broken))
+            if (!(plane.Status == EPlaneStatus.Idle) && !(plane.Status == EPlaneStatus.HS))
             {
-                _view.showDialogBox("Aircraft Airborne", "You cannot do this while the engine is running", "", "", EDialogueType.OkOnly);
+                _view.showDialogBox("Aircraft Airborne", "You cannot do this while the engine is running", "", "", EDialogueType.Info);
             }
             else
             {
@@ -583,7 +583,7 @@ namespace Garlario.Presentation
                         bonus = Convert.ToInt32(toPay * 0.5);
                         toPay -= bonus;
 
-                        StaffManagerLog log = new StaffManagerLog(DateTime.Now, EBonusManager.Mechanic, manager.AiManager.Id, "Gain of maintenance cost: " + Convertion.NumberToStringDollar(bonus), player.Id);
+                        StaffManagerLog log = new StaffManagerLog(DateTime.Now, EBonusManager.BonusRepair, manager.AiManager.Id, "Gain of maintenance cost: " + Convertion.NumberToStringDollar(bonus), player.Id);
                         textBonus = "m_m_" + manager.AiManager.Name;
                         log.Create();
 
@@ -601,7 +601,7 @@ namespace Garlario.Presentation
 
                     if (toPay > (double)player.Cash)
                     {
-                        _view.showDialogBox("Repair cost", "You don't have enough money to repair", "", "", EDialogueType.OkOnly);
+                        _view.showDialogBox("Repair cost", "You don't have enough money to repair", "", "", EDialogueType.Info);
                     }
                     else
                     {
@@ -609,11 +609,11 @@ namespace Garlario.Presentation
 
                         if (hasManagerBonus)
                         {
-                            dialogResult = _view.showDialogBox("Hull Maintenance", "Do you want to repair the hull for " + Convertion.NumberToStringDollar(toPay) + "? (manager bonus applied)", "", "", EDialogueType.OkCancel);
+                            dialogResult = _view.showDialogBox("Hull Maintenance", "Do you want to repair the hull for " + Convertion.NumberToStringDollar(toPay) + "? (manager bonus applied)", "", "", EDialogueType.Question);
                         }
                         else
                         {
-                            dialogResult = _view.showDialogBox("Hull Maintenance", "Do you want to repair the hull for " + Convertion.NumberToStringDollar(toPay), "", "", EDialogueType.OkCancel);
+                            dialogResult = _view.showDialogBox("Hull Maintenance", "Do you want to repair the hull for " + Convertion.NumberToStringDollar(toPay), "", "", EDialogueType.Question);
                         }
 
                             
@@ -626,7 +626,7 @@ namespace Garlario.Presentation
                             // engine condition. At 25 or below the status is left unchanged.
                             if (plane.StatusHull > 25)
                             {
-                                plane.Status = EPlaneStatus.Ready;
+                                plane.Status = EPlaneStatus.Idle;
                             }
 
                             plane.Save();
@@ -642,7 +642,7 @@ namespace Garlario.Presentation
                             }
 
                             player.Cash -= Convert.ToInt32(toPay);
-                            _appController.AddFinanceLine("Repairing hull: " + plane.Model.Name, 0, Convert.ToInt32(toPay), EFinanceType.PlaneRepairments, ESourceType.Plane, player.Cash, true);
+                            _appController.AddFinanceLine("Repairing hull: " + plane.Model.Name, 0, Convert.ToInt32(toPay), EFinanceType.Maintenance, ESourceType.Local, player.Cash, true);
 
                             _view.CloseMaintenancePanel();
                             _appController.RefreshPlayer(false);
@@ -685,9 +685,9 @@ namespace Garlario.Presentation
                 return;
             }
 
-            if (!(plane.Status == EPlaneStatus.Ready) && !(plane.Status == EPlaneStatus.Broken))
+            if (!(plane.Status == EPlaneStatus.Idle) && !(plane.Status == EPlaneStatus.HS))
             {
-                _view.showDialogBox("Aircraft Airborne", "You cannot do this while the engine is running", "", "", EDialogueType.OkOnly);
+                _view.showDialogBox("Aircraft Airborne", "You cannot do this while the engine is running", "", "", EDialogueType.Info);
             }
             else
             {
@@ -728,7 +728,7 @@ namespace Garlario.Presentation
                         bonus = Convert.ToInt32(toPay * 0.5);
                         toPay -= bonus;
 
-                        StaffManagerLog log = new StaffManagerLog(DateTime.Now, EBonusManager.Mechanic, manager.AiManager.Id, "Gain of maintenance cost: " + Convertion.NumberToStringDollar(bonus), player.Id);
+                        StaffManagerLog log = new StaffManagerLog(DateTime.Now, EBonusManager.BonusRepair, manager.AiManager.Id, "Gain of maintenance cost: " + Convertion.NumberToStringDollar(bonus), player.Id);
                         textBonus = "m_m_" + manager.AiManager.Name;
                         log.Create();
 
@@ -741,7 +741,7 @@ namespace Garlario.Presentation
 
                     if (toPay > (double)player.Cash)
                     {
-                        _view.showDialogBox("Repair cost", "You don't have enough money to repair", "", "", EDialogueType.OkOnly);
+                        _view.showDialogBox("Repair cost", "You don't have enough money to repair", "", "", EDialogueType.Info);
                     }
                     else
                     {
@@ -749,11 +749,11 @@ namespace Garlario.Presentation
 
                         if (isPilot)
                         {
-                            dialogResult = _view.showDialogBox("Engine Maintenance", "Do you want to repair the engine for " + Convertion.NumberToStringDollar(toPay) + "? (manager bonus applied)", "", "", EDialogueType.OkCancel);
+                            dialogResult = _view.showDialogBox("Engine Maintenance", "Do you want to repair the engine for " + Convertion.NumberToStringDollar(toPay) + "? (manager bonus applied)", "", "", EDialogueType.Question);
                         }
                         else
                         {
-                           dialogResult = _view.showDialogBox("Engine Maintenance", "Do you want to repair the engine for " + Convertion.NumberToStringDollar(toPay), "", "", EDialogueType.OkCancel);
+                           dialogResult = _view.showDialogBox("Engine Maintenance", "Do you want to repair the engine for " + Convertion.NumberToStringDollar(toPay), "", "", EDialogueType.Question);
                         }
 
                             
@@ -766,7 +766,7 @@ namespace Garlario.Presentation
                             // the same rule as for hull repair.
                             if (plane.StatusEngine > 25)
                             {
-                                plane.Status = EPlaneStatus.Ready;
+                                plane.Status = EPlaneStatus.Idle;
                             }
 
                             plane.Save();
@@ -779,7 +779,7 @@ namespace Garlario.Presentation
                             }
 
                             player.Cash -= Convert.ToInt32(toPay);
-                            _appController.AddFinanceLine("Repairing engine: " + plane.Model.Name, 0, Convert.ToInt32(toPay), EFinanceType.PlaneRepairments, ESourceType.Plane, player.Cash, true);
+                            _appController.AddFinanceLine("Repairing engine: " + plane.Model.Name, 0, Convert.ToInt32(toPay), EFinanceType.Maintenance, ESourceType.Local, player.Cash, true);
 
                             _view.CloseMaintenancePanel();
                             _appController.RefreshPlayer(false);
@@ -809,9 +809,9 @@ namespace Garlario.Presentation
 
             // Loaned planes are rejected before pricing. Rented, leased and qualification planes
             // are rejected later, after the airborne and broken checks.
-            if (plane.Source == EPlaneSourceType.Loaned)
+            if (plane.Source == EPlaneSourceType.rented)
             {
-                _view.showDialogBox("Aircraft loaned", "You cannot insure a loaned plane", "", "", EDialogueType.OkOnly);
+                _view.showDialogBox("Aircraft loaned", "You cannot insure a loaned plane", "", "", EDialogueType.Info);
                 return;
             }
 
@@ -821,29 +821,29 @@ namespace Garlario.Presentation
 
             if (plane.Status == EPlaneStatus.Airborne)
             {
-                _view.showDialogBox("Aircraft Airborne", "You cannot do this while the engine is running", "", "", EDialogueType.OkOnly);
+                _view.showDialogBox("Aircraft Airborne", "You cannot do this while the engine is running", "", "", EDialogueType.Info);
                 return;
             }
 
-            if (plane.Status == EPlaneStatus.Broken)
+            if (plane.Status == EPlaneStatus.HS)
             {
-                _view.showDialogBox("Aircraft Repairs", "Your aircraft needs repairs before it can be insured", "", "", EDialogueType.OkOnly);
+                _view.showDialogBox("Aircraft Repairs", "Your aircraft needs repairs before it can be insured", "", "", EDialogueType.Info);
                 return;
             }
 
-            if (plane.Source == EPlaneSourceType.Rent || plane.Source == EPlaneSourceType.Leased || plane.Source == EPlaneSourceType.Qualification)
+            if (plane.Source == EPlaneSourceType.rented || plane.Source == EPlaneSourceType.rented || plane.Source == EPlaneSourceType.qualification)
             {
-                _view.showDialogBox("Aircraft Insurance", "You cannot insure a rented aircraft", "", "", EDialogueType.OkOnly);
+                _view.showDialogBox("Aircraft Insurance", "You cannot insure a rented aircraft", "", "", EDialogueType.Info);
                 return;
             }
 
             if (player.Cash < cost)
             {
-                _view.showDialogBox("Aircraft Insurance", "You don't have enough money to insure this aircraft", "", "", EDialogueType.OkOnly);
+                _view.showDialogBox("Aircraft Insurance", "You don't have enough money to insure this aircraft", "", "", EDialogueType.Info);
             }
             else
             {
-                DialogResult dialogResult = _view.showDialogBox("Aircraft Insurance", "Do you really want to insure your aircraft for\r" + Convertion.NumberToStringDollar(cost) + "/week", "", "", EDialogueType.OkCancel);
+                DialogResult dialogResult = _view.showDialogBox("Aircraft Insurance", "Do you really want to insure your aircraft for\r" + Convertion.NumberToStringDollar(cost) + "/week", "", "", EDialogueType.Question);
 
                 if (dialogResult == DialogResult.OK)
                 {
@@ -862,7 +862,7 @@ namespace Garlario.Presentation
                     _view.RefreshPlaneInfo(plane, _appController.GetSettings().IsMSFS2024);
 
                     player.Cash -= cost;
-                    _appController.AddFinanceLine("Aircraft insurance: " + plane.Model.Name, 0, cost, EFinanceType.PlaneInsurance, ESourceType.Plane, player.Cash, true);
+                    _appController.AddFinanceLine("Aircraft insurance: " + plane.Model.Name, 0, cost, EFinanceType.Insurance, ESourceType.Local, player.Cash, true);
                     _appController.RefreshPlayer(false);
                 }
             }
@@ -885,17 +885,17 @@ namespace Garlario.Presentation
 
             if (plane.Status == EPlaneStatus.Airborne)
             {
-                _view.showDialogBox("Aircraft Airborne", "You cannot do this while the engine is running", "", "", EDialogueType.OkOnly);
+                _view.showDialogBox("Aircraft Airborne", "You cannot do this while the engine is running", "", "", EDialogueType.Info);
                 return;
             }
 
-            if (plane.Status == EPlaneStatus.Broken)
+            if (plane.Status == EPlaneStatus.HS)
             {
-                _view.showDialogBox("Aircraft Repairs", "Your aircraft needs to be repaired before you can remove insurance", "", "", EDialogueType.OkOnly);
+                _view.showDialogBox("Aircraft Repairs", "Your aircraft needs to be repaired before you can remove insurance", "", "", EDialogueType.Info);
                 return;
             }
 
-            DialogResult dialogResult = _view.showDialogBox("Aircraft Insurance", "Do you really want to uninsure your aircraft?", "", "", EDialogueType.OkCancel);
+            DialogResult dialogResult = _view.showDialogBox("Aircraft Insurance", "Do you really want to uninsure your aircraft?", "", "", EDialogueType.Question);
 
             if (dialogResult == DialogResult.OK)
             {
@@ -934,53 +934,53 @@ namespace Garlario.Presentation
 
             (ECrewType type, int id) copilot = plane.GetCoPilot();
 
-            if (copilot.type == ECrewType.Staff)
+            if (copilot.type == ECrewType.AiPilot)
             {
-                _view.showDialogBox("Moving aircraft", "You must remove copilot from aircraft before moving it", "", "", EDialogueType.OkOnly);
+                _view.showDialogBox("Moving aircraft", "You must remove copilot from aircraft before moving it", "", "", EDialogueType.Info);
                 return;
             }
 
             (ECrewType type, int id, int id2) FA = plane.GetFA();
 
-            if (FA.type == ECrewType.StaffFA)
+            if (FA.type == ECrewType.Attendent)
             {
-                _view.showDialogBox("Moving aircraft", "You must remove FA from aircraft before moving it", "", "", EDialogueType.OkOnly);
+                _view.showDialogBox("Moving aircraft", "You must remove FA from aircraft before moving it", "", "", EDialogueType.Info);
                 return;
             }
 
             if (plane.GetCargos().Count > 0)
             {
-                _view.showDialogBox("Moving aircraft", "Plane can not be transferred with cargo on board", "", "", EDialogueType.OkOnly);
+                _view.showDialogBox("Moving aircraft", "Plane can not be transferred with cargo on board", "", "", EDialogueType.Info);
                 return;
             }
 
             if (plane.GetJobs().Count > 0)
             {
-                _view.showDialogBox("Moving aircraft", "Plane can not be transferred with jobs", "", "", EDialogueType.OkOnly);
+                _view.showDialogBox("Moving aircraft", "Plane can not be transferred with jobs", "", "", EDialogueType.Info);
                 return;
             }
 
-            if (plane.Source == EPlaneSourceType.Qualification)
+            if (plane.Source == EPlaneSourceType.qualification)
             {
-                _view.showDialogBox("Qualification aircraft", "You cannot bring a qualification aircraft to the pilot location", "", "", EDialogueType.OkOnly);
+                _view.showDialogBox("Qualification aircraft", "You cannot bring a qualification aircraft to the pilot location", "", "", EDialogueType.Info);
                 return;
             }
 
             if (plane.Status == EPlaneStatus.Airborne)
             {
-                _view.showDialogBox("Aircraft Airborne", "You cannot do this while the engine is running", "", "", EDialogueType.OkOnly);
+                _view.showDialogBox("Aircraft Airborne", "You cannot do this while the engine is running", "", "", EDialogueType.Info);
                 return;
             }
 
-            if (plane.Status == EPlaneStatus.Broken)
+            if (plane.Status == EPlaneStatus.HS)
             {
-                _view.showDialogBox("Aircraft Repairs", "Your aircraft needs to be repaired before you can move it", "", "", EDialogueType.OkOnly);
+                _view.showDialogBox("Aircraft Repairs", "Your aircraft needs to be repaired before you can move it", "", "", EDialogueType.Info);
                 return;
             }
 
             if (player.Location == plane.AirportIcao)
             {
-                _view.showDialogBox("Aircraft Movement", "The aircraft is already at pilot location", "", "", EDialogueType.OkOnly);
+                _view.showDialogBox("Aircraft Movement", "The aircraft is already at pilot location", "", "", EDialogueType.Info);
                 return;
             }
 
@@ -992,7 +992,7 @@ namespace Garlario.Presentation
             // Category 4 at the destination accepts only helicopters.
             if (Airport.GetAirport(player.Location, _appController.GetSettings().IsMSFS2024).GetCategory() == 4 && !(plane.Model.Type == EAircraftType.Helicopter))
             {
-                _view.showDialogBox("Aircraft Movement", "Only helicopters can be moved to helipads", "", "", EDialogueType.OkOnly);
+                _view.showDialogBox("Aircraft Movement", "Only helicopters can be moved to helipads", "", "", EDialogueType.Info);
                 return;
             }
 
@@ -1017,11 +1017,11 @@ namespace Garlario.Presentation
 
             if (player.Cash < cost)
             {
-                _view.showDialogBox("Aircraft Movement", "You don't have enough money to move this aircraft at:\r " + player.Location, "", "", EDialogueType.OkOnly);
+                _view.showDialogBox("Aircraft Movement", "You don't have enough money to move this aircraft at:\r " + player.Location, "", "", EDialogueType.Info);
             }
             else
             {
-                DialogResult dialogResult = _view.showDialogBox("Aircraft Movement", "Do you really want to move this aircraft to:\r" + player.Location + "\rfor " + Convertion.NumberToStringDollar(cost), plane.Model.Name, "", EDialogueType.OkCancel);
+                DialogResult dialogResult = _view.showDialogBox("Aircraft Movement", "Do you really want to move this aircraft to:\r" + player.Location + "\rfor " + Convertion.NumberToStringDollar(cost), plane.Model.Name, "", EDialogueType.Question);
 
                 if (dialogResult == DialogResult.OK)
                 {
@@ -1029,7 +1029,7 @@ namespace Garlario.Presentation
 
                     // A staff pilot is taken off and the player becomes pilot, because the plane
                     // leaves that pilot's location.
-                    if (pilot.type == ECrewType.Staff)
+                    if (pilot.type == ECrewType.AiPilot)
                     {
                         _appController.ChangePlanePilot(plane.Id, ECrewType.Player, 0);
                     }
@@ -1056,7 +1056,7 @@ namespace Garlario.Presentation
                     _view.RefreshPlaneInfo(plane, _appController.GetSettings().IsMSFS2024);
 
                     player.Cash -= Convert.ToInt32(cost);
-                    _appController.AddFinanceLine("Aircraft movement to: " + player.Location, 0, Convert.ToInt32(cost), EFinanceType.PlaneCostTransfert, ESourceType.Plane, player.Cash, true);
+                    _appController.AddFinanceLine("Aircraft movement to: " + player.Location, 0, Convert.ToInt32(cost), EFinanceType.Aircraft, ESourceType.Local, player.Cash, true);
                     _appController.RefreshPlayer(false);
 
                 }
@@ -1109,50 +1109,50 @@ namespace Garlario.Presentation
             }
 
             // A plane on a mission returns silently, without any dialog.
-            if (plane.Status == EPlaneStatus.Mission)
+            if (plane.Status == EPlaneStatus.Ghost)
             {
                 return;
             }
 
-            if (plane.Source == EPlaneSourceType.Loaned)
+            if (plane.Source == EPlaneSourceType.rented)
             {
-                _view.showDialogBox("Aircraft loaned", "You cannot do this with a loaned plane", "", "", EDialogueType.OkOnly);
+                _view.showDialogBox("Aircraft loaned", "You cannot do this with a loaned plane", "", "", EDialogueType.Info);
                 return;
             }
 
             if (plane.Status == EPlaneStatus.Airborne)
             {
-                _view.showDialogBox("Aircraft Airborne", "You cannot do this while the engine is running", "", "", EDialogueType.OkOnly);
+                _view.showDialogBox("Aircraft Airborne", "You cannot do this while the engine is running", "", "", EDialogueType.Info);
                 return;
             }
 
-            if (plane.Status == EPlaneStatus.Broken)
+            if (plane.Status == EPlaneStatus.HS)
             {
-                _view.showDialogBox("Aircraft Repairs", "You must repair this aircraft before selling it", "", "", EDialogueType.OkOnly);
+                _view.showDialogBox("Aircraft Repairs", "You must repair this aircraft before selling it", "", "", EDialogueType.Info);
                 return;
             }
 
             (ECrewType type, int id) copilot = plane.GetCoPilot();
 
-            if (copilot.type == ECrewType.Staff)
+            if (copilot.type == ECrewType.AiPilot)
             {
-                _view.showDialogBox("Selling aircraft", "You must remove copilot from aircraft before selling it", "", "", EDialogueType.OkOnly);
+                _view.showDialogBox("Selling aircraft", "You must remove copilot from aircraft before selling it", "", "", EDialogueType.Info);
                 return;
             }
 
             (ECrewType type, int id, int id2) FA = plane.GetFA();
 
-            if (FA.type == ECrewType.StaffFA)
+            if (FA.type == ECrewType.Attendent)
             {
-                _view.showDialogBox("Selling aircraft", "You must remove FA from aircraft before selling it", "", "", EDialogueType.OkOnly);
+                _view.showDialogBox("Selling aircraft", "You must remove FA from aircraft before selling it", "", "", EDialogueType.Info);
                 return;
             }
 
             // Loaned, qualification and leased planes reach neither branch, so nothing happens for
             // them after the crew checks.
-            if (plane.Source == EPlaneSourceType.Bought)
+            if (plane.Source == EPlaneSourceType.bought)
             {
-                DialogResult dialogResult = _view.showDialogBox("Aircraft Selling", "Do you really want to sell this aircraft for:\r" + plane.Cost.ToString(), plane.Model.Name, "", EDialogueType.OkCancel);
+                DialogResult dialogResult = _view.showDialogBox("Aircraft Selling", "Do you really want to sell this aircraft for:\r" + plane.Cost.ToString(), plane.Model.Name, "", EDialogueType.Question);
 
                 if (dialogResult == DialogResult.OK)
                 {
@@ -1177,7 +1177,7 @@ namespace Garlario.Presentation
                         job.Remove();
                     }
 
-                    plane.Status = EPlaneStatus.NotReadyForFlight;
+                    plane.Status = EPlaneStatus.Ghost;
                     plane.Save();
 
                     _appController.ChangePlanePilot(plane.Id, ECrewType.Player, 0);
@@ -1204,16 +1204,16 @@ namespace Garlario.Presentation
                     // It is logged under the PlaneRepairments finance type.
                     player.Cash += plane.Cost;
 
-                    _appController.AddFinanceLine("Aircraft selling: " + plane.Model.Name, Convert.ToInt32(plane.Cost), 0, EFinanceType.PlaneRepairments, ESourceType.Plane, player.Cash, true);
+                    _appController.AddFinanceLine("Aircraft selling: " + plane.Model.Name, Convert.ToInt32(plane.Cost), 0, EFinanceType.Maintenance, ESourceType.Local, player.Cash, true);
                     _appController.RefreshPlayer(false);
                     _appController.RefreshPlaneMarket(marketPlane.Location);
                 }
             }
-            else if (plane.Source == EPlaneSourceType.Rent)
+            else if (plane.Source == EPlaneSourceType.rented)
             {
                 // The dialog shows the gross deposit, Cost × RentingCautionRate. The amount
                 // actually refunded is computed after confirmation.
-                DialogResult dialogResult = _view.showDialogBox("Aircraft Rental", "Do you really want to return your rented aircraft?", plane.Model.Name + "\rDeposit: " + Convertion.NumberToStringDollar(Convert.ToInt32(plane.Cost * GameBalance.RentingCautionRate)), "", EDialogueType.ReturnAircraftOptions);
+                DialogResult dialogResult = _view.showDialogBox("Aircraft Rental", "Do you really want to return your rented aircraft?", plane.Model.Name + "\rDeposit: " + Convertion.NumberToStringDollar(Convert.ToInt32(plane.Cost * GameBalance.RentingCautionRate)), "", EDialogueType.Question);
 
                 if (dialogResult == DialogResult.OK)
                 {
@@ -1249,16 +1249,16 @@ namespace Garlario.Presentation
                     {
                         cost = 0;
 
-                        dialogResult = _view.showDialogBox("Aircraft Rental", "The aircraft returned need huge repair, the deposit will be withheld", plane.Model.Name + " Deposit: " + cost.ToString(), "", EDialogueType.ReturnAircraftOptionsRepair);
+                        dialogResult = _view.showDialogBox("Aircraft Rental", "The aircraft returned need huge repair, the deposit will be withheld", plane.Model.Name + " Deposit: " + cost.ToString(), "", EDialogueType.Question);
                     }
                     else if (plane.StatusHull <= 50 || plane.StatusEngine <= 50)
                     {
                         cost = cost / 2;
 
-                        dialogResult = _view.showDialogBox("Aircraft Rental", "The aircraft returned need repair, part of the deposit will be withheld", plane.Model.Name + " Deposit: " + cost.ToString(), "", EDialogueType.ReturnAircraftOptionsRepair);
+                        dialogResult = _view.showDialogBox("Aircraft Rental", "The aircraft returned need repair, part of the deposit will be withheld", plane.Model.Name + " Deposit: " + cost.ToString(), "", EDialogueType.Question);
                     }
 
-                    plane.Status = EPlaneStatus.NotReadyForFlight;
+                    plane.Status = EPlaneStatus.Ghost;
                     plane.Save();
 
                     _appController.ChangePlanePilot(plane.Id, ECrewType.Player, 0);
@@ -1283,7 +1283,7 @@ namespace Garlario.Presentation
                     // withholding.
                     player.Cash += cost;
 
-                    _appController.AddFinanceLine("Aircraft renting deposit back: " + plane.Model.Name, cost, 0, EFinanceType.PlaneRepairments, ESourceType.Plane, player.Cash, true);
+                    _appController.AddFinanceLine("Aircraft renting deposit back: " + plane.Model.Name, cost, 0, EFinanceType.Maintenance, ESourceType.Local, player.Cash, true);
                     _appController.RefreshPlayer(false);
                     _appController.RefreshPlaneMarket(marketPlane.Location);
                     _appController.RefreshPayload();
@@ -1313,15 +1313,15 @@ namespace Garlario.Presentation
 
         public void GetMainenanceCost(EMaintenancePanelMode maintenanceType)
         {
-            if (maintenanceType == EMaintenancePanelMode.RefuelPlane)
+            if (maintenanceType == EMaintenancePanelMode.Fuel)
             {
                 _view.SetMaintenanceCost(fuelCost);
             }
-            else if (maintenanceType == EMaintenancePanelMode.RepairHull)
+            else if (maintenanceType == EMaintenancePanelMode.Hull)
             {
                 _view.SetMaintenanceCost(hullRepairCost);
             }
-            else if (maintenanceType == EMaintenancePanelMode.RepairEngine)
+            else if (maintenanceType == EMaintenancePanelMode.Motor)
             {
                 _view.SetMaintenanceCost(motorRepairCost);
             }
@@ -1350,35 +1350,35 @@ namespace Garlario.Presentation
 
             (ECrewType type, int id) copilot = plane.GetCoPilot();
 
-            if (copilot.type == ECrewType.Staff)
+            if (copilot.type == ECrewType.AiPilot)
             {
-                _view.showDialogBox("Repaint aircraft", "You must remove copilot before repainting", "", "", EDialogueType.OkOnly);
+                _view.showDialogBox("Repaint aircraft", "You must remove copilot before repainting", "", "", EDialogueType.Info);
                 _view.CloseRepaintPanel();
                 return;
             }
 
             (ECrewType type, int id, int id2) FA = plane.GetFA();
 
-            if (FA.type == ECrewType.StaffFA)
+            if (FA.type == ECrewType.Attendent)
             {
-                _view.showDialogBox("Repaint aircraft", "You must remove filght attendant before repainting", "", "", EDialogueType.OkOnly);
+                _view.showDialogBox("Repaint aircraft", "You must remove filght attendant before repainting", "", "", EDialogueType.Info);
                 _view.CloseRepaintPanel();
                 return;
             }
 
             // Leased planes get the qualification message too.
-            if (plane.Source == EPlaneSourceType.Qualification || plane.Source == EPlaneSourceType.Leased)
+            if (plane.Source == EPlaneSourceType.qualification || plane.Source == EPlaneSourceType.rented)
             {
-                _view.showDialogBox("Repaint aircraft", "You cannot repaint a qualification aircraft", "", "", EDialogueType.OkOnly);
+                _view.showDialogBox("Repaint aircraft", "You cannot repaint a qualification aircraft", "", "", EDialogueType.Info);
                 _view.CloseRepaintPanel();
                 return;
             }
 
             // Only a Ready plane can be repainted, which is stricter than the Ready-or-Broken rule
             // used for maintenance.
-            if (plane.Status != EPlaneStatus.Ready)
+            if (plane.Status != EPlaneStatus.Idle)
             {
-                _view.showDialogBox("Aircraft Airborne", "You cannot do this while the engine is running or if the plane need to be repaired", "", "", EDialogueType.OkOnly);
+                _view.showDialogBox("Aircraft Airborne", "You cannot do this while the engine is running or if the plane need to be repaired", "", "", EDialogueType.Info);
                 _view.CloseRepaintPanel();
                 return;
             }
@@ -1391,12 +1391,12 @@ namespace Garlario.Presentation
 
             if (player.Cash < cost)
             {
-                _view.showDialogBox("Aircraft painting", "You don't have enough money to paint this aircraft as:\r " + newPaint, "", "", EDialogueType.OkOnly);
+                _view.showDialogBox("Aircraft painting", "You don't have enough money to paint this aircraft as:\r " + newPaint, "", "", EDialogueType.Info);
                 _view.CloseRepaintPanel();
             }
             else
             {
-                DialogResult dialogResult = _view.showDialogBox("Aircraft painting", "Do you really want to paint this aircraft with:\r" + newPaint + " livery for " + Convertion.NumberToStringDollar(cost) + " (this will reset your flight)", plane.Model.Name, "", EDialogueType.OkCancel);
+                DialogResult dialogResult = _view.showDialogBox("Aircraft painting", "Do you really want to paint this aircraft with:\r" + newPaint + " livery for " + Convertion.NumberToStringDollar(cost) + " (this will reset your flight)", plane.Model.Name, "", EDialogueType.Question);
 
                 if (dialogResult == DialogResult.OK)
                 {
@@ -1417,7 +1417,7 @@ namespace Garlario.Presentation
                     // panel open and charges nothing.
                     if (idLivery == -1)
                     {
-                        _view.showDialogBox("Aircraft painting", "Painting: " + newPaint + " not found", "", "", EDialogueType.OkOnly);
+                        _view.showDialogBox("Aircraft painting", "Painting: " + newPaint + " not found", "", "", EDialogueType.Info);
                         return;
                     }
 
@@ -1502,7 +1502,7 @@ namespace Garlario.Presentation
                     }
 
                     //update old plane
-                    plane.Status = EPlaneStatus.NotReadyForFlight;
+                    plane.Status = EPlaneStatus.Ghost;
                     plane.Save();
 
                     if (_appController.GetPlayer().Plane != null)
@@ -1515,7 +1515,7 @@ namespace Garlario.Presentation
 
                     // The repaint cost is logged under the PlaneCostTransfert finance type.
                     player.Cash -= Convert.ToInt32(cost);
-                    _appController.AddFinanceLine("Aircraft repainted to " + newPaint, 0, Convert.ToInt32(cost), EFinanceType.PlaneCostTransfert, ESourceType.Plane, player.Cash, true);
+                    _appController.AddFinanceLine("Aircraft repainted to " + newPaint, 0, Convert.ToInt32(cost), EFinanceType.Aircraft, ESourceType.Local, player.Cash, true);
                     _appController.RefreshPlayer(false);
 
 
@@ -1583,7 +1583,7 @@ namespace Garlario.Presentation
         /// </summary>
         public void SetPlaneCoPilot(int planeId, ECrewType type, int id)
         {
-            if (type == ECrewType.Staff)
+            if (type == ECrewType.AiPilot)
             {
                 StaffPilot staff = new StaffPilot(id, _appController.GetSettings().IsMSFS2024);
                 _view.SetPlayerImage(planeId, staff.AiPilot.Name, type, _appController.GetPlayer().Name);
@@ -1601,7 +1601,7 @@ namespace Garlario.Presentation
         /// </summary>
         public void SetPlaneFA(int planeId, ECrewType type, int id)
         {
-            if (type == ECrewType.StaffFA)
+            if (type == ECrewType.Attendent)
             {
                 StaffFlightAttendant staff = new StaffFlightAttendant(id, _appController.GetSettings().IsMSFS2024);
                 _view.SetAttendantImage(planeId, staff.AiFlightAt.Name, type, _appController.GetPlayer().Name);
@@ -1615,7 +1615,7 @@ namespace Garlario.Presentation
 
         public void SetPlaneFA2(int planeId, ECrewType type, int id)
         {
-            if (type == ECrewType.StaffFA)
+            if (type == ECrewType.Attendent)
             {
                 StaffFlightAttendant staff = new StaffFlightAttendant(id, _appController.GetSettings().IsMSFS2024);
                 _view.SetAttendantImage2(planeId, staff.AiFlightAt.Name, type, _appController.GetPlayer().Name);

@@ -60,7 +60,7 @@ namespace Garlario.Presentation
             List<InformationBox> list = GetInformationBoxList();
             foreach (InformationBox info in list)
             {
-                if (info.Panel == EPanel.PanelMission && !info.NeverShowAgain)
+                if (info.Panel == EPanel.Mission && !info.NeverShowAgain)
                 {
                     _view.ShowInformationBox();
                     break;
@@ -149,7 +149,7 @@ namespace Garlario.Presentation
             {
                 // Capacity filtering applies only to local jobs. Firefighter jobs pass regardless
                 // of passenger count or payload; online jobs skip this check entirely.
-                filter = jobs.Where(j => ((((j.Pax <= plane.Model.Passengers && j.Weight <= plane.Model.MaxPayload))) || j.Type == EJobType.FireFighter)).ToList();
+                filter = jobs.Where(j => ((((j.Pax <= plane.Model.Passengers && j.Weight <= plane.Model.MaxPayload))) || j.Type == EJobType.WildFire)).ToList();
             }
             else
             {
@@ -163,9 +163,9 @@ namespace Garlario.Presentation
             
             var typesByAircraft = GameBalance.GetMissionTypeByAircraft(plane);
             
-            if (_appController.GetPlayer().ProfilMode == EGamePlayMode.Realistic)
+            if (_appController.GetPlayer().ProfilMode == EGamePlayMode.Company)
             {
-                typesByAircraft.Add(EJobType.Headquarter);
+                typesByAircraft.Add(EJobType.Transit);
             }
 
             // Iterating over a ToList copy lets Remove run on allowedPilotJobsType without
@@ -187,7 +187,7 @@ namespace Garlario.Presentation
 
                 jobs.RemoveAll(j => allowedPilotJobsType.Contains(j.Type) == false);
 
-                jobs.RemoveAll(j => j.OwnerType == ESourceType.Airline);
+                jobs.RemoveAll(j => j.OwnerType == ESourceType.Company);
             }
 
             // Iterating backwards keeps RemoveAt from shifting the indexes still to be visited.
@@ -197,7 +197,7 @@ namespace Garlario.Presentation
                 // The listed types are not checked against an arrival airport. Every other type is
                 // dropped when its arrival is unknown, or when the arrival has no runway of any
                 // kind, unless the aircraft is a Scooter.
-                if (job.Type != EJobType.Paradrop && job.Type != EJobType.Rescue && job.Type != EJobType.SanitaryDrone && job.Type != EJobType.Military && job.Type != EJobType.Cleaning && job.Type != EJobType.FireFighter && job.Type != EJobType.Interception && job.Type != EJobType.Electronic && job.Type != EJobType.Advertising && job.Type != EJobType.Dangerous && job.Type != EJobType.Humanitarian && job.Type != EJobType.Tourist)
+                if (job.Type != EJobType.Parachute && job.Type != EJobType.Sar && job.Type != EJobType.Emergency && job.Type != EJobType.Campaign && job.Type != EJobType.LiveEmergency && job.Type != EJobType.WildFire && job.Type != EJobType.Interception && job.Type != EJobType.Campaign && job.Type != EJobType.BannerTow && job.Type != EJobType.Dangerous && job.Type != EJobType.Humanitarian && job.Type != EJobType.Tourist)
                 {
                     var arrival = Airport.GetAirport(job.Arrival, settings.IsMSFS2024);
                     if (arrival == null)
@@ -206,7 +206,7 @@ namespace Garlario.Presentation
                     }
                     else
                     {
-                        if (plane.Model.Type != EAircraftType.Scooter && arrival.HardRunways == 0 && arrival.SoftRunways == 0 && arrival.WaterRunways == 0)
+                        if (plane.Model.Type != EAircraftType.Helicopter && arrival.HardRunways == 0 && arrival.SoftRunways == 0 && arrival.WaterRunways == 0)
                         {
                             filter.RemoveAt(i);
                         }
@@ -228,14 +228,14 @@ namespace Garlario.Presentation
             {
                 // After the display thread has started, "filter" is narrowed to FBO jobs, but the
                 // threads started below receive "jobs", not "filter".
-                filter = filter.Where(j => j.OwnerType == ESourceType.FBO).ToList();
+                filter = filter.Where(j => j.OwnerType == ESourceType.Company).ToList();
 
                 // One generation thread starts per allowed job type. This repeats the
                 // rank-and-aircraft intersection above, including the Realistic-mode Headquarter
                 // rule. "threadFilter" holds only the most recently started thread.
                 foreach (var type in GameBalance.GetMissionsTypeByRank(rank, crewType))
                 {
-                    if (GameBalance.GetMissionTypeByAircraft(plane).Contains(type) || (type == EJobType.Headquarter && _appController.GetPlayer().ProfilMode == EGamePlayMode.Realistic))
+                    if (GameBalance.GetMissionTypeByAircraft(plane).Contains(type) || (type == EJobType.Transit && _appController.GetPlayer().ProfilMode == EGamePlayMode.Company))
                     {
                         // "type" is the foreach variable, so each lambda captures its own value,
                         // and jobs.ToList() gives every thread a separate copy.
@@ -349,17 +349,17 @@ namespace Garlario.Presentation
         private void UpdateRangeSliders(Plane plane)
         {
             var settings = _appController.GetSettings();
-            // Ultralight, Light and Microlight aircraft reset only the minimum distance and keep
+            // General, Glider and Helicopter aircraft reset only the minimum distance and keep
             // their current maximum; every other type also gets the saved maximum.
             switch (plane.Model.Type)
             {
-                case EAircraftType.Ultralight:
+                case EAircraftType.General:
                     _view.RangeMin = settings.FilterDistMin;
                     break;
-                case EAircraftType.Light:
+                case EAircraftType.Glider:
                     _view.RangeMin = settings.FilterDistMin;
                     break;
-                case EAircraftType.Microlight:
+                case EAircraftType.Helicopter:
                     _view.RangeMin = settings.FilterDistMin;
                     break;
                 default:
@@ -388,7 +388,7 @@ namespace Garlario.Presentation
                 GetOnlineJobOwnerAsync(jobSelected);
                 Bitmap img = null;
                 string label = "none";
-                if (jobSelected.AircraftType != EAircraftType.All)
+                if (jobSelected.AircraftType != EAircraftType.Unknown)
                 {
                     Livery liv = new Livery((int)jobSelected.AircraftType);
                     img = Livery.GetLiveryImage(liv.Name);
@@ -465,7 +465,7 @@ namespace Garlario.Presentation
                 // for a third of the reward; for example, a reward of 3000 is shown as 1000.
                 if (liveries.Where(l => _appController.GetCurrentPlane().Livery.Id == l.Id).Count() == 0)
                 {
-                    if (_appController.showDialogBox("Job requires a specific aircraft.", "Your current aircraft is not designed for this job. We can lend you one but the reward will be lowered to " + Convertion.NumberToStringDollar(Math.Round((double)(job.Reward / 3))), "Do you want to take this job?", "", EDialogueType.YesNo) == DialogResult.OK)
+                    if (_appController.showDialogBox("Job requires a specific aircraft.", "Your current aircraft is not designed for this job. We can lend you one but the reward will be lowered to " + Convertion.NumberToStringDollar(Math.Round((double)(job.Reward / 3))), "Do you want to take this job?", "", EDialogueType.Question) == DialogResult.OK)
                     {
                         return true;
                     }
@@ -533,7 +533,7 @@ namespace Garlario.Presentation
             // Hangar, own-flight-plan and rented planes show the specific-aircraft panel and load
             // no jobs. Other planes reset the filters and sliders, then load jobs on a background
             // thread.
-            if (plane.Source != EPlaneSourceType.Hangar && plane.Source != EPlaneSourceType.OwnFlightPlan && plane.Source != EPlaneSourceType.Rented)
+            if (plane.Source != EPlaneSourceType.bought && plane.Source != EPlaneSourceType.bought && plane.Source != EPlaneSourceType.rented)
             {
                 SetSpecificAircraftPanel(false);
                 ERank rank = plane.GetPilotRank(_appController.GetSettings().IsMSFS2024);
@@ -576,13 +576,13 @@ namespace Garlario.Presentation
 
         public bool CanUseCompanyMissions()
         {
-            if ((License.IsRegisteredToAiPilots() || License.IsRegisteredToAirline()) && (_appController.GetPlayer().ProfilMode == EGamePlayMode.Game || _appController.GetPlayer().ProfilMode == EGamePlayMode.Realistic))
+            if ((License.IsRegisteredToAiPilots() || License.IsRegisteredToAirline()) && (_appController.GetPlayer().ProfilMode == EGamePlayMode.Company || _appController.GetPlayer().ProfilMode == EGamePlayMode.Company))
             {
                 return true;
             }
             else
             {
-                _appController.showDialogBox("Job requires company mode", "This job is only available to company mode. See Store panel for more info.", "", "", EDialogueType.ResultOnly);
+                _appController.showDialogBox("Job requires company mode", "This job is only available to company mode. See Store panel for more info.", "", "", EDialogueType.Info);
                 return false;
             }
         }
@@ -812,7 +812,7 @@ namespace Garlario.Presentation
                                         CodeText += "\rIf you cannot see the mission, check your filters, rank and aircraft suitability.";
                                     }
                                 }
-                                _view.showDialogBox("Shared mission", CodeText, "", "", EDialogueType.ResultOnly);
+                                _view.showDialogBox("Shared mission", CodeText, "", "", EDialogueType.Info);
                             }
                         }
                     } else
@@ -821,7 +821,7 @@ namespace Garlario.Presentation
                         // mission has expired.
                         if (hasCode == true)
                         {
-                            _view.showDialogBox("Shared mission", "Invalid code\rEither the code is wrong or the mission is expired", "", "", EDialogueType.ResultOnly);
+                            _view.showDialogBox("Shared mission", "Invalid code\rEither the code is wrong or the mission is expired", "", "", EDialogueType.Info);
                         }
                     }
                     
@@ -879,7 +879,7 @@ namespace Garlario.Presentation
                 postHttpAsync(jobToShare, sharedPlaneLiveryID);
             } else
             {
-                _view.showDialogBox("Shared mission", "You must own Airline or Pilots perk to share jobs. See store panel", "", "", EDialogueType.ResultOnly);
+                _view.showDialogBox("Shared mission", "You must own Airline or Pilots perk to share jobs. See store panel", "", "", EDialogueType.Info);
             }
         }
 

@@ -57,7 +57,7 @@ namespace Garlario.Presentation
             {
                 // Shows the first-use information box for the hangar panel unless the player has
                 // dismissed it.
-                if(informationBox.Panel==EPanel.HANGARS && !informationBox.NeverShowAgain)
+                if(informationBox.Panel==EPanel.Hangar && !informationBox.NeverShowAgain)
                 {
                     _view.ShowInformationBox();
                     break;
@@ -86,7 +86,7 @@ namespace Garlario.Presentation
             }
             else
             {
-                _appController.showDialogBox("Aircraft Market", "Invalid ICAO", "", "", EDialogueType.OK);
+                _appController.showDialogBox("Aircraft Market", "Invalid ICAO", "", "", EDialogueType.Info);
             }
         }
 
@@ -134,15 +134,15 @@ namespace Garlario.Presentation
             // The cash check covers the deposit and the first day together.
             if (player.Cash < deposit+ costPerDay)
             {
-                _view.showDialogBox("Aircraft Market", "Not enough money to pay deposit and first day cost "+ marketPlane.Location, "", "", EDialogueType.OK);
+                _view.showDialogBox("Aircraft Market", "Not enough money to pay deposit and first day cost "+ marketPlane.Location, "", "", EDialogueType.Info);
             }
             else
             {
 
-                DialogResult dia = _view.showDialogBox("Aircraft Market", "Do you really want to rent this aircraft: "+aircraft.Name+"? The deposit is returned only when you return the plane in one piece.\r"+ "Deposit: "+ Convertion.NumberToStringDollar(deposit), Convertion.NumberToStringDollar(costPerDay) + "/day", "", EDialogueType.OK_CANCEL);
+                DialogResult dia = _view.showDialogBox("Aircraft Market", "Do you really want to rent this aircraft: "+aircraft.Name+"? The deposit is returned only when you return the plane in one piece.\r"+ "Deposit: "+ Convertion.NumberToStringDollar(deposit), Convertion.NumberToStringDollar(costPerDay) + "/day", "", EDialogueType.Question);
                 if (dia == DialogResult.OK)
                 {
-                    if (aircraft.MsfsVersion == EMsfsVersion.ADDON)
+                    if (aircraft.MsfsVersion == EMsfsVersion.AddonDisabled)
                     {
                         _appController.EnableAddonAircraft(aircraft.Id);
                     }
@@ -152,7 +152,7 @@ namespace Garlario.Presentation
                     {
                         
                         Plane plane = new Plane(marketPlane.HangarId);
-                        plane.Status = EPlaneStatus.NoStatus;
+                        plane.Status = EPlaneStatus.Idle;
                         plane.StatusEngine = marketPlane.Engine;
                         plane.StatusHull = marketPlane.Hull;
                         plane.Fuel = marketPlane.Fuel;
@@ -174,11 +174,11 @@ namespace Garlario.Presentation
                         if (_appController.GetPlayer().Worker) plane.Owner = _appController.GetPlayer().MasterId; else   plane.Owner = _appController.GetPlayer().Id;
                         
 
-                        plane.Status = EPlaneStatus.NoStatus;
+                        plane.Status = EPlaneStatus.Idle;
                         plane.Livery = livery;
                         plane.Insurance = false;
                         plane.TailNumber = "";
-                        plane.Source = EPlaneSourceType.RENTAL;
+                        plane.Source = EPlaneSourceType.rented;
                         plane.LastPayDate = DateTime.Now;
                         plane.Add();
                     }
@@ -189,9 +189,9 @@ namespace Garlario.Presentation
                     LoadPlaneMarketByICAO(marketPlane.Location);
 
                     player.Cash -= (deposit+ costPerDay);
-                    _appController.AddFinanceLine($"Renting plane (deposit + daily cost): {aircraft.Name}", 0, deposit + costPerDay, EFinanceType.EXPENSE, ESourceType.COMPANY, player.Cash, true);
+                    _appController.AddFinanceLine($"Renting plane (deposit + daily cost): {aircraft.Name}", 0, deposit + costPerDay, EFinanceType.Rent, ESourceType.Company, player.Cash, true);
                     _appController.RefreshPlayer(false);
-                    _view.showDialogBox("Aircraft Market", "The aircraft has been added to your hangar at "+marketPlane.Location, "", "", EDialogueType.OK);
+                    _view.showDialogBox("Aircraft Market", "The aircraft has been added to your hangar at "+marketPlane.Location, "", "", EDialogueType.Info);
                     _appController.RefreshSliderPlane();
                     Hangar hangar = Hangar.LoadPlayerHangar(_appController.GetPlayer().Id);
                     // The first plane in the hangar becomes the current one. hangarId stays 0 in
@@ -241,14 +241,14 @@ namespace Garlario.Presentation
            
             if (player.Cash < marketPlane.Cost-lowerCost)
             {
-                _view.showDialogBox("Aircraft Market", "Not enough money to buy this aircraft", "", "", EDialogueType.OK);
+                _view.showDialogBox("Aircraft Market", "Not enough money to buy this aircraft", "", "", EDialogueType.Info);
             }
             else
             {
-                DialogResult dia = _view.showDialogBox("Aircraft Market", "Do you really want to buy this aircraft: "+"\r"+aircraft.Name+"? ", Convertion.NumberToStringDollar(marketPlane.Cost - lowerCost), "", EDialogueType.OK_CANCEL);
+                DialogResult dia = _view.showDialogBox("Aircraft Market", "Do you really want to buy this aircraft: "+"\r"+aircraft.Name+"? ", Convertion.NumberToStringDollar(marketPlane.Cost - lowerCost), "", EDialogueType.Question);
                 if (dia == DialogResult.OK)
                 {
-                    if (aircraft.MsfsVersion == EMsfsVersion.ADDON)
+                    if (aircraft.MsfsVersion == EMsfsVersion.AddonDisabled)
                     {
                         _appController.EnableAddonAircraft(aircraft.Id);
                     }
@@ -257,7 +257,7 @@ namespace Garlario.Presentation
                     if (marketPlane.HangarId != 0 && marketPlane.PlayerId == player.Id) //  update existing record in hangar
                     {
                         Plane plane = new Plane(marketPlane.HangarId);
-                        plane.Status = EPlaneStatus.NoStatus;
+                        plane.Status = EPlaneStatus.Idle;
                         plane.Cost =(long)(marketPlane.Cost-lowerCost);
                         plane.Save();
                         hangarId = plane.Id;
@@ -276,10 +276,10 @@ namespace Garlario.Presentation
                         plane.Fuel = marketPlane.Fuel;
                         if (_appController.GetPlayer().Worker) plane.Owner = _appController.GetPlayer().MasterId; else plane.Owner = _appController.GetPlayer().Id;
 
-                        plane.Status = EPlaneStatus.NoStatus;
+                        plane.Status = EPlaneStatus.Idle;
                         plane.Insurance = false;
                         plane.TailNumber = "";
-                        plane.Source = EPlaneSourceType.BUY;
+                        plane.Source = EPlaneSourceType.bought;
 
 
                         plane.Add();
@@ -291,9 +291,9 @@ namespace Garlario.Presentation
                     // The charged amount is the same discounted price shown in the confirmation
                     // dialog.
                     player.Cash -= (marketPlane.Cost - lowerCost);
-                    _appController.AddFinanceLine($"Buying plane: {aircraft.Name}", 0, marketPlane.Cost - lowerCost,  EFinanceType.EXPENSE, ESourceType.COMPANY, player.Cash, true);
+                    _appController.AddFinanceLine($"Buying plane: {aircraft.Name}", 0, marketPlane.Cost - lowerCost,  EFinanceType.Rent, ESourceType.Company, player.Cash, true);
                     _appController.RefreshPlayer(false);
-                    _view.showDialogBox("Aircraft Market", "The aircraft has been added to your hangar at "+ marketPlane.Location, "", "", EDialogueType.OK);
+                    _view.showDialogBox("Aircraft Market", "The aircraft has been added to your hangar at "+ marketPlane.Location, "", "", EDialogueType.Info);
                     _appController.RefreshSliderPlane();
                     Hangar hangar = Hangar.LoadPlayerHangar(_appController.GetPlayer().Id);
                     if (hangar.Planes.Count == 1)

@@ -208,19 +208,19 @@ namespace Garlario.Presentation
 
             // Player crews show the player's avatar; AI crews show the AI pilot's name together
             // with the player's name; custom crews show a fixed "pilot" image.
-            if (type == ECrewType.PLAYER)
+            if (type == ECrewType.Player)
             {
                 Player player = _appController.GetPlayer();
                 _view.SetPlayerImage(planeId, player.Avatar, type, "");
             }
 
-            if (type == ECrewType.AI)
+            if (type == ECrewType.AiPilot)
             {
                 StaffPilot staffpilot = new StaffPilot(id, _appController.GetSettings().IsMSFS2024);
                 _view.SetPlayerImage(planeId, staffpilot.AiPilot.Name, type, _appController.GetPlayer().Name);
             }
 
-            if (type == ECrewType.CUSTOM)
+            if (type == ECrewType.Player)
             {
                 //aipilote perso
                 _view.SetPlayerImage(planeId, "pilot", type, "");
@@ -500,7 +500,7 @@ namespace Garlario.Presentation
         {
             // A player who is a worker may not use a plane crewed by an AI pilot or by another
             // player. Planes crewed by that player, or with a custom crew, stay enabled.
-            return (_appController.GetPlayer().Worker && (pilot.type == ECrewType.AI || (pilot.type == ECrewType.PLAYER && pilot.pilotId != _appController.GetPlayer().Id)));
+            return (_appController.GetPlayer().Worker && (pilot.type == ECrewType.AiPilot || (pilot.type == ECrewType.Player && pilot.pilotId != _appController.GetPlayer().Id)));
         }
 
         /// <summary>

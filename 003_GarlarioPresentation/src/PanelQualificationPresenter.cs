@@ -113,14 +113,14 @@ namespace Garlario.Presentation
             // was not a success (a failed test) still allows a purchase.
             if(playerQualification.Id != 0 && playerQualification.Success == true)
             {
-                _view.showDialogBox("Qualification", "You already have this qualification.", "", "", EDialogueType.OkOnly);
+                _view.showDialogBox("Qualification", "You already have this qualification.", "", "", EDialogueType.Info);
                 return;
             }
             // The cash check runs before the confirmation dialog, so the player is never asked to
             // confirm a purchase they cannot pay for.
             if(player.Cash < qualificationLocation.Cost)
             {
-                _view.showDialogBox("Qualification", "Not enough money to purchase this qualification.", "", "", EDialogueType.OkOnly);
+                _view.showDialogBox("Qualification", "Not enough money to purchase this qualification.", "", "", EDialogueType.Info);
                 return;
             }
 
@@ -128,7 +128,7 @@ namespace Garlario.Presentation
             // The icon name is built from the rating name; this prefix uses an underscore while
             // the test dialog uses a hyphen, so both must match existing icon resources.
             string icon = "hangar_cat" + qualificationLocation.QualificationMarket.Name;
-            DialogResult dr = _view.showDialogBox("Purchase Qualification", msg, Convertion.NumberToStringDollar(qualificationLocation.Cost), icon, EDialogueType.OkCancel);
+            DialogResult dr = _view.showDialogBox("Purchase Qualification", msg, Convertion.NumberToStringDollar(qualificationLocation.Cost), icon, EDialogueType.Question);
             if (dr == System.Windows.Forms.DialogResult.OK)
             {
                 // The charge and the grant are left to the application controller; nothing is
@@ -148,7 +148,7 @@ namespace Garlario.Presentation
             // job; while one exists no new test is booked or charged.
             foreach(Plane p in hangar.Planes)
             {
-                if(p.Livery.Id == qualificationLocation.LiveryId && p.Source == EPlaneSourceType.Rental && p.AirportIcao == qualificationLocation.Location)
+                if(p.Livery.Id == qualificationLocation.LiveryId && p.Source == EPlaneSourceType.rented && p.AirportIcao == qualificationLocation.Location)
                 {
                     assignPlane = false;
                 }
@@ -157,19 +157,19 @@ namespace Garlario.Presentation
             {
                 if (player.Cash < qualificationLocation.Cost)
                 {
-                    _view.showDialogBox("Qualification", "Not enough money to pass this qualification", "", "", EDialogueType.OkOnly);
+                    _view.showDialogBox("Qualification", "Not enough money to pass this qualification", "", "", EDialogueType.Info);
                 }
                 else
                 {
                     var icon = "hangar-cat" + qualificationLocation.QualificationMarket.Name;
-                    DialogResult dialogResult = _view.showDialogBox("Qualification", "Would you like to take the qualification test: " + qualificationLocation.QualificationMarket.Name + "? ", Convertion.NumberToStringDollar(qualificationLocation.Cost), icon, EDialogueType.OkCancel);
+                    DialogResult dialogResult = _view.showDialogBox("Qualification", "Would you like to take the qualification test: " + qualificationLocation.QualificationMarket.Name + "? ", Convertion.NumberToStringDollar(qualificationLocation.Cost), icon, EDialogueType.Question);
                     if (dialogResult == DialogResult.OK)
                     {
                         // Only the test fee is deducted here; the balance after the deduction is
                         // passed to the finance line below, so the subtraction must stay before
                         // AddFinanceLine.
                         player.Cash -= qualificationLocation.Cost;
-                        _appController.AddFinanceLine("Qualification Test Fee: " + qualificationLocation.QualificationMarket.Name, 0, qualificationLocation.Cost, EFinanceType.QualificationTestFee, ESourceType.Good, player.Cash, true);
+                        _appController.AddFinanceLine("Qualification Test Fee: " + qualificationLocation.QualificationMarket.Name, 0, qualificationLocation.Cost, EFinanceType.Fees, ESourceType.Local, player.Cash, true);
                         // The player is refreshed before the booking so the view shows the reduced
                         // balance even if the booking step opens further UI.
                         _appController.RefreshPlayer(false);
@@ -178,11 +178,11 @@ namespace Garlario.Presentation
                         // airport; either way the aircraft is reserved at the test location.
                         if (qualificationLocation.Location != player.Location)
                         {
-                            _view.showDialogBox("Qualification", "The " + live.Name + " has been reserved for you at " + qualificationLocation.Location + " with the Qualification test pre-loaded.\rGo to " + qualificationLocation.Location + " and assign your pilot to the aircraft.", "", "", EDialogueType.OkOnly);
+                            _view.showDialogBox("Qualification", "The " + live.Name + " has been reserved for you at " + qualificationLocation.Location + " with the Qualification test pre-loaded.\rGo to " + qualificationLocation.Location + " and assign your pilot to the aircraft.", "", "", EDialogueType.Info);
                         }
                         else
                         {
-                            _view.showDialogBox("Qualification", "The " + live.Name + " has been reserved for you with the Qualification test pre-loaded.\r Assign your pilot to the aircraft.", "", "", EDialogueType.OkOnly);
+                            _view.showDialogBox("Qualification", "The " + live.Name + " has been reserved for you with the Qualification test pre-loaded.\r Assign your pilot to the aircraft.", "", "", EDialogueType.Info);
                         }
                         // A fresh location is loaded from the id rather than passing the instance
                         // used above.
@@ -194,7 +194,7 @@ namespace Garlario.Presentation
             }
             else
             {
-                _view.showDialogBox("Qualification", "You already have a qualification job waiting for you\r Remove the qualification job if you want to change it", "", "", EDialogueType.OkOnly);
+                _view.showDialogBox("Qualification", "You already have a qualification job waiting for you\r Remove the qualification job if you want to change it", "", "", EDialogueType.Info);
             }
 
         }

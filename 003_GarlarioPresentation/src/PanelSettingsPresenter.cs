@@ -175,7 +175,7 @@ namespace Garlario.Presentation
 
         public void ChangeOpenSteetMapStatus(bool @checked)
         {
-            ChangeMapType(@checked ? EMapType.OpenStreet : EMapType.NEO);
+            ChangeMapType(@checked ? EMapType.Openstreet : EMapType.GarlaRioOSM);
         }
 
         public void ChangeMapType(EMapType mapType)

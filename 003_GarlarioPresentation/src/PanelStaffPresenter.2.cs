@@ -21,7 +21,7 @@ namespace Garlario.Presentation
         {
             StaffManager staffManager = new StaffManager(id);
             staffManager.AiManager = new AiManager(staffManager.ManagerAiId);
-            DialogResult result = _view.showDialogBox("Staff Manager", "Do you really want to fire this manager: \r" + staffManager.AiManager.Name + "? ", "", "m_p_" + staffManager.AiManager.Name, EDialogueType.YesNo);
+            DialogResult result = _view.showDialogBox("Staff Manager", "Do you really want to fire this manager: \r" + staffManager.AiManager.Name + "? ", "", "m_p_" + staffManager.AiManager.Name, EDialogueType.Question);
             // Only OK counts as confirmation. Any other result leaves the manager in place.
             if (result == DialogResult.OK)
             {
@@ -190,7 +190,7 @@ namespace Garlario.Presentation
                 // a flight of its own is never reset here.
                 if((!pilotFlightExists && staffPilot.CoPilotPlane == null) || (!pilotFlightExists && staffPilot.CoPilotPlane != null && !coPilotFlightExists))
                 {
-                    staffPilot.Status = EStaffPilotStatus.Free;
+                    staffPilot.Status = EStaffPilotStatus.Idle;
                     staffPilot.Save();
                 }
             }
@@ -206,9 +206,9 @@ namespace Garlario.Presentation
                 {
                     // Only co-pilots tied to a ghosted or crashed plane are released. Status is
                     // saved before the plane link is cleared, so both changes are persisted.
-                    if (plane.Id == staffPilot.CoPilotPlane.Id && (plane.Status == EPlaneStatus.Ghosted || plane.Status == EPlaneStatus.Crashed))
+                    if (plane.Id == staffPilot.CoPilotPlane.Id && (plane.Status == EPlaneStatus.Ghost || plane.Status == EPlaneStatus.Crashed))
                     {
-                        staffPilot.Status = EStaffPilotStatus.Free;
+                        staffPilot.Status = EStaffPilotStatus.Idle;
                         staffPilot.Save();
                         staffPilot.ChangeCoPilotPlane(0);
                     }
@@ -223,10 +223,10 @@ namespace Garlario.Presentation
                 {
                     // Same rule as for co-pilots: an attendant on a ghosted or crashed plane goes
                     // back to Free and loses its plane link.
-                    if (plane.Id == staffFA.CurrentPlane && (plane.Status == EPlaneStatus.Ghosted || plane.Status == EPlaneStatus.Crashed))
+                    if (plane.Id == staffFA.CurrentPlane && (plane.Status == EPlaneStatus.Ghost || plane.Status == EPlaneStatus.Crashed))
                     {
 
-                        staffFA.Status = EStaffPilotStatus.Free;
+                        staffFA.Status = EStaffPilotStatus.Idle;
                         staffFA.Save();
                         staffFA.ChangePlane(0);
                     }
@@ -241,7 +241,7 @@ namespace Garlario.Presentation
                 bool pilotFlightExists = false;
                 // Only planes marked InFlight are checked. Any such plane with no matching AI
                 // flight is grounded.
-                if (plane.Status == EPlaneStatus.InFlight)
+                if (plane.Status == EPlaneStatus.Airborne)
                 {
                     foreach (AiPilotFlight aiPilotFlight in inFlightJobs)
                     {
@@ -257,11 +257,11 @@ namespace Garlario.Presentation
                         // above 25. At 25 or below on either one, it becomes NotOperationnal.
                         if (plane.StatusEngine <= 25 || plane.StatusHull <= 25)
                         {
-                            plane.Status = EPlaneStatus.NotOperationnal;
+                            plane.Status = EPlaneStatus.HS;
                         }
                         else
                         {
-                            plane.Status = EPlaneStatus.Ready;
+                            plane.Status = EPlaneStatus.Idle;
                         }
 
                         plane.Save();
@@ -280,10 +280,10 @@ namespace Garlario.Presentation
                     //check for corrupted aipilotflights (without pilot or plane)
                     if (aiPilotFlight.Job == null)
                     {
-                        aiPilotFlight.StaffPilot.Status = EStaffPilotStatus.Free;
+                        aiPilotFlight.StaffPilot.Status = EStaffPilotStatus.Idle;
                         if(aiPilotFlight.StaffPilot.Plane != null)
                         {
-                            aiPilotFlight.StaffPilot.Plane.Status = EPlaneStatus.Ready;
+                            aiPilotFlight.StaffPilot.Plane.Status = EPlaneStatus.Idle;
                             aiPilotFlight.StaffPilot.Plane.Save();
                         }
                         aiPilotFlight.StaffPilot.Save();
@@ -315,10 +315,10 @@ namespace Garlario.Presentation
                         //ground processes
                     
 
-                        int gateManagerProcess = plane.GetStatusMaxTime(EAiFlightStatus.Refuel);
+                        int gateManagerProcess = plane.GetStatusMaxTime(EAiFlightStatus.Loading);
 
-                        int boardingManagerProcess = plane.GetStatusMaxTime(EAiFlightStatus.Boarding);
-                        int takeOffManagerProcess = plane.GetStatusMaxTime(EAiFlightStatus.TakeOff);
+                        int boardingManagerProcess = plane.GetStatusMaxTime(EAiFlightStatus.EngineOn);
+                        int takeOffManagerProcess = plane.GetStatusMaxTime(EAiFlightStatus.Takeoff);
                         int cruiseTimeProcess = plane.GetStatusMaxTime(EAiFlightStatus.Cruise);
 
                         // This is the time for distIn at half cruise speed, in seconds. At a
@@ -328,8 +328,8 @@ namespace Garlario.Presentation
                         int starProcess = (int)(distOut / (plane.Model.CruiseSpeed / 3) * 3600);
 
                         int landingProcess = plane.GetStatusMaxTime(EAiFlightStatus.Landing);
-                        int arrivalProcess = plane.GetStatusMaxTime(EAiFlightStatus.Arrival);
-                        int deboardingProcess = plane.GetStatusMaxTime(EAiFlightStatus.Deboarding);
+                        int arrivalProcess = plane.GetStatusMaxTime(EAiFlightStatus.EngineOff);
+                        int deboardingProcess = plane.GetStatusMaxTime(EAiFlightStatus.Unloading);
 
                         // This is the distance credited to the cruise-time step, flown at a third
                         // of cruise speed. For 1800 s at 300, 0.5 h × 300 / 3 = 50 NM. The legs
@@ -339,16 +339,16 @@ namespace Garlario.Presentation
                         // Finished is the default. The checks below overwrite it with the first
                         // phase whose cumulative time limit has not yet passed, so the order of
                         // the checks matters.
-                        aiPilotFlight.FlyStatus = EAiFlightStatus.Finished;
+                        aiPilotFlight.FlyStatus = EAiFlightStatus.None;
                         // The ground phase limits are cumulative. With refuel 600, boarding 900,
                         // takeoff 300 and cruise step 1800, a timeSpan of 1200 gives Boarding and
                         // a timeSpan of 3000 gives Cruise.
                         if (timeSpan <= gateManagerProcess)
-                            aiPilotFlight.FlyStatus = EAiFlightStatus.Refuel;
+                            aiPilotFlight.FlyStatus = EAiFlightStatus.Loading;
                         else if (timeSpan <= gateManagerProcess + boardingManagerProcess)
-                            aiPilotFlight.FlyStatus = EAiFlightStatus.Boarding;
+                            aiPilotFlight.FlyStatus = EAiFlightStatus.EngineOn;
                         else if (timeSpan <= gateManagerProcess + boardingManagerProcess + takeOffManagerProcess)
-                            aiPilotFlight.FlyStatus = EAiFlightStatus.TakeOff;
+                            aiPilotFlight.FlyStatus = EAiFlightStatus.Takeoff;
                         else if (timeSpan <= gateManagerProcess + boardingManagerProcess + takeOffManagerProcess + cruiseTimeProcess)
                             aiPilotFlight.FlyStatus = EAiFlightStatus.Cruise;
 
@@ -367,11 +367,11 @@ namespace Garlario.Presentation
                         if (timeFlying > 0)
                         {
                             if (distanceTravelled <= cruiseDistance + timeInAirDistance)
-                                aiPilotFlight.FlyStatus = EAiFlightStatus.Descent;
+                                aiPilotFlight.FlyStatus = EAiFlightStatus.Cruise;
                             else if (distanceTravelled <= cruiseDistance + timeInAirDistance + distIn)
-                                aiPilotFlight.FlyStatus = EAiFlightStatus.STAR;
+                                aiPilotFlight.FlyStatus = EAiFlightStatus.Approach;
                             else if (distanceTravelled <= cruiseDistance + timeInAirDistance + distIn + distOut)
-                                aiPilotFlight.FlyStatus = EAiFlightStatus.SID;
+                                aiPilotFlight.FlyStatus = EAiFlightStatus.Approach;
                             else
                             {
                                 timeRemaining = (distanceTravelled - aiPilotFlight.Job.Distance) / plane.Model.CruiseSpeed * 3600;
@@ -388,14 +388,14 @@ namespace Garlario.Presentation
                             if (timeRemaining <= landingProcess)
                                 aiPilotFlight.FlyStatus = EAiFlightStatus.Landing;
                             else if (timeRemaining <= landingProcess + deboardingProcess)
-                                aiPilotFlight.FlyStatus = EAiFlightStatus.Deboarding;
+                                aiPilotFlight.FlyStatus = EAiFlightStatus.Unloading;
                             else if (timeRemaining <= landingProcess + deboardingProcess + arrivalProcess)
-                                aiPilotFlight.FlyStatus = EAiFlightStatus.Arrival;
+                                aiPilotFlight.FlyStatus = EAiFlightStatus.EngineOff;
                         }
                         aiPilotFlight.Save();
                         // Non-finished flights get a new position and crew wear. Finished flights
                         // take the else branch, which completes the flight.
-                        if (aiPilotFlight.FlyStatus != EAiFlightStatus.Finished)
+                        if (aiPilotFlight.FlyStatus != EAiFlightStatus.None)
                         {
                             // The previous position is kept so the health loss below is based only
                             // on the distance covered since the last saved position.
@@ -434,7 +434,7 @@ namespace Garlario.Presentation
                             var plane1 = flyingPilot.Plane;
                             if (plane1 != null)
                             {
-                                plane1.Status = EPlaneStatus.InFlight;
+                                plane1.Status = EPlaneStatus.Airborne;
                                 plane1.Save();
                                 flyingPilot.Plane = plane1;
                                 flyingPilot.Status = EStaffPilotStatus.Flying;
@@ -462,7 +462,7 @@ namespace Garlario.Presentation
                             StaffPilot crewPilot = null;
 
                             var copilot = aiPilotFlight.StaffPilot.Plane.GetCoPilot();
-                            if (copilot.Item1 == ECrewType.AI)
+                            if (copilot.Item1 == ECrewType.AiPilot)
                             {
                                 crewPilot = new StaffPilot(copilot.Item2, _appController.GetSettings().IsMSFS2024);
                             }
@@ -505,7 +505,7 @@ namespace Garlario.Presentation
                             }
                             //now we decrease the FA health
                             var sfa = aiPilotFlight.StaffPilot.Plane.GetFA();
-                            if (sfa.Item1 == ECrewType.AIFA)
+                            if (sfa.Item1 == ECrewType.Attendent)
                             {
                                 if (sfa.Item2 != 0)
                                 {
@@ -575,7 +575,7 @@ namespace Garlario.Presentation
                                 StaffPilot crewPilot = null;
 
                                 var copilot = aiPilotFlight.StaffPilot.Plane.GetCoPilot();
-                                if (copilot.Item1 == ECrewType.AI)
+                                if (copilot.Item1 == ECrewType.AiPilot)
                                 {
                                     crewPilot = new StaffPilot(copilot.Item2, _appController.GetSettings().IsMSFS2024);
                                 }
@@ -614,7 +614,7 @@ namespace Garlario.Presentation
                                 }
                                 //now we decrease the FA health
                                 var sfa = aiPilotFlight.StaffPilot.Plane.GetFA();
-                                if (sfa.Item1 == ECrewType.AIFA)
+                                if (sfa.Item1 == ECrewType.Attendent)
                                 {
                                     if (sfa.Item2 != 0)
                                     {
@@ -692,13 +692,13 @@ namespace Garlario.Presentation
                                     {
                                         flyingPilot.Health = 100;
                                     }
-                                    if (flyingPilot.Health >= 10 && flyingPilot.Status != EStaffPilotStatus.Vacancy)
+                                    if (flyingPilot.Health >= 10 && flyingPilot.Status != EStaffPilotStatus.Ghost)
                                     {
-                                        flyingPilot.Status = EStaffPilotStatus.Free;
+                                        flyingPilot.Status = EStaffPilotStatus.Idle;
                                     }
-                                    if (flyingPilot.Health < 10 && flyingPilot.Status != EStaffPilotStatus.Vacancy)
+                                    if (flyingPilot.Health < 10 && flyingPilot.Status != EStaffPilotStatus.Ghost)
                                     {
-                                        flyingPilot.Status = EStaffPilotStatus.GroundFreezed;
+                                        flyingPilot.Status = EStaffPilotStatus.Tired;
                                     }
                                     if (flyingPilot.Health >= 100)
                                     {
@@ -712,7 +712,7 @@ namespace Garlario.Presentation
                             StaffPilot copilotX = null;
                             
                             var copilotz = aiPilotFlight.StaffPilot.Plane.GetCoPilot();
-                            if (copilotz.Item1 == ECrewType.AI)
+                            if (copilotz.Item1 == ECrewType.AiPilot)
                             {
                                 copilotX = new StaffPilot(copilotz.Item2, _appController.GetSettings().IsMSFS2024);
                             }
@@ -762,13 +762,13 @@ namespace Garlario.Presentation
                                         // These checks read the co-pilot's health but write the
                                         // captain's status. The co-pilot's own status is left as
                                         // it was.
-                                        if (copilotX.Health >= 10 && copilotX.Status != EStaffPilotStatus.Vacancy)
+                                        if (copilotX.Health >= 10 && copilotX.Status != EStaffPilotStatus.Ghost)
                                         {
-                                            flyingPilot.Status = EStaffPilotStatus.Free;
+                                            flyingPilot.Status = EStaffPilotStatus.Idle;
                                         }
-                                        if (copilotX.Health < 10 && copilotX.Status != EStaffPilotStatus.Vacancy)
+                                        if (copilotX.Health < 10 && copilotX.Status != EStaffPilotStatus.Ghost)
                                         {
-                                            flyingPilot.Status = EStaffPilotStatus.GroundFreezed;
+                                            flyingPilot.Status = EStaffPilotStatus.Tired;
                                         }
                                         if (copilotX.Health >= 100)
                                         {
@@ -784,7 +784,7 @@ namespace Garlario.Presentation
                             // Both attendant seats follow the same delay and 5-minute rules as the
                             // pilots, including the Free or GroundFreezed switch at health 10.
                             var sfa3 = aiPilotFlight.StaffPilot.Plane.GetFA();
-                            if (sfa3.Item1 == ECrewType.AIFA)
+                            if (sfa3.Item1 == ECrewType.Attendent)
                             {
                                 if (sfa3.Item2 != 0)
                                 {
@@ -825,13 +825,13 @@ namespace Garlario.Presentation
                                             {
                                                 SFA1.Health = 100;
                                             }
-                                            if (SFA1.Health >= 10 && SFA1.Status != EStaffPilotStatus.Vacancy)
+                                            if (SFA1.Health >= 10 && SFA1.Status != EStaffPilotStatus.Ghost)
                                             {
-                                                SFA1.Status = EStaffPilotStatus.Free;
+                                                SFA1.Status = EStaffPilotStatus.Idle;
                                             }
-                                            if (SFA1.Health < 10 && SFA1.Status != EStaffPilotStatus.Vacancy)
+                                            if (SFA1.Health < 10 && SFA1.Status != EStaffPilotStatus.Ghost)
                                             {
-                                                SFA1.Status = EStaffPilotStatus.GroundFreezed;
+                                                SFA1.Status = EStaffPilotStatus.Tired;
                                             }
                                             if (SFA1.Health >= 100)
                                             {
@@ -883,13 +883,13 @@ namespace Garlario.Presentation
                                                 {
                                                     SFA1.Health = 100;
                                                 }
-                                                if (SFA1.Health >= 10 && SFA1.Status != EStaffPilotStatus.Vacancy)
+                                                if (SFA1.Health >= 10 && SFA1.Status != EStaffPilotStatus.Ghost)
                                                 {
-                                                    SFA1.Status = EStaffPilotStatus.Free;
+                                                    SFA1.Status = EStaffPilotStatus.Idle;
                                                 }
-                                                if (SFA1.Health < 10 && SFA1.Status != EStaffPilotStatus.Vacancy)
+                                                if (SFA1.Health < 10 && SFA1.Status != EStaffPilotStatus.Ghost)
                                                 {
-                                                    SFA1.Status = EStaffPilotStatus.GroundFreezed;
+                                                    SFA1.Status = EStaffPilotStatus.Tired;
                                                 }
                                                 if (SFA1.Health >= 100)
                                                 {
@@ -910,7 +910,7 @@ namespace Garlario.Presentation
                             StaffPilot pilot = new StaffPilot(aiPilotFlight.AiPilotId, _appController.GetSettings().IsMSFS2024);
                             RefreshPilotUiItem(flyingPilot);
                             var copilotxD = aiPilotFlight.StaffPilot.Plane.GetCoPilot();
-                            if (copilotz.Item1 == ECrewType.AI)
+                            if (copilotz.Item1 == ECrewType.AiPilot)
                             {
                                 copilotX = new StaffPilot(copilotz.Item2, _appController.GetSettings().IsMSFS2024);
                             }
@@ -919,7 +919,7 @@ namespace Garlario.Presentation
                                 RefreshPilotUiItem(copilotX);
                             }
                             var sfa2 = aiPilotFlight.StaffPilot.Plane.GetFA();
-                            if (sfa2.Item1 == ECrewType.AIFA)
+                            if (sfa2.Item1 == ECrewType.Attendent)
                             {
                                 
                                 if (sfa2.Item2 != 0)

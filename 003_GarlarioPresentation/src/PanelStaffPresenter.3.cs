@@ -33,7 +33,7 @@ namespace Garlario.Presentation
                 return;
             }
 
-            if (_pilot.Status == EStaffPilotStatus.TooTired)
+            if (_pilot.Status == EStaffPilotStatus.Tired)
             {
                 _view.showDialogBox("Pilot Manager", "Pilot too tired to fly");
                 return;
@@ -95,7 +95,7 @@ namespace Garlario.Presentation
                         _view.showDialogBox("Pilot Manager", "AI pilot can't fly to a helipad");
                         return;
                     }
-                    if (job.OwnerType == ESourceType.Online_shared)
+                    if (job.OwnerType == ESourceType.Shared)
                     {
                         _view.showDialogBox("Pilot Manager", "AI pilot can't fly online shared job");
                         return;
@@ -111,7 +111,7 @@ namespace Garlario.Presentation
 
                     if (!_enoughfuel)
                     {
-                        _view.showDialogBox("Pilot Manager", "The aircraft does not have enough fuel for the job range or destination too far", "Minimum: " + _fuelfornm, "", EDialogueType.Warning);
+                        _view.showDialogBox("Pilot Manager", "The aircraft does not have enough fuel for the job range or destination too far", "Minimum: " + _fuelfornm, "", EDialogueType.Info);
                         return;
                     }
 
@@ -128,13 +128,13 @@ namespace Garlario.Presentation
                     _flight.OwnerId = _appController.GetPlayer().Id;
                     _flight.CurrentLat = _pilot.Airport.Location.Latitude;
                     _flight.CurrentLon = _pilot.Airport.Location.Longitude;
-                    _flight.FlyStatus = EAiFlightStatus.EnRoute;
+                    _flight.FlyStatus = EAiFlightStatus.Loading;
                     _flight.LastFlyStatusUpdate = DateTime.Now;
                     // The flight record is created before any status is changed, so the plane,
                     // pilot and crew are marked as flying only once a flight exists for them.
                     _flight.Create();
 
-                    _plane.Status = EPlaneStatus.Flying;
+                    _plane.Status = EPlaneStatus.Airborne;
                     _plane.Save();
 
                     _pilot.Plane = _plane;
@@ -142,7 +142,7 @@ namespace Garlario.Presentation
                     _pilot.Status = EStaffPilotStatus.Flying;
                     _pilot.Save();
 
-                    if (job.Consignes.Contains(EConsigne.Time_Sensitive))
+                    if (job.Consignes.Contains(EConsigne.Delay))
                     {
                         // For time-sensitive jobs the expiry restarts from departure, giving the
                         // full allowed flight time in minutes.
@@ -162,7 +162,7 @@ namespace Garlario.Presentation
 
                     // Attendant IDs are only used when the crew type is FlightAttendant; a zero ID
                     // means that slot is empty.
-                    if (_crew.Item1 == ECrewType.FlightAttendant)
+                    if (_crew.Item1 == ECrewType.Attendent)
                     {
                         if (_crew.Item2 != 0)
                         {

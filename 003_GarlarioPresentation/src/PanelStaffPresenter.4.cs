@@ -76,7 +76,7 @@ namespace Garlario.Presentation
 
 					if (firstPilot.Health < 10)
 					{
-						firstPilot.Status = EStaffPilotStatus.Off;
+						firstPilot.Status = EStaffPilotStatus.Tired;
 					}
 
 					firstPilot.DateLastUpdate = DateTime.Now;
@@ -86,7 +86,7 @@ namespace Garlario.Presentation
 
 			var secondFAMemberId = plane.GetFA();
 
-			if (secondFAMemberId.Item1 == ECrewType.FlightAttendent)
+			if (secondFAMemberId.Item1 == ECrewType.Attendent)
 			{
 				if (secondFAMemberId.Item2 != 0)
 				{
@@ -98,7 +98,7 @@ namespace Garlario.Presentation
 
 					if (fa1.Health < 10)
 					{
-						fa1.Status = EStaffPilotStatus.Off;
+						fa1.Status = EStaffPilotStatus.Tired;
 					}
 
 					fa1.DateLastUpdate = DateTime.Now;
@@ -115,7 +115,7 @@ namespace Garlario.Presentation
 
 					if (fa2.Health < 10)
 					{
-						fa2.Status = EStaffPilotStatus.Off;
+						fa2.Status = EStaffPilotStatus.Tired;
 					}
 
 					fa2.DateLastUpdate = DateTime.Now;
@@ -143,18 +143,18 @@ namespace Garlario.Presentation
 			log.AiPilotName = AiFlight.StaffPilot.AiPilot.Name;
 
 			var pilot = AiFlight.StaffPilot;
-			pilot.Status = EStaffPilotStatus.Available;
+			pilot.Status = EStaffPilotStatus.Idle;
 			pilot.Location = job.Arrival;
 			pilot.Save();
 
-			plane.Status = EPlaneStatus.Good;
+			plane.Status = EPlaneStatus.Idle;
 			plane.Location = job.ArrivalLocation;
 			plane.AirportIcao = job.Arrival;
 
 			if (firstPilot != null)
 			{
 				isFirstPilot = true;
-				firstPilot.Status = EStaffPilotStatus.Available;
+				firstPilot.Status = EStaffPilotStatus.Idle;
 				firstPilot.Location = job.Arrival;
 				firstPilot.Save();
 				firstPilotEndurance = firstPilot.AiPilot.Endurance;
@@ -163,13 +163,13 @@ namespace Garlario.Presentation
 
 			// The attendants are reloaded from storage each time, so every block works on the copy
 			// saved by the block before it.
-			if (secondFAMemberId.Item1 == ECrewType.FlightAttendent)
+			if (secondFAMemberId.Item1 == ECrewType.Attendent)
 			{
 				if (secondFAMemberId.Item2 != 0)
 				{
 					isFirstFAok = true;
 					var fa1 = new StaffFlightAttendant(secondFAMemberId.Item2, _appController.GetSettings().IsMSFS2024);
-					fa1.Status = EStaffPilotStatus.Available;
+					fa1.Status = EStaffPilotStatus.Idle;
 					fa1.Location = job.Arrival;
 					fa1.Save();
 					_appController.UpdateManagerLog();
@@ -179,7 +179,7 @@ namespace Garlario.Presentation
 				{
 					isSecondFA = true;
 					var fa2 = new StaffFlightAttendant(secondFAMemberId.Item3, _appController.GetSettings().IsMSFS2024);
-					fa2.Status = EStaffPilotStatus.Available;
+					fa2.Status = EStaffPilotStatus.Idle;
 					fa2.Location = job.Arrival;
 					fa2.Save();
 				}
@@ -207,7 +207,7 @@ namespace Garlario.Presentation
 
 			if (pilot.Health < 10)
 			{
-				pilot.Status = EStaffPilotStatus.Off;
+				pilot.Status = EStaffPilotStatus.Tired;
 			}
 
 			if (flightEndedWhileNFClosed)
@@ -230,14 +230,14 @@ namespace Garlario.Presentation
 
 				if (firstPilot.Health < 10)
 				{
-					firstPilot.Status = EStaffPilotStatus.Off;
+					firstPilot.Status = EStaffPilotStatus.Tired;
 				}
 
 				firstPilot.Save();
 				firstPilotHealth = firstPilot.Health;
 			}
 
-			if (secondFAMemberId.Item1 == ECrewType.FlightAttendent)
+			if (secondFAMemberId.Item1 == ECrewType.Attendent)
 			{
 				if (secondFAMemberId.Item2 != 0)
 				{
@@ -250,7 +250,7 @@ namespace Garlario.Presentation
 
 					if (fa1.Health < 10)
 					{
-						fa1.Status = EStaffPilotStatus.Off;
+						fa1.Status = EStaffPilotStatus.Tired;
 					}
 
 					fa1.Save();
@@ -270,7 +270,7 @@ namespace Garlario.Presentation
 
 					if (fa2.Health < 10)
 					{
-						fa2.Status = EStaffPilotStatus.Off;
+						fa2.Status = EStaffPilotStatus.Tired;
 					}
 
 					fa2.Save();
@@ -321,7 +321,7 @@ namespace Garlario.Presentation
 					// Insurance absorbs one crash and is then used up. The flight then continues
 					// as a landing, with Rate still below -350.
 					plane.Insurance = false;
-					plane.Status = EPlaneStatus.Good;
+					plane.Status = EPlaneStatus.Idle;
 					log.Info += "Plane crashed: insurance used\r";
 				}
 
@@ -340,7 +340,7 @@ namespace Garlario.Presentation
 				// The loop runs backwards because entries can be removed while it iterates.
 				for (int i = cargos.Count - 1; i >= 0; i--)
 				{
-					if (cargos[i].Consigne == EConsigne.Fragile)
+					if (cargos[i].Consigne == EConsigne.Soft)
 					{
 						// The random fraction grows with every fpm past -250. At -300 it is
 						// Next(0, 50)/100, so 0 to 0.49 of the stack breaks; with 10 crates and
@@ -373,7 +373,7 @@ namespace Garlario.Presentation
 
 				if (plane.StatusHull < 10)
 				{
-					plane.Status = EPlaneStatus.Bad;
+					plane.Status = EPlaneStatus.HS;
 				}
 
 				log.Info += string.Format("Hull damage: {0}\r", hullDamage);
@@ -394,7 +394,7 @@ namespace Garlario.Presentation
 					if (Job.Arrival == AiFlight.Job.Arrival)
 					{
 						// Check last job
-						if (((Job.Type == EJobType.Mail) || (Job.Type == EJobType.VipPassenger) || (Job.Type == EJobType.CustomPassenger) || (Job.Type == EJobType.Tourists)) || (Job.Type == EJobType.Pax))
+						if (((Job.Type == EJobType.Cargo) || (Job.Type == EJobType.Vip) || (Job.Type == EJobType.Passenger) || (Job.Type == EJobType.Tourist)) || (Job.Type == EJobType.Passenger))
 						{
 							if ((Rate >= -50) && Banked)
 							{
@@ -403,7 +403,7 @@ namespace Garlario.Presentation
 								// check pays reward plus 10%, e.g. 1000 pays 1100. The tally
 								// counts these in ifails.
 								player.Cash += Convert.ToInt32(Job.Reward + Job.Reward * 0.1);
-								_appController.AddFinanceLine("Staff pilot mission " + Job.Type.ToString(), Convert.ToInt32(Job.Reward + Job.Reward * 0.1), 0, EFinanceType.JOB, Job.OwnerType, player.Cash);
+								_appController.AddFinanceLine("Staff pilot mission " + Job.Type.ToString(), Convert.ToInt32(Job.Reward + Job.Reward * 0.1), 0, EFinanceType.Mission, Job.OwnerType, player.Cash);
 								log.Info += "Job " + Job.Type.ToString() + ": bonus " + Convertion.NumberToStringDollar(Convert.ToInt32(Job.Reward + Job.Reward * 0.1)) + "\r";
 								Boolean levelUp = pilot.AiPilot.AddXp(Job.Xp);
 								if (levelUp)
@@ -426,7 +426,7 @@ namespace Garlario.Presentation
 								// success but not smooth
 								ipaysTotal += 1;
 								player.Cash += Convert.ToInt32(Job.Reward * 1);
-								_appController.AddFinanceLine("Staff pilot mission " + Job.Type.ToString(), Job.Reward, 0, EFinanceType.JOB, Job.OwnerType, player.Cash);
+								_appController.AddFinanceLine("Staff pilot mission " + Job.Type.ToString(), Job.Reward, 0, EFinanceType.Mission, Job.OwnerType, player.Cash);
 								log.Info += "Job " + Job.Type.ToString() + ": success " + Convertion.NumberToStringDollar(Convert.ToInt32(Job.Reward)) + "\r";
 								Boolean levelUp = pilot.AiPilot.AddXp(Job.Xp);
 								if (levelUp)
@@ -446,7 +446,7 @@ namespace Garlario.Presentation
 						}
 
 						//Do these jobs, even if you are heading out the door to a next leg
-						if (Job.Consignes.Contains(EConsigne.Time))
+						if (Job.Consignes.Contains(EConsigne.Delay))
 						{
 							// A timed job fails when its expiration is before the logged arrival
 							// time, which may be the offline landing date.
@@ -456,7 +456,7 @@ namespace Garlario.Presentation
 							}
 						}
 
-						if (Job.Consignes.Contains(EConsigne.VSpeed))
+						if (Job.Consignes.Contains(EConsigne.Pressure))
 						{
 							if (!VSpeed)
 							{
@@ -465,7 +465,7 @@ namespace Garlario.Presentation
 							}
 						}
 
-						if (Job.Consignes.Contains(EConsigne.Banked))
+						if (Job.Consignes.Contains(EConsigne.Bank))
 						{
 							if (!Banked)
 							{
@@ -473,7 +473,7 @@ namespace Garlario.Presentation
 							}
 						}
 
-						if (Job.Consignes.Contains(EConsigne.Fragile))
+						if (Job.Consignes.Contains(EConsigne.Soft))
 						{
 							if (Rate < -250)
 							{
@@ -481,7 +481,7 @@ namespace Garlario.Presentation
 							}
 						}
 
-						if (Job.Consignes.Contains(EConsigne.Fragile) || Job.Consignes.Contains(EConsigne.Banked) || Job.Consignes.Contains(EConsigne.VSpeed) || Job.Consignes.Contains(EConsigne.Time))
+						if (Job.Consignes.Contains(EConsigne.Soft) || Job.Consignes.Contains(EConsigne.Bank) || Job.Consignes.Contains(EConsigne.Pressure) || Job.Consignes.Contains(EConsigne.Delay))
 						{
 							//if the reward is zero because of a prior stack failure
 							if (Job.Reward == 0)
@@ -498,14 +498,14 @@ namespace Garlario.Presentation
 								{
 									ifails += 1;
 									player.Cash += Convert.ToInt32(Job.Reward + Job.Reward * 0.1);
-									_appController.AddFinanceLine("Staff pilot mission " + Job.Type.ToString(), Convert.ToInt32(Job.Reward + Job.Reward * 0.1), 0, EFinanceType.JOB, Job.OwnerType, player.Cash);
+									_appController.AddFinanceLine("Staff pilot mission " + Job.Type.ToString(), Convert.ToInt32(Job.Reward + Job.Reward * 0.1), 0, EFinanceType.Mission, Job.OwnerType, player.Cash);
 									log.Info += "Job " + Job.Type.ToString() + ": bonus " + Convertion.NumberToStringDollar(Convert.ToInt32(Job.Reward + Job.Reward * 0.1)) + "\r";
 								} else
 								{
 									// success but not smooth
 									ipaysTotal += 1;
 									player.Cash += Convert.ToInt32(Job.Reward * 1);
-									_appController.AddFinanceLine("Staff pilot mission " + Job.Type.ToString(), Job.Reward, 0, EFinanceType.JOB, Job.OwnerType, player.Cash);
+									_appController.AddFinanceLine("Staff pilot mission " + Job.Type.ToString(), Job.Reward, 0, EFinanceType.Mission, Job.OwnerType, player.Cash);
 									log.Info += "Job " + Job.Type.ToString() + ": success " + Convertion.NumberToStringDollar(Convert.ToInt32(Job.Reward)) + "\r";
 								}
 
@@ -529,7 +529,7 @@ namespace Garlario.Presentation
 						//Are you the client?
 						if (airline != null)
 						{
-							if (Job.OwnerType == ESourceType.AIRLINE)
+							if (Job.OwnerType == ESourceType.Company)
 							{
 								// The airline's rating changes only for jobs that the airline
 								// owns, and it uses this job's final status.
@@ -553,7 +553,7 @@ namespace Garlario.Presentation
 					} else
 					{
 						//All jobs, be they pax or the next in some chain, can be failed BEFORE a crash is reported
-						if (Job.Consignes.Contains(EConsigne.Fragile))
+						if (Job.Consignes.Contains(EConsigne.Soft))
 						{
 							if (Rate < -250)
 							{
@@ -565,7 +565,7 @@ namespace Garlario.Presentation
 							}
 						}
 
-						if (Job.Consignes.Contains(EConsigne.Banked))
+						if (Job.Consignes.Contains(EConsigne.Bank))
 						{
 							if (!Banked)
 							{
@@ -574,7 +574,7 @@ namespace Garlario.Presentation
 							}
 						}
 
-						if (Job.Consignes.Contains(EConsigne.VSpeed))
+						if (Job.Consignes.Contains(EConsigne.Pressure))
 						{
 							if (!VSpeed)
 							{
@@ -583,7 +583,7 @@ namespace Garlario.Presentation
 							}
 						}
 
-						if (Job.Consignes.Contains(EConsigne.Time))
+						if (Job.Consignes.Contains(EConsigne.Delay))
 						{
 							// The allowed time shrinks by the minutes flown on this leg, e.g. 180
 							// allowed minus 70 flown leaves 110. It never goes below 0.
@@ -610,7 +610,7 @@ namespace Garlario.Presentation
 					log.Status = EJobStatus.Success;
 				} else
 				{
-					log.Status = EJobStatus.Mixed;
+					log.Status = EJobStatus.Bonus;
 				}
 			}
 
@@ -626,7 +626,7 @@ namespace Garlario.Presentation
 					DailyGoal currentDailyGoal = _appController.GetDailyGoal();
 					if (currentDailyGoal != null && dGoalSaved != null && !dGoalSaved.Success)
 					{
-						if (currentDailyGoal.Type == EDailyType.PilotJobReward)
+						if (currentDailyGoal.Type == EDailyType.AIDistance400)
 						{
 							currentDailyGoal.Evaluate(job.Distance, "");
 							if (currentDailyGoal.Success)
@@ -658,14 +658,14 @@ namespace Garlario.Presentation
 				if (secondFAMemberId.Item2 != 0)
 				{
 					var fa1 = new StaffFlightAttendant(secondFAMemberId.Item2, _appController.GetSettings().IsMSFS2024);
-					StaffFALog faLog1 = new StaffFALog(DateTime.Now, EBonusFA.Nothing, fa1.AiFlightAt.Id, "Reputation: " + String.Format("{0:0.000}", reputation), player.Id);
+					StaffFALog faLog1 = new StaffFALog(DateTime.Now, EBonusFA.FAReputation, fa1.AiFlightAt.Id, "Reputation: " + String.Format("{0:0.000}", reputation), player.Id);
 					faLog1.Create();
 				}
 
 				if (secondFAMemberId.Item3 != 0)
 				{
 					var fa2 = new StaffFlightAttendant(secondFAMemberId.Item3, _appController.GetSettings().IsMSFS2024);
-					StaffFALog faLog2 = new StaffFALog(DateTime.Now, EBonusFA.Nothing, fa2.AiFlightAt.Id, "Reputation: " + String.Format("{0:0.000}", reputation), player.Id);
+					StaffFALog faLog2 = new StaffFALog(DateTime.Now, EBonusFA.FAReputation, fa2.AiFlightAt.Id, "Reputation: " + String.Format("{0:0.000}", reputation), player.Id);
 					faLog2.Create();
 				}
 			} else
@@ -677,7 +677,7 @@ namespace Garlario.Presentation
 			//If you didnt crash
 			if (log.Status != EJobStatus.Crashed)
 			{
-				plane.Status = EPlaneStatus.Good;
+				plane.Status = EPlaneStatus.Idle;
 				plane.Location = job.ArrivalLocation;
 				plane.AirportIcao = job.Arrival;
 				pilot.Location = job.Arrival;
@@ -696,7 +696,7 @@ namespace Garlario.Presentation
 
 				if (plane.StatusEngine <= 25)
 				{
-					plane.Status = EPlaneStatus.Bad;
+					plane.Status = EPlaneStatus.HS;
 				}
 
 				log.Info += string.Format("Engine: {0}%\r", (int)plane.StatusEngine);
@@ -730,11 +730,11 @@ namespace Garlario.Presentation
 										fbo.Mechanicals = 0;
 									}
 
-									StaffManagerLog StaffManagerLog = new StaffManagerLog(DateTime.Now, EBonusManager.Mechanic, manager.AiManager.Id, "Reduce mechanical parts need to repair engine plane at " + fbo.ICAO, airline.OwnerID);
+									StaffManagerLog StaffManagerLog = new StaffManagerLog(DateTime.Now, EBonusManager.BonusRepair, manager.AiManager.Id, "Reduce mechanical parts need to repair engine plane at " + fbo.ICAO, airline.OwnerID);
 									StaffManagerLog.Create();
 									log.Info += "Manager sent mechanic to repair engine\r";
 									plane.StatusEngine = 100;
-									plane.Status = EPlaneStatus.Good;
+									plane.Status = EPlaneStatus.Idle;
 								}
 							}
 
@@ -756,11 +756,11 @@ namespace Garlario.Presentation
 										fbo.Mechanicals = 0;
 									}
 
-									StaffManagerLog StaffManagerLog = new StaffManagerLog(DateTime.Now, EBonusManager.Mechanic, manager.AiManager.Id, "Reduce mechanical parts need to repair hull at " + fbo.ICAO, airline.OwnerID);
+									StaffManagerLog StaffManagerLog = new StaffManagerLog(DateTime.Now, EBonusManager.BonusRepair, manager.AiManager.Id, "Reduce mechanical parts need to repair hull at " + fbo.ICAO, airline.OwnerID);
 									StaffManagerLog.Create();
 									log.Info += "Manager sent mechanic to repair hull\r";
 									plane.StatusHull = 100;
-									plane.Status = EPlaneStatus.Good;
+									plane.Status = EPlaneStatus.Idle;
 								}
 							}
 
@@ -794,7 +794,7 @@ namespace Garlario.Presentation
 
 			Airport airport = Airport.GetAirport(AiFlight.Job.Arrival, _appController.GetSettings().IsMSFS2024);
 			player.Cash -= airport.GetFees(AiFlight.StaffPilot.Plane.Model.EmptyWeight);
-			_appController.AddFinanceLine("Airport fees", 0, airport.GetFees(AiFlight.StaffPilot.Plane.Model.EmptyWeight), EFinanceType.OTHER, ESourceType.PLAYER, player.Cash);
+			_appController.AddFinanceLine("Airport fees", 0, airport.GetFees(AiFlight.StaffPilot.Plane.Model.EmptyWeight), EFinanceType.Fees, ESourceType.Local, player.Cash);
 			log.Info += string.Format("Airport fees: ${0}\r", airport.GetFees(AiFlight.StaffPilot.Plane.Model.EmptyWeight));
 
 			int restaurantFees = airport.GetRestaurantFees();
@@ -803,27 +803,27 @@ namespace Garlario.Presentation
 			if (flightTimeB >= 360 || pilot.Health < 10)
 			{
 				player.Cash -= restaurantFees;
-				_appController.AddFinanceLine("Restaurant fees", 0, restaurantFees, EFinanceType.OTHER, ESourceType.PLAYER, player.Cash, true);
+				_appController.AddFinanceLine("Restaurant fees", 0, restaurantFees, EFinanceType.Fees, ESourceType.Local, player.Cash, true);
 				log.Info += string.Format("Restaurant: ${0}\r", restaurantFees);
 				int hotelFees = airport.GetHotelFees();
 				player.Cash -= hotelFees;
-				_appController.AddFinanceLine("Hotel fees", 0, hotelFees, EFinanceType.OTHER, ESourceType.PLAYER, player.Cash, true);
+				_appController.AddFinanceLine("Hotel fees", 0, hotelFees, EFinanceType.Fees, ESourceType.Local, player.Cash, true);
 				log.Info += string.Format("Hotel: ${0}\r", hotelFees);
 			} else if (flightTimeB >= 90)
 			{
 				player.Cash -= restaurantFees;
-				_appController.AddFinanceLine("Restaurant fees", 0, restaurantFees, EFinanceType.OTHER, ESourceType.PLAYER, player.Cash);
+				_appController.AddFinanceLine("Restaurant fees", 0, restaurantFees, EFinanceType.Fees, ESourceType.Local, player.Cash);
 				log.Info += string.Format("Restaurant: ${0}\r", restaurantFees);
 			}
 
 			//Hourly cost for Aircraft leased
-			if (plane.Source == EPlaneSourceType.LEASED && log.Status != EJobStatus.Crashed)
+			if (plane.Source == EPlaneSourceType.rented && log.Status != EJobStatus.Crashed)
 			{
 				// Leased planes pay the hourly cost times the full leg hours, rounded down. A
 				// crashed plane pays none.
 				int hourlyRent = (int)Math.Floor(plane.Model.GetHourlyCost() * flightHours);
 				player.Cash -= hourlyRent;
-				_appController.AddFinanceLine("Rented aircraft running costs", 0, hourlyRent, EFinanceType.RENT, ESourceType.PLAYER, _appController.GetPlayer().Cash);
+				_appController.AddFinanceLine("Rented aircraft running costs", 0, hourlyRent, EFinanceType.Rent, ESourceType.Local, _appController.GetPlayer().Cash);
 				log.Info += string.Format("Rented aircraft running costs: ${0}\r", hourlyRent);
 			}
 
@@ -917,7 +917,7 @@ namespace Garlario.Presentation
 								int profit = box.UnitPrice * qtySold;
 								sold = true;
 								player.Cash += Convert.ToInt32(profit - commission2);
-								_appController.AddFinanceLine("Selling goods: " + box.Good.Name, Convert.ToInt32(profit - commission2), 0, EFinanceType.FUEL, ESourceType.PLAYER, player.Cash);
+								_appController.AddFinanceLine("Selling goods: " + box.Good.Name, Convert.ToInt32(profit - commission2), 0, EFinanceType.Market, ESourceType.Local, player.Cash);
 								player.Save();
 							}
 						}
@@ -937,7 +937,7 @@ namespace Garlario.Presentation
 			}
 
 			//Pick up a return flight for airline jobs
-			if (job.OwnerType == ESourceType.AIRLINE && log.Status != EJobStatus.Crashed && plane.Status != EPlaneStatus.Bad)
+			if (job.OwnerType == ESourceType.Company && log.Status != EJobStatus.Crashed && plane.Status != EPlaneStatus.HS)
 			{
 				FBO fbo = FBO.GetFBO(job.Departure, airline.Id, _appController.GetSettings().IsMSFS2024);
 				if (fbo != null)
@@ -946,13 +946,13 @@ namespace Garlario.Presentation
 					// to the departure, within the pilot's rank.
 					List<Job> jobs = Job.GetJobsAirlineAtAirport(job.Arrival, 0, 10000, plane.Id, job.Type, job.Departure, (int)pilot.AiPilot.Rank, -1, -1, -1);
 					Boolean ok = false;
-					EJobAvailable available = EJobAvailable.Fit;
+					EJobAvailable available = EJobAvailable.Ok;
 					if (jobs.Count > 0)
 					{
 						foreach (var jobItem in jobs)
 						{
 							available = plane.CanTakeJob(jobItem, _appController.GetSettings().IsMSFS2024);
-							if (available == EJobAvailable.Fit)
+							if (available == EJobAvailable.Ok)
 							{
 								plane.TakeJob(jobItem.Id);
 								ok = true;
@@ -1008,7 +1008,7 @@ namespace Garlario.Presentation
 						}
 
 						//Stop if broken
-						if (plane.Status == EPlaneStatus.Bad)
+						if (plane.Status == EPlaneStatus.HS)
 						{
 							log.Info += "Chain jobs stopped: aircraft needs repair\r";
 							log.Create();
@@ -1032,7 +1032,7 @@ namespace Garlario.Presentation
 						}
 
 						//Stop if the pilot is tired
-						if (pilot.Status == EStaffPilotStatus.Off || pilot.Health < 10)
+						if (pilot.Status == EStaffPilotStatus.Tired || pilot.Health < 10)
 						{
 							log.Info += "Chain jobs stopped: pilot too tired\r";
 							log.Create();
@@ -1073,7 +1073,7 @@ namespace Garlario.Presentation
 						_appController.NotifyIcon("Staff", pilot.AiPilot.Name + " has left for " + jobScan.Arrival, "info", 1000);
 
 						//Start timers for timed jobs
-						if (jobScan.Consignes.Contains(EConsigne.Time))
+						if (jobScan.Consignes.Contains(EConsigne.Delay))
 						{
 							// A timed job's clock starts at departure and runs for its remaining
 							// allowed minutes.
@@ -1082,7 +1082,7 @@ namespace Garlario.Presentation
 						}
 
 						//Mark your plane as flying
-						plane.Status = EPlaneStatus.Flying;
+						plane.Status = EPlaneStatus.Airborne;
 						plane.Save();
 						pilot.Plane = plane;
 						pilot.Status = EStaffPilotStatus.Flying;

@@ -24,7 +24,7 @@ namespace Garlario.Presentation
             EJobStatus result;
             if (flag)
             {
-                result = EJobStatus.CRASHED;
+                result = EJobStatus.Crashed;
             }
             else
             {
@@ -36,11 +36,11 @@ namespace Garlario.Presentation
                     bool flag3 = pilotTotalProba >= randomProba;
                     if (flag3)
                     {
-                        result = EJobStatus.SUCCESS;
+                        result = EJobStatus.Success;
                     }
                     else
                     {
-                        result = EJobStatus.CRASHED;
+                        result = EJobStatus.Crashed;
                     }
                 }
                 else
@@ -51,11 +51,11 @@ namespace Garlario.Presentation
                         bool flag5 = pilotTotalProba >= randomProba;
                         if (flag5)
                         {
-                            result = EJobStatus.SUCCESS;
+                            result = EJobStatus.Success;
                         }
                         else
                         {
-                            result = EJobStatus.CANCEL;
+                            result = EJobStatus.Canceled;
                         }
                     }
                     else
@@ -63,7 +63,7 @@ namespace Garlario.Presentation
                         bool flag6 = pilotTotalProba < 50 && pilotTotalProba >= 10;
                         if (flag6)
                         {
-                            result = EJobStatus.CANCEL;
+                            result = EJobStatus.Canceled;
                         }
                         else
                         {
@@ -75,11 +75,11 @@ namespace Garlario.Presentation
                                 bool flag8 = pilotTotalProba >= randomProba;
                                 if (flag8)
                                 {
-                                    result = EJobStatus.CANCELWITHDAMAGES;
+                                    result = EJobStatus.Crashed;
                                 }
                                 else
                                 {
-                                    result = EJobStatus.CANCEL;
+                                    result = EJobStatus.Canceled;
                                 }
                             }
                             else
@@ -87,7 +87,7 @@ namespace Garlario.Presentation
                                 // Reached only when no band matched, for example a negative score
                                 // that somehow fails the < 10 test. No int value can get here,
                                 // because every integer falls into one of the bands above.
-                                result = EJobStatus.SUCCESS;
+                                result = EJobStatus.Success;
                             }
                         }
                     }
@@ -133,15 +133,15 @@ namespace Garlario.Presentation
                             // Status is reassessed after every recovery step. At 10 health or more
                             // the pilot becomes AVAILABLE, below 10 they are on SICKLEAVE. RETIRED
                             // pilots are never changed.
-                            bool flag3 = staffPilot.Health >= 10.0 && staffPilot.Status != EStaffPilotStatus.RETIRED;
+                            bool flag3 = staffPilot.Health >= 10.0 && staffPilot.Status != EStaffPilotStatus.Ghost;
                             if (flag3)
                             {
-                                staffPilot.Status = EStaffPilotStatus.AVAILABLE;
+                                staffPilot.Status = EStaffPilotStatus.Idle;
                             }
-                            bool flag4 = staffPilot.Health < 10.0 && staffPilot.Status != EStaffPilotStatus.RETIRED;
+                            bool flag4 = staffPilot.Health < 10.0 && staffPilot.Status != EStaffPilotStatus.Ghost;
                             if (flag4)
                             {
-                                staffPilot.Status = EStaffPilotStatus.SICKLEAVE;
+                                staffPilot.Status = EStaffPilotStatus.Tired;
                             }
                             // Reaching 100 sets the delay flag again and notifies the user once
                             // per full recovery.
@@ -170,15 +170,15 @@ namespace Garlario.Presentation
                             {
                                 staffPilot.Health = 100.0;
                             }
-                            bool flag8 = staffPilot.Health >= 10.0 && staffPilot.Status != EStaffPilotStatus.RETIRED;
+                            bool flag8 = staffPilot.Health >= 10.0 && staffPilot.Status != EStaffPilotStatus.Ghost;
                             if (flag8)
                             {
-                                staffPilot.Status = EStaffPilotStatus.AVAILABLE;
+                                staffPilot.Status = EStaffPilotStatus.Idle;
                             }
-                            bool flag9 = staffPilot.Health < 10.0 && staffPilot.Status != EStaffPilotStatus.RETIRED;
+                            bool flag9 = staffPilot.Health < 10.0 && staffPilot.Status != EStaffPilotStatus.Ghost;
                             if (flag9)
                             {
-                                staffPilot.Status = EStaffPilotStatus.SICKLEAVE;
+                                staffPilot.Status = EStaffPilotStatus.Tired;
                             }
                             bool flag10 = staffPilot.Health >= 100.0;
                             if (flag10)
@@ -215,15 +215,15 @@ namespace Garlario.Presentation
                             {
                                 staffFlightAttendant.Health = 100.0;
                             }
-                            bool flag13 = staffFlightAttendant.Health >= 10.0 && staffFlightAttendant.Status != EStaffPilotStatus.RETIRED;
+                            bool flag13 = staffFlightAttendant.Health >= 10.0 && staffFlightAttendant.Status != EStaffPilotStatus.Ghost;
                             if (flag13)
                             {
-                                staffFlightAttendant.Status = EStaffPilotStatus.AVAILABLE;
+                                staffFlightAttendant.Status = EStaffPilotStatus.Idle;
                             }
-                            bool flag14 = staffFlightAttendant.Health < 10.0 && staffFlightAttendant.Status != EStaffPilotStatus.RETIRED;
+                            bool flag14 = staffFlightAttendant.Health < 10.0 && staffFlightAttendant.Status != EStaffPilotStatus.Ghost;
                             if (flag14)
                             {
-                                staffFlightAttendant.Status = EStaffPilotStatus.SICKLEAVE;
+                                staffFlightAttendant.Status = EStaffPilotStatus.Tired;
                             }
                             bool flag15 = staffFlightAttendant.Health >= 100.0;
                             if (flag15)
@@ -247,15 +247,15 @@ namespace Garlario.Presentation
                             {
                                 staffFlightAttendant.Health = 100.0;
                             }
-                            bool flag18 = staffFlightAttendant.Health >= 10.0 && staffFlightAttendant.Status != EStaffPilotStatus.RETIRED;
+                            bool flag18 = staffFlightAttendant.Health >= 10.0 && staffFlightAttendant.Status != EStaffPilotStatus.Ghost;
                             if (flag18)
                             {
-                                staffFlightAttendant.Status = EStaffPilotStatus.AVAILABLE;
+                                staffFlightAttendant.Status = EStaffPilotStatus.Idle;
                             }
-                            bool flag19 = staffFlightAttendant.Health < 10.0 && staffFlightAttendant.Status != EStaffPilotStatus.RETIRED;
+                            bool flag19 = staffFlightAttendant.Health < 10.0 && staffFlightAttendant.Status != EStaffPilotStatus.Ghost;
                             if (flag19)
                             {
-                                staffFlightAttendant.Status = EStaffPilotStatus.SICKLEAVE;
+                                staffFlightAttendant.Status = EStaffPilotStatus.Tired;
                             }
                             bool flag20 = staffFlightAttendant.Health >= 100.0;
                             if (flag20)
@@ -306,8 +306,8 @@ namespace Garlario.Presentation
                         bool flag2 = aiPilotFlight.Job == null;
                         if (flag2)
                         {
-                            aiPilotFlight.StaffPilot.Status = EStaffPilotStatus.AVAILABLE;
-                            aiPilotFlight.StaffPilot.Plane.Status = EPlaneStatus.AVAILABLE;
+                            aiPilotFlight.StaffPilot.Status = EStaffPilotStatus.Idle;
+                            aiPilotFlight.StaffPilot.Plane.Status = EPlaneStatus.Idle;
                             aiPilotFlight.StaffPilot.Save();
                             aiPilotFlight.StaffPilot.Plane.Save();
                             aiPilotFlight.Remove();
@@ -318,7 +318,7 @@ namespace Garlario.Presentation
                         StaffPilot staffPilot = aiPilotFlight.StaffPilot;
                         StaffPilot staffPilot2 = null;
                         (ECrewType, int) coPilot = aiPilotFlight.StaffPilot.Plane.GetCoPilot();
-                        bool flag3 = coPilot.Item1 == ECrewType.COPILOT;
+                        bool flag3 = coPilot.Item1 == ECrewType.AiPilot;
                         if (flag3)
                         {
                             staffPilot2 = new StaffPilot(coPilot.Item2, this._appController.GetSettings().IsMSFS2024);
@@ -382,7 +382,7 @@ namespace Garlario.Presentation
                             (ECrewType, int, int) fa = aiPilotFlight.StaffPilot.Plane.GetFA();
                             // Only NETWORKFAFIRST crews drain flight attendant health. An id of 0
                             // means the seat is empty.
-                            bool flag10 = fa.Item1 == ECrewType.NETWORKFAFIRST;
+                            bool flag10 = fa.Item1 == ECrewType.Attendent;
                             if (flag10)
                             {
                                 bool flag11 = fa.Item2 != 0;
@@ -428,13 +428,13 @@ namespace Garlario.Presentation
                         // The heading toward the arrival point is recomputed every tick from the
                         // current position.
                         aiPilotFlight.Cap = this.getCap(location, arrivalLocation);
-                        bool flag16 = aiPilotFlight.FlyStatus == EAiFlightStatus.START;
+                        bool flag16 = aiPilotFlight.FlyStatus == EAiFlightStatus.Loading;
                         if (flag16)
                         {
                             bool flag17 = aiPilotFlight.CanGoToNextStatus();
                             if (flag17)
                             {
-                                aiPilotFlight.FlyStatus = EAiFlightStatus.TAKEOFFSCREENSHOT;
+                                aiPilotFlight.FlyStatus = EAiFlightStatus.EngineOn;
                                 aiPilotFlight.LastFlyStatusUpdate = DateTime.Now;
                                 aiPilotFlight.Save();
                             }
@@ -443,13 +443,13 @@ namespace Garlario.Presentation
                         }
                         else
                         {
-                            bool flag18 = aiPilotFlight.FlyStatus == EAiFlightStatus.TAKEOFFSCREENSHOT;
+                            bool flag18 = aiPilotFlight.FlyStatus == EAiFlightStatus.EngineOn;
                             if (flag18)
                             {
                                 bool flag19 = aiPilotFlight.CanGoToNextStatus();
                                 if (flag19)
                                 {
-                                    aiPilotFlight.FlyStatus = EAiFlightStatus.TAXITOHOLDINGSCREENSHOT;
+                                    aiPilotFlight.FlyStatus = EAiFlightStatus.TaxiDep;
                                     aiPilotFlight.LastFlyStatusUpdate = DateTime.Now;
                                     aiPilotFlight.Save();
                                 }
@@ -458,13 +458,13 @@ namespace Garlario.Presentation
                             }
                             else
                             {
-                                bool flag20 = aiPilotFlight.FlyStatus == EAiFlightStatus.TAXITOHOLDINGSCREENSHOT;
+                                bool flag20 = aiPilotFlight.FlyStatus == EAiFlightStatus.TaxiDep;
                                 if (flag20)
                                 {
                                     bool flag21 = aiPilotFlight.CanGoToNextStatus();
                                     if (flag21)
                                     {
-                                        aiPilotFlight.FlyStatus = EAiFlightStatus.HOLDINGSHORTTOSTARTUPSCREENSHOT;
+                                        aiPilotFlight.FlyStatus = EAiFlightStatus.Takeoff;
                                         aiPilotFlight.LastFlyStatusUpdate = DateTime.Now;
                                         aiPilotFlight.Save();
                                     }
@@ -473,13 +473,13 @@ namespace Garlario.Presentation
                                 }
                                 else
                                 {
-                                    bool flag24 = aiPilotFlight.FlyStatus == EAiFlightStatus.HOLDINGSHORTTOSTARTUPSCREENSHOT;
+                                    bool flag24 = aiPilotFlight.FlyStatus == EAiFlightStatus.Takeoff;
                                     if (flag24)
                                     {
                                         bool flag25 = aiPilotFlight.CanGoToNextStatus();
                                         if (flag25)
                                         {
-                                            aiPilotFlight.FlyStatus = EAiFlightStatus.TAKEOFF;
+                                            aiPilotFlight.FlyStatus = EAiFlightStatus.Cruise;
                                             aiPilotFlight.LastFlyStatusUpdate = DateTime.Now;
                                             aiPilotFlight.Save();
                                         }
@@ -489,7 +489,7 @@ namespace Garlario.Presentation
                                     }
                                     else
                                     {
-                                        bool flag26 = aiPilotFlight.FlyStatus == EAiFlightStatus.TAKEOFF;
+                                        bool flag26 = aiPilotFlight.FlyStatus == EAiFlightStatus.Cruise;
                                         if (flag26)
                                         {
                                             double distance = Geolocation.GetDistance(location.Latitude, location.Longitude, arrivalLocation.Latitude, arrivalLocation.Longitude);
@@ -500,7 +500,7 @@ namespace Garlario.Presentation
                                             bool flag27 = distance < 10.0;
                                             if (flag27)
                                             {
-                                                aiPilotFlight.FlyStatus = EAiFlightStatus.TAKEOFFLANDING;
+                                                aiPilotFlight.FlyStatus = EAiFlightStatus.Approach;
                                                 aiPilotFlight.LastFlyStatusUpdate = DateTime.Now;
                                                 aiPilotFlight.Save();
                                             }
@@ -510,14 +510,14 @@ namespace Garlario.Presentation
                                         }
                                         else
                                         {
-                                            bool flag28 = aiPilotFlight.FlyStatus == EAiFlightStatus.TAKEOFFLANDING;
+                                            bool flag28 = aiPilotFlight.FlyStatus == EAiFlightStatus.Approach;
                                             if (flag28)
                                             {
                                                 double distance2 = Geolocation.GetDistance(location.Latitude, location.Longitude, arrivalLocation.Latitude, arrivalLocation.Longitude);
                                                 bool flag29 = distance2 < 5.0;
                                                 if (flag29)
                                                 {
-                                                    aiPilotFlight.FlyStatus = EAiFlightStatus.TAKEOFFLANDEDSHORT;
+                                                    aiPilotFlight.FlyStatus = EAiFlightStatus.Landing;
                                                     aiPilotFlight.LastFlyStatusUpdate = DateTime.Now;
                                                     aiPilotFlight.Save();
                                                 }
@@ -527,14 +527,14 @@ namespace Garlario.Presentation
                                             }
                                             else
                                             {
-                                                bool flag30 = aiPilotFlight.FlyStatus == EAiFlightStatus.TAKEOFFLANDEDSHORT;
+                                                bool flag30 = aiPilotFlight.FlyStatus == EAiFlightStatus.Landing;
                                                 if (flag30)
                                                 {
                                                     double distance3 = Geolocation.GetDistance(location.Latitude, location.Longitude, arrivalLocation.Latitude, arrivalLocation.Longitude);
                                                     bool flag31 = distance3 < 2.0;
                                                     if (flag31)
                                                     {
-                                                        aiPilotFlight.FlyStatus = EAiFlightStatus.TAKEOFFLANDEDTAXIWAY;
+                                                        aiPilotFlight.FlyStatus = EAiFlightStatus.TaxiArv;
                                                         aiPilotFlight.LastFlyStatusUpdate = DateTime.Now;
                                                         aiPilotFlight.Save();
                                                     }
@@ -544,13 +544,13 @@ namespace Garlario.Presentation
                                                 }
                                                 else
                                                 {
-                                                    bool flag32 = aiPilotFlight.FlyStatus == EAiFlightStatus.TAKEOFFLANDEDTAXIWAY;
+                                                    bool flag32 = aiPilotFlight.FlyStatus == EAiFlightStatus.TaxiArv;
                                                     if (flag32)
                                                     {
                                                         bool flag33 = aiPilotFlight.CanGoToNextStatus();
                                                         if (flag33)
                                                         {
-                                                            aiPilotFlight.FlyStatus = EAiFlightStatus.LANDINGTOBOKINGPOINTSCREENSHOT;
+                                                            aiPilotFlight.FlyStatus = EAiFlightStatus.Unloading;
                                                             aiPilotFlight.LastFlyStatusUpdate = DateTime.Now;
                                                             aiPilotFlight.Save();
                                                         }
@@ -564,13 +564,13 @@ namespace Garlario.Presentation
                                                     }
                                                     else
                                                     {
-                                                        bool flag34 = aiPilotFlight.FlyStatus == EAiFlightStatus.LANDINGTOBOKINGPOINTSCREENSHOT;
+                                                        bool flag34 = aiPilotFlight.FlyStatus == EAiFlightStatus.Unloading;
                                                         if (flag34)
                                                         {
                                                             bool flag35 = aiPilotFlight.CanGoToNextStatus();
                                                             if (flag35)
                                                             {
-                                                                aiPilotFlight.FlyStatus = EAiFlightStatus.TAXITORAMPSCREENSHOT;
+                                                                aiPilotFlight.FlyStatus = EAiFlightStatus.EngineOff;
                                                                 aiPilotFlight.LastFlyStatusUpdate = DateTime.Now;
                                                                 aiPilotFlight.Save();
                                                             }
@@ -579,7 +579,7 @@ namespace Garlario.Presentation
                                                         }
                                                         else
                                                         {
-                                                            bool flag36 = aiPilotFlight.FlyStatus == EAiFlightStatus.TAXITORAMPSCREENSHOT;
+                                                            bool flag36 = aiPilotFlight.FlyStatus == EAiFlightStatus.EngineOff;
                                                             if (flag36)
                                                             {
                                                                 bool flag37 = aiPilotFlight.CanGoToNextStatus();
@@ -593,13 +593,13 @@ namespace Garlario.Presentation
                                                                     // TAXITORAMP may advance. The flight is marked
                                                                     // FINISHED before the UI refreshes.
                                                                     EJobStatus aiPilotFlighResult = EvaluateAiPilotFlight(aiPilotFlight, false);
-                                                                    aiPilotFlight.FlyStatus = EAiFlightStatus.FINISHED;
+                                                                    aiPilotFlight.FlyStatus = EAiFlightStatus.None;
                                                                     this._view.RefreshFlightStatusUI(staffPilot, aiPilotFlight);
                                                                     this._view.refreshStaffPilotFlightOnMap(allAiPilotFlight);
                                                                     this._view.RefreshAllAfterAIPilotLanded(aiPilotFlight);
-                                                                    bool flag38 = aiPilotFlighResult == EJobStatus.CANCELWITHDAMAGES;
+                                                                    bool flag38 = aiPilotFlighResult == EJobStatus.Crashed;
                                                                     // The plane is shown as still assigned to the pilot
-                                                                    // unless the result was CANCELWITHDAMAGES.
+                                                                    // unless the result was Crashed.
                                                                     if (flag38)
                                                                     {
                                                                         this._view.RefreshHasPilotPlaneAffected(staffPilot, false);
@@ -626,7 +626,7 @@ namespace Garlario.Presentation
                                                                 coPilot2 = aiPilotFlight.StaffPilot.Plane.GetCoPilot();
                                                                 // This reads the copilot tuple fetched earlier in
                                                                 // this tick, not coPilot2.
-                                                                bool flag40 = coPilot.Item1 == ECrewType.COPILOT;
+                                                                bool flag40 = coPilot.Item1 == ECrewType.AiPilot;
                                                                 if (flag40)
                                                                 {
                                                                     staffPilot2 = new StaffPilot(coPilot.Item2, this._appController.GetSettings().IsMSFS2024);
@@ -637,7 +637,7 @@ namespace Garlario.Presentation
                                                                     this.RefreshPilotUiItem(staffPilot2);
                                                                 }
                                                                 fa2 = aiPilotFlight.StaffPilot.Plane.GetFA();
-                                                                bool flag42 = fa2.Item1 == ECrewType.NETWORKFAFIRST;
+                                                                bool flag42 = fa2.Item1 == ECrewType.Attendent;
                                                                 if (flag42)
                                                                 {
                                                                     bool flag43 = fa2.Item2 != 0;
@@ -689,14 +689,14 @@ namespace Garlario.Presentation
             aiFlight.Cap = Geolocation.GetHeadingFrom2Coordinate(startLoc, endLoc);
             Garlario.Core.Model.Plane plane = new Garlario.Core.Model.Plane(aiFlight.AircraftId);
             aiFlight.Speed = plane.Model.CruiseSpeed;
-            bool flag = aiFlight.FlyStatus == EAiFlightStatus.HOLDINGSHORTTOSTARTUPSCREENSHOT || aiFlight.FlyStatus == EAiFlightStatus.TAKEOFFLANDEDSHORT;
+            bool flag = aiFlight.FlyStatus == EAiFlightStatus.Takeoff || aiFlight.FlyStatus == EAiFlightStatus.Landing;
             if (flag)
             {
                 aiFlight.Speed = plane.Model.CruiseSpeed / 3;
             }
             else
             {
-                bool flag2 = aiFlight.FlyStatus == EAiFlightStatus.TAKEOFFLANDING;
+                bool flag2 = aiFlight.FlyStatus == EAiFlightStatus.Approach;
                 if (flag2)
                 {
                     aiFlight.Speed = plane.Model.CruiseSpeed / 2;
@@ -817,7 +817,7 @@ namespace Garlario.Presentation
         /// </summary>
         public void EmergencyLanding(int Id)
         {
-            DialogResult dialogResult = this._view.showDialogBox("Emergency landing", "Do you really want to force the pilot to land at nearest airport?", "", "", EDialogueType.Affect);
+            DialogResult dialogResult = this._view.showDialogBox("Emergency landing", "Do you really want to force the pilot to land at nearest airport?", "", "", EDialogueType.Question);
             DialogResult dialogResult2 = dialogResult;
             DialogResult dialogResult3 = dialogResult2;
             if (dialogResult3 != DialogResult.OK)
@@ -834,11 +834,11 @@ namespace Garlario.Presentation
 
                     // In these pre-departure phases the aircraft has not moved, so the pilot and
                     // plane are freed and the flight record is removed.
-                    bool flag5 = aiPilotFlight.FlyStatus == EAiFlightStatus.START || aiPilotFlight.FlyStatus == EAiFlightStatus.TAKEOFFSCREENSHOT || aiPilotFlight.FlyStatus == EAiFlightStatus.TAXITOHOLDINGSCREENSHOT;
+                    bool flag5 = aiPilotFlight.FlyStatus == EAiFlightStatus.Loading || aiPilotFlight.FlyStatus == EAiFlightStatus.EngineOn || aiPilotFlight.FlyStatus == EAiFlightStatus.TaxiDep;
                         if (flag5)
                         {
-                            aiPilotFlight.StaffPilot.Status = EStaffPilotStatus.AVAILABLE;
-                            aiPilotFlight.StaffPilot.Plane.Status = EPlaneStatus.AVAILABLE;
+                            aiPilotFlight.StaffPilot.Status = EStaffPilotStatus.Idle;
+                            aiPilotFlight.StaffPilot.Plane.Status = EPlaneStatus.Idle;
                             aiPilotFlight.StaffPilot.Save();
                             aiPilotFlight.StaffPilot.Plane.Save();
                             aiPilotFlight.Remove();
@@ -855,7 +855,7 @@ namespace Garlario.Presentation
                             // A normal job is replaced by a new emergency-transit mission. An
                             // existing emergency transit only has its arrival retargeted, so
                             // repeated diversions do not pile up missions.
-                            bool flag6 = job.Type != EJobType.EMERGENCYTRANSIT;
+                            bool flag6 = job.Type != EJobType.Transit;
                             if (flag6)
                             {
                                 int missionid = this._appController.CreateEmergencyTransitMission(text, aiPilotFlight.StaffPilot.Plane, aiPilotFlight.StaffPilot);
@@ -917,7 +917,7 @@ namespace Garlario.Presentation
             return result;
         }
 
-        public (int, int) CalculateMovingPilotCost(string dest, int pilotId)
+        public (int cost, int distance) CalculateMovingPilotCost(string dest, int pilotId)
         {
             int num = 250;
             int num2 = 35;

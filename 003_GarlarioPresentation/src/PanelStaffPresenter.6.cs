@@ -34,19 +34,19 @@ namespace Garlario.Presentation
             // location no longer resolves, is rejected before any Ident is compared.
             if (destAirport is null || pilotAirport is null)
             {
-                _view.showDialogBox("Pilot", "Invalid airport ICAO", "", "", EDialogueType.Ok);
+                _view.showDialogBox("Pilot", "Invalid airport ICAO", "", "", EDialogueType.Info);
             }
             else if (destAirport.Ident == pilotAirport.Ident)
             {
-                _view.showDialogBox("Pilot", "Destination must be different than pilot location", "", "", EDialogueType.Ok);
+                _view.showDialogBox("Pilot", "Destination must be different than pilot location", "", "", EDialogueType.Info);
             }
-            else if (staffPilot.Status == EStaffPilotStatus.FLYING)
+            else if (staffPilot.Status == EStaffPilotStatus.Flying)
             {
-                _view.showDialogBox("Pilot", "The pilot can't be moved while flying", "", "", EDialogueType.Ok);
+                _view.showDialogBox("Pilot", "The pilot can't be moved while flying", "", "", EDialogueType.Info);
             }
             else if (destAirport.GetCategory() == 4)
             {
-                _view.showDialogBox("Pilot", "You cannot move a pilot to a helipad", "", "", EDialogueType.Ok);
+                _view.showDialogBox("Pilot", "You cannot move a pilot to a helipad", "", "", EDialogueType.Info);
             }
             else
             {
@@ -64,11 +64,11 @@ namespace Garlario.Presentation
                 // price shown in the confirmation dialog.
                 if (currentplayer.Cash < cost)
                 {
-                    DialogResult msgError = _view.showDialogBox("Moving", "You don't have enough money to move your pilot.", "", "", EDialogueType.Ok);
+                    DialogResult msgError = _view.showDialogBox("Moving", "You don't have enough money to move your pilot.", "", "", EDialogueType.Info);
                 }
                 else
                 {
-                    DialogResult msgResult = _view.showDialogBox("Pilot moving", $"Do you really want to move your pilot to {destAirport.Ident} ({distance} n.m.)?", "$" +cost.ToString(), "header_cache", EDialogueType.Confirm);
+                    DialogResult msgResult = _view.showDialogBox("Pilot moving", $"Do you really want to move your pilot to {destAirport.Ident} ({distance} n.m.)?", "$" +cost.ToString(), "header_cache", EDialogueType.Question);
 
                     if (msgResult == DialogResult.OK)
                     {
@@ -87,7 +87,7 @@ namespace Garlario.Presentation
                         currentplayer.Cash -= cost;
                         // The finance line records the discounted cost and the balance left after
                         // the deduction, so Cash must be reduced first.
-                        _appController.AddFinanceLine("Moving pilot to: " + destAirport.Ident, 0, cost, EFinanceType.Staffing, ESourceType.Automatic, currentplayer.Cash, true);
+                        _appController.AddFinanceLine("Moving pilot to: " + destAirport.Ident, 0, cost, EFinanceType.Staff, ESourceType.Local, currentplayer.Cash, true);
 
                         _appController.RefreshPlayer(false);
                         _appController.RefreshSliderPlane();
@@ -112,19 +112,19 @@ namespace Garlario.Presentation
 
             if (destAirport is null || pilotAirport is null)
             {
-                _view.showDialogBox("Flight attendant", "Invalid airport ICAO", "", "", EDialogueType.Ok);
+                _view.showDialogBox("Flight attendant", "Invalid airport ICAO", "", "", EDialogueType.Info);
             }
             else if (destAirport.Ident == pilotAirport.Ident)
             {
-                _view.showDialogBox("Flight attendant", "Destination must be different than flight attendant location", "", "", EDialogueType.Ok);
+                _view.showDialogBox("Flight attendant", "Destination must be different than flight attendant location", "", "", EDialogueType.Info);
             }
-            else if (staffFA.Status == EStaffPilotStatus.FLYING)
+            else if (staffFA.Status == EStaffPilotStatus.Flying)
             {
-                _view.showDialogBox("Flight attendant", "The flight attendant can't be moved while flying", "", "", EDialogueType.Ok);
+                _view.showDialogBox("Flight attendant", "The flight attendant can't be moved while flying", "", "", EDialogueType.Info);
             }
             else if (destAirport.GetCategory() == 4)
             {
-                _view.showDialogBox("Pilot", "You cannot move a flight attendant to a helipad", "", "", EDialogueType.Ok);
+                _view.showDialogBox("Pilot", "You cannot move a flight attendant to a helipad", "", "", EDialogueType.Info);
             }
             else
             {
@@ -138,11 +138,11 @@ namespace Garlario.Presentation
 
                 if (currentplayer.Cash < cost)
                 {
-                    DialogResult msgError = _view.showDialogBox("Moving", "You don't have enough money to move your flight attendant.", "", "", EDialogueType.Ok);
+                    DialogResult msgError = _view.showDialogBox("Moving", "You don't have enough money to move your flight attendant.", "", "", EDialogueType.Info);
                 }
                 else
                 {
-                    DialogResult msgResult = _view.showDialogBox("FA moving", $"Do you really want to move your flight attendant to {destAirport.Ident} ({distance} n.m.)?", "$" + cost.ToString(), "header_cache", EDialogueType.Confirm);
+                    DialogResult msgResult = _view.showDialogBox("FA moving", $"Do you really want to move your flight attendant to {destAirport.Ident} ({distance} n.m.)?", "$" + cost.ToString(), "header_cache", EDialogueType.Question);
                     if (msgResult == DialogResult.OK)
                     {
                         // Detach from the current plane before moving, as with pilots, so no
@@ -155,7 +155,7 @@ namespace Garlario.Presentation
                         _view.RefreshFAUiItem(staffFA);
 
                         currentplayer.Cash -= cost;
-                        _appController.AddFinanceLine("Moving FA to: " + destAirport.Ident, 0, cost, EFinanceType.Staffing, ESourceType.Automatic, currentplayer.Cash, true);
+                        _appController.AddFinanceLine("Moving FA to: " + destAirport.Ident, 0, cost, EFinanceType.Staff, ESourceType.Local, currentplayer.Cash, true);
 
                         _appController.RefreshPlayer(false);
                         _appController.ShowAllStaffFAOnMap();
@@ -178,15 +178,15 @@ namespace Garlario.Presentation
             // Verify if airport is valid
             if (destAirport is null)
             {
-                _view.showDialogBox("Manager", "Invalid aiport ICAO", "", "", EDialogueType.Ok);
+                _view.showDialogBox("Manager", "Invalid aiport ICAO", "", "", EDialogueType.Info);
             }
             else if (destAirport.Ident == pilotAirport.Ident)
             {
-                _view.showDialogBox("Manager", "Destination must be different than manager location", "", "", EDialogueType.Ok);
+                _view.showDialogBox("Manager", "Destination must be different than manager location", "", "", EDialogueType.Info);
             }
             else if (destAirport.GetCategory() == 4)
             {
-                _view.showDialogBox("Manager", "You cannot move a staff to a helipad", "", "", EDialogueType.Ok);
+                _view.showDialogBox("Manager", "You cannot move a staff to a helipad", "", "", EDialogueType.Info);
             }
             else
             {
@@ -200,11 +200,11 @@ namespace Garlario.Presentation
 
                 if (currentplayer.Cash < cost)
                 {
-                    DialogResult msgError = _view.showDialogBox("Moving", "You don't have enough money to move your manager.", "", "", EDialogueType.Ok);
+                    DialogResult msgError = _view.showDialogBox("Moving", "You don't have enough money to move your manager.", "", "", EDialogueType.Info);
                 }
                 else
                 {
-                    DialogResult msgResult = _view.showDialogBox("Manager moving", $"Do you really want to move your manager to {destAirport.Ident} ({distance} n.m.)?", "$" +cost.ToString(), "header_cache", EDialogueType.Confirm);
+                    DialogResult msgResult = _view.showDialogBox("Manager moving", $"Do you really want to move your manager to {destAirport.Ident} ({distance} n.m.)?", "$" +cost.ToString(), "header_cache", EDialogueType.Question);
                     if (msgResult == DialogResult.OK)
                     {
                         // A manager leaves any FBO they run when they move. The FBO is unlinked
@@ -224,7 +224,7 @@ namespace Garlario.Presentation
                         // map and FBO views refresh. The player refresh still comes last so it
                         // shows the new balance.
                         currentplayer.Cash -= cost;
-                        _appController.AddFinanceLine("Moving manager to: " + destAirport.Ident, 0, cost, EFinanceType.Staffing, ESourceType.Automatic, currentplayer.Cash, true);
+                        _appController.AddFinanceLine("Moving manager to: " + destAirport.Ident, 0, cost, EFinanceType.Staff, ESourceType.Local, currentplayer.Cash, true);
 
                         _appController.RefreshPlayer(false);
                     }
@@ -289,25 +289,25 @@ namespace Garlario.Presentation
             // n.m. blocks placement.
             if (distance != -1.0 && distance < 3.0)
             {
-                _view.showDialogBox("Homebase", "You cannot place a homebase less than 3n.m from an airport. Too close to " + nearestIcao, "", "", EDialogueType.Ok);
+                _view.showDialogBox("Homebase", "You cannot place a homebase less than 3n.m from an airport. Too close to " + nearestIcao, "", "", EDialogueType.Info);
             }
-            else if (Hb.Status == EHBStatus.EDITED)
+            else if (Hb.Status == EHBStatus.NeedCompile)
             {
-                _view.showDialogBox("Homebase", "You must click on \"Compile changes and install to community folder\" before validating homebase", "", "", EDialogueType.Ok);
+                _view.showDialogBox("Homebase", "You must click on \"Compile changes and install to community folder\" before validating homebase", "", "", EDialogueType.Info);
             }
-            else if (Hb.Status == EHBStatus.VALIDATED)
+            else if (Hb.Status == EHBStatus.Validated)
             {
                 return;
             }
-            else if (Hb.Status == EHBStatus.TOBEVALIDATED)
+            else if (Hb.Status == EHBStatus.NeedCompile)
             {
-                _view.showDialogBox("Homebase", "You bought or sold a module or hangar, you must compile before validating changes", "", "", EDialogueType.Ok);
+                _view.showDialogBox("Homebase", "You bought or sold a module or hangar, you must compile before validating changes", "", "", EDialogueType.Info);
             }
             else
             {
                 // --- Comfirm popup + create airport
 
-                DialogResult msgResult = _view.showDialogBox("Homebase", "Do you really want to validate this homebase?\nOnce you validated, you will have to pay to change the location from more than 3 miles", "", "m_p_", EDialogueType.OkCancel);
+                DialogResult msgResult = _view.showDialogBox("Homebase", "Do you really want to validate this homebase?\nOnce you validated, you will have to pay to change the location from more than 3 miles", "", "m_p_", EDialogueType.Question);
 
                 if (msgResult == DialogResult.OK)
                 {
@@ -404,14 +404,14 @@ namespace Garlario.Presentation
 
                     // --- Update Homebase in database
                     Hb = HomeBaseMain.GetHomeBaseMain(ICAO);
-                    Hb.Status = EHBStatus.VALIDATED;
+                    Hb.Status = EHBStatus.Validated;
                     Hb.UpdateStatus();
 
                     // Features are refetched after validation so the panel reflects the newly
                     // validated homebase.
                     GetHomeBaseFeatures(ICAO);
 
-                    _view.showDialogBox("Homebase", "Homebase airport " + ICAO + " is now installed and activated, you can use it in Garlario", "", "", EDialogueType.Ok);
+                    _view.showDialogBox("Homebase", "Homebase airport " + ICAO + " is now installed and activated, you can use it in Garlario", "", "", EDialogueType.Info);
                 }
             }
         }

@@ -28,7 +28,7 @@ namespace Garlario.Presentation
             var homebase = newHomeBaseMain;
             // An empty ICAO would produce a blank airport ident, so it is refused before any other
             // work.
-            if (ICAO == "") { _view.showDialogBox("Homebase", "ICAO cannot be empty", "", "", EDialogueType.OK); return; }
+            if (ICAO == "") { _view.showDialogBox("Homebase", "ICAO cannot be empty", "", "", EDialogueType.Info); return; }
             
             Location newHomebaseLocation = new Location(lat, lon);
 
@@ -38,41 +38,41 @@ namespace Garlario.Presentation
 
             // The nearest airport may be the homebase itself, when the entered ICAO matches it.
             // That case is allowed, so rebuilding in place does not trip its own distance check.
-            if (distanceNearestAirport < 3 && nearestAirport != ICAO) { _view.showDialogBox("Homebase", "You cannot place a homebase less than 3n.m from an airport. Too close to "+ nearestAirport, "", "", EDialogueType.OK); return; }
+            if (distanceNearestAirport < 3 && nearestAirport != ICAO) { _view.showDialogBox("Homebase", "You cannot place a homebase less than 3n.m from an airport. Too close to "+ nearestAirport, "", "", EDialogueType.Info); return; }
 
             var homeBaseAirportNear = Airport.GetNearestHomebase(newHomebaseLocation, ICAO);
             string nearestHomeBase = homeBaseAirportNear.ICAO;
             double distanceNearestHomeBase = homeBaseAirportNear.Distance;
             // A Distance of -1 means no other homebase was found. That value must be skipped, or
             // it would count as being closer than 3 n.m.
-            if(distanceNearestHomeBase != -1 && distanceNearestHomeBase < 3) { _view.showDialogBox("Homebase", "You cannot place a homebase less than 3n.m from an airport. Too close to " + nearestHomeBase, "", "", EDialogueType.OK); return; }
+            if(distanceNearestHomeBase != -1 && distanceNearestHomeBase < 3) { _view.showDialogBox("Homebase", "You cannot place a homebase less than 3n.m from an airport. Too close to " + nearestHomeBase, "", "", EDialogueType.Info); return; }
             
             // A queued first install becomes a free install. Reinstalls with no location change,
             // and repeat free installs, stay free. UPDATE keeps its status. Only an INSTALLED base
             // with locationChange goes through the checks below and the fee.
-            if (homebase.Status== EHBStatus.QUEUED_FREE)
+            if (homebase.Status== EHBStatus.Init)
             {
                 
-                homebase.Status = EHBStatus.INSTALL_FREE;
-                _view.showDialogBox("Homebase", "Please shut down MSFS before compilation. The first homebase installation is free until you validate it. The first installation could take a while. Wait for it to finish and don't close the next command window.", "", "", EDialogueType.OK);
+                homebase.Status = EHBStatus.Testing;
+                _view.showDialogBox("Homebase", "Please shut down MSFS before compilation. The first homebase installation is free until you validate it. The first installation could take a while. Wait for it to finish and don't close the next command window.", "", "", EDialogueType.Info);
             }
-            else if(homebase.Status == EHBStatus.INSTALL_FREE || (homebase.Status == EHBStatus.INSTALLED && !locationChange))
+            else if(homebase.Status == EHBStatus.Testing || (homebase.Status == EHBStatus.Validated && !locationChange))
          { 
                 
-                homebase.Status = EHBStatus.INSTALL_FREE;
-                _view.showDialogBox("Homebase", "Please shut down MSFS before compilation. Don’t close the next command window before installation is complete.", "", "", EDialogueType.OK);
+                homebase.Status = EHBStatus.Testing;
+                _view.showDialogBox("Homebase", "Please shut down MSFS before compilation. Don’t close the next command window before installation is complete.", "", "", EDialogueType.Info);
             }
-            else if (homebase.Status == EHBStatus.UPDATE)
+            else if (homebase.Status == EHBStatus.NeedCompile)
             {
-                _view.showDialogBox("Homebase", "Please shut down MSFS before compilation. Don’t close the next command window before installation is complete.", "", "", EDialogueType.OK);
+                _view.showDialogBox("Homebase", "Please shut down MSFS before compilation. Don’t close the next command window before installation is complete.", "", "", EDialogueType.Info);
             }
-            else if(homebase.Status == EHBStatus.INSTALLED && locationChange)
+            else if(homebase.Status == EHBStatus.Validated && locationChange)
             {
                 // Every check below must pass before anything is removed or charged. Each failure
                 // shows its reason and returns, so the homebase is left as it was.
                 if(me.Location == ICAO)
                 {
-                    _view.showDialogBox("Homebase", "You must remove your pilot from your homebase before moving it", "", "", EDialogueType.OK);
+                    _view.showDialogBox("Homebase", "You must remove your pilot from your homebase before moving it", "", "", EDialogueType.Info);
                     return;
                 }
 
@@ -81,7 +81,7 @@ namespace Garlario.Presentation
                 {
                     if(staffManager.Location == ICAO)
                     {
-                        _view.showDialogBox("Homebase", "You must remove all managers and pilots from your homebase before moving it", "", "", EDialogueType.OK);
+                        _view.showDialogBox("Homebase", "You must remove all managers and pilots from your homebase before moving it", "", "", EDialogueType.Info);
                         return;
                     }
                 };
@@ -93,7 +93,7 @@ namespace Garlario.Presentation
                 {
                     if (staffPilot.Location == ICAO)
                     {
-                        _view.showDialogBox("Homebase", "You must remove all managers and pilots from your homebase before moving it", "", "", EDialogueType.OK);
+                        _view.showDialogBox("Homebase", "You must remove all managers and pilots from your homebase before moving it", "", "", EDialogueType.Info);
                         return;
                     }
                 };
@@ -106,7 +106,7 @@ namespace Garlario.Presentation
                    
                     if (p.AirportIcao == ICAO)
                     {
-                        _view.showDialogBox("Homebase", "You must remove all aircraft form your homebase before moving it", "", "", EDialogueType.OK);
+                        _view.showDialogBox("Homebase", "You must remove all aircraft form your homebase before moving it", "", "", EDialogueType.Info);
                         return;
                     }
                 } 
@@ -124,7 +124,7 @@ namespace Garlario.Presentation
                         // argument.
                         if(fbo.ICAO == homebase.ICAO)
                         {
-                            _view.showDialogBox("Homebase", "This homebase is used as hub, you must remove this hub " + homebase.ICAO +"from Airline before moving it", "", "", EDialogueType.OK);
+                            _view.showDialogBox("Homebase", "This homebase is used as hub, you must remove this hub " + homebase.ICAO +"from Airline before moving it", "", "", EDialogueType.Info);
                             return;
                         }
                     }
@@ -138,7 +138,7 @@ namespace Garlario.Presentation
                     if (f.Job.Arrival == ICAO)
                     {
 
-                        _view.showDialogBox("Homebase", "You must wait for your flight(s) going to " + ICAO + " to land", "", "", EDialogueType.OK);
+                        _view.showDialogBox("Homebase", "You must wait for your flight(s) going to " + ICAO + " to land", "", "", EDialogueType.Info);
                         return;
                     }
                 }
@@ -156,7 +156,7 @@ namespace Garlario.Presentation
                         {
                             if (l.Arrival == homebase.ICAO)
                             {
-                                _view.showDialogBox("Homebase", "This homebase is used arrival in a airline line. Remove this line  before moving this homebase", "", "", EDialogueType.OK);
+                                _view.showDialogBox("Homebase", "This homebase is used arrival in a airline line. Remove this line  before moving this homebase", "", "", EDialogueType.Info);
                                 return;
                             }
                         }
@@ -193,23 +193,23 @@ namespace Garlario.Presentation
 
                 if (me.Cash < movePrice)
                 {
-                   var d0 = this._view.showDialogBox("Homebase", "You don't have enough money to change your homebase location", Convertion.NumberToStringDollar(movePrice), "m_p_", EDialogueType.OK);
+                   var d0 = this._view.showDialogBox("Homebase", "You don't have enough money to change your homebase location", Convertion.NumberToStringDollar(movePrice), "m_p_", EDialogueType.Info);
                     return;
                 }
                 else
                 {
                    // Status, cash and the finance line change only on OK. Cancel returns before
                    // the homebase is saved.
-                   var d0 = this._view.showDialogBox("Homebase", "Do you really want to buy for " + Convertion.NumberToStringDollar(movePrice) + "  a homebase location change (you moved your homebase more than 3 miles)?", Convertion.NumberToStringDollar(movePrice), "m_p_", EDialogueType.OK_CANCEL);
+                   var d0 = this._view.showDialogBox("Homebase", "Do you really want to buy for " + Convertion.NumberToStringDollar(movePrice) + "  a homebase location change (you moved your homebase more than 3 miles)?", Convertion.NumberToStringDollar(movePrice), "m_p_", EDialogueType.Question);
                     if (d0 == System.Windows.Forms.DialogResult.OK)
                     {
-                        homebase.Status = EHBStatus.INSTALL_FREE;
+                        homebase.Status = EHBStatus.Testing;
                         me.Cash -= movePrice;
-                        this._appController.AddFinanceLine("Homebase item: homebase location", 0, movePrice, EFinanceType.HBASE, ESourceType.PILOT, me.Cash, true);
+                        this._appController.AddFinanceLine("Homebase item: homebase location", 0, movePrice, EFinanceType.Fees, ESourceType.Local, me.Cash, true);
                         this._appController.RefreshPlayer(false);
                     }
                     else return;
-                    _view.showDialogBox("Homebase", "Don't shut down the next command window and wait until installation confirmation.", "", "", EDialogueType.OK);
+                    _view.showDialogBox("Homebase", "Don't shut down the next command window and wait until installation confirmation.", "", "", EDialogueType.Info);
                 }
             }
             

@@ -91,7 +91,7 @@ namespace Garlario.Presentation
             }
             if (SDKPath == "")
             {
-                _view.showDialogBox("Homebase", "MSFS SDK not found. Enable MSFS Developer mode then download the SDK from the Help menu and install it.", "", "",EDialogueType.Information);
+                _view.showDialogBox("Homebase", "MSFS SDK not found. Enable MSFS Developer mode then download the SDK from the Help menu and install it.", "", "",EDialogueType.Info);
                 return;
             }
             // The package definition must be adjusted for the target simulator before
@@ -140,7 +140,7 @@ namespace Garlario.Presentation
             {
                 if (!File.Exists(thumbnail))
                 {
-                    _view.showDialogBox("Homebase", "The homebase wasn't compiled, check that MSFS is not running and you have the latest MSFS SDK installed", "", "", EDialogueType.Information);
+                    _view.showDialogBox("Homebase", "The homebase wasn't compiled, check that MSFS is not running and you have the latest MSFS SDK installed", "", "", EDialogueType.Info);
                     return;
                 }
                 string tempPS = Path.GetTempFileName();
@@ -190,7 +190,7 @@ namespace Garlario.Presentation
                 }
                 catch (Exception e)
                 {
-                    _view.showDialogBox("Homebase", "Error creating homebase. Please report this to the bug reports channel on the GarlaRio Discord\rThe error message is " + e.Message, "", "", EDialogueType.Information);
+                    _view.showDialogBox("Homebase", "Error creating homebase. Please report this to the bug reports channel on the GarlaRio Discord\rThe error message is " + e.Message, "", "", EDialogueType.Info);
                 }
                 finally
                 {
@@ -207,17 +207,17 @@ namespace Garlario.Presentation
                 //Check built scenery has been correctly copied to community folder
                 if (!Directory.Exists(Path.Combine(Msfs.CommunityFolderPath, "Community", homebasedir)))
                 {
-                    _view.showDialogBox("Homebase", "Error copying homebase to Community folder", "", "", EDialogueType.Information);
+                    _view.showDialogBox("Homebase", "Error copying homebase to Community folder", "", "", EDialogueType.Info);
                 }
                 else
                 {
-                    _view.showDialogBox("Homebase", "The homebase scenery has been compiled and placed into the community folder. Launch MSFS and load " + ICAO + " airport to check everything is right. If it is ok, click on Validate to activate it into Garlario", "", "", EDialogueType.Information);
+                    _view.showDialogBox("Homebase", "The homebase scenery has been compiled and placed into the community folder. Launch MSFS and load " + ICAO + " airport to check everything is right. If it is ok, click on Validate to activate it into Garlario", "", "", EDialogueType.Info);
                 }
 
                 // The homebase is put in test status whether or not the copy succeeded; the
                 // dialogs above only inform the user.
                 HomeBaseMain hb = HomeBaseMain.GetHomeBaseMain(ICAO);
-                hb.Status = EHBStatus.TestStatus;
+                hb.Status = EHBStatus.Testing;
                 hb.UpdateStatus();
                 GetHomeBaseFeatures(ICAO);
             }
@@ -592,7 +592,7 @@ namespace Garlario.Presentation
             // requirement.
             if (qualification == "C" && p.Rank < ERank.SecondOfficer)
             {
-                DialogResult dr = _view.showDialogBox("Pilot Learning", "Your pilot must be Second Officer to train qualification C.", "", "", EDialogueType.Information);
+                DialogResult dr = _view.showDialogBox("Pilot Learning", "Your pilot must be Second Officer to train qualification C.", "", "", EDialogueType.Info);
                 return;
             }
             if (qualification == "D" && p.Rank < ERank.SecondOfficer)
@@ -623,7 +623,7 @@ namespace Garlario.Presentation
                 return;
             }
 
-            DialogResult dr2 = _view.showDialogBox("Pilot Market", "Do you really want to train this pilot for this qualification: \r" + p.Name + "? ", iCost.NumberToStringDollar(), icon, EDialogueType.OkCancel);
+            DialogResult dr2 = _view.showDialogBox("Pilot Market", "Do you really want to train this pilot for this qualification: \r" + p.Name + "? ", iCost.NumberToStringDollar(), icon, EDialogueType.Question);
             if (dr2 == DialogResult.OK)
             {
 
@@ -641,9 +641,9 @@ namespace Garlario.Presentation
                 ply.Cash = ply.Cash - iCost;
                 // The finance line records the balance after the deduction, so the deduction must
                 // happen before it.
-                _appController.AddFinanceLine("Pilot learning: " + p.Name, 0, iCost, EFinanceType.PilotLearning, ESourceType.Player, ply.Cash, true);
+                _appController.AddFinanceLine("Pilot learning: " + p.Name, 0, iCost, EFinanceType.Staff, ESourceType.Local, ply.Cash, true);
                 _appController.RefreshPlayer(false);
-                _view.showDialogBox("Pilot learning", "The pilot has now qualification " + qualification, "", "", EDialogueType.Information);
+                _view.showDialogBox("Pilot learning", "The pilot has now qualification " + qualification, "", "", EDialogueType.Info);
             }
         }
 

@@ -58,7 +58,7 @@ namespace Garlario.Presentation
             List<InformationBox> InfoBoxList = GetInformationBoxList();
             foreach (InformationBox iBox in InfoBoxList)
             {
-                if (iBox.Panel == EPanel.PaneStaff)
+                if (iBox.Panel == EPanel.Staff)
                 {
                     if (!iBox.NeverShowAgain)
                     {
@@ -226,7 +226,7 @@ namespace Garlario.Presentation
                 HomeBaseFeature Hangar = HomeBaseFeature.GetHomeBaseFeatureBytID(Feature.ParentID);
                 if (!Hangar.Owned)
                 {
-                    _view.showDialogBox("Homebase", "You must buy hangar "+Hangar.Name+" before buying this hangar module", Convertion.NumberToStringDollar(Feature.Price), "m_p_", EDialogueType.Ok);
+                    _view.showDialogBox("Homebase", "You must buy hangar "+Hangar.Name+" before buying this hangar module", Convertion.NumberToStringDollar(Feature.Price), "m_p_", EDialogueType.Info);
                     return;
                 }
             }
@@ -235,11 +235,11 @@ namespace Garlario.Presentation
             // result is ignored.
             if (player.Cash < Feature.Price)
             {
-               DialogResult result= _view.showDialogBox("Homebase", "You don't have enough money to buy this item", Convertion.NumberToStringDollar(Feature.Price), "m_p_", EDialogueType.Ok);
+               DialogResult result= _view.showDialogBox("Homebase", "You don't have enough money to buy this item", Convertion.NumberToStringDollar(Feature.Price), "m_p_", EDialogueType.Info);
             }
             else
             {
-                DialogResult result = _view.showDialogBox("Homebase", "Do you really want to buy this item: \r" + Feature.Name+ "? ", Convertion.NumberToStringDollar(Feature.Price), "m_p_", EDialogueType.Ok);
+                DialogResult result = _view.showDialogBox("Homebase", "Do you really want to buy this item: \r" + Feature.Name+ "? ", Convertion.NumberToStringDollar(Feature.Price), "m_p_", EDialogueType.Info);
 
                 if (result == DialogResult.OK)
                 {
@@ -250,7 +250,7 @@ namespace Garlario.Presentation
                     Feature.Save();
 
                     HomeBaseMain main = HomeBaseMain.GetHomeBaseMainByHangarId(Feature.ParentID);
-                    main.Status = EHBStatus.Modified;
+                    main.Status = EHBStatus.NeedCompile;
                     main.UpdateStatus();
 
                     List<HomeBaseFeature> homeBaseFeatures = HomeBaseFeature.GetAllHomeBaseFeature();
@@ -260,7 +260,7 @@ namespace Garlario.Presentation
                     // Cash is reduced in memory and the resulting balance is passed to the finance
                     // line. RefreshPlayer then pushes the new amount to the UI.
                     player.Cash = player.Cash - Feature.Price;
-                    _appController.AddFinanceLine("Homebase item: " + Feature.Name, 0, Feature.Price, EFinanceType.fee, ESourceType.player, player.Cash);
+                    _appController.AddFinanceLine("Homebase item: " + Feature.Name, 0, Feature.Price, EFinanceType.Fees, ESourceType.Local, player.Cash);
                     _appController.RefreshPlayer(false);
 
                     // Buying or selling an Office clears the market at the home-base airport.
@@ -311,7 +311,7 @@ namespace Garlario.Presentation
 
 
 
-                    _view.showDialogBox("Homebase", "Homebase item bought. You must recompile the homebase to see it in MSFS", "", "",  EDialogueType.CloseOnly);
+                    _view.showDialogBox("Homebase", "Homebase item bought. You must recompile the homebase to see it in MSFS", "", "",  EDialogueType.Info);
                 }
             }
             
@@ -339,7 +339,7 @@ namespace Garlario.Presentation
                 {
                     if (l_player.Location == homeBaseMain.ICAO)
                     {
-                       _view.showDialogBox("Homebase", "You must remove your pilot from your homebase before moving it", "", "", EDialogueType.Ok);
+                       _view.showDialogBox("Homebase", "You must remove your pilot from your homebase before moving it", "", "", EDialogueType.Info);
                         return;
                     }
 
@@ -348,7 +348,7 @@ namespace Garlario.Presentation
                     {
                         if (item.Location == homeBaseMain.ICAO)
                         {
-                           _view.showDialogBox("Homebase", "You must remove all managers and pilots from your homebase before moving it", "", "",  EDialogueType.Ok);
+                           _view.showDialogBox("Homebase", "You must remove all managers and pilots from your homebase before moving it", "", "",  EDialogueType.Info);
                             return;
                         }
                     }
@@ -358,7 +358,7 @@ namespace Garlario.Presentation
                     {
                         if (item.Location == homeBaseMain.ICAO)
                         {
-                            _view.showDialogBox("Homebase", "You must remove all managers and pilots from your homebase before moving it", "", "", EDialogueType.Ok);
+                            _view.showDialogBox("Homebase", "You must remove all managers and pilots from your homebase before moving it", "", "", EDialogueType.Info);
                             return;
                         }
                     }
@@ -374,7 +374,7 @@ namespace Garlario.Presentation
                             {
                                 // A home base that serves as an airline FBO hub cannot be sold.
                                 // The check is skipped when the player has no airline.
-                                _view.showDialogBox("Homebase", "This homebase is used as hub, you must remove this hub " + homeBaseMain.ICAO + "from Airline before selling it", "", "", EDialogueType.Ok);
+                                _view.showDialogBox("Homebase", "This homebase is used as hub, you must remove this hub " + homeBaseMain.ICAO + "from Airline before selling it", "", "", EDialogueType.Info);
                                 return;
                             }
                         }
@@ -390,7 +390,7 @@ namespace Garlario.Presentation
                             {
                                 if (fboLine.Arrival == homeBaseMain.ICAO)
                                 {
-                                    _view.showDialogBox("Homebase", "This homebase is used as arrival in a airline line. Remove this line  before selling this homebase", "", "", EDialogueType.Ok);
+                                    _view.showDialogBox("Homebase", "This homebase is used as arrival in a airline line. Remove this line  before selling this homebase", "", "", EDialogueType.Info);
                                     return;
                                 }
                             }
@@ -404,7 +404,7 @@ namespace Garlario.Presentation
                     {
                         if (aiPilotFlight.Job.Arrival == homeBaseMain.ICAO)
                         {
-                            _view.showDialogBox("Homebase", "You must wiat to your flight(s) to "+ homeBaseMain.ICAO + " to land", "", "", EDialogueType.Ok);
+                            _view.showDialogBox("Homebase", "You must wiat to your flight(s) to "+ homeBaseMain.ICAO + " to land", "", "", EDialogueType.Info);
                             return;
                         }
                     }
@@ -414,7 +414,7 @@ namespace Garlario.Presentation
                     {
                         if (plane.AirportIcao == homeBaseMain.ICAO)
                         {
-                            _view.showDialogBox("Homebase", "You must remove all aircraft form your homebase before moving it", "", "", EDialogueType.Ok);
+                            _view.showDialogBox("Homebase", "You must remove all aircraft form your homebase before moving it", "", "", EDialogueType.Info);
                             return;
                         }
                     }
@@ -426,7 +426,7 @@ namespace Garlario.Presentation
             // 1,005 price gives 1,005 - (int)100.5 = 1,005 - 100 = 905.
             int price = Feature.Price - (int) (Feature.Price * 0.1);
                         
-            DialogResult result = _view.showDialogBox("Homebase", "Do you really want to sell this item: \r" + Feature.Name+ "? ", Convertion.NumberToStringDollar(price), "m_p_", EDialogueType.Ok);
+            DialogResult result = _view.showDialogBox("Homebase", "Do you really want to sell this item: \r" + Feature.Name+ "? ", Convertion.NumberToStringDollar(price), "m_p_", EDialogueType.Info);
 
             if (result == DialogResult.OK)
             {
@@ -436,16 +436,16 @@ namespace Garlario.Presentation
                 // This Modified status is overwritten for hangars, where the base is reloaded by
                 // hangar Id and set to Created. UpdateStatus then persists whichever instance
                 // homeBaseMain refers to at that point.
-                homeBaseMain.Status = EHBStatus.Modified;
+                homeBaseMain.Status = EHBStatus.NeedCompile;
                 if (Feature.Type == EHomeBaseType.Hangar)
                 {
                     homeBaseMain = HomeBaseMain.GetHomeBaseMainByHangarId(Feature.Id);
-                    homeBaseMain.Status = EHBStatus.Created;
+                    homeBaseMain.Status = EHBStatus.Init;
                 }
                 homeBaseMain.UpdateStatus();                                            
 
                 l_player.Cash = l_player.Cash + price;
-                _appController.AddFinanceLine("Homebase item: " + Feature.Name, price, 0,EFinanceType.fee, ESourceType.player, l_player.Cash);
+                _appController.AddFinanceLine("Homebase item: " + Feature.Name, price, 0,EFinanceType.Fees, ESourceType.Local, l_player.Cash);
                 _appController.RefreshPlayer(false);
 
                 if (Feature.Name == "Office")
@@ -539,11 +539,11 @@ namespace Garlario.Presentation
                         }
 
                     }
-                    _view.showDialogBox("Homebase", "Homebase hangar sells. Scenery removed from community folder, hombase" + homeBaseMain.ICAO + " removed", "", "", EDialogueType.CloseOnly);
+                    _view.showDialogBox("Homebase", "Homebase hangar sells. Scenery removed from community folder, hombase" + homeBaseMain.ICAO + " removed", "", "", EDialogueType.Info);
                 }
                 else
                 {
-                    _view.showDialogBox("Homebase", "Homebase item sells. You must recompile and validate " + homeBaseMain.ICAO + ".", "", "",  EDialogueType.CloseOnly);                    
+                    _view.showDialogBox("Homebase", "Homebase item sells. You must recompile and validate " + homeBaseMain.ICAO + ".", "", "",  EDialogueType.Info);                    
                 }
                 // This reloads the feature list and base details for the same ICAO, so the panel
                 // shows the new ownership.
@@ -561,11 +561,11 @@ namespace Garlario.Presentation
 
             if (l_player.Cash < aifa.Wages)
             {
-               DialogResult result= _view.showDialogBox("Flight attendant Market", "You don't have enough money to hire this flight attendant.", Convertion.NumberToStringDollar(aifa.Wages), "m_p_" + aifa.Name, EDialogueType.YesNoExit);
+               DialogResult result= _view.showDialogBox("Flight attendant Market", "You don't have enough money to hire this flight attendant.", Convertion.NumberToStringDollar(aifa.Wages), "m_p_" + aifa.Name, EDialogueType.Question);
             }
             else
             {
-                DialogResult result = _view.showDialogBox("Flight attendant Market", "Do you really want to hire this flight attendant: \r" + aifa.Name + "? ", Convertion.NumberToStringDollar(aifa.Wages), "m_p_" + aifa.Name, EDialogueType.YesNoCancel);
+                DialogResult result = _view.showDialogBox("Flight attendant Market", "Do you really want to hire this flight attendant: \r" + aifa.Name + "? ", Convertion.NumberToStringDollar(aifa.Wages), "m_p_" + aifa.Name, EDialogueType.Question);
 
                 if (result == DialogResult.OK)
                 {
@@ -581,11 +581,11 @@ namespace Garlario.Presentation
                         if (fa.FlightAtAIId == aifa.Id)
                         {
                             fa.DateHiring = DateTime.Now;
-                            fa.Status = EStaffPilotStatus.Free;
+                            fa.Status = EStaffPilotStatus.Idle;
                             fa.Location = location;
                             if (fa.Health < 10)
                             {
-                                fa.Status = EStaffPilotStatus.Sick;
+                                fa.Status = EStaffPilotStatus.Tired;
                             }
 
                             fa.Save();
@@ -605,7 +605,7 @@ namespace Garlario.Presentation
                         staffFlightAttendant.FlightAtAIId = aifa.Id;
                         staffFlightAttendant.Location = location;
                         staffFlightAttendant.Health = 100;
-                        staffFlightAttendant.Status = EStaffPilotStatus.Free;
+                        staffFlightAttendant.Status = EStaffPilotStatus.Idle;
                         staffFlightAttendant.HealthDelay = true;
                         staffFlightAttendant.AiFlightAt = aifa;
                         staffFlightAttendant.Add();
@@ -618,11 +618,11 @@ namespace Garlario.Presentation
 
                     // Wages are charged once at hiring, after the staff record has been persisted.
                     l_player.Cash = l_player.Cash - aifa.Wages;
-                    _appController.AddFinanceLine("Hiring FA: "+ aifa.Name, 0, aifa.Wages, EFinanceType.fee, ESourceType.player, l_player.Cash);
+                    _appController.AddFinanceLine("Hiring FA: "+ aifa.Name, 0, aifa.Wages, EFinanceType.Fees, ESourceType.Local, l_player.Cash);
                     _appController.RefreshPlayer(false);
 
 
-                    _view.showDialogBox("Flight attendant", "The flight attendant is now hired and located at " + location, "", "", EDialogueType.CloseOnly);
+                    _view.showDialogBox("Flight attendant", "The flight attendant is now hired and located at " + location, "", "", EDialogueType.Info);
                 }
             }
         }
@@ -646,11 +646,11 @@ namespace Garlario.Presentation
             {
                 if (l_player.Cash < aipilot.Wages)
                 {
-                    DialogResult result = _view.showDialogBox("Pilot Market", "You don't have enough money to hire this pilot.", Convertion.NumberToStringDollar(aipilot.Wages), "m_p_" + aipilot.Name, EDialogueType.YesNoExit);
+                    DialogResult result = _view.showDialogBox("Pilot Market", "You don't have enough money to hire this pilot.", Convertion.NumberToStringDollar(aipilot.Wages), "m_p_" + aipilot.Name, EDialogueType.Question);
                 }
                 else
                 {
-                    DialogResult result = _view.showDialogBox("Pilot Market", "Do you really want to hire this pilot: \r" + aipilot.Name + "? ", Convertion.NumberToStringDollar(aipilot.Wages), "m_p_" + aipilot.Name, EDialogueType.YesNoCancel);
+                    DialogResult result = _view.showDialogBox("Pilot Market", "Do you really want to hire this pilot: \r" + aipilot.Name + "? ", Convertion.NumberToStringDollar(aipilot.Wages), "m_p_" + aipilot.Name, EDialogueType.Question);
 
                     if (result == DialogResult.OK)
                     {
@@ -666,13 +666,13 @@ namespace Garlario.Presentation
                             if (pilot.PilotAIId == aipilot.Id)
                             {
                                 pilot.DateHiring = DateTime.Now;
-                                pilot.Status = EStaffPilotStatus.Free;
+                                pilot.Status = EStaffPilotStatus.Idle;
                                 pilot.ChainJobs = true;
                                 pilot.ChainMarket = true;
                                 pilot.Location = location;
                                 if (pilot.Health < 10)
                                 {
-                                    pilot.Status = EStaffPilotStatus.Sick;
+                                    pilot.Status = EStaffPilotStatus.Tired;
                                 }
 
                                 pilot.Save();
@@ -691,7 +691,7 @@ namespace Garlario.Presentation
                             staffPilot.PilotAIId = aipilot.Id;
                             staffPilot.Location = location;
                             staffPilot.Health = 100;
-                            staffPilot.Status = EStaffPilotStatus.Free;
+                            staffPilot.Status = EStaffPilotStatus.Idle;
                             staffPilot.ChainJobs = true;
                             staffPilot.ChainMarket = true;
                             staffPilot.HealthDelay = true;
@@ -705,11 +705,11 @@ namespace Garlario.Presentation
                         _appController.ShowAllStaffPilotsOnMap();
 
                         l_player.Cash = l_player.Cash - aipilot.Wages;
-                        _appController.AddFinanceLine("Hiring pilot: " + aipilot.Name, 0, aipilot.Wages, EFinanceType.fee, ESourceType.player, l_player.Cash);
+                        _appController.AddFinanceLine("Hiring pilot: " + aipilot.Name, 0, aipilot.Wages, EFinanceType.Fees, ESourceType.Local, l_player.Cash);
                         _appController.RefreshPlayer(false);
 
 
-                        _view.showDialogBox("Pilot Market", "The pilot is now hired and located at " + location, "", "", EDialogueType.CloseOnly);
+                        _view.showDialogBox("Pilot Market", "The pilot is now hired and located at " + location, "", "", EDialogueType.Info);
                     }
                 }
             }
@@ -728,23 +728,23 @@ namespace Garlario.Presentation
         {
             StaffPilot staffPilot = new StaffPilot(id, _appController.GetSettings().IsMSFS2024);
             // Airborne staff cannot be fired. Any other status, including Sick, can be.
-            if (staffPilot.Status == EStaffPilotStatus.InFlight)
+            if (staffPilot.Status == EStaffPilotStatus.Flying)
             {
-                DialogResult result = _view.showDialogBox("Pilot Market", "You cannot fire an airborne pilot", "", "", EDialogueType.CloseOnly);
+                DialogResult result = _view.showDialogBox("Pilot Market", "You cannot fire an airborne pilot", "", "", EDialogueType.Info);
             }
             else
             {
-                DialogResult result = _view.showDialogBox("Pilot Market", "Do you really want to fire this pilot: \r" + staffPilot.AiPilot.Name + "? ", Convertion.NumberToStringDollar(staffPilot.AiPilot.Wages), "m_p_" + staffPilot.AiPilot.Name, EDialogueType.YesNoCancel);
+                DialogResult result = _view.showDialogBox("Pilot Market", "Do you really want to fire this pilot: \r" + staffPilot.AiPilot.Name + "? ", Convertion.NumberToStringDollar(staffPilot.AiPilot.Wages), "m_p_" + staffPilot.AiPilot.Name, EDialogueType.Question);
                 if (result == DialogResult.OK)
                 {
                     // The pilot is removed as both pilot and co-pilot of their current plane
                     // before CurrentPlane is reset to 0, because both calls need the old plane id.
-                    _appController.ChangePlanePilot(staffPilot.CurrentPlane, ECrewType.NoCrew, staffPilot.Id);
-                    _appController.ChangePlaneCoPilot(staffPilot.CurrentPlane, ECrewType.NoCrew, staffPilot.Id);
+                    _appController.ChangePlanePilot(staffPilot.CurrentPlane, ECrewType.Empty, staffPilot.Id);
+                    _appController.ChangePlaneCoPilot(staffPilot.CurrentPlane, ECrewType.Empty, staffPilot.Id);
 
                     // Firing only sets the status to Fired, and the record stays in place. That is
                     // what lets a rehire find it as ghosted and reuse it.
-                    staffPilot.Status = EStaffPilotStatus.Fired;
+                    staffPilot.Status = EStaffPilotStatus.Ghost;
                     staffPilot.CurrentPlane = 0;
                     staffPilot.Save();
 
@@ -753,7 +753,7 @@ namespace Garlario.Presentation
                     _view.AddPilotToStaffMarketPanel(staffPilot.AiPilot);
                     _appController.ShowAllStaffPilotsOnMap();
 
-                    _view.showDialogBox("Pilot Market", "The pilot has been removed from your staff: " + staffPilot.AiPilot.Name, "", "", EDialogueType.CloseOnly);
+                    _view.showDialogBox("Pilot Market", "The pilot has been removed from your staff: " + staffPilot.AiPilot.Name, "", "", EDialogueType.Info);
                 }
             }
         }
@@ -762,17 +762,17 @@ namespace Garlario.Presentation
         {
             StaffFlightAttendant staffFlightAttendant = new StaffFlightAttendant(id, _appController.GetSettings().IsMSFS2024);
 
-            if (staffFlightAttendant.Status == EStaffPilotStatus.InFlight)
+            if (staffFlightAttendant.Status == EStaffPilotStatus.Flying)
             {
-                DialogResult result = _view.showDialogBox("Flight attendant", "You cannot fire an airborne flight attendant", "", "", EDialogueType.CloseOnly);
+                DialogResult result = _view.showDialogBox("Flight attendant", "You cannot fire an airborne flight attendant", "", "", EDialogueType.Info);
             }
             else
             {
-                DialogResult result = _view.showDialogBox("Flight attendant", "Do you really want to fire this flight attendant: \r" + staffFlightAttendant.AiFlightAt.Name + "? ", Convertion.NumberToStringDollar(staffFlightAttendant.AiFlightAt.Wages), "m_p_" + staffFlightAttendant.AiFlightAt.Name, EDialogueType.YesNoCancel);
+                DialogResult result = _view.showDialogBox("Flight attendant", "Do you really want to fire this flight attendant: \r" + staffFlightAttendant.AiFlightAt.Name + "? ", Convertion.NumberToStringDollar(staffFlightAttendant.AiFlightAt.Wages), "m_p_" + staffFlightAttendant.AiFlightAt.Name, EDialogueType.Question);
                 if (result == DialogResult.OK)
                 {
 
-                    staffFlightAttendant.Status = EStaffPilotStatus.Fired;
+                    staffFlightAttendant.Status = EStaffPilotStatus.Ghost;
                     staffFlightAttendant.CurrentPlane = 0;
                     staffFlightAttendant.Save();
 
@@ -780,7 +780,7 @@ namespace Garlario.Presentation
                     _view.AddFAToMarketPanel(staffFlightAttendant.AiFlightAt);
                     _appController.ShowAllStaffFAOnMap();
 
-                    _view.showDialogBox("Flight attendant", "The flight attendant has been removed from your staff: " + staffFlightAttendant.AiFlightAt.Name, "", "", EDialogueType.CloseOnly);
+                    _view.showDialogBox("Flight attendant", "The flight attendant has been removed from your staff: " + staffFlightAttendant.AiFlightAt.Name, "", "", EDialogueType.Info);
                 }
             }
         }
@@ -792,11 +792,11 @@ namespace Garlario.Presentation
 
             if(l_player.Cash< aimanager.Renting)
             {
-                DialogResult result = _view.showDialogBox("Manager Market", "You don't have enough money to hire this manager.", Convertion.NumberToStringDollar(aimanager.Renting), "m_m_" + aimanager.Name, EDialogueType.YesNoExit);
+                DialogResult result = _view.showDialogBox("Manager Market", "You don't have enough money to hire this manager.", Convertion.NumberToStringDollar(aimanager.Renting), "m_m_" + aimanager.Name, EDialogueType.Question);
             }
             else
             {
-                DialogResult result = _view.showDialogBox("Manager Market", "Do you really want to hire this manager: \r" + aimanager.Name + "? ", Convertion.NumberToStringDollar(aimanager.Renting), "m_m_" + aimanager.Name, EDialogueType.YesNoCancel);
+                DialogResult result = _view.showDialogBox("Manager Market", "Do you really want to hire this manager: \r" + aimanager.Name + "? ", Convertion.NumberToStringDollar(aimanager.Renting), "m_m_" + aimanager.Name, EDialogueType.Question);
 
                 if (result == DialogResult.OK)
                 {
@@ -818,14 +818,14 @@ namespace Garlario.Presentation
                     _appController.ShowAllStaffManagersOnMap();
 
                     l_player.Cash = l_player.Cash - aimanager.Renting;
-                    _appController.AddFinanceLine("Hiring manager: " + aimanager.Name, 0, aimanager.Renting, EFinanceType.fee, ESourceType.player, l_player.Cash);
+                    _appController.AddFinanceLine("Hiring manager: " + aimanager.Name, 0, aimanager.Renting, EFinanceType.Fees, ESourceType.Local, l_player.Cash);
                     _appController.RefreshPlayer(false);
 
                     // Airline info is refreshed because hiring a manager changes the airline's
                     // staff.
                     _appController.SetAirlineInfos();
 
-                    _view.showDialogBox("Manager Market", "The manager is now hired and located at " + staffManager.Location, "", "", EDialogueType.CloseOnly);
+                    _view.showDialogBox("Manager Market", "The manager is now hired and located at " + staffManager.Location, "", "", EDialogueType.Info);
                 }
             }
         }

@@ -32,7 +32,7 @@ namespace Garlario.Presentation
             List<InformationBox> informationBox = GetInformationBoxList();
             foreach (InformationBox info in informationBox)
             {
-                if (info.Panel == EPanel.STORE && !info.NeverShowAgain)
+                if (info.Panel == EPanel.Store && !info.NeverShowAgain)
                 {
                     _view.ShowInformationBox();
                     break;
@@ -53,7 +53,7 @@ namespace Garlario.Presentation
         {
             if (_appController.GetPlayer().Worker)
             {
-                _view.showDialogBox("Employee", "You can't activate addon on an employee profile.", "", "", EDialogueType.OK_CANCEL);
+                _view.showDialogBox("Employee", "You can't activate addon on an employee profile.", "", "", EDialogueType.Question);
             }
             else
             {

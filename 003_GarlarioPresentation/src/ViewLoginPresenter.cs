@@ -117,7 +117,7 @@ namespace Garlario.Presentation {
                     l.Add(s);
 
                     switch (version) {
-                        case Enums.EMsfsVersion.Msfs24Steam:
+                        case Enums.EMsfsVersion.Deluxe24:
                             // we load an Icon A5
                             s = new Starter(8566, 0);
                             l.Add(s);
@@ -138,7 +138,7 @@ namespace Garlario.Presentation {
                     l.Add(s);
 
                     switch (version) {
-                        case Enums.EMsfsVersion.Msfs20Msstore:
+                        case Enums.EMsfsVersion.Premium:
                             s = new Starter(429, 0);
                             l.Add(s);
                             break;
@@ -161,28 +161,28 @@ namespace Garlario.Presentation {
                 // Any version not listed in a switch adds nothing from that switch.
                 if (!isMsfs2024) {
                     switch (version) {
-                        case Enums.EMsfsVersion.Msfs20Ms:
+                        case Enums.EMsfsVersion.Standard:
                             foreach (var starter in (Starter.GetAllStarter(0))) l.Add(starter);
                             break;
 
-                        case Enums.EMsfsVersion.Msfs20Steam:
+                        case Enums.EMsfsVersion.Deluxe:
                             foreach (var starter in (Starter.GetAllStarter(1))) l.Add(starter);
                             break;
-                        case Enums.EMsfsVersion.Msfs20Msstore:
+                        case Enums.EMsfsVersion.Premium:
                             foreach (var starter in (Starter.GetAllStarter(2))) l.Add(starter);
                             break;
                     }
                 }
                 else {
                     switch (version) {
-                        case Enums.EMsfsVersion.Msfs20Ms:
+                        case Enums.EMsfsVersion.Standard:
                             foreach (var starter in (Starter.GetAllStarter(5))) l.Add(starter);
                             break;
 
-                        case Enums.EMsfsVersion.Msfs20Steam:
+                        case Enums.EMsfsVersion.Deluxe:
                             foreach (var starter in (Starter.GetAllStarter(6))) l.Add(starter);
                             break;
-                        case Enums.EMsfsVersion.Msfs20Msstore:
+                        case Enums.EMsfsVersion.Premium:
                             foreach (var starter in (Starter.GetAllStarter(7))) l.Add(starter);
                             break;
                     }
@@ -242,17 +242,17 @@ namespace Garlario.Presentation {
                 APIKeys.SaveBingKey(bing);
 
             var description = "Initial deposit";
-            var perksType = Enums.EPerksType.Trial;
+            var perksType = Enums.EPerksType.None;
             // Only career and practice modes check the licence. Any other mode keeps the Trial
             // perks and the 5000 starting cash. The checks run in this order, and the first
             // successful registration sets the perks.
-            if (currentGameMode == Enums.EGamePlayMode.CareerMode || currentGameMode == Enums.EGamePlayMode.PracticeMode) {
+            if (currentGameMode == Enums.EGamePlayMode.Company || currentGameMode == Enums.EGamePlayMode.PracticeMode) {
                 if (License.RegisterAirline(email, key))
                     perksType = Enums.EPerksType.Airline;                                
                 else if (License.RegisterHiredPilots(email, key))
                     perksType = Enums.EPerksType.HiredPilots;                        
                 else if (License.RegisterBundle(email, key))
-                    perksType = Enums.EPerksType.AirlineHiredPilots;
+                    perksType = Enums.EPerksType.Bundle;
                 else {
                     var result = _view.showDialogBox("Registration", "Invalid email or key or this key is not for a Company profile (Airline or Pilots)");
                     // A failed registration stops creation before anything is stored.
@@ -264,8 +264,8 @@ namespace Garlario.Presentation {
             // company starts with 10000, or 25000 if the airline licence is registered. Practice
             // adds 100000, giving 110000 to 125000.
             var cash = 5000L;
-            if (currentGameMode == Enums.EGamePlayMode.CareerMode || currentGameMode == Enums.EGamePlayMode.PracticeMode) {
-                if ((perksType == Enums.EPerksType.Airline) || (perksType == Enums.EPerksType.AirlineHiredPilots)) {
+            if (currentGameMode == Enums.EGamePlayMode.Company || currentGameMode == Enums.EGamePlayMode.PracticeMode) {
+                if ((perksType == Enums.EPerksType.Airline) || (perksType == Enums.EPerksType.Bundle)) {
                     cash = 15000;
                     description = "Airline starting cash";
                     if (License.IsRegisteredToAiPilots()) cash = 25000;
@@ -281,7 +281,7 @@ namespace Garlario.Presentation {
             // The callsign and airport checks run after the licence registration above, so a
             // rejected callsign has already registered the key.
             if (name == "") {
-                var result = _view.showDialogBox("Pilot Creation", "The callsign can't be empty", "", "", Enums.EDialogueType.Error);
+                var result = _view.showDialogBox("Pilot Creation", "The callsign can't be empty", "", "", Enums.EDialogueType.Info);
                 return;
             }
 
@@ -290,29 +290,29 @@ namespace Garlario.Presentation {
                 // Callsigns must be unique without regard to case.
                 if (existing.Name.ToUpper() == name.ToUpper()) {
                     var result =
-                        _view.showDialogBox("Pilot Creation", "This callsign already exists", "", "", Enums.EDialogueType.Error);
+                        _view.showDialogBox("Pilot Creation", "This callsign already exists", "", "", Enums.EDialogueType.Info);
                     return;
                 }
             }
 
             if (ICAO == "") {
-                var result = _view.showDialogBox("Pilot Creation", "The airport ICAO can't be empty", "", "", Enums.EDialogueType.Error);
+                var result = _view.showDialogBox("Pilot Creation", "The airport ICAO can't be empty", "", "", Enums.EDialogueType.Info);
                 return;
             }
 
             var airport = Airport.GetAirport(ICAO, isMsfs2024);
             if (airport == null) {
-                var result = _view.showDialogBox("Pilot Creation", "This airport ICAO doesn't exist", "", "", Enums.EDialogueType.Error);
+                var result = _view.showDialogBox("Pilot Creation", "This airport ICAO doesn't exist", "", "", Enums.EDialogueType.Info);
                 return;
             }
 
             // we define the version that should be selected when we create the profile
-            if (isMsfs2024 && MSFSSource == Enums.EMsfsVersion.Msfs20Ms)
-                MSFSSource = Enums.EMsfsVersion.Msfs24Ms;
-            else if (isMsfs2024 && MSFSSource == Enums.EMsfsVersion.Msfs20Steam)
-                MSFSSource = Enums.EMsfsVersion.Msfs24Steam;
-            else if (isMsfs2024 && MSFSSource == Enums.EMsfsVersion.Msfs20Msstore)
-                MSFSSource = Enums.EMsfsVersion.Msfs24Msstore;
+            if (isMsfs2024 && MSFSSource == Enums.EMsfsVersion.Standard)
+                MSFSSource = Enums.EMsfsVersion.Standard24;
+            else if (isMsfs2024 && MSFSSource == Enums.EMsfsVersion.Deluxe)
+                MSFSSource = Enums.EMsfsVersion.Deluxe24;
+            else if (isMsfs2024 && MSFSSource == Enums.EMsfsVersion.Premium)
+                MSFSSource = Enums.EMsfsVersion.Premium24;
 
             var player = Player.CreatePlayer(name, ICAO, currentGameMode, MSFSSource, avatar, cash, master);
             // A profile copied from a master gets no starter plane and no finance entry, only a
@@ -368,10 +368,10 @@ namespace Garlario.Presentation {
             if (master == 0) {
                 var livery = new Livery(LiveryId);
                 var plane = new Plane(livery);
-                // If the plane is a WIP, we replace it by the stable version
-                if (plane.Model.MsfsVersion == Enums.EMsfsVersion.Wip)
+                // If the plane is a disabled addon, we install its liveries and enable it
+                if (plane.Model.MsfsVersion == Enums.EMsfsVersion.AddonDisabled)
                     if (!_appController.InstallLiveries(plane.Model.Id)) {
-                        plane.Model.MsfsVersion = Enums.EMsfsVersion.Unknown;
+                        plane.Model.MsfsVersion = Enums.EMsfsVersion.AddonEnabled;
                         plane.Model.Save();
                     }
 
@@ -396,8 +396,8 @@ namespace Garlario.Presentation {
                 // overflow.
                 fin.Income = (int) (cash);
                 fin.Expense = 0;
-                fin.FinanceType = Enums.EFinanceType.Income;
-                fin.Source = Enums.ESourceType.SendFlowers;
+                fin.FinanceType = Enums.EFinanceType.Mission;
+                fin.Source = Enums.ESourceType.Local;
                 fin.Balance = cash;
                 fin.OwnerId = player.Id;
                 fin.Save();
@@ -454,7 +454,7 @@ namespace Garlario.Presentation {
 
             // Hired staff depend on the perks returned by registration. A second staff type is
             // added only when the matching licence is also registered.
-            if (currentGameMode == Enums.EGamePlayMode.CareerMode || currentGameMode == Enums.EGamePlayMode.PracticeMode) {
+            if (currentGameMode == Enums.EGamePlayMode.Company || currentGameMode == Enums.EGamePlayMode.PracticeMode) {
                 if (perksType == Enums.EPerksType.HiredPilots) {
                     //we add a pilot that we hire
                     var staffp = new StaffPilot();
@@ -465,7 +465,7 @@ namespace Garlario.Presentation {
                     // Each hired pilot starts at full health and available at the player's
                     // location.
                     staffp.Health = 100;
-                    staffp.Status = Enums.EStaffPilotStatus.Available;
+                    staffp.Status = Enums.EStaffPilotStatus.Idle;
                     staffp.ChainJobs = true;
                     staffp.ChainMarket = true;
                     staffp.HealthDelay = true;
@@ -509,7 +509,7 @@ namespace Garlario.Presentation {
                         staffp.PilotAIId = 1; // we hire the first commercial pilot
                         staffp.Location = player.Location;
                         staffp.Health = 100;
-                        staffp.Status = Enums.EStaffPilotStatus.Available;
+                        staffp.Status = Enums.EStaffPilotStatus.Idle;
                         staffp.ChainJobs = true;
                         staffp.ChainMarket = true;
                         staffp.HealthDelay = true;
@@ -525,7 +525,7 @@ namespace Garlario.Presentation {
                         plane.Add();
                     }
                 }
-                else if (perksType == Enums.EPerksType.AirlineHiredPilots) {
+                else if (perksType == Enums.EPerksType.Bundle) {
                     //we add a pilot that we hire
                     var staffp = new StaffPilot();
                     staffp.DateHiring = DateTime.Now;
@@ -533,7 +533,7 @@ namespace Garlario.Presentation {
                     staffp.PilotAIId = 1; // we hire the first commercial pilot
                     staffp.Location = player.Location;
                     staffp.Health = 100;
-                    staffp.Status = Enums.EStaffPilotStatus.Available;
+                    staffp.Status = Enums.EStaffPilotStatus.Idle;
                     staffp.ChainJobs = true;
                     staffp.ChainMarket = true;
                     staffp.HealthDelay = true;
@@ -569,10 +569,10 @@ namespace Garlario.Presentation {
             // profiles.
             if (player.HasWorkers())
                 confirm = _view.showDialogBox("Pilot Login", "Do you really want to delete this pilot? All workers profiles associated to this pilot will be deleted as well.",
-                    "", null, Enums.EDialogueType.Confirmation);
+                    "", null, Enums.EDialogueType.Question);
             else
                 confirm = _view.showDialogBox("Pilot Login", "Do you really want to delete this pilot?",
-                   player.Name, player.Avatar, Enums.EDialogueType.Normal);
+                   player.Name, player.Avatar, Enums.EDialogueType.Info);
 
             if (confirm == DialogResult.OK) {
                 // The profile is removed before the folders are deleted, so a failed deletion does

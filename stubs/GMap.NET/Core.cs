@@ -17,6 +17,11 @@ namespace GMap.NET
             Lat = lat;
             Lng = lng;
         }
+
+        public static bool operator ==(PointLatLng a, PointLatLng b) { return a.Lat == b.Lat && a.Lng == b.Lng; }
+        public static bool operator !=(PointLatLng a, PointLatLng b) { return !(a == b); }
+        public override bool Equals(object obj) { return obj is PointLatLng p && this == p; }
+        public override int GetHashCode() { return Lat.GetHashCode() ^ Lng.GetHashCode(); }
     }
 
     /// <summary>

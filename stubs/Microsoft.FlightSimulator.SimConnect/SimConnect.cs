@@ -152,11 +152,18 @@ namespace Microsoft.FlightSimulator.SimConnect
             }
             if (window != null && window.IsHandleCreated)
             {
-                window.BeginInvoke(new MethodInvoker(() =>
+                try
                 {
-                    object[] args = { Message.Create(hWnd, (int)userEventWin32, IntPtr.Zero, IntPtr.Zero) };
-                    typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(window, args);
-                }));
+                    window.BeginInvoke(new MethodInvoker(() =>
+                    {
+                        object[] args = { Message.Create(hWnd, (int)userEventWin32, IntPtr.Zero, IntPtr.Zero) };
+                        typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(window, args);
+                    }));
+                }
+                catch (InvalidOperationException)
+                {
+                    // The window is gone: like a message posted to a destroyed window, it is lost.
+                }
             }
         }
 

@@ -1,7 +1,8 @@
 // Stand-in for XComponent.SliderBar (MACTrackBar, ValueChangedHandler, MACBorderStyle), an outside Windows Forms
 // slider library that no registry serves. Written from Garlario's callers (HangarPanel, FinancePanel, FreelancePanel,
 // CargoPanel, DataFilter): called members only. A horizontal slider: a track line, selected up to the tracker,
-// ticks and tick values, dragged with the mouse; ValueChanged reports every change of Value.
+// ticks and tick values, dragged with the mouse; ValueChanged reports every change of Value, Scroll each move
+// by the user.
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
@@ -18,6 +19,8 @@ namespace XComponent.SliderBar
         int minimum, maximum = 10, value, tickFrequency = 1;
 
         public event ValueChangedHandler ValueChanged;
+        /// <summary>Raised when the user moves the slider (mouse), after ValueChanged.</summary>
+        public event EventHandler Scroll;
 
         public MACTrackBar()
         {
@@ -120,7 +123,9 @@ namespace XComponent.SliderBar
         {
             if (maximum > minimum)
             {
+                int old = value;
                 Value = minimum + (int)Math.Round((double)(x - Left0) * (maximum - minimum) / TrackWidth);
+                if (value != old) Scroll?.Invoke(this, EventArgs.Empty);
             }
         }
 

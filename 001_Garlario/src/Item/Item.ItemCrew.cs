@@ -27,7 +27,7 @@ namespace Garlario.Item
         public ItemCrew()
         {
             CrewImage = new Bitmap(Resources.pilot);
-            Type = ECrewType.EMPTYSEAT;
+            Type = ECrewType.Empty;
             CrewName ="Empty";
             Id = 0;
         }
@@ -37,7 +37,7 @@ namespace Garlario.Item
             CrewImage = (Bitmap)Resources.ResourceManager.GetObject(player.Avatar);
             CrewName = player.Name;
             Id = player.Id;
-            Type = ECrewType.PLAYER;
+            Type = ECrewType.Player;
         }
 
         /// <summary>
@@ -51,7 +51,7 @@ namespace Garlario.Item
             CrewImage = (Bitmap)Resources.ResourceManager.GetObject("m_m_"+staffManager.AiManager.Name);
             CrewName = staffManager.AiManager.Name;
             Id = staffManager.Id;
-            Type = ECrewType.MANAGER;
+            Type = ECrewType.Manager;
         }
 
         public ItemCrew(StaffPilot sp)
@@ -76,7 +76,7 @@ namespace Garlario.Item
                 crewAffectedid = 0;
             }
             Id = sp.Id;
-            Type = ECrewType.PILOT;
+            Type = ECrewType.AiPilot;
         }
 
         public ItemCrew(StaffFlightAttendant sp)
@@ -96,7 +96,7 @@ namespace Garlario.Item
                 crewAffectedid = 0;
             }
             Id = sp.Id;
-            Type = ECrewType.FLIGHTATTENDANT;
+            Type = ECrewType.Attendent;
         }
     }
 

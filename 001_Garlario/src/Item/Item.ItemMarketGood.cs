@@ -163,12 +163,12 @@ namespace Garlario.Item
         }
 
         /// <summary>
-        /// Only RECEIPTOFGOOD gets the buy icon. Every other trade type falls through to the sell
+        /// Only Sell gets the buy icon. Every other trade type falls through to the sell
         /// icon.
         /// </summary>
         private Bitmap getTradeTypeImage(ETradeType tradeType)
         {
-            if (tradeType == ETradeType.RECEIPTOFGOOD)
+            if (tradeType == ETradeType.Sell)
             {  
                 return new Bitmap(Resources.market_search_buy, 35, 50);
             }
@@ -279,25 +279,25 @@ namespace Garlario.Item
         {
             switch (type)
             {
-                case EGoodType.NORMAL:
+                case EGoodType.Normal:
                     return new Bitmap(Resources.cargo_Item_normal, 20, 20);
                     
-                case EGoodType.EXPRESS:
+                case EGoodType.Perishable:
                     return new Bitmap(Resources.cargo_Item_express,20,20);
 
-                case EGoodType.FRAGIL:
+                case EGoodType.Sensitive:
                     return new Bitmap (Resources.cargo_Item_fragil,20,20);
 
-                case EGoodType.ILLICIT:
+                case EGoodType.Illegal:
                     return new Bitmap(Resources.cargo_Item_illicit,20,20);
 
-                case EGoodType.FLAMMABLE:
+                case EGoodType.Flammable:
                     return new Bitmap(Resources.cargo_Item_flammable,20,20);
 
-                case EGoodType.HAZARD:
+                case EGoodType.Hazard:
                     return new Bitmap(Resources.cargo_Item_hazard,20,20);
                 
-                case EGoodType.INTERNAL:
+                case EGoodType.Internal:
                     return new Bitmap(Resources.cargo_Item_internal,20,20);
 
                 default:

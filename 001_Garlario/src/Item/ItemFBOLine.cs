@@ -66,11 +66,11 @@ namespace Garlario.Item
         }
         /// <summary>
         /// VIP shares the Pax icon. The resource name is "airline_m" plus the enum's number, for
-        /// example "airline_m" plus the value of EJobType.Pax.
+        /// example "airline_m" plus the value of EJobType.Passenger.
         /// </summary>
         private System.Drawing.Bitmap getMissionTypeImage(EJobType type)
         {
-            if (type == EJobType.VIP) type = EJobType.Pax;
+            if (type == EJobType.Vip) type = EJobType.Passenger;
             string img = "airline_m" + System.Convert.ToInt32(type).ToString(); 
             var tmpImage = new System.Drawing.Bitmap((System.Drawing.Bitmap)Resources.ResourceManager.GetObject(img), 35, 35);
             return tmpImage;

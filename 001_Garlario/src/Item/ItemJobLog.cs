@@ -67,10 +67,10 @@ namespace Garlario.Item
 
             // Only completed jobs of these six types show a requirement icon; every other case
             // falls through to a 1x1 placeholder.
-            if (Result == EJobStatus.Complete)
+            if (Result == EJobStatus.Success)
             {
-                if (MissionType == EJobType.GroundHandling || MissionType == EJobType.Delivery || MissionType == EJobType.Tourism ||
-                MissionType == EJobType.Charter || MissionType == EJobType.Work || MissionType == EJobType.Ferry)
+                if (MissionType == EJobType.Cargo || MissionType == EJobType.Cargo || MissionType == EJobType.Tourist ||
+                MissionType == EJobType.Passenger || MissionType == EJobType.Cargo || MissionType == EJobType.Transit)
                 {
                     getRequirement(MissionType);
                     // The return skips the placeholder assignment so the requirement icon set just
@@ -85,27 +85,27 @@ namespace Garlario.Item
         /// </summary>
         private void getRequirement(EJobType type)
         {
-            if (type == EJobType.GroundHandling)
+            if (type == EJobType.Cargo)
             {
                 Requirement = new Bitmap(Properties.Resources.rgAltMax);
             }
-            if (type == EJobType.Delivery)
+            if (type == EJobType.Cargo)
             {
                 Requirement = new Bitmap(Properties.Resources.rgSoft);
             }
-            if (type == EJobType.Tourism)
+            if (type == EJobType.Tourist)
             {
                 Requirement = new Bitmap(Properties.Resources.rgBank);
             }
-            if (type == EJobType.Charter)
+            if (type == EJobType.Passenger)
             {
                 Requirement = new Bitmap(Properties.Resources.rgDelay);
             }
-            if (type == EJobType.Work)
+            if (type == EJobType.Cargo)
             {
                 Requirement = new Bitmap(Properties.Resources.rgNight);
             }
-            if (type == EJobType.Ferry)
+            if (type == EJobType.Transit)
             {
                 Requirement = new Bitmap(Properties.Resources.rgPressure);
             }

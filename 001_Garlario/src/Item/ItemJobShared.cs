@@ -81,7 +81,7 @@ namespace Garlario.Item
             // EOnlineJobStatus.
             if (job.LiveId == "")
             {
-                Status = EOnlineJobStatus.empty;
+                Status = EOnlineJobStatus.Unshared;
             }
 
             else
@@ -93,8 +93,8 @@ namespace Garlario.Item
 
         }
         /// <summary>
-        /// The resource key is the status name itself, for example "empty" for
-        /// EOnlineJobStatus.empty.
+        /// The resource key is the status name itself, for example "Unshared" for
+        /// EOnlineJobStatus.Unshared.
         /// </summary>
         private Bitmap getStatusImage(EOnlineJobStatus status)
         {

@@ -18,8 +18,8 @@ namespace Garlario.Item
         public ItemMSFSAddon(Aircraft aircraft)
         {
             Id = aircraft.Id;
-            // Only PMDG aircraft start as selected.
-            if (aircraft.MsfsVersion == EMsfsVersion.PMDG)
+            // Only enabled addons start as selected.
+            if (aircraft.MsfsVersion == EMsfsVersion.AddonEnabled)
             {
                 MSFSSelection = true;
             }

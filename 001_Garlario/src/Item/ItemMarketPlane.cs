@@ -88,27 +88,27 @@ namespace Garlario.Item
             // Any version not listed here, including add-ons, is labelled "Addon".
             switch (marketPlane.msfsVersion)
             {
-                case EMsfsVersion.MSFS20S:
+                case EMsfsVersion.Standard:
                     Source = "2020-S";
                     SourceTooltip = "MSFS 2020 Standard";
                     break;
-                case EMsfsVersion.MSFS20D:
+                case EMsfsVersion.Deluxe:
                     Source = "2020-D";
                     SourceTooltip = "MSFS 2020 Deluxe";
                     break;
-                case EMsfsVersion.MSFS20P:
+                case EMsfsVersion.Premium:
                     Source = "2020-P";
                     SourceTooltip = "MSFS 2020 Premium";
                     break;
-                case EMsfsVersion.MSFS24S:
+                case EMsfsVersion.Standard24:
                     Source = "2024-S";
                     SourceTooltip = "MSFS 2024 Standard";
                     break;
-                case EMsfsVersion.MSFS24D:
+                case EMsfsVersion.Deluxe24:
                     Source = "2024-D";
                     SourceTooltip = "MSFS 2024 Deluxe";
                     break;
-                case EMsfsVersion.MSFS24P:
+                case EMsfsVersion.Premium24:
                     Source = "2024-P";
                     SourceTooltip = "MSFS 2024 Premium";
                     break;

@@ -376,73 +376,73 @@ namespace Garlario.Util
             // The default case leaves id at 0.
             switch (bannerID)
             {
-                case EScObject.Banner:
+                case EScObject.BannerID:
                     id = BannerID;
                     break;
-                case EScObject.smoke1:
+                case EScObject.Smoke1ID:
                     id = Smoke1ID;
                     break;
-                case EScObject.smoke2:
+                case EScObject.Smoke2ID:
                     id = Smoke2ID;
                     break;
-                case EScObject.smoke3:
+                case EScObject.Smoke3ID:
                     id = Smoke3ID;
                     break;
-                case EScObject.smoke4:
+                case EScObject.Smoke4ID:
                     id = Smoke4ID;
                     break;
-                case EScObject.smoke5:
+                case EScObject.Smoke5ID:
                     id = Smoke5ID;
                     break;
-                case EScObject.Truck:
+                case EScObject.TruckID:
                     id = TruckID;
                     break;
-                case EScObject.water:
+                case EScObject.WaterID:
                     id = WaterID;
                     break;
-                case EScObject.standardCargo:
+                case EScObject.StandardCargoID:
                     id = StandardCargoID;
                     break;
-                case EScObject.dangerousCargo:
+                case EScObject.DangerousCargoID:
                     id = DangerousCargoID;
                     break;
-                case EScObject.urgentCargo:
+                case EScObject.UrgentCargoID:
                     id = UrgentCargoID;
                     break;
-                case EScObject.fragileCargo:
+                case EScObject.FragileCargoID:
                     id = FragileCargoID;
                     break;
-                case EScObject.flammableCargo:
+                case EScObject.FlammableCargoID:
                     id = FlammableCargoID;
                     break;
-                case EScObject.EmptyCargo1:
+                case EScObject.EmptyCargo1ID:
                     id = EmptyCargo1ID;
                     break;
-                case EScObject.EmptyCargo2:
+                case EScObject.EmptyCargo2ID:
                     id = EmptyCargo2ID;
                     break;
-                case EScObject.Forklift:
+                case EScObject.ForkliftID:
                     id = Forklift;
                     break;
-                case EScObject.Forklift2:
+                case EScObject.ForkliftID2:
                     id = Forklift2;
                     break;
-                case EScObject.Forklift3:
+                case EScObject.ForkliftID3:
                     id = Forklift3;
                     break;
-                case EScObject.Forklift4:
+                case EScObject.ForkliftID4:
                     id = Forklift4;
                     break;
-                case EScObject.Worker:
+                case EScObject.WorkerID:
                     id = Worker;
                     break;
-                case EScObject.Worker2:
+                case EScObject.WorkerID2:
                     id = Worker2;
                     break;
-                case EScObject.Worker3:
+                case EScObject.WorkerID3:
                     id = Worker3;
                     break;
-                case EScObject.Worker4:
+                case EScObject.WorkerID4:
                     id = Worker4;
                     break;
                 default:
@@ -586,35 +586,35 @@ namespace Garlario.Util
 
             // Each request value is converted once, then compared against the request id that came
             // back with the assigned object.
-            uint scObject_Request_TRUCK = Convert.ToUInt16(EDATA_REQUEST_ID7.TRUCK);
-            uint scObject_Request_TRUCK2 = Convert.ToUInt16(EDATA_REQUEST_ID7.TRUCK2);
+            uint scObject_Request_TRUCK = Convert.ToUInt16(EDATA_REQUEST_ID7.REQUEST_MOVING1);
+            uint scObject_Request_TRUCK2 = Convert.ToUInt16(EDATA_REQUEST_ID7.REQUEST_MOVING2);
 
-            uint scObject_Request_BANNER = Convert.ToUInt16(EDATA_REQUEST_ID7.BANNER);
+            uint scObject_Request_BANNER = Convert.ToUInt16(EDATA_REQUEST_ID7.REQUEST_BANNER);
 
-            uint scObject_Request_SMOKE1 = Convert.ToUInt16(EDATA_REQUEST_ID7.SMOKE1);
-            uint scObject_Request_SMOKE2 = Convert.ToUInt16(EDATA_REQUEST_ID7.SMOKE2);
-            uint scObject_Request_SMOKE3 = Convert.ToUInt16(EDATA_REQUEST_ID7.SMOKE3);
-            uint scObject_Request_SMOKE4 = Convert.ToUInt16(EDATA_REQUEST_ID7.SMOKE4);
-            uint scObject_Request_SMOKE5 = Convert.ToUInt16(EDATA_REQUEST_ID7.SMOKE5);
+            uint scObject_Request_SMOKE1 = Convert.ToUInt16(EDATA_REQUEST_ID7.REQUEST_SMOKE1);
+            uint scObject_Request_SMOKE2 = Convert.ToUInt16(EDATA_REQUEST_ID7.REQUEST_SMOKE2);
+            uint scObject_Request_SMOKE3 = Convert.ToUInt16(EDATA_REQUEST_ID7.REQUEST_SMOKE3);
+            uint scObject_Request_SMOKE4 = Convert.ToUInt16(EDATA_REQUEST_ID7.REQUEST_SMOKE4);
+            uint scObject_Request_SMOKE5 = Convert.ToUInt16(EDATA_REQUEST_ID7.REQUEST_SMOKE5);
 
-            uint scObject_Request_WATER = Convert.ToUInt16(EDATA_REQUEST_ID7.WATER);
+            uint scObject_Request_WATER = Convert.ToUInt16(EDATA_REQUEST_ID7.REQUEST_WATER);
 
-            uint scObject_Request_STANDARD_CARGO = Convert.ToUInt16(EDATA_REQUEST_ID7.STANDARD_CARGO);
-            uint scObject_Request_URGENT_CARGO = Convert.ToUInt16(EDATA_REQUEST_ID7.URGENT_CARGO);
-            uint scObject_Request_FRAGILE_CARGO = Convert.ToUInt16(EDATA_REQUEST_ID7.FRAGILE_CARGO);
-            uint scObject_Request_FLAMMABLE_CARGO = Convert.ToUInt16(EDATA_REQUEST_ID7.FLAMMABLE_CARGO);
-            uint scObject_Request_DANGEROUS_CARGO = Convert.ToUInt16(EDATA_REQUEST_ID7.DANGEROUS_CARGO);
-            uint scObject_Request_CARGO1 = Convert.ToUInt16(EDATA_REQUEST_ID7.CARGO1);
-            uint scObject_Request_CARGO2 = Convert.ToUInt16(EDATA_REQUEST_ID7.CARGO2);
+            uint scObject_Request_STANDARD_CARGO = Convert.ToUInt16(EDATA_REQUEST_ID7.REQUEST_STANDARDCARGO);
+            uint scObject_Request_URGENT_CARGO = Convert.ToUInt16(EDATA_REQUEST_ID7.REQUEST_URGENTCARGO);
+            uint scObject_Request_FRAGILE_CARGO = Convert.ToUInt16(EDATA_REQUEST_ID7.REQUEST_FRAGILECARGO);
+            uint scObject_Request_FLAMMABLE_CARGO = Convert.ToUInt16(EDATA_REQUEST_ID7.REQUEST_FLAMMABLECARGO);
+            uint scObject_Request_DANGEROUS_CARGO = Convert.ToUInt16(EDATA_REQUEST_ID7.REQUEST_DANGEROUSCARGO);
+            uint scObject_Request_CARGO1 = Convert.ToUInt16(EDATA_REQUEST_ID7.REQUEST_EMPTYCARGO1);
+            uint scObject_Request_CARGO2 = Convert.ToUInt16(EDATA_REQUEST_ID7.REQUEST_EMPTYCARGO2);
 
-            uint scObject_Request_FORKLIFT1 = Convert.ToUInt16(EDATA_REQUEST_ID7.FORKLIFT1);
-            uint scObject_Request_WORKER1 = Convert.ToUInt16(EDATA_REQUEST_ID7.WORKER1);
-            uint scObject_Request_FORKLIFT2 = Convert.ToUInt16(EDATA_REQUEST_ID7.FORKLIFT2);
-            uint scObject_Request_WORKER2 = Convert.ToUInt16(EDATA_REQUEST_ID7.WORKER2);
-            uint scObject_Request_FORKLIFT3 = Convert.ToUInt16(EDATA_REQUEST_ID7.FORKLIFT3);
-            uint scObject_Request_WORKER3 = Convert.ToUInt16(EDATA_REQUEST_ID7.WORKER3);
-            uint scObject_Request_FORKLIFT4 = Convert.ToUInt16(EDATA_REQUEST_ID7.FORKLIFT4);
-            uint scObject_Request_WORKER4 = Convert.ToUInt16(EDATA_REQUEST_ID7.WORKER4);
+            uint scObject_Request_FORKLIFT1 = Convert.ToUInt16(EDATA_REQUEST_ID7.REQUEST_FORKLIFT);
+            uint scObject_Request_WORKER1 = Convert.ToUInt16(EDATA_REQUEST_ID7.REQUEST_WORKER);
+            uint scObject_Request_FORKLIFT2 = Convert.ToUInt16(EDATA_REQUEST_ID7.REQUEST_FORKLIFT2);
+            uint scObject_Request_WORKER2 = Convert.ToUInt16(EDATA_REQUEST_ID7.REQUEST_WORKER2);
+            uint scObject_Request_FORKLIFT3 = Convert.ToUInt16(EDATA_REQUEST_ID7.REQUEST_FORKLIFT3);
+            uint scObject_Request_WORKER3 = Convert.ToUInt16(EDATA_REQUEST_ID7.REQUEST_WORKER3);
+            uint scObject_Request_FORKLIFT4 = Convert.ToUInt16(EDATA_REQUEST_ID7.REQUEST_FORKLIFT4);
+            uint scObject_Request_WORKER4 = Convert.ToUInt16(EDATA_REQUEST_ID7.REQUEST_WORKER4);
             
 
             //Store the IDs.

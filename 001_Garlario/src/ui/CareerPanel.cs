@@ -187,13 +187,13 @@ namespace Garlario.ui.panels
 
         private void neverShowAgaincheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            _presenter.SetInformationBoxList(EPanel.CAREER, neverShowAgaincheckBox.Checked);
+            _presenter.SetInformationBoxList(EPanel.Career, neverShowAgaincheckBox.Checked);
         }
 
         private void closeInformationButton_Click(object sender, EventArgs e)
         {
             informationPanel.Visible = false;
-            _presenter.HideInformationBoxList(EPanel.CAREER, false);
+            _presenter.HideInformationBoxList(EPanel.Career, false);
         }
     }
 }

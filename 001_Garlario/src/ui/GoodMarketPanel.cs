@@ -305,13 +305,13 @@ namespace Garlario.ui.panels
 
         private void neverShowAgaincheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            _presenter.SetInformationBoxList(EPanel.GOODS_MARKET, neverShowAgaincheckBox.Checked);
+            _presenter.SetInformationBoxList(EPanel.Market, neverShowAgaincheckBox.Checked);
         }
 
         private void closeInformationButton_Click(object sender, EventArgs e)
         {
             informationPanel.Visible = false;
-            _presenter.HideInformationBoxList(EPanel.GOODS_MARKET, false);
+            _presenter.HideInformationBoxList(EPanel.Market, false);
         }
     }
 }

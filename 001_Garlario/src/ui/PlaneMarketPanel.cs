@@ -151,13 +151,13 @@ namespace Garlario.ui.panels
 
         private void neverShowAgaincheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            _presenter.SetInformationBoxList(EPanel.HANGARS, neverShowAgaincheckBox.Checked);
+            _presenter.SetInformationBoxList(EPanel.Hangar, neverShowAgaincheckBox.Checked);
         }
 
         private void closeInformationButton_Click(object sender, EventArgs e)
         {
             informationPanel.Visible = false;
-            _presenter.HideInformationBoxList(EPanel.HANGARS, false);
+            _presenter.HideInformationBoxList(EPanel.Hangar, false);
         }
     }
 }

@@ -35,7 +35,7 @@ namespace Garlario.ui.panels
         public SettingsPanel()
         {
             InitializeComponent();
-            versionComboBox.Items.AddRange(new object[] { EMsfsVersion.Msfs20Ms, EMsfsVersion.Msfs20Steam, EMsfsVersion.Msfs20Msstore, EMsfsVersion.Msfs24Ms, EMsfsVersion.Msfs24Steam, EMsfsVersion.Msfs24Msstore });
+            versionComboBox.Items.AddRange(new object[] { EMsfsVersion.Standard, EMsfsVersion.Deluxe, EMsfsVersion.Premium, EMsfsVersion.Standard24, EMsfsVersion.Deluxe24, EMsfsVersion.Premium24 });
             foreach (ESoundPack pack in Enum.GetValues(typeof(ESoundPack)))
                 soundPackComboBox.Items.Add(pack);
             foreach (EMapType mapType in Enum.GetValues(typeof(EMapType)))

@@ -79,13 +79,13 @@ namespace Garlario.ui.panels
 
         private void neverShowAgaincheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            _presenter.SetInformationBoxList(EPanel.STORE, neverShowAgaincheckBox.Checked);
+            _presenter.SetInformationBoxList(EPanel.Store, neverShowAgaincheckBox.Checked);
         }
 
         private void closeInformationButton_Click(object sender, EventArgs e)
         {
             informationPanel.Visible = false;
-            _presenter.HideInformationBoxList(EPanel.STORE, false);
+            _presenter.HideInformationBoxList(EPanel.Store, false);
         }
     }
 }

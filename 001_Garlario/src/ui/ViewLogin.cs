@@ -34,7 +34,7 @@ namespace Garlario
         {
             InitializeComponent();
             Startup = startup;
-            versionComboBox.Items.AddRange(new object[] { EMsfsVersion.Msfs20Ms, EMsfsVersion.Msfs20Steam, EMsfsVersion.Msfs20Msstore });
+            versionComboBox.Items.AddRange(new object[] { EMsfsVersion.Standard, EMsfsVersion.Deluxe, EMsfsVersion.Premium });
             foreach (EGamePlayMode mode in Enum.GetValues(typeof(EGamePlayMode)))
                 gameModeComboBox.Items.Add(mode);
         }
@@ -148,7 +148,7 @@ namespace Garlario
 
         public DialogResult showDialogBox(string v, string p1)
         {
-            return showDialogBox(v, p1, "", "", EDialogueType.OK);
+            return showDialogBox(v, p1, "", "", EDialogueType.Info);
         }
 
         private void pilotsListBox_Format(object sender, ListControlConvertEventArgs e)

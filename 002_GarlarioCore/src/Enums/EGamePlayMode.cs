@@ -8,6 +8,7 @@ namespace Garlario.Core.Enums
         Company,
         Career,
         Employee,
-        Liner
+        Liner,
+        PracticeMode
     }
 }

@@ -8,6 +8,7 @@ namespace Garlario.Core.Enums
         Grass,
         Dirt,
         Water,
-        Asphalt
+        Asphalt,
+        Grass_with_guard_lights
     }
 }

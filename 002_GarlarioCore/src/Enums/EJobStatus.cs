@@ -10,6 +10,7 @@ namespace Garlario.Core.Enums
         InProgress,
         Bonus,
         Crashed,
-        ObjectiveCompleted
+        ObjectiveCompleted,
+        Canceled
     }
 }

@@ -443,13 +443,13 @@ namespace Garlario.Core.Model
         }
 
         /// <summary>
-        /// Gets all aircrafts that are msfs2020 or msfs2024 compatible
+        /// Gets all addon aircrafts, disabled or enabled
         /// </summary>
         /// <returns></returns>
         public static List<Aircraft> GetAircraftAddons()
         {
             List<Aircraft> retVal = new List<Aircraft>();
-            var reader = Database.GetGarlaRioReader($"SELECT * FROM aircrafts WHERE msfsVersion='{(int)EMsfsVersion.Msfs2020}' OR msfsVersion='{(int)EMsfsVersion.Msfs2024}'");
+            var reader = Database.GetGarlaRioReader($"SELECT * FROM aircrafts WHERE msfsVersion='{(int)EMsfsVersion.AddonDisabled}' OR msfsVersion='{(int)EMsfsVersion.AddonEnabled}'");
             while (reader.Read())
             {
                 retVal.Add(new Aircraft(reader));
@@ -457,6 +457,9 @@ namespace Garlario.Core.Model
             reader.Close();
             return retVal;
         }
+
+        // The catalogue server, or the one that GARLARIO_CATALOG_URL names in its place.
+        internal static string CatalogServer(string server) => Environment.GetEnvironmentVariable("GARLARIO_CATALOG_URL") ?? server;
 
         public static List<Aircraft> GetOnlineAircraft()
         {
@@ -466,7 +469,7 @@ namespace Garlario.Core.Model
             // method returns whatever was added before the failure, often an empty list.
             try
             {
-                System.Net.HttpWebRequest request = (System.Net.HttpWebRequest)System.Net.WebRequest.Create("https://aircraft-catalog.example/aircraft-liveries/api.php?action=aircraft");
+                System.Net.HttpWebRequest request = (System.Net.HttpWebRequest)System.Net.WebRequest.Create(CatalogServer("https://aircraft-catalog.example") + "/aircraft-liveries/api.php?action=aircraft");
                 request.UserAgent = "GarlaRio/4.0";
                 try
                 {
@@ -514,7 +517,7 @@ namespace Garlario.Core.Model
             {
                 // The service is asked only for entries newer than the latest lastUpdate stored
                 // locally. An empty table sends 0.
-                System.Net.HttpWebRequest request = (System.Net.HttpWebRequest)System.Net.WebRequest.Create("https://aircraft-catalog.example/aircraft-liveries/api.php?action=aircraft&time=" + GetMostRecentUpdate().ToString());
+                System.Net.HttpWebRequest request = (System.Net.HttpWebRequest)System.Net.WebRequest.Create(CatalogServer("https://aircraft-catalog.example") + "/aircraft-liveries/api.php?action=aircraft&time=" + GetMostRecentUpdate().ToString());
                 request.UserAgent = "GarlaRio/4.0";
                 try
                 {

@@ -25,7 +25,7 @@ namespace Garlario.Core.Model
 		public static List<MarketPlane> GetAircraftMarket(string icao, EMsfsVersion version)
 		{
 			cleanMarkets();
-			var msfsVersion2020 = version >= EMsfsVersion.MSFS2020;
+			var msfsVersion2020 = version >= EMsfsVersion.Standard24;
 
 			List<MarketPlane> planes = MarketPlane.GetPlaneMarketAtIcao(icao);
 
@@ -103,9 +103,9 @@ namespace Garlario.Core.Model
 			List<Livery> planes = new List<Livery>();
 
 			// msfsVersion 4 appears in both queries; otherwise the allowed version band depends on
-			// whether the target is older than MSFS2020.
+			// whether the target is older than MSFS 2024.
 			String query = $"SELECT * from liveries JOIN aircrafts on liveries.aircraftId = aircrafts.id WHERE qualification IN({getAllowedPlaneCategories(category)}) AND ( aircrafts.msfsVersion = 4 OR aircrafts.msfsVersion BETWEEN 0 AND {(int)msfsVersion}) AND liveries.custom = 0";
-			if (msfsVersion >= EMsfsVersion.MSFS2020)
+			if (msfsVersion >= EMsfsVersion.Standard24)
 				query = $"SELECT * from liveries JOIN aircrafts on liveries.aircraftId = aircrafts.id WHERE qualification IN({getAllowedPlaneCategories(category)}) AND ( aircrafts.msfsVersion = 4 OR aircrafts.msfsVersion BETWEEN 5 AND {(int)msfsVersion}) AND liveries.custom = 0";
 			using (SQLiteDataReader reader = Database.GetGarlaRioReader(query))
 			{

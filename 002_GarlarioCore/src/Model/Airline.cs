@@ -193,7 +193,7 @@ namespace Garlario.Core.Model{
                 }
 
 
-            }else if(status== EJobStatus.Done) {
+            }else if(status== EJobStatus.Success) {
                 if (crewtype == ECrewType.Player) {
                     if (job.Type == EJobType.Sensitive) {
                         SatisfactionRate += 0.015;
@@ -313,7 +313,7 @@ namespace Garlario.Core.Model{
 
 
             }
-            else if (status == EJobStatus.Done) {
+            else if (status == EJobStatus.Success) {
                 if (crewtype == ECrewType.Player) {
                     if (job.Type == EJobType.Sensitive) {
                         SatisfactionRate += 0.015;

@@ -182,11 +182,11 @@ namespace Garlario.Core.Model
             var requete=$"SELECT * FROM finances WHERE ownerId={ownerID} ORDER BY id ASC";
             if (eStatSource == EStatSource.Pilot)
             {
-                requete = $"SELECT * FROM finances WHERE ownerId={ownerID} AND source={(int)ESourceType.EPilot} ORDER BY id ASC";
+                requete = $"SELECT * FROM finances WHERE ownerId={ownerID} AND source={(int)ESourceType.Local} ORDER BY id ASC";
             }
             else if (eStatSource == EStatSource.Airline)
             {
-                requete = $"SELECT * FROM finances WHERE ownerId={ownerID} AND source={(int)ESourceType.EAirline} ORDER BY id ASC";
+                requete = $"SELECT * FROM finances WHERE ownerId={ownerID} AND source={(int)ESourceType.Company} ORDER BY id ASC";
             }
 
             using (var reader = GetGarlaRioReader(requete))
@@ -212,11 +212,11 @@ namespace Garlario.Core.Model
             var requete = $" SELECT * FROM finances WHERE ownerId ={ownerID} AND date BETWEEN {DateTimeToInt(date2)} AND {DateTimeToInt(date1)} ORDER BY id ASC";
             if (eStatSource == EStatSource.Pilot)
             {
-                requete = $" SELECT * FROM finances WHERE ownerId ={ownerID} AND date BETWEEN {DateTimeToInt(date2)} AND {DateTimeToInt(date1)} AND source={(int)ESourceType.EPilot} ORDER BY id ASC";
+                requete = $" SELECT * FROM finances WHERE ownerId ={ownerID} AND date BETWEEN {DateTimeToInt(date2)} AND {DateTimeToInt(date1)} AND source={(int)ESourceType.Local} ORDER BY id ASC";
             }
             else if (eStatSource == EStatSource.Airline)
             {
-                requete = $" SELECT * FROM finances WHERE ownerId ={ownerID} AND date BETWEEN {DateTimeToInt(date2)} AND {DateTimeToInt(date1)} AND source={(int)ESourceType.EAirline} ORDER BY id ASC";
+                requete = $" SELECT * FROM finances WHERE ownerId ={ownerID} AND date BETWEEN {DateTimeToInt(date2)} AND {DateTimeToInt(date1)} AND source={(int)ESourceType.Company} ORDER BY id ASC";
             }
 
             using (var reader = GetGarlaRioReader(requete))
@@ -243,11 +243,11 @@ namespace Garlario.Core.Model
 
             if (eStatSource == EStatSource.Pilot)
             {
-                requete = $"SELECT * FROM finances WHERE ownerId={ownerID} AND source={(int)ESourceType.EPilot} GROUP BY type ORDER BY COUNT(type) ASC LIMIT {limit}";
+                requete = $"SELECT * FROM finances WHERE ownerId={ownerID} AND source={(int)ESourceType.Local} GROUP BY type ORDER BY COUNT(type) ASC LIMIT {limit}";
             }
             else if (eStatSource == EStatSource.Airline)
             {
-                requete = $"SELECT * FROM finances WHERE ownerId={ownerID} AND source={(int)ESourceType.EAirline} GROUP BY type ORDER BY COUNT(type) ASC LIMIT {limit}";
+                requete = $"SELECT * FROM finances WHERE ownerId={ownerID} AND source={(int)ESourceType.Company} GROUP BY type ORDER BY COUNT(type) ASC LIMIT {limit}";
             }
 
             using (var reader = GetGarlaRioReader(requete))

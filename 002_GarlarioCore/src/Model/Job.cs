@@ -125,6 +125,10 @@ namespace Garlario.Core.Model
             AircraftType = (EAircraftType)Database.SafeGetInt32(reader, 30);
         }
 
+        public Job(int id) : this(GetJob(id))
+        {
+        }
+
         /// <summary>
         /// Copies every field, so a job loaded as Job becomes its own type (GetChild) with the same
         /// state, Failed included.

@@ -160,7 +160,7 @@ namespace Garlario.Core.Model
         public static int GetPlayerJobTypeCount(int playerId, int type)
         {
             using (SQLiteDataReader reader = Database.GetGarlaRioReader(string.Format(
-                    "SELECT jobType, COUNT(jobType) AS count FROM joblog WHERE ownerId={0} AND jobType={1} AND status={2}  ORDER BY count DESC limit 1", playerId, type, (int)EJobStatus.Completed)))
+                    "SELECT jobType, COUNT(jobType) AS count FROM joblog WHERE ownerId={0} AND jobType={1} AND status={2}  ORDER BY count DESC limit 1", playerId, type, (int)EJobStatus.Success)))
             {
                 if (reader.HasRows)
                 {
@@ -208,7 +208,7 @@ namespace Garlario.Core.Model
         public static long GetPlayerTotalByColumn(int playerId, string column)
         {
             using (SQLiteDataReader reader = Database.GetGarlaRioReader(string.Format(
-                    "SELECT SUM({0}) FROM joblog WHERE ownerId={1} AND (status={2} OR status={3})", column, playerId, (int)EJobStatus.Completed, (int)EJobStatus.Picked)))
+                    "SELECT SUM({0}) FROM joblog WHERE ownerId={1} AND (status={2} OR status={3})", column, playerId, (int)EJobStatus.Success, (int)EJobStatus.Bonus)))
             {
                 if (reader.HasRows)
                 {
@@ -225,7 +225,7 @@ namespace Garlario.Core.Model
             List<JobLog> jobs = new List<JobLog>();
             using (SQLiteDataReader reader = Database.GetGarlaRioReader(string.Format(
                     "SELECT * FROM joblog WHERE ownerId={0} AND date BETWEEN {1} AND {2} AND (status={3} OR status={4} OR status={5}) ORDER BY date ASC",
-                    id, Database.DateTimeToInt(date2), Database.DateTimeToInt(date1), (int)EJobStatus.Completed, (int)EJobStatus.Failed, (int)EJobStatus.Crashed)))
+                    id, Database.DateTimeToInt(date2), Database.DateTimeToInt(date1), (int)EJobStatus.Success, (int)EJobStatus.Failed, (int)EJobStatus.Crashed)))
             {
                 while (reader.Read())
                 {
@@ -239,7 +239,7 @@ namespace Garlario.Core.Model
         public static EJobType GetMostFlownMission(int id)
         {
             using (SQLiteDataReader reader = Database.GetGarlaRioReader(string.Format(
-                    "SELECT jobType, COUNT(jobType) AS count FROM joblog WHERE ownerId={0} AND (status={1} OR status={2} OR status={3}) ORDER BY count DESC limit 1", id, (int)EJobStatus.Completed,
+                    "SELECT jobType, COUNT(jobType) AS count FROM joblog WHERE ownerId={0} AND (status={1} OR status={2} OR status={3}) ORDER BY count DESC limit 1", id, (int)EJobStatus.Success,
                     (int)EJobStatus.Failed, (int)EJobStatus.Crashed)))
             {
                 if (reader.HasRows)
@@ -256,7 +256,7 @@ namespace Garlario.Core.Model
         {
             Dictionary<int, int> missions = new Dictionary<int, int>();
             using (SQLiteDataReader reader = Database.GetGarlaRioReader(string.Format(
-                    "SELECT jobType, COUNT(jobType)  FROM joblog WHERE ownerId={0} AND (status={1} OR status={2} OR status={3}) AND date BETWEEN {4} AND {5} GROUP BY jobType ORDER BY COUNT(jobType) DESC", id, (int)EJobStatus.Completed,
+                    "SELECT jobType, COUNT(jobType)  FROM joblog WHERE ownerId={0} AND (status={1} OR status={2} OR status={3}) AND date BETWEEN {4} AND {5} GROUP BY jobType ORDER BY COUNT(jobType) DESC", id, (int)EJobStatus.Success,
                     (int)EJobStatus.Failed, (int)EJobStatus.Crashed, Database.DateTimeToInt(date2), Database.DateTimeToInt(date1))))
             {
                 if (reader.HasRows)
@@ -278,7 +278,7 @@ namespace Garlario.Core.Model
             List<JobLog> jobs = new List<JobLog>();
             using (SQLiteDataReader reader = Database.GetGarlaRioReader(string.Format(
                     "SELECT * FROM joblog WHERE ownerId={0} AND source={1} AND (status={2} OR status={3} OR status={4}) ORDER BY date ASC",
-                    id, v, (int)EJobStatus.Completed, (int)EJobStatus.Failed, (int)EJobStatus.Crashed)))
+                    id, v, (int)EJobStatus.Success, (int)EJobStatus.Failed, (int)EJobStatus.Crashed)))
             {
                 while (reader.Read())
                 {

@@ -125,7 +125,7 @@ namespace Garlario.Core.Model
                 using (WebClient client = new WebClient())
                 {
                     client.Headers.Add("User-Agent", "GarlaRio/4.0");
-                    client.DownloadFile(new Uri("https://liveries.example/aircraft-liveries/img/aircraft/hangar_" + CleanWindowsFilePath(Name) + ".jpg"), $"{AppDomain.CurrentDomain.BaseDirectory}" + @"\aircrafts\" + "hangar_" + CleanWindowsFilePath(Name) + ".jpg");
+                    client.DownloadFile(new Uri(Aircraft.CatalogServer("https://liveries.example") + "/aircraft-liveries/img/aircraft/hangar_" + CleanWindowsFilePath(Name) + ".jpg"), $"{AppDomain.CurrentDomain.BaseDirectory}" + @"\aircrafts\" + "hangar_" + CleanWindowsFilePath(Name) + ".jpg");
                 }
 
                 return true;
@@ -477,7 +477,7 @@ namespace Garlario.Core.Model
 
             try
             {
-                var httpWebRequest = (HttpWebRequest)WebRequest.Create("https://liveries.example/aircraft-liveries/api.php?action=liveries");
+                var httpWebRequest = (HttpWebRequest)WebRequest.Create(Aircraft.CatalogServer("https://liveries.example") + "/aircraft-liveries/api.php?action=liveries");
                 httpWebRequest.UserAgent = "GarlaRio/4.0";
 
                 try
@@ -519,7 +519,7 @@ namespace Garlario.Core.Model
             {
                 // Asks only for liveries newer than the largest local lastUpdate, or for
                 // everything when that is 0.
-                var httpWebRequest = (HttpWebRequest)WebRequest.Create("https://liveries.example/aircraft-liveries/api.php?action=liveries&time=" + GetMostRecentUpdate().ToString());
+                var httpWebRequest = (HttpWebRequest)WebRequest.Create(Aircraft.CatalogServer("https://liveries.example") + "/aircraft-liveries/api.php?action=liveries&time=" + GetMostRecentUpdate().ToString());
                 httpWebRequest.UserAgent = "GarlaRio/4.0";
 
                 try

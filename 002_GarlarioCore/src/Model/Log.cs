@@ -10,7 +10,7 @@ namespace Garlario.Core.Model{
         /// <summary>
         /// Date is stamped with local time at construction.
         /// </summary>
-        public Log(string content, ELogType type) {
+        public Log(string content, ELogType type = ELogType.Info) {
             Type = type;
             Content = content;
             Date = DateTime.Now;

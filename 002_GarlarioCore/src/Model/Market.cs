@@ -119,7 +119,7 @@ namespace Garlario.Core.Model
 			//Selon la probabilité d'apparition de l'objet à la vente, et en fonction du tyoe de l'aéroport, on le met en vente ou non
 			foreach (GoodRef good in goodsRef)
 			{
-				if (good.Type == EGoodType.Mission && !good.Name.Equals("Map"))
+				if (good.Type == EGoodType.Internal && !good.Name.Equals("Map"))
 				{
 					continue;
 				}
@@ -137,7 +137,7 @@ namespace Garlario.Core.Model
 				}
 
 				//No basic material in low tier airport
-				if (Airport.GetCategory() == 4 && (good.Probability < 0.5 || good.Type == EGoodType.Mission))
+				if (Airport.GetCategory() == 4 && (good.Probability < 0.5 || good.Type == EGoodType.Internal))
 				{
 					continue;
 				}
@@ -199,7 +199,7 @@ namespace Garlario.Core.Model
 				}
 
 				//No basic material in low tier airport
-				if (Airport.GetCategory() == 4 && (goodref.Probability < 0.5 || goodref.Type == EGoodType.Mission))
+				if (Airport.GetCategory() == 4 && (goodref.Probability < 0.5 || goodref.Type == EGoodType.Internal))
 				{
 					continue;
 				}

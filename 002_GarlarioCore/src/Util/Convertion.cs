@@ -14,7 +14,7 @@ namespace Garlario.Core.Util
             return dateTime;
         }
 
-        static public string MinutesToString(double minutes)
+        static public string MinutesToString(this double minutes)
         {
             // Rounding first keeps hours and minutes consistent: 119.6 becomes 120 and prints
             // "02h00", not "01h60".
@@ -25,7 +25,7 @@ namespace Garlario.Core.Util
             return retVal;
         }
 
-        public static string NumberToStringDollar(int value)
+        public static string NumberToStringDollar(this int value)
         {
             CultureInfo culture = CultureInfo.CreateSpecificCulture("en-US");
             string formattedstring = value.ToString("N0", culture);
@@ -38,7 +38,7 @@ namespace Garlario.Core.Util
 
             return formattedstring;
         }
-        public static string NumberToStringDollar(long value)
+        public static string NumberToStringDollar(this long value)
         {
             CultureInfo culture = CultureInfo.CreateSpecificCulture("en-US");
             string formattedstring = value.ToString("N0", culture);
@@ -49,7 +49,7 @@ namespace Garlario.Core.Util
 
             return formattedstring;
         }
-        public static string NumberToStringDollar(double value)
+        public static string NumberToStringDollar(this double value)
         {
             CultureInfo culture = CultureInfo.CreateSpecificCulture("en-US");
             // Unlike the integer overloads, this keeps two decimals. For example, 1234.5 gives "$1

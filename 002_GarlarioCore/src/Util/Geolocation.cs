@@ -27,9 +27,14 @@ namespace Garlario.Core.Util
             return EARTH_RADIUS_NM * 2 * Math.Atan2(Math.Sqrt(a), Math.Sqrt(1 - a));
         }
 
-        public static double GetDistanceInNM(Location from, Location to)
+        public static double GetDistanceInNM(this Location from, Location to)
         {
             return GetDistance(from.Latitude, from.Longitude, to.Latitude, to.Longitude);
+        }
+
+        public static double GetDistanceInNM(double lat1, double lon1, double lat2, double lon2)
+        {
+            return GetDistance(lat1, lon1, lat2, lon2);
         }
 
         /// <summary>

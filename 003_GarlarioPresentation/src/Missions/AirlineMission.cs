@@ -50,7 +50,7 @@ namespace Garlario.Presentation.Missions
                     missionStarted = DateTime.Now;
                     step = EStep.AtGround;
                 }
-                if (mission.Status != EMissionStatus.Controlling && step == EStep.AtGround)
+                if (mission.Status != EMissionStatus.InFlight && step == EStep.AtGround)
                 {
                     DateTime time = DateTime.Now;
                     // The five-minute warning fires only if the mission began more than five
@@ -78,14 +78,14 @@ namespace Garlario.Presentation.Missions
                         job.Xp = 0;
                         job.Reward = Convert.ToInt32(job.Reward / 2);
                         job.Save();
-                        _appController.AddLog(new Log("You didn't takeoff on time, we will have to refund some passenger. New reward: $" + job.Reward+", 0xp granted.", ELogType.Error));
+                        _appController.AddLog(new Log("You didn't takeoff on time, we will have to refund some passenger. New reward: $" + job.Reward+", 0xp granted.", ELogType.Critical));
                         _appController.PlaySound(airline_tolate);
                     }
                 }
             }
             // Once the mission reaches Controlling the step becomes Onair, which stops all ground
             // checks above for good.
-            if (mission.Status == EMissionStatus.Controlling)
+            if (mission.Status == EMissionStatus.InFlight)
             {
                 step = EStep.Onair;
             }

@@ -58,7 +58,7 @@ namespace Garlario.Presentation.Missions
         public async override System.Threading.Tasks.Task Evaluate(SimconnectData scData, Plane plane, Mission mission, Job job, IApplicationController _appController, MissionController controller)
         {
             await System.Threading.Tasks.Task.CompletedTask;
-            if (mission.Status == EMissionStatus.Finishing)
+            if (mission.Status == EMissionStatus.InFlight)
             {
                 // The banner is placed only after climbing above 30 ft, at the position first seen
                 // there.
@@ -76,10 +76,10 @@ namespace Garlario.Presentation.Missions
                     }
                     if (!bannerSpawned && !_appController.IsSoundActive())
                     {
-                        _appController.Add3dObject("Neoflybannertow1", EDATA_REQUEST_ID7.bannerRequestID, true, pickupPoint, 0, 0, Convert.ToInt32(scData.Heading), 0, 0, 1);
+                        _appController.Add3dObject("Neoflybannertow1", EDATA_REQUEST_ID7.REQUEST_BANNER, true, pickupPoint, 0, 0, Convert.ToInt32(scData.Heading), 0, 0, 1);
                         _appController.AddMissionPlot(pickupPoint, "Banner to hook", "green");
                         this.bannerSpawned = true;
-                        _appController.AddLog(new Log("Fly between the cones at less than 3m AGL, to hook the banner.", ELogType.Instructor));
+                        _appController.AddLog(new Log("Fly between the cones at less than 3m AGL, to hook the banner.", ELogType.Objective));
                         _appController.AddLog(new Log("Banner is positioned where you tookoff", ELogType.Info));
                         step = EStep.Picking;
                         _appController.CleanBriefingTargets();
@@ -93,12 +93,12 @@ namespace Garlario.Presentation.Missions
                     // Hook zone is under 0.003 NM horizontally and 25 ft AGL.
                     if (distanceToPickup < 0.003 && scData.AltAgl < 25 && !bannerHooked)
                     {
-                        _appController.AddLog(new Log("Banner hooked, go to waypoint 1.", ELogType.Instructor));
+                        _appController.AddLog(new Log("Banner hooked, go to waypoint 1.", ELogType.Objective));
                         _appController.PlaySound(BannerHooked);
                         // The water rudder handle is used as the banner-attached flag; it is read
                         // back as WaterRudder.
                         _appController.PushSimconnectValue("WATER RUDDER HANDLE POSITION", "percent over 100", 1);
-                        _appController.RemoveSimconnectObject(EScObject.User, EDATA_REQUEST_ID7.bannerRequestID);
+                        _appController.RemoveSimconnectObject(EScObject.BannerID, EDATA_REQUEST_ID7.REQUEST_BANNER);
                         step = EStep.Travel;
                         _appController.CleanBriefingTargets();
                         _appController.UpdateBriefingPolyline(new List<Location>() { job.DepartureLocation, waypoint1});
@@ -123,7 +123,7 @@ namespace Garlario.Presentation.Missions
                         if (step == EStep.PresentingToWp1)
                         {
                             numberOfTrips++;
-                            _appController.AddLog(new Log($"Bonus reward: ${rewardPerTrip}.", ELogType.Waypoint));
+                            _appController.AddLog(new Log($"Bonus reward: ${rewardPerTrip}.", ELogType.Financial));
                             job.Reward += rewardPerTrip;
                             job.Save();
                         }
@@ -133,7 +133,7 @@ namespace Garlario.Presentation.Missions
                             _appController.UpdateBriefingPolyline(new List<Location>() { waypoint1, waypoint2});
                         }
                         mission.NextObjective = waypoint2;
-                        _appController.AddLog(new Log("First waypoint reached, fly to waypoint 2.", ELogType.Instructor));
+                        _appController.AddLog(new Log("First waypoint reached, fly to waypoint 2.", ELogType.Objective));
                         _appController.PlaySound(Waipoint1Reached);
                         step = EStep.PresentingToWp2;
                     }
@@ -143,13 +143,13 @@ namespace Garlario.Presentation.Missions
                     double distanceToWp2 = Geolocation.GetDistanceInNM(plane.Location, waypoint2);
                     if (distanceToWp2 < 0.15)
                     {
-                        _appController.AddLog(new Log("Second waypoint reached.", ELogType.Clicking));
+                        _appController.AddLog(new Log("Second waypoint reached.", ELogType.Objective));
                         // The first reach of waypoint 2 pays nothing since numberOfTrips is still
                         // 0; it still completes the job.
                         if (numberOfTrips > 0)
                         {
                             numberOfTrips++;
-                            _appController.AddLog(new Log($"Bonus reward: ${rewardPerTrip}.", ELogType.Waypoint));
+                            _appController.AddLog(new Log($"Bonus reward: ${rewardPerTrip}.", ELogType.Financial));
                             job.Reward += rewardPerTrip;
                             job.Save();
                         }
@@ -174,7 +174,7 @@ namespace Garlario.Presentation.Missions
                     // and XP.
                     if (step != EStep.PresentingToWp1 && this.numberOfTrips == 0)
                     {
-                        _appController.AddLog(new Log("Banner released before the job done. Mission Failed.", ELogType.Alert));
+                        _appController.AddLog(new Log("Banner released before the job done. Mission Failed.", ELogType.Warning));
                         _appController.PlaySound("./Sounds/failedMission_1.mp3", true);
                         job.Reward = 0;
                         job.Xp = 0;
@@ -182,12 +182,12 @@ namespace Garlario.Presentation.Missions
                         this.step = EStep.Failed;
                         this.LandedAllowed = true;
                     } else {
-                        _appController.AddLog(new Log("Banner released. You can land.", ELogType.Clicking));
+                        _appController.AddLog(new Log("Banner released. You can land.", ELogType.Objective));
                     }
                 }
             }
             // Landing while still towing voids the XP but keeps the reward.
-            if (mission.Status == EMissionStatus.Landed && !this.bannerReleased && bannerHooked)
+            if (mission.Status == EMissionStatus.LandingFinal && !this.bannerReleased && bannerHooked)
             {
                 job.Xp = 0;
                 job.Save();

@@ -129,13 +129,13 @@ namespace Garlario.Presentation.Missions
                     LZAlert = true; 
                     string vehicule1 = "ASO_TruckFacility01_Black";
                     var locVeh = new Core.Util.Location(job.ArrivalLocation.Latitude, job.ArrivalLocation.Longitude + 0.0002);
-                    _appController.Add3dObject(vehicule1, EDATA_REQUEST_ID.SPAWN_BASE + 12, true, locVeh, 0, 50, 100);
+                    _appController.Add3dObject(vehicule1, EDATA_REQUEST_ID7.REQUEST_VEHICULE1, true, locVeh, 0, 50, 100);
                     string people1 = "Tarmac_Male_Summer_Asian";
                     var locpeople1 = new Core.Util.Location(job.ArrivalLocation.Latitude + 0.0002, job.ArrivalLocation.Longitude);
-                    _appController.Add3dObject(people1, EDATA_REQUEST_ID.SPAWN_BASE + 14, true, locpeople1, 0, 0, 180);
+                    _appController.Add3dObject(people1, EDATA_REQUEST_ID7.REQUEST_PEOPLE1, true, locpeople1, 0, 0, 180);
                     string people2 = "Tarmac_Male_Summer_Asian";
                     var locpeople2 = new Core.Util.Location(job.ArrivalLocation.Latitude + 0.0001, job.ArrivalLocation.Longitude);
-                    _appController.Add3dObject(people2, EDATA_REQUEST_ID.SPAWN_BASE + 15, true, locpeople2, 0, 0, 270);
+                    _appController.Add3dObject(people2, EDATA_REQUEST_ID7.REQUEST_PEOPLE2, true, locpeople2, 0, 0, 270);
                     _appController.PlaySound("/Sounds/Campaigns/C1M1S12.mp3");
                     _appController.AddLog(new Log("Look for a long, narrow grey building and land in front of it", ELogType.Info));
                     return;
@@ -154,7 +154,7 @@ namespace Garlario.Presentation.Missions
                 {
                     ansilDCA = true;
                     _appController.PlaySound("/Sounds/Campaigns/C1M1S13.mp3");
-                    _appController.AddLog(new Log("You have been hit by a missile, check your status", ELogType.Error));
+                    _appController.AddLog(new Log("You have been hit by a missile, check your status", ELogType.Critical));
                     return;
                 }
                 //--Landing
@@ -167,7 +167,7 @@ namespace Garlario.Presentation.Missions
                     {
                         _appController.PlaySound("/Sounds/Campaigns/C1M1S4.mp3");
                         _appController.AddLog(new Log($"Landed at Landing Zone. Speed: {Math.Round(scData.Airspeed)}kts, VS: {Math.Round(plane.VsPrevious)} fpm", ELogType.Info));
-                        _appController.AddLog(new Log("Set your parking brake on", ELogType.Kill));
+                        _appController.AddLog(new Log("Set your parking brake on", ELogType.Objective));
                         step = EStep.LandedAtLZ;
                         // Puts the controller in a wait state for player action. It is released by
                         // ActionDone once the parking brake is set or the action trigger fires.

@@ -139,7 +139,7 @@ namespace Garlario.Presentation.Missions
                 {
                     dialogProfAboveHome = true;
                     _appController.PlaySound("/Sounds/Campaigns/C1M2S7.mp3");
-                    _appController.AddLog(new Log("Above the professor hometown", ELogType.Kill));
+                    _appController.AddLog(new Log("Above the professor hometown", ELogType.Objective));
                     job.Failed = false;
                     mission.NextObjective = null;
                 }

@@ -161,17 +161,17 @@ namespace Garlario.Presentation.Missions
                 // Scenery is placed at offsets of 0.0001 to 0.0002 degrees around the plane's
                 // current position, a few metres away, so it appears next to the parked aircraft.
                 var locVeh = new Location(plane.Location.Latitude, plane.Location.Longitude + 0.0002);
-                _appController.Add3dObject(vehicule1, EDATA_REQUEST_ID7.VehiculeStart, true, locVeh, 0, 50, 100);
+                _appController.Add3dObject(vehicule1, EDATA_REQUEST_ID7.REQUEST_VEHICULE1, true, locVeh, 0, 50, 100);
 
                 var people1 = "Tarmac_Male_Summer_Asian";
                 var locpeople1 = new Location(plane.Location.Latitude + 0.0002, plane.Location.Longitude);
-                _appController.Add3dObject(people1, EDATA_REQUEST_ID7.PeopleStart, true, locpeople1, 0, 50, 100);
+                _appController.Add3dObject(people1, EDATA_REQUEST_ID7.REQUEST_PEOPLE1, true, locpeople1, 0, 50, 100);
 
                 var people2 = "Tarmac_Male_Summer_Asian";
                 var locpeople2 = new Location(plane.Location.Latitude + 0.0001, plane.Location.Longitude);
-                _appController.Add3dObject(people2, EDATA_REQUEST_ID7.PeopleStart2, true, locpeople2, 0, 50, 100);
+                _appController.Add3dObject(people2, EDATA_REQUEST_ID7.REQUEST_PEOPLE2, true, locpeople2, 0, 50, 100);
 
-                _appController.AddLog(new Log("Start your engine and wait for loading", ELogType.Information));
+                _appController.AddLog(new Log("Start your engine and wait for loading", ELogType.Info));
                 _appController.PlaySound("/Sounds/Campaigns/C1M3S1.mp3");
                 // Unlike the other missions the job starts as passed and is only set failed by a
                 // bank, pitch or hard-landing breach.
@@ -181,19 +181,19 @@ namespace Garlario.Presentation.Missions
             }
             else if (step == EStep.ParkingStart && !_appController.IsSoundActive())
             {
-                _appController.AddLog(new Log("Loading, please stand by", ELogType.Information));
+                _appController.AddLog(new Log("Loading, please stand by", ELogType.Info));
                 _appController.PlaySound("/Sounds/Campaigns/C1M3S2.mp3");
                 step = EStep.Embarking;
             }
             else if (step == EStep.Embarking && !_appController.IsSoundActive())
             {
-                _appController.AddLog(new Log("Waiting take off", ELogType.Information));
+                _appController.AddLog(new Log("Waiting take off", ELogType.Info));
                 _appController.PlaySound("/Sounds/Campaigns/C1M3S3.mp3");
                 step = EStep.WaitingTakeOff;
             }
             else if (step == EStep.WaitingTakeOff && scData.AltAgl > 15.0 && scData.OnGround == 0 && plane.EnginesRunning() && !_appController.IsSoundActive())
             {
-                _appController.AddLog(new Log("Takeoff at " + DateTime.Now.ToString(CultureInfo.InvariantCulture), ELogType.Information));
+                _appController.AddLog(new Log("Takeoff at " + DateTime.Now.ToString(CultureInfo.InvariantCulture), ELogType.Info));
                 _appController.PlaySound("/Sounds/Campaigns/fs.mp3");
                 step = EStep.Airborne;
             }
@@ -204,8 +204,8 @@ namespace Garlario.Presentation.Missions
                 if ((scData.Bank >= 0.75 || scData.Bank <= -0.75 || scData.Pitch >= 0.75 || scData.Pitch <= -0.75) && !job.Failed)
                 {
                     _appController.PlaySound("/Sounds/Campaigns/handlerBreaking.mp3");
-                    _appController.AddLog(new Log("Bank or pitch too high, cargo broken: bank=" + scData.Bank.ToString("f2") + "pitch=" + scData.Pitch.ToString("f2"), ELogType.Error));
-                    _appController.AddLog(new Log("Mission failed, you can land anywhere you want", ELogType.Error));
+                    _appController.AddLog(new Log("Bank or pitch too high, cargo broken: bank=" + scData.Bank.ToString("f2") + "pitch=" + scData.Pitch.ToString("f2"), ELogType.Critical));
+                    _appController.AddLog(new Log("Mission failed, you can land anywhere you want", ELogType.Critical));
                     job.Failed = true;
                     // Finished is set, but the landing checks below still run in this call and
                     // skip because the job is now failed.
@@ -221,8 +221,8 @@ namespace Garlario.Presentation.Missions
                     if (plane.VsPrevious <= -300 && !job.Failed)
                     {
                         _appController.PlaySound("/Sounds/Campaigns/handlerBreaking.mp3");
-                        _appController.AddLog(new Log("Hard landing, cargo broken: " + plane.VsPrevious.ToString() + " fpm", ELogType.Error));
-                        _appController.AddLog(new Log("Mission failed, you can stop your engine", ELogType.Error));
+                        _appController.AddLog(new Log("Hard landing, cargo broken: " + plane.VsPrevious.ToString() + " fpm", ELogType.Critical));
+                        _appController.AddLog(new Log("Mission failed, you can stop your engine", ELogType.Critical));
                         job.Failed = true;
                         step = EStep.Finished;
                         return;
@@ -234,8 +234,8 @@ namespace Garlario.Presentation.Missions
                     if (distanceToAirport < 2 && !job.Failed)
                     {
                         _appController.PlaySound("/Sounds/Campaigns/C1M3S8.mp3");
-                        _appController.AddLog(new Log("Landed at " + job.Arrival + ". Speed: " + Math.Round(scData.Airspeed).ToString() + "kts, VS: " + Math.Round(plane.VsPrevious).ToString() + " fpm", ELogType.Information));
-                        _appController.AddLog(new Log("Go to the parking and shut down your engine", ELogType.Information));
+                        _appController.AddLog(new Log("Landed at " + job.Arrival + ". Speed: " + Math.Round(scData.Airspeed).ToString() + "kts, VS: " + Math.Round(plane.VsPrevious).ToString() + " fpm", ELogType.Info));
+                        _appController.AddLog(new Log("Go to the parking and shut down your engine", ELogType.Info));
                         step = EStep.WaitingEngineStop;
                     }
                 }
@@ -243,13 +243,13 @@ namespace Garlario.Presentation.Missions
             else if (step == EStep.WaitingEngineStop && !plane.EnginesRunning() && !_appController.IsSoundActive())
             {
                 _appController.PlaySound("/Sounds/Campaigns/C1M3S4.mp3");
-                _appController.AddLog(new Log("Unloading, stand by", ELogType.Information));
+                _appController.AddLog(new Log("Unloading, stand by", ELogType.Info));
                 step = EStep.WaitingDisembarking;
             }
             else if (step == EStep.WaitingDisembarking && !_appController.IsSoundActive())
             {
                 _appController.PlaySound("/Sounds/Campaigns/C1M3S10.mp3");
-                _appController.AddLog(new Log("Disembarking finished", ELogType.Highlight));
+                _appController.AddLog(new Log("Disembarking finished", ELogType.Objective));
                 step = EStep.Finished;
             }
             else if (step == EStep.Finished && !_appController.IsSoundActive())

@@ -200,7 +200,7 @@ namespace Garlario.Presentation.Missions
                 // The arrival is replaced by the drop target, so all Airborne distances below are
                 // measured to the target until the escape waypoint is set.
                 job.ArrivalLocation = new Location(39.04992232004933, 125.77518597059357);
-                _appController.AddLog(new Log("Start your engine and wait for loading", ELogType.Information));
+                _appController.AddLog(new Log("Start your engine and wait for loading", ELogType.Info));
                 _appController.PlaySound("/Sounds/Campaigns/C1M4S1.mp3");
                 // The job stays failed unless the cargo is released at the right moment over the
                 // target.
@@ -210,18 +210,18 @@ namespace Garlario.Presentation.Missions
             }
             else if (step == EStep.ParkingStart && !_appController.IsSoundActive())
             {
-                _appController.AddLog(new Log("Loading, please stand by", ELogType.Information));
+                _appController.AddLog(new Log("Loading, please stand by", ELogType.Info));
                 _appController.PlaySound("/Sounds/Campaigns/C1M4S2.mp3");
                 step = EStep.Embarking;
             }
             else if (step == EStep.Embarking && !_appController.IsSoundActive())
             {
-                _appController.AddLog(new Log("Waiting for take off", ELogType.Information));
+                _appController.AddLog(new Log("Waiting for take off", ELogType.Info));
                 step = EStep.WaitingTakeOff;
             }
             else if (step == EStep.WaitingTakeOff && scData.AltAgl > 15.0 && scData.OnGround == 0 && plane.EnginesRunning() && !_appController.IsSoundActive())
             {
-                _appController.AddLog(new Log("Takeoff at " + DateTime.Now.ToString(CultureInfo.InvariantCulture), ELogType.Information));
+                _appController.AddLog(new Log("Takeoff at " + DateTime.Now.ToString(CultureInfo.InvariantCulture), ELogType.Info));
                 _appController.PlaySound("/Sounds/Campaigns/C1M4S3.mp3");
                 step = EStep.Airborne;
             }
@@ -237,13 +237,13 @@ namespace Garlario.Presentation.Missions
                 {
                     scenario = EScenario.OpeningDoor;
                     _appController.PlaySound("/Sounds/Campaigns/C1M4S4.mp3");
-                    _appController.AddLog(new Log("Stay under 300 feet, use parking brake to give the green light once above the stadium", ELogType.Information));
+                    _appController.AddLog(new Log("Stay under 300 feet, use parking brake to give the green light once above the stadium", ELogType.Info));
                 }
                 else if (distance < 3 && scenario == EScenario.OpeningDoor)
                 {
                     scenario = EScenario.DropIn2;
                     _appController.PlaySound("/Sounds/Campaigns/C1M4S5.mp3");
-                    _appController.AddLog(new Log("Cargo door opened", ELogType.Information));
+                    _appController.AddLog(new Log("Cargo door opened", ELogType.Info));
                 }
                 else if (distance < 0.8 && scenario == EScenario.DropIn2)
                 {
@@ -259,13 +259,13 @@ namespace Garlario.Presentation.Missions
                 {
                     scenario = EScenario.CargoDroped;
                     _appController.PlaySound("/Sounds/Campaigns/C1M4S8.mp3");
-                    _appController.AddLog(new Log("Green light, drop the cargo (set parking brake)", ELogType.Information));
+                    _appController.AddLog(new Log("Green light, drop the cargo (set parking brake)", ELogType.Info));
                 }
                 else if (distance > 30 && scenario == EScenario.CargoDroped)
                 {
                     scenario = EScenario.Detected;
                     _appController.PlaySound("/Sounds/Campaigns/C1M4S9.mp3");
-                    _appController.AddLog(new Log("Fly under 500 ft and go to the new waypoint", ELogType.Information));
+                    _appController.AddLog(new Log("Fly under 500 ft and go to the new waypoint", ELogType.Info));
 
                     // The arrival becomes the escape waypoint, so the next stage measures the 1 NM
                     // threshold to it.
@@ -278,7 +278,7 @@ namespace Garlario.Presentation.Missions
                 {
                     scenario = EScenario.Safe;
                     _appController.PlaySound("/Sounds/Campaigns/C1M4S10.mp3");
-                    _appController.AddLog(new Log("Land at ZLAN", ELogType.Information));
+                    _appController.AddLog(new Log("Land at ZLAN", ELogType.Info));
                     // The arrival and its name are replaced, so the later landing check and the
                     // landing log use ZLAN.
                     job.ArrivalLocation = new Location(40.02630937651023, 124.28531924774542);
@@ -308,13 +308,13 @@ namespace Garlario.Presentation.Missions
                     {
                         _appController.PlaySound("/Sounds/Campaigns/C1M4S12.mp3");
                         _appController.PlaySound("/Sounds/Campaigns/stadium.mp3");
-                        _appController.AddLog(new Log("Cargo dropped on target, return to RKSI", ELogType.Highlight));
+                        _appController.AddLog(new Log("Cargo dropped on target, return to RKSI", ELogType.Objective));
                         job.Failed = false;
                     }
                     else
                     {
                         _appController.PlaySound("/Sounds/Campaigns/C1M4S13.mp3");
-                        _appController.AddLog(new Log("Drop zone missed, mission failure. You can land where you want", ELogType.Error));
+                        _appController.AddLog(new Log("Drop zone missed, mission failure. You can land where you want", ELogType.Critical));
                     }
                 }
 
@@ -327,8 +327,8 @@ namespace Garlario.Presentation.Missions
                     if (distanceToAirport < 2)
                     {
                         _appController.PlaySound("/Sounds/Campaigns/goToTheParking.mp3");
-                        _appController.AddLog(new Log("Landed at " + job.Arrival + ". Speed: " + Math.Round(scData.Airspeed).ToString() + "kts, VS: " + Math.Round(plane.VsPrevious).ToString() + " fpm", ELogType.Information));
-                        _appController.AddLog(new Log("Go to the parking and shut down your engine", ELogType.Information));
+                        _appController.AddLog(new Log("Landed at " + job.Arrival + ". Speed: " + Math.Round(scData.Airspeed).ToString() + "kts, VS: " + Math.Round(plane.VsPrevious).ToString() + " fpm", ELogType.Info));
+                        _appController.AddLog(new Log("Go to the parking and shut down your engine", ELogType.Info));
                         step = EStep.WaitingEngineStop;
                     }
                 }

@@ -189,7 +189,7 @@ namespace Garlario.Presentation.Missions
             {
                 mission.NextObjective = null;
                 _appController.RemoveAllmissionPlots();
-                _appController.AddLog(new Log("Start your engine", ELogType.Information));
+                _appController.AddLog(new Log("Start your engine", ELogType.Info));
                 _appController.PlaySound("/Sounds/Campaigns/C1M5S1.mp3");
                 // The job starts as failed and is only set passed after disembarking, so aborting
                 // anywhere earlier leaves it failed.
@@ -201,13 +201,13 @@ namespace Garlario.Presentation.Missions
             }
             else if (step == EStep.ParkingStart && plane.EnginesRunning() && !_appController.IsSoundActive())
             {
-                _appController.AddLog(new Log("Waiting take off", ELogType.Information));
+                _appController.AddLog(new Log("Waiting take off", ELogType.Info));
                 step = EStep.WaitingTakeOff;
                 mission.NextObjective = null;
             }
             else if (step == EStep.WaitingTakeOff && scData.AltAgl > 15.0 && scData.OnGround == 0 && plane.EnginesRunning() && !_appController.IsSoundActive())
             {
-                _appController.AddLog(new Log("Takeoff at " + DateTime.Now.ToString(CultureInfo.InvariantCulture), ELogType.Information));
+                _appController.AddLog(new Log("Takeoff at " + DateTime.Now.ToString(CultureInfo.InvariantCulture), ELogType.Info));
                 _appController.PlaySound("/Sounds/Campaigns/fs.mp3");
                 step = EStep.Airborne;
             }
@@ -226,18 +226,18 @@ namespace Garlario.Presentation.Missions
                     // of the landing zone; the people use latitude offsets of 0.0002 and 0.0001 so
                     // they stand apart from the truck and from each other.
                     var locVeh = new Location(job.ArrivalLocation.Latitude, job.ArrivalLocation.Longitude + 0.0002);
-                    _appController.Add3dObject(vehicule1, EDATA_REQUEST_ID7.VehiculeStart, true, locVeh, 0, 50, 100);
+                    _appController.Add3dObject(vehicule1, EDATA_REQUEST_ID7.REQUEST_VEHICULE1, true, locVeh, 0, 50, 100);
 
                     var people1 = "Tarmac_Male_Summer_Asian";
                     var locpeople1 = new Location(job.ArrivalLocation.Latitude + 0.0002, job.ArrivalLocation.Longitude);
-                    _appController.Add3dObject(people1, EDATA_REQUEST_ID7.PeopleStart, true, locpeople1, 0, 50, 100);
+                    _appController.Add3dObject(people1, EDATA_REQUEST_ID7.REQUEST_PEOPLE1, true, locpeople1, 0, 50, 100);
 
                     var people2 = "Tarmac_Male_Summer_Asian";
                     var locpeople2 = new Location(job.ArrivalLocation.Latitude + 0.0001, job.ArrivalLocation.Longitude);
-                    _appController.Add3dObject(people2, EDATA_REQUEST_ID7.PeopleStart2, true, locpeople2, 0, 50, 100);
+                    _appController.Add3dObject(people2, EDATA_REQUEST_ID7.REQUEST_PEOPLE2, true, locpeople2, 0, 50, 100);
 
                     _appController.PlaySound("/Sounds/Campaigns/C1M5S3.mp3");
-                    _appController.AddLog(new Log("Land near the red building", ELogType.Information));
+                    _appController.AddLog(new Log("Land near the red building", ELogType.Info));
                     return;
                 }
 
@@ -251,8 +251,8 @@ namespace Garlario.Presentation.Missions
                     {
                         step = EStep.Ground;
                         scenario = EScenario.LandedATLZ;
-                        _appController.AddLog(new Log("Landed. Speed: " + Math.Round(scData.Airspeed).ToString() + "kts, VS: " + Math.Round(plane.VsPrevious).ToString() + " fpm", ELogType.Information));
-                        _appController.AddLog(new Log("Landed at Landing Zone. Set your parking brake on or use the Action button", ELogType.Highlight));
+                        _appController.AddLog(new Log("Landed. Speed: " + Math.Round(scData.Airspeed).ToString() + "kts, VS: " + Math.Round(plane.VsPrevious).ToString() + " fpm", ELogType.Info));
+                        _appController.AddLog(new Log("Landed at Landing Zone. Set your parking brake on or use the Action button", ELogType.Objective));
                         controller.AwaitAction();
                         _appController.PlaySound("/Sounds/Campaigns/NiceLanding.mp3");
                     }
@@ -266,8 +266,8 @@ namespace Garlario.Presentation.Missions
                         // block, so only WaitingEngineStop is seen by later calls.
                         step = EStep.Ground;
                         _appController.PlaySound("/Sounds/Campaigns/C1M5S7.mp3");
-                        _appController.AddLog(new Log("Landed at " + job.Arrival + ". Speed: " + Math.Round(scData.Airspeed).ToString() + "kts, VS: " + Math.Round(plane.VsPrevious).ToString() + " fpm", ELogType.Information));
-                        _appController.AddLog(new Log("Go to the parking and shut down your engine", ELogType.Information));
+                        _appController.AddLog(new Log("Landed at " + job.Arrival + ". Speed: " + Math.Round(scData.Airspeed).ToString() + "kts, VS: " + Math.Round(plane.VsPrevious).ToString() + " fpm", ELogType.Info));
+                        _appController.AddLog(new Log("Go to the parking and shut down your engine", ELogType.Info));
                         step = EStep.WaitingEngineStop;
                     }
                 }
@@ -278,13 +278,13 @@ namespace Garlario.Presentation.Missions
                 scenario = EScenario.WaitingEmbarking;
                 _appController.PlaySound("/Sounds/Campaigns/C1M5S5.mp3");
 
-                _appController.AddLog(new Log("Waiting for embarking patients", ELogType.Information));
+                _appController.AddLog(new Log("Waiting for embarking patients", ELogType.Info));
             }
             else if (scenario == EScenario.WaitingEmbarking && !_appController.IsSoundActive() && step == EStep.Ground)
             {
                 scenario = EScenario.EmbarkementDone;
                 _appController.PlaySound("/Sounds/Campaigns/C1M5S6.mp3");
-                _appController.AddLog(new Log("Loading finished, add 250 lbs to your plane payload, waiting for take off", ELogType.Information));
+                _appController.AddLog(new Log("Loading finished, add 250 lbs to your plane payload, waiting for take off", ELogType.Info));
             }
             else if (scenario == EScenario.EmbarkementDone && scData.AltAgl > 15.0 && scData.OnGround == 0 && plane.EnginesRunning() && !_appController.IsSoundActive() && step == EStep.Ground)
             {
@@ -295,14 +295,14 @@ namespace Garlario.Presentation.Missions
                 job.Arrival = job.Departure;
                 job.ArrivalLocation = job.DepartureLocation;
 
-                _appController.AddLog(new Log("Takeoff at " + DateTime.Now.ToString(CultureInfo.InvariantCulture), ELogType.Information));
+                _appController.AddLog(new Log("Takeoff at " + DateTime.Now.ToString(CultureInfo.InvariantCulture), ELogType.Info));
                 _appController.PlaySound("/Sounds/Campaigns/fs.mp3");
                 step = EStep.Airborne;
             }
             else if (step == EStep.WaitingEngineStop && !plane.EnginesRunning() && !_appController.IsSoundActive())
             {
                 _appController.PlaySound("/Sounds/Campaigns/C1M5S8.mp3");
-                _appController.AddLog(new Log("Disembarking patients, stand by", ELogType.Information));
+                _appController.AddLog(new Log("Disembarking patients, stand by", ELogType.Info));
                 step = EStep.WaitingDisembarking;
             }
             else if (step == EStep.WaitingDisembarking && !_appController.IsSoundActive())
@@ -311,7 +311,7 @@ namespace Garlario.Presentation.Missions
                 // condition.
                 job.Failed = false;
                 _appController.PlaySound("/Sounds/Campaigns/C1M5S9.mp3");
-                _appController.AddLog(new Log("Disembarking finished", ELogType.Highlight));
+                _appController.AddLog(new Log("Disembarking finished", ELogType.Objective));
                 step = EStep.Finished;
             }
             else if (step == EStep.Finished && !_appController.IsSoundActive())

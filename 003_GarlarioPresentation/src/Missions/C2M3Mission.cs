@@ -207,9 +207,9 @@ namespace Garlario.Presentation.Missions
                     // These objects are placed at small offsets from the parking spot, 0.0001 to
                     // 0.0002 degrees, roughly 10 to 20 m, so they stand next to each other rather
                     // than on the same point.
-                    _appController.Add3dObject("ASO_TruckUtility01", Garlario.Core.Enums.EDATA_REQUEST_ID.ASOTrucUtility, true, new Location(privatedParking.Latitude, privatedParking.Longitude+0.0002), 0, 50, 100);
-                    _appController.Add3dObject("Tarmac_Female_Summer_African", Garlario.Core.Enums.EDATA_REQUEST_ID.Tarmac_Female_Summer_African, true, new Location(privatedParking.Latitude + 0.0002, privatedParking.Longitude), 0, 0, 180);
-                    _appController.Add3dObject("Tarmac_Female_Summer_Arab", Garlario.Core.Enums.EDATA_REQUEST_ID.Tarmac_Female_Summer_Arab, true, new Location(privatedParking.Latitude + 0.0001, privatedParking.Longitude), 0, 0, 270);
+                    _appController.Add3dObject("ASO_TruckUtility01", Garlario.Core.Enums.EDATA_REQUEST_ID7.REQUEST_VEHICULE1, true, new Location(privatedParking.Latitude, privatedParking.Longitude+0.0002), 0, 50, 100);
+                    _appController.Add3dObject("Tarmac_Female_Summer_African", Garlario.Core.Enums.EDATA_REQUEST_ID7.REQUEST_PEOPLE1, true, new Location(privatedParking.Latitude + 0.0002, privatedParking.Longitude), 0, 0, 180);
+                    _appController.Add3dObject("Tarmac_Female_Summer_Arab", Garlario.Core.Enums.EDATA_REQUEST_ID7.REQUEST_PEOPLE2, true, new Location(privatedParking.Latitude + 0.0001, privatedParking.Longitude), 0, 0, 270);
 
                     // job.Arrival is printed here even though the message says HEBA; on this leg
                     // job.Arrival is reassigned only later, at the final takeoff.

@@ -55,7 +55,7 @@ namespace Garlario.Presentation.Missions
                 {
                     if (!wrongDeparture)
                     {
-                        _appController.AddLog(new Log("Campaign: MSFS wrong departure, you must be at: "+job.Departure, ELogType.Error));
+                        _appController.AddLog(new Log("Campaign: MSFS wrong departure, you must be at: "+job.Departure, ELogType.Critical));
                         wrongDeparture = true;
                     }
                 }
@@ -87,7 +87,7 @@ namespace Garlario.Presentation.Missions
                 if (time > delaiEnMinute.AddMinutes(-15) && !_appController.IsSoundActive() && !missionDeadlineSaid)
                 {
                     missionDeadlineSaid = true;
-                    _appController.AddLog(new Log("Patient critical", ELogType.Essential));
+                    _appController.AddLog(new Log("Patient critical", ELogType.Objective));
                     _appController.PlaySound("/Sounds/Campaigns/C2M4S4.mp3");
 
                 }
@@ -144,11 +144,11 @@ namespace Garlario.Presentation.Missions
                         _appController.PlaySound("/Sounds/Campaigns/C2M4S6.mp3");
                         // Headings are random between 1 and 354 degrees so the smoke and truck
                         // face a different way each run.
-                        _appController.Add3dObject("Neoflysmoke1", EDATA_REQUEST_ID7.SMOKE_REQUEST_3, true, job.ArrivalLocation, 0, 0, Rng.Random.Next(1, 355));
+                        _appController.Add3dObject("Neoflysmoke1", EDATA_REQUEST_ID7.REQUEST_SMOKE3, true, job.ArrivalLocation, 0, 0, Rng.Random.Next(1, 355));
 
-                        _appController.Add3dObject("ASO_TruckUtility01", EDATA_REQUEST_ID7.TRUCK_REQUEST, true, new Location(job.ArrivalLocation.Latitude, job.ArrivalLocation.Longitude + 0.0002), 0, 0, Rng.Random.Next(1, 355));
-                        _appController.Add3dObject("Tarmac_Female_Summer_African", EDATA_REQUEST_ID7.EMERGENCY_REQUEST_2, true, new Location(job.ArrivalLocation.Latitude + 0.0002, job.ArrivalLocation.Longitude), 0, 0, 180);
-                        _appController.Add3dObject("Tarmac_Female_Summer_Arab", EDATA_REQUEST_ID7.EMERGENCY_REQUEST_3, true, new Location(job.ArrivalLocation.Latitude + 0.0001, job.ArrivalLocation.Longitude), 0, 0, 270);
+                        _appController.Add3dObject("ASO_TruckUtility01", EDATA_REQUEST_ID7.REQUEST_VEHICULE1, true, new Location(job.ArrivalLocation.Latitude, job.ArrivalLocation.Longitude + 0.0002), 0, 0, Rng.Random.Next(1, 355));
+                        _appController.Add3dObject("Tarmac_Female_Summer_African", EDATA_REQUEST_ID7.REQUEST_PEOPLE1, true, new Location(job.ArrivalLocation.Latitude + 0.0002, job.ArrivalLocation.Longitude), 0, 0, 180);
+                        _appController.Add3dObject("Tarmac_Female_Summer_Arab", EDATA_REQUEST_ID7.REQUEST_PEOPLE2, true, new Location(job.ArrivalLocation.Latitude + 0.0001, job.ArrivalLocation.Longitude), 0, 0, 270);
 
 
                         step = EStep.NearLZ;
@@ -206,10 +206,10 @@ namespace Garlario.Presentation.Missions
                 {
                     _appController.AddLog(new Log("Helipad unavailable, land in the nearby stadium", ELogType.Info));
                     _appController.PlaySound("/Sounds/Campaigns/C2M4S10.mp3");
-                    _appController.Add3dObject("Neoflysmoke1", EDATA_REQUEST_ID7.SMOKE_REQUEST_2, true, stadium, 0, 0, Rng.Random.Next(1, 355));
-                    _appController.Add3dObject("ASO_Firetruck01", EDATA_REQUEST_ID7.TRUCK_REQUEST, true, new Location(stadium.Latitude, stadium.Longitude + 0.0002), 0, 50, 100);
-                    _appController.Add3dObject("Tarmac_Female_Summer_African", EDATA_REQUEST_ID7.EMERGENCY_REQUEST_2, true, new Location(stadium.Latitude + 0.0002, stadium.Longitude), 0, 0, 180);
-                    _appController.Add3dObject("Tarmac_Female_Summer_Arab", EDATA_REQUEST_ID7.EMERGENCY_REQUEST_3, true, new Location(stadium.Latitude + 0.0001, stadium.Longitude), 0, 0, 270);
+                    _appController.Add3dObject("Neoflysmoke1", EDATA_REQUEST_ID7.REQUEST_SMOKE2, true, stadium, 0, 0, Rng.Random.Next(1, 355));
+                    _appController.Add3dObject("ASO_Firetruck01", EDATA_REQUEST_ID7.REQUEST_VEHICULE1, true, new Location(stadium.Latitude, stadium.Longitude + 0.0002), 0, 50, 100);
+                    _appController.Add3dObject("Tarmac_Female_Summer_African", EDATA_REQUEST_ID7.REQUEST_PEOPLE1, true, new Location(stadium.Latitude + 0.0002, stadium.Longitude), 0, 0, 180);
+                    _appController.Add3dObject("Tarmac_Female_Summer_Arab", EDATA_REQUEST_ID7.REQUEST_PEOPLE2, true, new Location(stadium.Latitude + 0.0001, stadium.Longitude), 0, 0, 270);
 
                     step = EStep.DestinationChanged;
                     mission.NextObjective = null;
@@ -277,7 +277,7 @@ namespace Garlario.Presentation.Missions
                 {
                     // This sound and the following one are started back to back in the same tick.
                     _appController.PlaySound("/Sounds/Campaigns/birdCollision.mp3");
-                    _appController.AddLog(new Log("Vertical speed failure", ELogType.Essential));
+                    _appController.AddLog(new Log("Vertical speed failure", ELogType.Objective));
                     _appController.PlaySound("/Sounds/Campaigns/C2M4S15.mp3");
                     // Opposite aileron values and then elevator values are pushed in sequence
                     // within a single tick.

@@ -68,7 +68,7 @@ namespace Garlario.Presentation.Missions
                 {
                     if (!wrongDeparture)
                     {
-                        _appController.AddLog(new Log("Campaign: MSFS wrong departure, you must be at: "+job.Departure, ELogType.Error));
+                        _appController.AddLog(new Log("Campaign: MSFS wrong departure, you must be at: "+job.Departure, ELogType.Critical));
                         wrongDeparture = true;
                     }
                 }
@@ -99,7 +99,7 @@ namespace Garlario.Presentation.Missions
                 if (time > delaiEnMinute.AddMinutes(-5) && !_appController.IsSoundActive() && !missionDeadlineSaid)
                 {
                     missionDeadlineSaid = true;
-                    _appController.AddLog(new Log("Less than 5 min to take off with Sophie", ELogType.Essential));
+                    _appController.AddLog(new Log("Less than 5 min to take off with Sophie", ELogType.Objective));
                     _appController.PlaySound("/Sounds/Campaigns/C2M5S4.mp3");
 
                 }
@@ -151,7 +151,7 @@ namespace Garlario.Presentation.Missions
                     _appController.PlaySound("/Sounds/Campaigns/C2M5S6.mp3");
                     _appController.AddLog(new Log("You are in the search zone, find Sophie", ELogType.Info));
                     
-                    _appController.Add3dObject("ASO_TruckUtility01", EDATA_REQUEST_ID7.TRUCK_REQUEST, true, car, 0, 50, 100);
+                    _appController.Add3dObject("ASO_TruckUtility01", EDATA_REQUEST_ID7.REQUEST_VEHICULE1, true, car, 0, 50, 100);
 
 
                     step = EStep.SearchZone;
@@ -176,7 +176,7 @@ namespace Garlario.Presentation.Missions
                 {
                     isEmergencyTime = true;
                     _appController.PlaySound("/Sounds/Campaigns/C2M5S8.mp3");
-                    _appController.AddLog(new Log("Go to the marker, land and take off in less than 10 min", ELogType.Essential));
+                    _appController.AddLog(new Log("Go to the marker, land and take off in less than 10 min", ELogType.Objective));
                     // This local shadows the startedTime field, which this mission leaves
                     // unchanged.
                     DateTime startedTime = DateTime.Now;
@@ -186,10 +186,10 @@ namespace Garlario.Presentation.Missions
                     mission.NextObjective = arch;
                     // Offsets of 0.0001 degrees keep the figure next to the smoke marker at arch
                     // instead of on top of it.
-                    _appController.Add3dObject("Tarmac_Female_Summer_Arab", EDATA_REQUEST_ID7.EMERGENCY_REQUEST_3, true, new Location(arch.Latitude + 0.0001, arch.Longitude), 0, 0, 270);
+                    _appController.Add3dObject("Tarmac_Female_Summer_Arab", EDATA_REQUEST_ID7.REQUEST_PEOPLE2, true, new Location(arch.Latitude + 0.0001, arch.Longitude), 0, 0, 270);
 
 
-                    _appController.Add3dObject("Neoflysmoke1", EDATA_REQUEST_ID7.SMOKE_REQUEST_2, true, arch, 0, 0, 270);
+                    _appController.Add3dObject("Neoflysmoke1", EDATA_REQUEST_ID7.REQUEST_SMOKE2, true, arch, 0, 0, 270);
 
 
                     step = EStep.VillageFound;
@@ -264,8 +264,8 @@ namespace Garlario.Presentation.Missions
 
                     _appController.AddMissionPlot(privatedParking, "Parking", "green");
                     mission.NextObjective = privatedParking;
-                    _appController.Add3dObject("ASO_Firetruck01", EDATA_REQUEST_ID7.TRUCK_REQUEST2, true, new Location(privatedParking.Latitude, privatedParking.Longitude + 0.0002), 0, 50, 100);
-                    _appController.Add3dObject("Tarmac_Female_Summer_African", EDATA_REQUEST_ID7.EMERGENCY_REQUEST_2, true, new Location(privatedParking.Latitude + 0.0002, privatedParking.Longitude), 0, 0, 180);
+                    _appController.Add3dObject("ASO_Firetruck01", EDATA_REQUEST_ID7.REQUEST_VEHICULE2, true, new Location(privatedParking.Latitude, privatedParking.Longitude + 0.0002), 0, 50, 100);
+                    _appController.Add3dObject("Tarmac_Female_Summer_African", EDATA_REQUEST_ID7.REQUEST_PEOPLE1, true, new Location(privatedParking.Latitude + 0.0002, privatedParking.Longitude), 0, 0, 180);
 
 
                     step = EStep.WaitingEngineStop;

@@ -77,7 +77,7 @@ namespace Garlario.Presentation.Missions
                 {
                     if (!wrongDeparture)
                     {
-                        _appController.AddLog(new Log("Campaign: MSFS wrong departure, you must be at: " + job.Departure, ELogType.Error));
+                        _appController.AddLog(new Log("Campaign: MSFS wrong departure, you must be at: " + job.Departure, ELogType.Critical));
                         wrongDeparture = true;
                     }
                     return;
@@ -187,10 +187,10 @@ namespace Garlario.Presentation.Missions
                     // The smoke objects sit at small offsets from center1, the third ten times
                     // farther than the others; the fourth marks center2. Each gets a random
                     // heading from 1 to 354.
-                    _appController.Add3dObject("Neoflysmoke5", EDATA_REQUEST_ID7.Failure1, true, new Location(center1.Latitude + 0.0002, center1.Longitude), 0, 0, Rng.Random.Next(1, 355));
-                    _appController.Add3dObject("Neoflysmoke5", EDATA_REQUEST_ID7.Failure2, true, new Location(center1.Latitude, center1.Longitude + 0.0002), 0, 0, Rng.Random.Next(1, 355));
-                    _appController.Add3dObject("Neoflysmoke5", EDATA_REQUEST_ID7.Failure3, true, new Location(center1.Latitude - 0.002, center1.Longitude), 0, 0, Rng.Random.Next(1, 355));
-                    _appController.Add3dObject("Neoflysmoke1", EDATA_REQUEST_ID7.Failure4, true, center2, 0, 0, Rng.Random.Next(1, 355));
+                    _appController.Add3dObject("Neoflysmoke5", EDATA_REQUEST_ID7.REQUEST_SMOKE1, true, new Location(center1.Latitude + 0.0002, center1.Longitude), 0, 0, Rng.Random.Next(1, 355));
+                    _appController.Add3dObject("Neoflysmoke5", EDATA_REQUEST_ID7.REQUEST_SMOKE2, true, new Location(center1.Latitude, center1.Longitude + 0.0002), 0, 0, Rng.Random.Next(1, 355));
+                    _appController.Add3dObject("Neoflysmoke5", EDATA_REQUEST_ID7.REQUEST_SMOKE3, true, new Location(center1.Latitude - 0.002, center1.Longitude), 0, 0, Rng.Random.Next(1, 355));
+                    _appController.Add3dObject("Neoflysmoke1", EDATA_REQUEST_ID7.REQUEST_SMOKE4, true, center2, 0, 0, Rng.Random.Next(1, 355));
                     // Partial panel on the airspeed indicator fails it for the rest of the flight.
                     _appController.PushSimconnectValue("PARTIAL PANEL AIRSPEED", "Enum", 1);
                     step = EStep.ChangedLZ;

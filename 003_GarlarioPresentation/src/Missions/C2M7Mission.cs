@@ -59,7 +59,7 @@ namespace Garlario.Presentation.Missions
                 {
                     if (!wrongDeparture)
                     {
-                        _appController.AddLog(new Log("Campaign: MSFS wrong  departure, you must be at: " + job.Departure, ELogType.Error));
+                        _appController.AddLog(new Log("Campaign: MSFS wrong  departure, you must be at: " + job.Departure, ELogType.Critical));
                         wrongDeparture = true;
                     }
                     // Nothing else runs until the plane is at the departure airport, so Init,

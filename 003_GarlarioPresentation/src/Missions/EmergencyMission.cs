@@ -88,7 +88,7 @@ namespace Garlario.Presentation.Missions
             // 2nd step : travelling. There will be a smoke visible before search zone
             if (distanceToEmergencyLocation < 10 && fireSmoke == false)
             {
-                _appController.Add3dObject("Neoflysmoke4", EDATA_REQUEST_ID7.OBJECT_SMOKE_MISSION, true, emergencyLocation, 0, 0, Rng.Random.Next(1, 355), 0, 0, 1);
+                _appController.Add3dObject("Neoflysmoke4", EDATA_REQUEST_ID7.REQUEST_SMOKE1, true, emergencyLocation, 0, 0, Rng.Random.Next(1, 355), 0, 0, 1);
                 fireSmoke = true;
             }
 
@@ -109,12 +109,12 @@ namespace Garlario.Presentation.Missions
                     if (Msfs.Boats.Count() > 0)
                     {
                         string wreck = Msfs.Boats[Rng.Random.Next(0, Msfs.Boats.Count())];
-                        _appController.Add3dObject(wreck, EDATA_REQUEST_ID7.OBJECT_EMERGENCY_MISSION, true, emergencyLocation, 0, 0, Rng.Random.Next(1, 355), 0, 0, 1);
+                        _appController.Add3dObject(wreck, EDATA_REQUEST_ID7.REQUEST_WRECK, true, emergencyLocation, 0, 0, Rng.Random.Next(1, 355), 0, 0, 1);
 
                         string people = Msfs.Sea[Rng.Random.Next(0, Msfs.Sea.Count())];
                         // 0.0002 degrees of latitude moves the object about 22 m north of the
                         // wreck, keeping everything within sight.
-                        _appController.Add3dObject(people, EDATA_REQUEST_ID7.OBJECT_PEOPLE_MISSION, true, new Location(emergencyLocation.Latitude + 0.0002, emergencyLocation.Longitude), 0, 0, 180, 0, 0, 1);
+                        _appController.Add3dObject(people, EDATA_REQUEST_ID7.REQUEST_PEOPLE1, true, new Location(emergencyLocation.Latitude + 0.0002, emergencyLocation.Longitude), 0, 0, 180, 0, 0, 1);
                     }
                 }
                 else
@@ -122,10 +122,10 @@ namespace Garlario.Presentation.Missions
                     if (Msfs.Planes.Count() > 0)
                     {
                         string wreck = Msfs.Planes[Rng.Random.Next(0, Msfs.Planes.Count())];
-                        _appController.Add3dObject(wreck, EDATA_REQUEST_ID7.OBJECT_EMERGENCY_MISSION, true, emergencyLocation, 0, 0, Rng.Random.Next(1, 355), 0, 0, 1);
+                        _appController.Add3dObject(wreck, EDATA_REQUEST_ID7.REQUEST_WRECK, true, emergencyLocation, 0, 0, Rng.Random.Next(1, 355), 0, 0, 1);
 
                         string scene = Msfs.Scenes[Rng.Random.Next(0, Msfs.Scenes.Count())];
-                        _appController.Add3dObject(scene, EDATA_REQUEST_ID7.OBJECT_EMERGENCY_MISSION, true, new Location(emergencyLocation.Latitude + 0.0002, emergencyLocation.Longitude + 0.0002), 0, 0, Rng.Random.Next(1, 355), 0, 0, 1);
+                        _appController.Add3dObject(scene, EDATA_REQUEST_ID7.REQUEST_WRECK, true, new Location(emergencyLocation.Latitude + 0.0002, emergencyLocation.Longitude + 0.0002), 0, 0, Rng.Random.Next(1, 355), 0, 0, 1);
 
                         var vehicules = new System.Collections.Generic.List<MSFSObject>();
                         // Load3DObjects is called twice, once per category; the vehicle and people
@@ -148,13 +148,13 @@ namespace Garlario.Presentation.Missions
                         }
 
                         string vehicule = vehicules[Rng.Random.Next(0, vehicules.Count())].Name;
-                        _appController.Add3dObject(vehicule, EDATA_REQUEST_ID7.OBJECT_VEHICULE_MISSION, true, new Location(emergencyLocation.Latitude, emergencyLocation.Longitude + 0.0002), 0, 50, 100, 0, 0, 1);
+                        _appController.Add3dObject(vehicule, EDATA_REQUEST_ID7.REQUEST_VEHICULE1, true, new Location(emergencyLocation.Latitude, emergencyLocation.Longitude + 0.0002), 0, 50, 100, 0, 0, 1);
 
                         string person = people[Rng.Random.Next(0, people.Count())].Name;
-                        _appController.Add3dObject(person, EDATA_REQUEST_ID7.OBJECT_PEOPLE_MISSION, true, new Location(emergencyLocation.Latitude + 0.0002, emergencyLocation.Longitude), 0, 0, 180, 0, 0, 1);
+                        _appController.Add3dObject(person, EDATA_REQUEST_ID7.REQUEST_PEOPLE1, true, new Location(emergencyLocation.Latitude + 0.0002, emergencyLocation.Longitude), 0, 0, 180, 0, 0, 1);
 
                         string person2 = people[Rng.Random.Next(0, people.Count())].Name;
-                        _appController.Add3dObject(person2, EDATA_REQUEST_ID7.OBJECT_PEOPLE2_MISSION, true, new Location(emergencyLocation.Latitude + 0.0001, emergencyLocation.Longitude), 0, 0, 270, 0, 0, 1);
+                        _appController.Add3dObject(person2, EDATA_REQUEST_ID7.REQUEST_PEOPLE2, true, new Location(emergencyLocation.Latitude + 0.0001, emergencyLocation.Longitude), 0, 0, 270, 0, 0, 1);
 
                     }
                 }
@@ -170,7 +170,7 @@ namespace Garlario.Presentation.Missions
                 scData.OnGround > 0
                 && step == EStep.InSearchZone)
             {
-                _appController.AddLog(new Model.Log("Landed at emergency location, set parking brake", Enums.ELogType.MissionKeep));
+                _appController.AddLog(new Model.Log("Landed at emergency location, set parking brake", Enums.ELogType.Objective));
                 _appController.PlaySound(LandedCrashZone);
                 controller.AwaitAction();
                 step = EStep.LandedAtCrashZone;

@@ -78,28 +78,28 @@ public class HumanitarianMission : SpecificMission
             var vehicule1 = vehicules[Rng.Random.Next(0, vehicules.Count())].Name;
             // The offsets of 0.0001–0.0002 degrees place each object a few metres from the drop
             // point so they don't overlap.
-            _appController.Add3dObject(vehicule1, EDATA_REQUEST_ID7.DATA_REQUEST_ID_MISC_HUMANITAIR_1, true, new Location(dropZoneLocation.Latitude, dropZoneLocation.Longitude + 0.0002), 0, 50, 100);
+            _appController.Add3dObject(vehicule1, EDATA_REQUEST_ID7.REQUEST_VEHICULE1, true, new Location(dropZoneLocation.Latitude, dropZoneLocation.Longitude + 0.0002), 0, 50, 100);
 
 
             var people1 = people[Rng.Random.Next(0, people.Count())].Name;
-            _appController.Add3dObject(people1, EDATA_REQUEST_ID7.DATA_REQUEST_ID_MISC_HUMANITAIR_2, true, new Location(dropZoneLocation.Latitude + 0.0002, dropZoneLocation.Longitude), 0, 0, 180);
+            _appController.Add3dObject(people1, EDATA_REQUEST_ID7.REQUEST_PEOPLE1, true, new Location(dropZoneLocation.Latitude + 0.0002, dropZoneLocation.Longitude), 0, 0, 180);
 
             var people2 = people[Rng.Random.Next(0, people.Count())].Name;
-            _appController.Add3dObject(people2, EDATA_REQUEST_ID7.DATA_REQUEST_ID_MISC_HUMANITAIR_3, true, new Location(dropZoneLocation.Latitude + 0.0001, dropZoneLocation.Longitude), 0, 0, 270);
+            _appController.Add3dObject(people2, EDATA_REQUEST_ID7.REQUEST_PEOPLE2, true, new Location(dropZoneLocation.Latitude + 0.0001, dropZoneLocation.Longitude), 0, 0, 270);
 
             if (!fireSmoke)
             {
-                _appController.Add3dObject("Neoflysmoke1", EDATA_REQUEST_ID7.DATA_REQUEST_ID_MISC_LIGHTR_OBJECT, true, dropZoneLocation, 0, 0, Rng.Random.Next(1, 355));
+                _appController.Add3dObject("Neoflysmoke1", EDATA_REQUEST_ID7.REQUEST_SMOKE1, true, dropZoneLocation, 0, 0, Rng.Random.Next(1, 355));
                 fireSmoke = true;
             }
 
-            _appController.AddLog(new Core.Model.Log("Less than 3 NM from the drop zone", Core.Enums.ELogType.DEFAULT));
+            _appController.AddLog(new Core.Model.Log("Less than 3 NM from the drop zone", Core.Enums.ELogType.Info));
             _appController.PlaySound(ThreeNmBeforeeDZ);
         }
         // Waits for the zone sound to end so the green-light prompt doesn't overlap it.
         if (distanceToDropZone < 0.5 && scData.OnGround == 0 && step == EStep.InDropZoneZone && !_appController.IsSoundActive())
         {
-            _appController.AddLog(new Core.Model.Log("Dropping cargo, fly straight", Core.Enums.ELogType.DEFAULT));
+            _appController.AddLog(new Core.Model.Log("Dropping cargo, fly straight", Core.Enums.ELogType.Info));
             _appController.PlaySound(GreenLightDropingCargo);
             step = EStep.DroppingCargo;
         }
@@ -108,7 +108,7 @@ public class HumanitarianMission : SpecificMission
         // landing is allowed.
         if (step == EStep.DroppingCargo && !_appController.IsSoundActive())
         {
-            _appController.AddLog(new Core.Model.Log("Cargo dropped, you can land where you want", Core.Enums.ELogType.INFO));
+            _appController.AddLog(new Core.Model.Log("Cargo dropped, you can land where you want", Core.Enums.ELogType.Info));
             _appController.PlaySound(DropFinishedClosingDoor);
             job.Failed = false;
             step = EStep.TravelBack;

@@ -59,7 +59,7 @@ namespace Garlario.Presentation.Missions
             }
             if (step == EStep.Travel && altWarning && !warningPlaying && scData.AltAgl > System.Convert.ToDouble(job.AltMax) && !_appController.IsSoundActive())
             {
-                _appController.AddLog(new Log("You have been detected by radar with illicit cargo. Mission cancelled, land at any airport.", ELogType.Fail));
+                _appController.AddLog(new Log("You have been detected by radar with illicit cargo. Mission cancelled, land at any airport.", ELogType.Failed));
                 _appController.PlaySound(FailedAltitude);
                 job.Failed = true;
                 step = EStep.TravelBack;
@@ -88,7 +88,7 @@ namespace Garlario.Presentation.Missions
                     // Throws if the object list has no Type 4 entries; the same holds for vehicles
                     // and people below.
                     string boat1 = boats[Rng.Random.Next(0, boats.Count())].Name;
-                    _appController.Add3dObject(boat1, EDATA_REQUEST_ID.ObjectDropzone, true, new Location(dropZoneLocation.Latitude, dropZoneLocation.Longitude + 0.0002), 0, 50, 100, 0.0, 90.0, 1);
+                    _appController.Add3dObject(boat1, EDATA_REQUEST_ID7.REQUEST_BOAT1, true, new Location(dropZoneLocation.Latitude, dropZoneLocation.Longitude + 0.0002), 0, 50, 100, 0.0, 90.0, 1);
                 }
                 else
                 {
@@ -114,15 +114,15 @@ namespace Garlario.Presentation.Missions
                         }
                     }
                     string vehicule1 = vehicules[Rng.Random.Next(0, vehicules.Count())].Name;
-                    _appController.Add3dObject(vehicule1, EDATA_REQUEST_ID.ObjectDropzone2, true, new Location(dropZoneLocation.Latitude, dropZoneLocation.Longitude + 0.0002), 0, 50, 100, 0.0, 0.0, 1);
+                    _appController.Add3dObject(vehicule1, EDATA_REQUEST_ID7.REQUEST_VEHICULE1, true, new Location(dropZoneLocation.Latitude, dropZoneLocation.Longitude + 0.0002), 0, 50, 100, 0.0, 0.0, 1);
                     string people1 = people[Rng.Random.Next(0, people.Count())].Name;
-                    _appController.Add3dObject(people1, EDATA_REQUEST_ID.ObjectDropzone3, true, new Location(dropZoneLocation.Latitude + 0.0002, dropZoneLocation.Longitude), 0, 0, 180, 0.0, 0.0, 1);
+                    _appController.Add3dObject(people1, EDATA_REQUEST_ID7.REQUEST_PEOPLE1, true, new Location(dropZoneLocation.Latitude + 0.0002, dropZoneLocation.Longitude), 0, 0, 180, 0.0, 0.0, 1);
                     string people2 = people[Rng.Random.Next(0, people.Count())].Name;
-                    _appController.Add3dObject(people2, EDATA_REQUEST_ID.ObjectDropzone4, true, new Location(dropZoneLocation.Latitude + 0.0001, dropZoneLocation.Longitude), 0, 0, 270, 0.0, 0.0, 1);
+                    _appController.Add3dObject(people2, EDATA_REQUEST_ID7.REQUEST_PEOPLE2, true, new Location(dropZoneLocation.Latitude + 0.0001, dropZoneLocation.Longitude), 0, 0, 270, 0.0, 0.0, 1);
                 }
                 if (!fireSmoke)
                 {
-                    _appController.Add3dObject("Neoflysmoke1", EDATA_REQUEST_ID.SmokeObject, true, dropZoneLocation, 0, 0, Rng.Random.Next(1, 355));
+                    _appController.Add3dObject("Neoflysmoke1", EDATA_REQUEST_ID7.REQUEST_SMOKE1, true, dropZoneLocation, 0, 0, Rng.Random.Next(1, 355));
                     fireSmoke = true;
                 }
                 _appController.AddLog(new Log("Less than 3 NM from the drop zone"));
@@ -139,7 +139,7 @@ namespace Garlario.Presentation.Missions
             // length.
             if (step == EStep.DroppingCargo && !_appController.IsSoundActive())
             {
-                _appController.AddLog(new Log("Cargo dropped, you can land where you want", ELogType.Edition));
+                _appController.AddLog(new Log("Cargo dropped, you can land where you want", ELogType.Objective));
                 _appController.PlaySound(PizzaDelivered);
                 job.Failed = false;
                 step = EStep.TravelBack;

@@ -79,11 +79,11 @@ public class InterceptionMission : SpecificMission
                 speedTarget = Convert.ToUInt16(Rng.Random.Next(400, 500));
                 altitudeTarget = Rng.Random.Next(15000, 25000);
             }
-            _appController.Add3dObject(planeToSpawn, EDATA_REQUEST_ID7.DATA_REQUEST_ID_MISC_INT, false, searchLocation, altitudeTarget, speedTarget, headingTarget);
+            _appController.Add3dObject(planeToSpawn, EDATA_REQUEST_ID7.REQUEST_MOVING1, false, searchLocation, altitudeTarget, speedTarget, headingTarget);
             _appController.AddMissionPlot(searchLocation, "Intruder", "green");
             mission.NextObjective = searchLocation;
-            _appController.AddLog(new Core.Model.Log("Less than 3 n.m. from last known position, find the intruder", Core.Enums.ELogType.DEFAULT));
-            _appController.AddLog(new Core.Model.Log($"Target heading: {headingTarget}, alt: very low , speed: {speedTarget}", Core.Enums.ELogType.DEFAULT));
+            _appController.AddLog(new Core.Model.Log("Less than 3 n.m. from last known position, find the intruder", Core.Enums.ELogType.Info));
+            _appController.AddLog(new Core.Model.Log($"Target heading: {headingTarget}, alt: very low , speed: {speedTarget}", Core.Enums.ELogType.Info));
             _appController.PlaySound(EnteringSearchZone);
             step = EStep.InSearchZone;
         }
@@ -105,13 +105,13 @@ public class InterceptionMission : SpecificMission
                 {
                     mission.NextObjective = null;
                     step = EStep.Found;
-                    _appController.AddLog(new Core.Model.Log("Intruder identified, sending info to authorities", Core.Enums.ELogType.INFO));
+                    _appController.AddLog(new Core.Model.Log("Intruder identified, sending info to authorities", Core.Enums.ELogType.Info));
                     _appController.PlaySound(InterceptionOk);
                     job.Failed = false;
                     LandedAllowed = true;
                     step = EStep.TravelBack;
                     // Removes the intruder once it is found so it doesn't stay in the sim.
-                    _appController.RemoveSimconnectObject(EScObject.Simconnectobject, EDATA_REQUEST_ID7.DATA_REQUEST_ID_MISC_INT);
+                    _appController.RemoveSimconnectObject(EScObject.TruckID, EDATA_REQUEST_ID7.REQUEST_MOVING1);
                 }
                                 
             }

@@ -63,7 +63,7 @@ namespace Garlario.Presentation.Missions
             // Just a dummy line to avoid the weird error message on Task returning function
             await Task.CompletedTask;
 
-            if (mission.Status == Enums.EMissionStatus.IN_PROGRESS)
+            if (mission.Status == Enums.EMissionStatus.InFlight)
             {
                 // Distance is measured to the job's arrival location, which serves as the drop
                 // zone centre until the drop starts and it is replaced by the departure location.
@@ -78,7 +78,7 @@ namespace Garlario.Presentation.Missions
                     {
                         step = EStep.FinalClimb;
                         _appController.PlaySound(AlertSound);
-                        _appController.AddLog(new Model.Log("You are 3000ft below parachuting alt. Keep climbing", Enums.ELogType.MissionKeep));
+                        _appController.AddLog(new Model.Log("You are 3000ft below parachuting alt. Keep climbing", Enums.ELogType.Objective));
                     }
                 }
 
@@ -89,7 +89,7 @@ namespace Garlario.Presentation.Missions
                     {
                         step = EStep.Ready;
                         _appController.PlaySound(ReadySound);
-                        _appController.AddLog(new Model.Log("You are in the drop zone, reduce your speed and use parking brake to trigger parachuting", Enums.ELogType.MissionKeep));
+                        _appController.AddLog(new Model.Log("You are in the drop zone, reduce your speed and use parking brake to trigger parachuting", Enums.ELogType.Objective));
                         // Puts the controller into waiting for a parking brake or action trigger;
                         // ActionDone below ends that wait.
                         controller.AwaitAction();
@@ -108,7 +108,7 @@ namespace Garlario.Presentation.Missions
                         step = EStep.Droping;
                         controller.ActionDone();
                         _appController.PlaySound(GoSound);
-                        _appController.AddLog(new Model.Log("Stand by, parachuting...", Enums.ELogType.MissionKeep));
+                        _appController.AddLog(new Model.Log("Stand by, parachuting...", Enums.ELogType.Objective));
 
                         // Don't proceed to arrival because we don't use arrival location for the parachuting, mission is successful
                         job.Failed = false;
@@ -137,7 +137,7 @@ namespace Garlario.Presentation.Missions
                     {
                         step = EStep.Done;
                         _appController.PlaySound(DoneSound);
-                        _appController.AddLog(new Model.Log("Parachuting completed, you can land where you want.", Enums.ELogType.MissionDone));
+                        _appController.AddLog(new Model.Log("Parachuting completed, you can land where you want.", Enums.ELogType.Done));
 
                         // Mission is successful once this step is done
                         job.Failed = false;

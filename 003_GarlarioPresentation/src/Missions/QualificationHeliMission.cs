@@ -107,7 +107,7 @@ namespace Garlario.Presentation.Missions
                     // first call.
                     if (!messageSend)
                     {
-                        _appController.AddLog(new Log("Start your engine(s).", Core.Enums.ELogType.Direction));
+                        _appController.AddLog(new Log("Start your engine(s).", Core.Enums.ELogType.Objective));
                         _appController.PlaySound("/Sounds/QF_StartEngine.mp3", false);
                         step = EStep.WaitEngineStart;
                     }
@@ -117,7 +117,7 @@ namespace Garlario.Presentation.Missions
                     // Waiting for the init sound to finish keeps the two prompts from overlapping.
                     if (plane.EnginesRunning() && !_appController.IsSoundActive())
                     {
-                        _appController.AddLog(new Log("Now that the engine is running, you can take off.", Core.Enums.ELogType.Direction));
+                        _appController.AddLog(new Log("Now that the engine is running, you can take off.", Core.Enums.ELogType.Objective));
                         _appController.PlaySound("/Sounds/QF_CanTakeOff.mp3", false);
                         step = EStep.Takeoff;
                     }
@@ -126,7 +126,7 @@ namespace Garlario.Presentation.Missions
                 {
                     if (!messageSend && !_appController.IsSoundActive())
                     {
-                        _appController.AddLog(new Log("Climb to 15ft AGL and hover", Core.Enums.ELogType.Direction));
+                        _appController.AddLog(new Log("Climb to 15ft AGL and hover", Core.Enums.ELogType.Objective));
                         messageSend = true;
                     }
 
@@ -142,7 +142,7 @@ namespace Garlario.Presentation.Missions
                 {
                     if (!messageSend && !_appController.IsSoundActive())
                     {
-                        _appController.AddLog(new Log("Hover test, keep your position and altitude for 20 seconds.", Core.Enums.ELogType.Direction));
+                        _appController.AddLog(new Log("Hover test, keep your position and altitude for 20 seconds.", Core.Enums.ELogType.Objective));
                         _appController.PlaySound("/Sounds/QF_StartHover.mp3", false);
                         messageSend = true;
                         stationaryAlt = scData.AltAgl;
@@ -166,7 +166,7 @@ namespace Garlario.Presentation.Missions
                     {
                         job.Failed = true;
                         _appController.PlaySound("/Sounds/QF_FailedHover.mp3", false);
-                        _appController.AddLog(new Log("You didn't maintain your position, failed qualification, you can go back to the airport.", Core.Enums.ELogType.Error));
+                        _appController.AddLog(new Log("You didn't maintain your position, failed qualification, you can go back to the airport.", Core.Enums.ELogType.Critical));
                         step = EStep.Finished;
                     }
                     if (stationaryFinished == true)
@@ -182,9 +182,9 @@ namespace Garlario.Presentation.Missions
                     currentHeading = Math.Round(scData.Heading * (180 / Math.PI));
                     if (!_appController.IsSoundActive() && !messageSend)
                     {
-                        _appController.AddLog(new Log("Stationary validated", Core.Enums.ELogType.Validation));
+                        _appController.AddLog(new Log("Stationary validated", Core.Enums.ELogType.Success));
                         _appController.PlaySound("/Sounds/QF_Climb1000.mp3", false);
-                        _appController.AddLog(new Log("Climb to 1000ft AGL.", Core.Enums.ELogType.Direction));
+                        _appController.AddLog(new Log("Climb to 1000ft AGL.", Core.Enums.ELogType.Objective));
                         messageSend = true;
                     }
                     // ratio scales the altitude targets. With ratio 1 the targets are 1000 and
@@ -208,7 +208,7 @@ namespace Garlario.Presentation.Missions
                         referenceHeading = currentHeading;
                         headingSet = true;
                         _appController.PlaySound("/Sounds/QF_Utrun.mp3", false);
-                        _appController.AddLog(new Log("Now do a U turn, remember to watch your bank angle.", Core.Enums.ELogType.Direction));
+                        _appController.AddLog(new Log("Now do a U turn, remember to watch your bank angle.", Core.Enums.ELogType.Objective));
                         messageSend = true;
                     }
 
@@ -249,7 +249,7 @@ namespace Garlario.Presentation.Missions
                     if (!_appController.IsSoundActive() && !messageSend)
                     {
                         _appController.PlaySound("/Sounds/QF_Climb3000.mp3", false);
-                        _appController.AddLog(new Log("Climb to 3000ft AGL, maintain your current heading.", Core.Enums.ELogType.Direction));
+                        _appController.AddLog(new Log("Climb to 3000ft AGL, maintain your current heading.", Core.Enums.ELogType.Objective));
                         messageSend = true;
                     }
 
@@ -297,7 +297,7 @@ namespace Garlario.Presentation.Missions
                     {
                         job.Failed = true;
                         _appController.PlaySound("/Sounds/QF_FailedHeading.mp3", false);
-                        _appController.AddLog(new Log("You didn't maintain your heading, failed qualification, you can go back to the airport.", Core.Enums.ELogType.Error));
+                        _appController.AddLog(new Log("You didn't maintain your heading, failed qualification, you can go back to the airport.", Core.Enums.ELogType.Critical));
                         step = EStep.Finished;
                     }
 
@@ -319,7 +319,7 @@ namespace Garlario.Presentation.Missions
                         referenceHeading = currentHeading;
                         _appController.PlaySound("/Sounds/QF_FlyCircle.mp3", false);
                         messageSend = true;
-                        _appController.AddLog(new Log("Now fly a complete circle and maintain the exact same altitude.", Core.Enums.ELogType.Direction));
+                        _appController.AddLog(new Log("Now fly a complete circle and maintain the exact same altitude.", Core.Enums.ELogType.Objective));
                     }
                     // The altitude band is 200 either side of the reference AltAsl. It is only
                     // enforced once altSet is true, and the reference is captured below, after
@@ -328,7 +328,7 @@ namespace Garlario.Presentation.Missions
                     {
                         job.Failed = true;
                         _appController.PlaySound("/Sounds/QF_FailedAlt.mp3", false);
-                        _appController.AddLog(new Log("You didn't maintain your altitude, you can go back to the airport.", Core.Enums.ELogType.Error));
+                        _appController.AddLog(new Log("You didn't maintain your altitude, you can go back to the airport.", Core.Enums.ELogType.Critical));
                         step = EStep.Finished;
                     }
                     // The reference altitude is taken when the circle prompt finishes, not when
@@ -393,7 +393,7 @@ namespace Garlario.Presentation.Missions
                     {
                         _appController.PlaySound("/Sounds/QF_LandAllowed.mp3", false);
                         messageSend = true;
-                        _appController.AddLog(new Log("Fly a traffic pattern and do your final landing. Remember to land at less than -400 fpm", Core.Enums.ELogType.Direction));
+                        _appController.AddLog(new Log("Fly a traffic pattern and do your final landing. Remember to land at less than -400 fpm", Core.Enums.ELogType.Objective));
                     }
                     // Landing only counts within 3 NM of the departure location, since the flight
                     // returns to where it started.
@@ -403,7 +403,7 @@ namespace Garlario.Presentation.Missions
                         // matching the thresholds below.
                         plane.VsPrevious = scData.Touchdown * -1;
 
-                        _appController.AddLog(new Log("Landed. Speed: " + Math.Round(scData.Airspeed) + "kts, VS: " + Math.Round(plane.VsPrevious) + " fpm", Core.Enums.ELogType.None));
+                        _appController.AddLog(new Log("Landed. Speed: " + Math.Round(scData.Airspeed) + "kts, VS: " + Math.Round(plane.VsPrevious) + " fpm", Core.Enums.ELogType.Info));
 
                         // Only the first ground contact is scored. A later call that is still on
                         // the ground within 3 NM of the departure location moves on to engine
@@ -417,41 +417,41 @@ namespace Garlario.Presentation.Missions
                             if (plane.VsPrevious <= -400)
                             {
                                 _appController.PlaySound("/Sounds/QF_FailedLanding.mp3", false);
-                                _appController.AddLog(new Log("Hard landing, failed qualification", Core.Enums.ELogType.Error));
+                                _appController.AddLog(new Log("Hard landing, failed qualification", Core.Enums.ELogType.Critical));
                                 score = 0;
                                 job.Failed = true;
                                 step = EStep.Finished;
                             }
                             else if (plane.VsPrevious >= -300 && plane.VsPrevious <= -200)
                             {
-                                _appController.AddLog(new Log("Good landing: " + Math.Round(plane.VsPrevious) + " fpm. Score: 1 stars", Core.Enums.ELogType.Landing));
+                                _appController.AddLog(new Log("Good landing: " + Math.Round(plane.VsPrevious) + " fpm. Score: 1 stars", Core.Enums.ELogType.Objective));
                                 score += 1;
                             }
                             else if (plane.VsPrevious > -200 && plane.VsPrevious <= -50)
                             {
-                                _appController.AddLog(new Log("Nice landing: " + Math.Round(plane.VsPrevious) + " fpm. Score: 2 stars", Core.Enums.ELogType.Landing));
+                                _appController.AddLog(new Log("Nice landing: " + Math.Round(plane.VsPrevious) + " fpm. Score: 2 stars", Core.Enums.ELogType.Objective));
                                 score += 2;
                             }
                             else if (plane.VsPrevious > -50 && plane.VsPrevious < 0)
                             {
-                                _appController.AddLog(new Log("Butter Smooth landing: " + Math.Round(plane.VsPrevious) + " fpm. Score: 3 stars", Core.Enums.ELogType.Landing));
+                                _appController.AddLog(new Log("Butter Smooth landing: " + Math.Round(plane.VsPrevious) + " fpm. Score: 3 stars", Core.Enums.ELogType.Objective));
                                 score += 3;
                             }
                             else if (plane.VsPrevious >= 0)
                             {
-                                _appController.AddLog(new Log("Butter Smooth landing on sloped runway. Score: 3 stars", Core.Enums.ELogType.Landing));
+                                _appController.AddLog(new Log("Butter Smooth landing on sloped runway. Score: 3 stars", Core.Enums.ELogType.Objective));
                                 score += 3;
                             }
                             else
                             {
-                                _appController.AddLog(new Log("Bad landing: " + Math.Round(plane.VsPrevious) + " fpm. Score: 0 stars", Core.Enums.ELogType.Landing));
+                                _appController.AddLog(new Log("Bad landing: " + Math.Round(plane.VsPrevious) + " fpm. Score: 0 stars", Core.Enums.ELogType.Objective));
                             }
                             aircraftTouched = true;
                         }
                         else
                         {
                             _appController.PlaySound("/Sounds/QF_StopEngine.mp3", false);
-                            _appController.AddLog(new Log("Go to the parking and shutdown the engine(s).", Core.Enums.ELogType.Direction));
+                            _appController.AddLog(new Log("Go to the parking and shutdown the engine(s).", Core.Enums.ELogType.Objective));
                             messageSend = false;
                             step = EStep.WaitEngineStop;
                         }
@@ -479,7 +479,7 @@ namespace Garlario.Presentation.Missions
                 if ((scData.Bank >= 0.75 || scData.Bank <= -0.75) && scData.OnGround == 0)
                 {
                     _appController.PlaySound("/Sounds/QF_FailedBank.mp3", false);
-                    _appController.AddLog(new Log("Your bank/pitch angle was too high for a qualification flight. Failed Qualification.", Core.Enums.ELogType.Error));
+                    _appController.AddLog(new Log("Your bank/pitch angle was too high for a qualification flight. Failed Qualification.", Core.Enums.ELogType.Critical));
                     job.Failed = true;
                     step = EStep.Finished;
                 }
@@ -487,7 +487,7 @@ namespace Garlario.Presentation.Missions
                 if ((scData.Pitch >= 0.75 || scData.Pitch <= -0.75) && scData.OnGround == 0)
                 {
                     _appController.PlaySound("/Sounds/QF_FailedPitch.mp3", false);
-                    _appController.AddLog(new Log("Your bank/pitch angle was too high for a qualification flight. Failed Qualification.", Core.Enums.ELogType.Error));
+                    _appController.AddLog(new Log("Your bank/pitch angle was too high for a qualification flight. Failed Qualification.", Core.Enums.ELogType.Critical));
                     job.Failed = true;
                     step = EStep.Finished;
                 }

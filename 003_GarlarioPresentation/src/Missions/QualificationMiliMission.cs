@@ -103,7 +103,7 @@ public class QualificationMiliMission : SpecificMission
             job.Failed = false;
             if (!messageSend && plane.EnginesRunning())
             {
-                _appController.AddLog(new Core.Model.Log("Your aircraft needs to be parked with the engine(s) off before starting your qualification.", Core.Enums.ELogType.IMPORTANT));
+                _appController.AddLog(new Core.Model.Log("Your aircraft needs to be parked with the engine(s) off before starting your qualification.", Core.Enums.ELogType.Warning));
                 messageSend = true;
             }
             if (plane.EnginesOff())
@@ -126,7 +126,7 @@ public class QualificationMiliMission : SpecificMission
                 // pass and moves straight on.
                 if (!messageSend)
                 {
-                    _appController.AddLog(new Core.Model.Log("Start your engine(s).", Core.Enums.ELogType.INFO));
+                    _appController.AddLog(new Core.Model.Log("Start your engine(s).", Core.Enums.ELogType.Info));
                     _appController.PlaySound("/Sounds/QM_StartEngine.mp3");
                     step = EStep.WaitEngineStart;
                 }
@@ -136,7 +136,7 @@ public class QualificationMiliMission : SpecificMission
             {
                 if (plane.EnginesRunning() && !_appController.IsSoundActive())
                 {
-                    _appController.AddLog(new Core.Model.Log("Taxi to Runway, keep your ground speed under 25kt. Once at runway turn your landing lights on.", Core.Enums.ELogType.INFO));
+                    _appController.AddLog(new Core.Model.Log("Taxi to Runway, keep your ground speed under 25kt. Once at runway turn your landing lights on.", Core.Enums.ELogType.Info));
                     _appController.PlaySound("/Sounds/QM_Taxi.mp3");
                     step = EStep.Taxi;
                 }
@@ -149,7 +149,7 @@ public class QualificationMiliMission : SpecificMission
                 if (scData.GroundSpeed > 42.2 && !_appController.IsSoundActive())
                 {
                     job.Failed = true;
-                    _appController.AddLog(new Core.Model.Log("Your taxi speed is too fast. Failed.", Core.Enums.ELogType.ERROR));
+                    _appController.AddLog(new Core.Model.Log("Your taxi speed is too fast. Failed.", Core.Enums.ELogType.Crash));
                     _appController.PlaySound("/Sounds/QM_FailTaxi.mp3");
                     step = EStep.Finished;
                     messageSend = true;
@@ -166,7 +166,7 @@ public class QualificationMiliMission : SpecificMission
             {
                 if (!messageSend && !_appController.IsSoundActive())
                 {
-                    _appController.AddLog(new Core.Model.Log("Align with the runway and takeoff", Core.Enums.ELogType.INFO));
+                    _appController.AddLog(new Core.Model.Log("Align with the runway and takeoff", Core.Enums.ELogType.Info));
                     _appController.PlaySound("/Sounds/QM_TakeOff.mp3");
                     messageSend = true;
                 }
@@ -183,9 +183,9 @@ public class QualificationMiliMission : SpecificMission
             {
                 if (!_appController.IsSoundActive() && !messageSend)
                 {
-                    _appController.AddLog(new Core.Model.Log("Nice takeoff", Core.Enums.ELogType.SUCCESS));
+                    _appController.AddLog(new Core.Model.Log("Nice takeoff", Core.Enums.ELogType.Success));
                     _appController.PlaySound("/Sounds/QM_Climb1000.mp3");
-                    _appController.AddLog(new Core.Model.Log("Climb to 1000ft AGL.", Core.Enums.ELogType.INFO));
+                    _appController.AddLog(new Core.Model.Log("Climb to 1000ft AGL.", Core.Enums.ELogType.Info));
                     messageSend = true;
                 }
                 // ratio scales every altitude target; at 1 the goal is 1000 ft AGL.
@@ -199,7 +199,7 @@ public class QualificationMiliMission : SpecificMission
             {
                 if (!_appController.IsSoundActive() && !messageSend)
                 {
-                    _appController.AddLog(new Core.Model.Log("Tactical fly. Descend to under 500 ft AGL and maintain 500 mph for 1 minute ", Core.Enums.ELogType.INFO));
+                    _appController.AddLog(new Core.Model.Log("Tactical fly. Descend to under 500 ft AGL and maintain 500 mph for 1 minute ", Core.Enums.ELogType.Info));
                     messageSend = true;
                 }
                 // The run starts only when both limits are met together and the voice prompt has
@@ -209,7 +209,7 @@ public class QualificationMiliMission : SpecificMission
                     tacticalStarted = true;
                     setTimerTactical(60000);
                     _appController.PlaySound("/Sounds/QM_TacticalInit.mp3");
-                    _appController.AddLog(new Core.Model.Log("Tactical fly started, fly for 1 minute at 500 mph and under 500 feet AGL", Core.Enums.ELogType.INFO));
+                    _appController.AddLog(new Core.Model.Log("Tactical fly started, fly for 1 minute at 500 mph and under 500 feet AGL", Core.Enums.ELogType.Info));
                 }
                 if ((scData.AltAgl < 500 || scData.Airspeed > 500) && (tacticalStarted && !tacticalFinished) && !(_appController.IsSoundActive()))
                 {
@@ -228,13 +228,13 @@ public class QualificationMiliMission : SpecificMission
                 {
                     job.Failed = true;
                     _appController.PlaySound("/Sounds/QM_FailTactical.mp3");
-                    _appController.AddLog(new Core.Model.Log("You failed  the tactical fly, failed qualification, you can go back to the airport.", Core.Enums.ELogType.ERROR));
+                    _appController.AddLog(new Core.Model.Log("You failed  the tactical fly, failed qualification, you can go back to the airport.", Core.Enums.ELogType.Crash));
                     step = EStep.Finished;
                 }
                 if (tacticalFinished && !_appController.IsSoundActive())
                 {
                     _appController.PlaySound("/Sounds/QM_TacticalOK.mp3");
-                    _appController.AddLog(new Core.Model.Log("Tactical fly ok", Core.Enums.ELogType.INFO));
+                    _appController.AddLog(new Core.Model.Log("Tactical fly ok", Core.Enums.ELogType.Info));
                     messageSend = false;
                     // Scoring by lowest altitude and top speed: e.g. min 450 ft with max 620 gives
                     // 3 stars, min 450 with max 550 gives 2, min 650 gives 1, and min above 700
@@ -242,20 +242,20 @@ public class QualificationMiliMission : SpecificMission
                     if(minTacticalAlt <= 700 && minTacticalAlt > 500)
                     {
                         score++;
-                        _appController.AddLog(new Core.Model.Log($"Good tactical flight. Minimum altitude: {minTacticalAlt}, Maximum speed: {maxTacticalSpeed}. Score: 1 star", Core.Enums.ELogType.DONE));
+                        _appController.AddLog(new Core.Model.Log($"Good tactical flight. Minimum altitude: {minTacticalAlt}, Maximum speed: {maxTacticalSpeed}. Score: 1 star", Core.Enums.ELogType.Done));
                     }
                     else if(minTacticalAlt <= 500 && maxTacticalSpeed < 600)
                     {
                         score += 2;
-                        _appController.AddLog(new Core.Model.Log($"Nice tactical flight. Minimum altitude: {minTacticalAlt}, Maximum speed: {maxTacticalSpeed}. Score: 2 star", Core.Enums.ELogType.DONE));
+                        _appController.AddLog(new Core.Model.Log($"Nice tactical flight. Minimum altitude: {minTacticalAlt}, Maximum speed: {maxTacticalSpeed}. Score: 2 star", Core.Enums.ELogType.Done));
                     }
                     else if (minTacticalAlt <= 500 && maxTacticalSpeed >= 600)
                     {
                         score += 3;
-                        _appController.AddLog(new Core.Model.Log($"Excellent tactical flight. Minimum altitude: {minTacticalAlt}, Maximum speed: {maxTacticalSpeed}. Score: 3 star", Core.Enums.ELogType.DONE));
+                        _appController.AddLog(new Core.Model.Log($"Excellent tactical flight. Minimum altitude: {minTacticalAlt}, Maximum speed: {maxTacticalSpeed}. Score: 3 star", Core.Enums.ELogType.Done));
                     } else
                     {
-                        _appController.AddLog(new Core.Model.Log($"Bad tactical flight. Minimum altitude: {minTacticalAlt}, Maximum speed: {maxTacticalSpeed}. Score: 0 star", Core.Enums.ELogType.DONE));
+                        _appController.AddLog(new Core.Model.Log($"Bad tactical flight. Minimum altitude: {minTacticalAlt}, Maximum speed: {maxTacticalSpeed}. Score: 0 star", Core.Enums.ELogType.Done));
                     }
                     // Tactical is the last manoeuvre; after it the flow goes to landing, not back
                     // to Climb.
@@ -273,7 +273,7 @@ public class QualificationMiliMission : SpecificMission
                 if (!_appController.IsSoundActive() && !messageSend)
                 {
                     _appController.PlaySound("/Sounds/QM_Climb9000.mp3");
-                    _appController.AddLog(new Core.Model.Log("Climb to 9000ft AGL, maintain your current heading.", Core.Enums.ELogType.INFO));
+                    _appController.AddLog(new Core.Model.Log("Climb to 9000ft AGL, maintain your current heading.", Core.Enums.ELogType.Info));
                     messageSend = true;
                 }
 
@@ -321,7 +321,7 @@ public class QualificationMiliMission : SpecificMission
                 {
                     job.Failed = true;
                     _appController.PlaySound("/Sounds/QM_FailHeading.mp3");
-                    _appController.AddLog(new Core.Model.Log("You didn't maintain your heading, failed qualification, you can go back to the airport.", Core.Enums.ELogType.ERROR));
+                    _appController.AddLog(new Core.Model.Log("You didn't maintain your heading, failed qualification, you can go back to the airport.", Core.Enums.ELogType.Crash));
                     step = EStep.Finished;
                 }
                 // Reaching 9000×ratio ft AGL ends the climb. bankingSet is cleared so a later
@@ -341,7 +341,7 @@ public class QualificationMiliMission : SpecificMission
                 {
                     _appController.PlaySound("/Sounds/QM_Barrel.mp3");
                     messageSend = true;
-                    _appController.AddLog(new Core.Model.Log("Ok Now do a barrel roll at this altitude", Core.Enums.ELogType.INFO));
+                    _appController.AddLog(new Core.Model.Log("Ok Now do a barrel roll at this altitude", Core.Enums.ELogType.Info));
                 }
                 if (messageSend && !_appController.IsSoundActive())
                 {
@@ -363,7 +363,7 @@ public class QualificationMiliMission : SpecificMission
                     if (barrelLeft && barrelRight && barretTopDown)
                     {
                         _appController.PlaySound("/Sounds/QM_BarrelOk.mp3");
-                        _appController.AddLog(new Core.Model.Log("Barrel roll validated", Core.Enums.ELogType.INFO));
+                        _appController.AddLog(new Core.Model.Log("Barrel roll validated", Core.Enums.ELogType.Info));
                         messageSend = false;
                         step = EStep.Loop;
                     }
@@ -376,7 +376,7 @@ public class QualificationMiliMission : SpecificMission
                 {
                     _appController.PlaySound("/Sounds/QM_Loop.mp3");
                     messageSend = true;
-                    _appController.AddLog(new Core.Model.Log("Now do a loop", Core.Enums.ELogType.INFO));
+                    _appController.AddLog(new Core.Model.Log("Now do a loop", Core.Enums.ELogType.Info));
                 }
                 if (messageSend && !_appController.IsSoundActive())
                 {
@@ -404,7 +404,7 @@ public class QualificationMiliMission : SpecificMission
                     if (loopDone && getAbsolutePitch(scData) > 1.5 && getAbsolutePitch(scData) < 1.6)
                     {
                         _appController.PlaySound("/Sounds/QM_TacticalIntro.mp3");
-                        _appController.AddLog(new Core.Model.Log("Loop validated", Core.Enums.ELogType.INFO));
+                        _appController.AddLog(new Core.Model.Log("Loop validated", Core.Enums.ELogType.Info));
                         messageSend = false;
                         // The order is Climb → Barrel → Loop → Tactical; the enum order is not the
                         // flight order.
@@ -420,7 +420,7 @@ public class QualificationMiliMission : SpecificMission
                 {
                     _appController.PlaySound("/Sounds/QM_finalApproach.mp3");
                     messageSend = true;
-                    _appController.AddLog(new Core.Model.Log("Fly a traffic pattern and do your final landing.", Core.Enums.ELogType.INFO));
+                    _appController.AddLog(new Core.Model.Log("Fly a traffic pattern and do your final landing.", Core.Enums.ELogType.Info));
                 }
 
                 // The landing counts only on ground within 3 NM of the departure point, since the
@@ -430,9 +430,9 @@ public class QualificationMiliMission : SpecificMission
                     // Touchdown is negated so a descent reads as a negative vertical speed in the
                     // log.
                     plane.VsPrevious = scData.Touchdown * -1;
-                    _appController.AddLog(new Core.Model.Log("Landed. Speed: " + Math.Round(scData.Airspeed).ToString() + "kts, VS: " + Math.Round(plane.VsPrevious).ToString() + " fpm", Core.Enums.ELogType.DEFAULT));
+                    _appController.AddLog(new Core.Model.Log("Landed. Speed: " + Math.Round(scData.Airspeed).ToString() + "kts, VS: " + Math.Round(plane.VsPrevious).ToString() + " fpm", Core.Enums.ELogType.Info));
                     _appController.PlaySound("/Sounds/QM_ShutDown.mp3");
-                    _appController.AddLog(new Core.Model.Log("Taxi to parking and shutdown engine(s).", Core.Enums.ELogType.INFO));
+                    _appController.AddLog(new Core.Model.Log("Taxi to parking and shutdown engine(s).", Core.Enums.ELogType.Info));
                     messageSend = false;
                     step = EStep.WaitEngineStop;
                 }
@@ -442,7 +442,7 @@ public class QualificationMiliMission : SpecificMission
                 if (plane.EnginesOff() && !messageSend)
                 {
                     _appController.PlaySound("/Sounds/QM_Success.mp3");
-                    _appController.AddLog(new Core.Model.Log("Military qualification passed.", Core.Enums.ELogType.GO));
+                    _appController.AddLog(new Core.Model.Log("Military qualification passed.", Core.Enums.ELogType.Objective));
                     messageSend = true;
                 }
                 // Finished is set only after the success sound ends, so the completion call

@@ -110,7 +110,7 @@ namespace Garlario.Presentation.Missions
                 {
                     if (messageSend == false)
                     {
-                        _appController.AddLog(new Model.Log("Start your engine(s).", Enums.ELogType.MissionKeep));
+                        _appController.AddLog(new Model.Log("Start your engine(s).", Enums.ELogType.Objective));
                         _appController.PlaySound("/Sounds/qualif-start.mp3");
                         step = EStep.WaitEngineStart;
                     }
@@ -120,7 +120,7 @@ namespace Garlario.Presentation.Missions
                 {
                     if (plane.EnginesRunning() == true && _appController.IsSoundActive() == false)
                     {
-                        _appController.AddLog(new Model.Log("Taxi to Runway, keep your ground speed under 25kt. Once at runway turn your landing lights on.", Enums.ELogType.MissionKeep));
+                        _appController.AddLog(new Model.Log("Taxi to Runway, keep your ground speed under 25kt. Once at runway turn your landing lights on.", Enums.ELogType.Objective));
                         _appController.PlaySound("/Sounds/qualif-taxi.mp3");
                         step = EStep.Taxi;
                     }
@@ -133,7 +133,7 @@ namespace Garlario.Presentation.Missions
                     if (scData.GroundSpeed > 42.2 && _appController.IsSoundActive() == false)
                     {
                         job.Failed = true;
-                        _appController.AddLog(new Model.Log("Your taxi speed is too fast. Failed.", Enums.ELogType.MissionError));
+                        _appController.AddLog(new Model.Log("Your taxi speed is too fast. Failed.", Enums.ELogType.Failed));
                         _appController.PlaySound("/Sounds/qualif-taxitoofast.mp3");
                         step = EStep.Finished;
                         messageSend = true;
@@ -151,7 +151,7 @@ namespace Garlario.Presentation.Missions
                 {
                     if (messageSend == false && _appController.IsSoundActive() == false)
                     {
-                        _appController.AddLog(new Model.Log("Align with the runway and takeoff", Enums.ELogType.MissionKeep));
+                        _appController.AddLog(new Model.Log("Align with the runway and takeoff", Enums.ELogType.Objective));
                         _appController.PlaySound("/Sounds/qualif-takeoff.mp3");
                         messageSend = true;
                     }
@@ -171,16 +171,16 @@ namespace Garlario.Presentation.Missions
                     currentHeading = Math.Round((180 / Math.PI) * scData.Heading);
                     if (_appController.IsSoundActive() == false && messageSend == false)
                     {
-                        _appController.AddLog(new Model.Log("Nice takeoff, remember don’t bank or pitch more than 45° for the entire flight.", Enums.ELogType.MissionDone));
+                        _appController.AddLog(new Model.Log("Nice takeoff, remember don’t bank or pitch more than 45° for the entire flight.", Enums.ELogType.Done));
                         if (liner)
                         {
                             _appController.PlaySound("/Sounds/qualif-climb3000-2.mp3");
-                            _appController.AddLog(new Model.Log("Climb to 3000ft AGL.", Enums.ELogType.MissionKeep));
+                            _appController.AddLog(new Model.Log("Climb to 3000ft AGL.", Enums.ELogType.Objective));
                         }
                         else
                         {
                             _appController.PlaySound("/Sounds/qualif-climb1000.mp3");
-                            _appController.AddLog(new Model.Log("Climb to 1000ft AGL.", Enums.ELogType.MissionKeep));
+                            _appController.AddLog(new Model.Log("Climb to 1000ft AGL.", Enums.ELogType.Objective));
                         }
                         messageSend = true;
                     }
@@ -205,7 +205,7 @@ namespace Garlario.Presentation.Missions
                         referenceHeading = currentHeading;
                         headingSet = true;
                         _appController.PlaySound("/Sounds/qualif-uturn.mp3");
-                        _appController.AddLog(new Model.Log("Now do a U turn, remember to watch your bank angle.", Enums.ELogType.MissionKeep));
+                        _appController.AddLog(new Model.Log("Now do a U turn, remember to watch your bank angle.", Enums.ELogType.Objective));
                         messageSend = true;
                     }
 
@@ -243,12 +243,12 @@ namespace Garlario.Presentation.Missions
                         if (liner)
                         {
                             _appController.PlaySound("/Sounds/qualif-climb9000.mp3");
-                            _appController.AddLog(new Model.Log("Climb to 9000ft AGL, maintain your current heading.", Enums.ELogType.MissionKeep));
+                            _appController.AddLog(new Model.Log("Climb to 9000ft AGL, maintain your current heading.", Enums.ELogType.Objective));
                         }
                         else
                         {
                             _appController.PlaySound("/Sounds/qualif-climb3000.mp3");
-                            _appController.AddLog(new Model.Log("Climb to 3000ft AGL, maintain your current heading.", Enums.ELogType.MissionKeep));
+                            _appController.AddLog(new Model.Log("Climb to 3000ft AGL, maintain your current heading.", Enums.ELogType.Objective));
                         }
                         messageSend = true;
                     }
@@ -292,7 +292,7 @@ namespace Garlario.Presentation.Missions
                     {
                         job.Failed = true;
                         _appController.PlaySound("/Sounds/qualif-headingFailed.mp3");
-                        _appController.AddLog(new Model.Log("You didn't maintain your heading, failed qualification, you can go back to the airport.", Enums.ELogType.MissionError));
+                        _appController.AddLog(new Model.Log("You didn't maintain your heading, failed qualification, you can go back to the airport.", Enums.ELogType.Failed));
                         step = EStep.Finished;
                     }
                     if (scData.AltAgl >= 3000 * ratio && messageSend == true)
@@ -313,7 +313,7 @@ namespace Garlario.Presentation.Missions
                         referenceHeading = currentHeading;
                         _appController.PlaySound("/Sounds/qualif-circle.mp3");
                         messageSend = true;
-                        _appController.AddLog(new Model.Log("Now fly a complete circle and maintain the exact same altitude.", Enums.ELogType.MissionKeep));
+                        _appController.AddLog(new Model.Log("Now fly a complete circle and maintain the exact same altitude.", Enums.ELogType.Objective));
                     }
                     // Altitude may drift by at most 200 ft MSL from the reference. The check needs
                     // altSet, so the first call after the prompt stores the reference first.
@@ -322,7 +322,7 @@ namespace Garlario.Presentation.Missions
                     {
                         job.Failed = true;
                         _appController.PlaySound("/Sounds/qualif-altitudeFailed.mp3");
-                        _appController.AddLog(new Model.Log("You didn't maintain your altitude, you can go back to the airport.", Enums.ELogType.MissionError));
+                        _appController.AddLog(new Model.Log("You didn't maintain your altitude, you can go back to the airport.", Enums.ELogType.Failed));
                         step = EStep.Finished;
                     }
                     if (messageSend == true && _appController.IsSoundActive() == false && altSet == false)
@@ -383,7 +383,7 @@ namespace Garlario.Presentation.Missions
                     {
                         _appController.PlaySound("/Sounds/qualif-tng.mp3");
                         messageSend = true;
-                        _appController.AddLog(new Model.Log("Go back to airport and do a touch'n'go.", Enums.ELogType.MissionKeep));
+                        _appController.AddLog(new Model.Log("Go back to airport and do a touch'n'go.", Enums.ELogType.Objective));
                     }
                     if (scData.OnGround == 1 && aircraftTouched == false && messageSend == true)
                     {
@@ -395,35 +395,35 @@ namespace Garlario.Presentation.Missions
                         if (plane.VsPrevious <= -400)
                         {
                             _appController.PlaySound("/Sounds/qualif-brutal.mp3");
-                            _appController.AddLog(new Model.Log(string.Format("Hard landing, failed qualification: {0} fpm.", Math.Round(plane.VsPrevious)), Enums.ELogType.MissionError));
+                            _appController.AddLog(new Model.Log(string.Format("Hard landing, failed qualification: {0} fpm.", Math.Round(plane.VsPrevious)), Enums.ELogType.Failed));
                             job.Failed = true;
                             step = EStep.Finished;
                         }
                         else if (plane.VsPrevious >= -300 && plane.VsPrevious <= -200)
                         {
-                            _appController.AddLog(new Model.Log(string.Format("Good landing: {0} fpm. Score: 1 star", Math.Round(plane.VsPrevious)), Enums.ELogType.MissionTime));
+                            _appController.AddLog(new Model.Log(string.Format("Good landing: {0} fpm. Score: 1 star", Math.Round(plane.VsPrevious)), Enums.ELogType.Delay));
                             score++;
                         }
                         else if (plane.VsPrevious > -200 && plane.VsPrevious <= -50)
                         {
-                            _appController.AddLog(new Model.Log(string.Format("Nice landing: {0} fpm. Score: 2 stars", Math.Round(plane.VsPrevious)), Enums.ELogType.MissionTime));
+                            _appController.AddLog(new Model.Log(string.Format("Nice landing: {0} fpm. Score: 2 stars", Math.Round(plane.VsPrevious)), Enums.ELogType.Delay));
                             score += 2;
                         }
                         else if (plane.VsPrevious > -50 && plane.VsPrevious < 0)
                         {
-                            _appController.AddLog(new Model.Log(string.Format("Butter Smooth landing: {0} fpm. Score: 3 stars", Math.Round(plane.VsPrevious)), Enums.ELogType.MissionTime));
+                            _appController.AddLog(new Model.Log(string.Format("Butter Smooth landing: {0} fpm. Score: 3 stars", Math.Round(plane.VsPrevious)), Enums.ELogType.Delay));
                             score += 3;
                         }
                         else if (plane.VsPrevious >= 0)
                         {
-                            _appController.AddLog(new Model.Log(string.Format("Butter Smooth landing on sloped runway. Score: 3 stars"), Enums.ELogType.MissionTime));
+                            _appController.AddLog(new Model.Log(string.Format("Butter Smooth landing on sloped runway. Score: 3 stars"), Enums.ELogType.Delay));
                             score += 3;
                         }
                         else
                         {
-                            _appController.AddLog(new Model.Log(string.Format("Bad landing: {0} fpm. Score: 0 star", Math.Round(plane.VsPrevious)), Enums.ELogType.MissionTime));
+                            _appController.AddLog(new Model.Log(string.Format("Bad landing: {0} fpm. Score: 0 star", Math.Round(plane.VsPrevious)), Enums.ELogType.Delay));
                         }
-                        _appController.AddLog(new Model.Log("Now takeoff for the GO portion of the Touch'n'go", Enums.ELogType.MissionTime));
+                        _appController.AddLog(new Model.Log("Now takeoff for the GO portion of the Touch'n'go", Enums.ELogType.Delay));
                         // Only the first ground contact is scored; later contacts during this step
                         // are ignored.
                         aircraftTouched = true;
@@ -442,7 +442,7 @@ namespace Garlario.Presentation.Missions
                     {
                         _appController.PlaySound("/Sounds/qualif-pattern.mp3");
                         messageSend = true;
-                        _appController.AddLog(new Model.Log("Fly a traffic pattern and do your final landing.", Enums.ELogType.MissionKeep));
+                        _appController.AddLog(new Model.Log("Fly a traffic pattern and do your final landing.", Enums.ELogType.Objective));
                     }
                     // The final landing counts only within 3 NM of the departure airport, so
                     // touching down elsewhere doesn't end the circuit.
@@ -451,7 +451,7 @@ namespace Garlario.Presentation.Missions
                         plane.VsPrevious = scData.Touchdown * -1;
                         _appController.AddLog(new Model.Log("Landed. Speed: " + Math.Round(scData.Airspeed).ToString() + "kts, VS: " + Math.Round(plane.VsPrevious).ToString() + " fpm"));
                         _appController.PlaySound("/Sounds/qualif-goparking.mp3");
-                        _appController.AddLog(new Model.Log("Taxi to parking and shutdown engine(s).", Enums.ELogType.MissionKeep));
+                        _appController.AddLog(new Model.Log("Taxi to parking and shutdown engine(s).", Enums.ELogType.Objective));
                         messageSend = false;
                         step = EStep.WaitEngineStop;
                     }
@@ -477,14 +477,14 @@ namespace Garlario.Presentation.Missions
                 if ((scData.Bank >= 0.75 || scData.Bank <= -0.75) && scData.OnGround == 0)
                 {
                     _appController.PlaySound("/Sounds/qualif-bank.mp3");
-                    _appController.AddLog(new Model.Log("Your bank/pitch angle was too high for a qualification flight. Failed Qualification.", Enums.ELogType.MissionError));
+                    _appController.AddLog(new Model.Log("Your bank/pitch angle was too high for a qualification flight. Failed Qualification.", Enums.ELogType.Failed));
                     job.Failed = true;
                     step = EStep.Finished;
                 }
                 if ((scData.Pitch >= 0.75 || scData.Pitch <= -0.75) && scData.OnGround == 0)
                 {
                     _appController.PlaySound("/Sounds/qualif-pitch.mp3");
-                    _appController.AddLog(new Model.Log("Your bank/pitch angle was too high for a qualification flight. Failed Qualification.", Enums.ELogType.MissionError));
+                    _appController.AddLog(new Model.Log("Your bank/pitch angle was too high for a qualification flight. Failed Qualification.", Enums.ELogType.Failed));
                     job.Failed = true;
                     step = EStep.Finished;
                 }

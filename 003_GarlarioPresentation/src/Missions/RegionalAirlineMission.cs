@@ -52,7 +52,7 @@ namespace Garlario.Presentation.Missions
                     this.step = EStep.AtGround;
                 }
                 // Warnings stop once the mission is in progress or the step has left AtGround.
-                if (mission.Status != EMissionStatus.InProgress && this.step == EStep.AtGround)
+                if (mission.Status != EMissionStatus.InFlight && this.step == EStep.AtGround)
                 {
                     DateTime time = DateTime.Now;
                     // Example: with take-off at 10:00, the warning comes after 09:55, but only if
@@ -61,7 +61,7 @@ namespace Garlario.Presentation.Missions
                     if ((time > this.expirationTime.AddMinutes(-5) && this.missionStarted < this.expirationTime.AddMinutes(-5)) && !_appController.IsSoundActive() && !this.fiveMinMessageSaid)
                     {
                         this.fiveMinMessageSaid = true;
-                        _appController.AddLog(new Log("Takeoff planned in 5 minutes.", ELogType.Information));
+                        _appController.AddLog(new Log("Takeoff planned in 5 minutes.", ELogType.Info));
                         _appController.PlaySound(airline_5mn, false);
                     }
                     // From one minute before take-off, while still on the ground, the log shows a
@@ -69,7 +69,7 @@ namespace Garlario.Presentation.Missions
                     if (time > this.expirationTime.AddMinutes(-1) && !this.lateMessageSaid && scData.OnGround > 0 && !_appController.IsSoundActive())
                     {
                         this.lateMessageSaid = true;
-                        _appController.AddLog(new Log("You are late! Take off before: " + this.expirationTime.AddMinutes(10).ToString(), ELogType.Information));
+                        _appController.AddLog(new Log("You are late! Take off before: " + this.expirationTime.AddMinutes(10).ToString(), ELogType.Info));
                         _appController.PlaySound(airline_late, false);
                     }
                     // After the planned time, still on the ground: XP is set to 0 and the reward
@@ -89,7 +89,7 @@ namespace Garlario.Presentation.Missions
 
             // Once airborne the step becomes Onair and never returns to AtGround, so no further
             // warnings are given.
-            if (mission.Status == EMissionStatus.InProgress)
+            if (mission.Status == EMissionStatus.InFlight)
             {
                 this.step = EStep.Onair;
             }

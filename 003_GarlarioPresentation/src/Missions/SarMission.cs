@@ -105,11 +105,11 @@ namespace Garlario.Presentation.Missions
                         // Random.Next's upper bound is exclusive, so the index stays within 0 to
                         // Count-1. Heading is random in the range 1 to 354.
                         string wreck = Msfs.Boats[Rng.Random.Next(0, Msfs.Boats.Count())];
-                        _appController.Add3dObject(wreck, EDATA_REQUEST_ID7.obj1, true, sarLocation, 0, 0, Rng.Random.Next(1, 355), 0, 90, 1);
+                        _appController.Add3dObject(wreck, EDATA_REQUEST_ID7.REQUEST_WRECK, true, sarLocation, 0, 0, Rng.Random.Next(1, 355), 0, 90, 1);
                         string people = Msfs.Sea[Rng.Random.Next(0, Msfs.Sea.Count())];
                         // About 0.0002 degrees north of the wreck, so the survivors are not placed
                         // inside it.
-                        _appController.Add3dObject(people, EDATA_REQUEST_ID7.obj4, true, new Location(sarLocation.Latitude + 0.0002, sarLocation.Longitude), 0, 0, 180, 0, 0, 1);
+                        _appController.Add3dObject(people, EDATA_REQUEST_ID7.REQUEST_PEOPLE1, true, new Location(sarLocation.Latitude + 0.0002, sarLocation.Longitude), 0, 0, 180, 0, 0, 1);
 
                     }
                 }
@@ -118,7 +118,7 @@ namespace Garlario.Presentation.Missions
                     if (Msfs.Planes.Count() > 0)
                     {
                         string wreck = Msfs.Planes[Rng.Random.Next(0, Msfs.Planes.Count())];
-                        _appController.Add3dObject(wreck, EDATA_REQUEST_ID7.obj1, true, sarLocation, 0, 0, Rng.Random.Next(1, 355), 0, 0, 1);
+                        _appController.Add3dObject(wreck, EDATA_REQUEST_ID7.REQUEST_WRECK, true, sarLocation, 0, 0, Rng.Random.Next(1, 355), 0, 0, 1);
                         List<MSFSObject> people = new List<MSFSObject>();
                         foreach (MSFSObject mo in MSFSObject.Load3DObjects())
                         {
@@ -130,7 +130,7 @@ namespace Garlario.Presentation.Missions
                         // Throws if no loaded 3D object has Type 3, because Next(0, 0) returns 0
                         // and index 0 is out of range on an empty list.
                         string peopleName = people[Rng.Random.Next(0, people.Count())].Name;
-                        _appController.Add3dObject(peopleName, EDATA_REQUEST_ID7.obj4, true, new Location(sarLocation.Latitude + 0.0002, sarLocation.Longitude), 0, 0, 180, 0, 0, 1);
+                        _appController.Add3dObject(peopleName, EDATA_REQUEST_ID7.REQUEST_PEOPLE1, true, new Location(sarLocation.Latitude + 0.0002, sarLocation.Longitude), 0, 0, 180, 0, 0, 1);
 
                     }
                 }
@@ -138,11 +138,11 @@ namespace Garlario.Presentation.Missions
                 // The smoke marker is spawned at most once per mission instance.
                 if (fireSmoke == false)
                 {
-                    _appController.Add3dObject("Neoflysmoke1", EDATA_REQUEST_ID7.obj15, true, sarLocation, 0, 0, Rng.Random.Next(1, 355), 0, 0, 1);
+                    _appController.Add3dObject("Neoflysmoke1", EDATA_REQUEST_ID7.REQUEST_SMOKE1, true, sarLocation, 0, 0, Rng.Random.Next(1, 355), 0, 0, 1);
                     fireSmoke = true;
                 }
                 
-                _appController.AddLog(new Log("Less than 3 nm from last known position, use the beacon signal to find the survivors", ELogType.comm));
+                _appController.AddLog(new Log("Less than 3 nm from last known position, use the beacon signal to find the survivors", ELogType.Objective));
                 _appController.PlaySound(EnteringSearchZone);
                 step = EStep.InSearchZone;
             }
@@ -173,7 +173,7 @@ namespace Garlario.Presentation.Missions
                 if (distanceToScene <= 0.5 && step == EStep.InSearchZone)
                 {
                     beaconTimer.Enabled = false;
-                    _appController.AddLog(new Log("Survivors found, you can return to base if you can't land near the crash site", ELogType.pilot));
+                    _appController.AddLog(new Log("Survivors found, you can return to base if you can't land near the crash site", ELogType.Objective));
                     step = EStep.Found;
                     mission.NextObjective = sarLocation;
                     _appController.PlaySound(FoundSurvivor);
@@ -188,8 +188,8 @@ namespace Garlario.Presentation.Missions
                 double distanceToSurvivors = Geolocation.GetDistanceInNM(plane.Location, sarLocation);
                 if (distanceToSurvivors < 1)
                 {
-                    _appController.AddLog(new Log("Landed at rescue zone, set the parking brake", ELogType.comm));
-                    _appController.AddLog(new Log("Bonus for saving survivors: $500 and 10xp",ELogType.story));
+                    _appController.AddLog(new Log("Landed at rescue zone, set the parking brake", ELogType.Objective));
+                    _appController.AddLog(new Log("Bonus for saving survivors: $500 and 10xp",ELogType.Success));
                     // The bonus is persisted right away, so it survives even if the flight later
                     // fails.
                     job.Reward += 500;
@@ -212,12 +212,12 @@ namespace Garlario.Presentation.Missions
                 mission.NextObjective = null;
                 if (_appController.GetSettings().ManualStart)
                 {
-                    _appController.AddLog(new Log("Press the action button", ELogType.none));
+                    _appController.AddLog(new Log("Press the action button", ELogType.Info));
                     controller.AwaitAction();
                 }
                 else
                 {
-                    _appController.AddLog(new Log("Set your parking brake or landing light", ELogType.comm));
+                    _appController.AddLog(new Log("Set your parking brake or landing light", ELogType.Objective));
                 }
                 step = EStep.BoardingSurvivors;
             }
@@ -228,20 +228,20 @@ namespace Garlario.Presentation.Missions
             if (step == EStep.BoardingSurvivors && !_appController.IsSoundActive() && (scData.ParkingBrake > 0 && !_appController.GetSettings().ManualStart || plane.ActionTrigger || scData.LandingLight < 1))
             {
                 controller.ActionDone();
-                _appController.AddLog(new Log("Wait for survivors to board", ELogType.comm));
+                _appController.AddLog(new Log("Wait for survivors to board", ELogType.Objective));
                 _appController.PlaySound(BoardingSurvivor);
                 step = EStep.SurvivorBoarded;
             }
 
             if (step == EStep.SurvivorBoarded && !_appController.IsSoundActive())
             {
-                _appController.AddLog(new Log("Survivor onboard, you can fly to any airport", ELogType.comm));
+                _appController.AddLog(new Log("Survivor onboard, you can fly to any airport", ELogType.Objective));
                 step = EStep.TravelBack;
                 LandedAllowed = true;
             }
             // The thanks clip plays only after a real rescue, not after a find-and-return, and
             // only while the mission status is STILLmISSION.
-            if (mission.Status == EMissionStatus.STILLmISSION && survivorRescued == true && !_appController.IsSoundActive() && step == EStep.TravelBack)
+            if (mission.Status == EMissionStatus.InFlight && survivorRescued == true && !_appController.IsSoundActive() && step == EStep.TravelBack)
             {
                 step = EStep.survivorThanks;
                 _appController.PlaySound(SurvivorThanks);

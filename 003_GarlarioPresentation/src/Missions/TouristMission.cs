@@ -38,20 +38,20 @@ namespace Garlario.Presentation.Missions
             await Task.CompletedTask;
 
             // Everything here runs only while the mission status is TOPOI.
-            if(mission.Status == EMissionStatus.TOPOI)
+            if(mission.Status == EMissionStatus.InFlight)
             {
                 double distanceToPoi = Geolocation.GetDistanceInNM(plane.Location, job.ArrivalLocation);
 
                 // Each stage waits for silence, so prompts never overlap.
                 if (distanceToPoi <= 2 && step == EStep.Before && !_appController.IsSoundActive())
                 {
-                    _appController.AddLog(new Log("Near the POI, get closer and circle it under 1000ft AGL.", ELogType.comm));
+                    _appController.AddLog(new Log("Near the POI, get closer and circle it under 1000ft AGL.", ELogType.Objective));
                     _appController.PlaySound(TwoMilesFromPoi);
                     step = EStep.GetClose;
                 }
                 else if (distanceToPoi <= 1 && step == EStep.GetClose && plane.AltAboveGround <= 1000 && !_appController.IsSoundActive())
                 {
-                    _appController.AddLog(new Log("Taking pictures maintain distance with POI and altitude.", ELogType.comm));
+                    _appController.AddLog(new Log("Taking pictures maintain distance with POI and altitude.", ELogType.Objective));
                     _appController.PlaySound(TurningAroundPOI);
                     step = EStep.Shooting;
                 }
@@ -59,7 +59,7 @@ namespace Garlario.Presentation.Missions
                 {
                     if (distanceToPoi > 1.2)
                     {
-                        _appController.AddLog(new Log("Too far from POI, get closer.", ELogType.error));
+                        _appController.AddLog(new Log("Too far from POI, get closer.", ELogType.Warning));
                         _appController.StopSounds();
                         _appController.PlaySound(TooFarFromPOI);
                         step = EStep.GetClose;
@@ -67,7 +67,7 @@ namespace Garlario.Presentation.Missions
                 }
                 else if (!_appController.IsSoundActive() && step == EStep.Shooting)
                 {
-                    _appController.AddLog(new Log("Photo shooting finished, come back to " + job.Departure + " airport", ELogType.pilot));
+                    _appController.AddLog(new Log("Photo shooting finished, come back to " + job.Departure + " airport", ELogType.Objective));
                     step = EStep.After;
                     _appController.PlaySound(EnoughPhotoTaken);
                     // The destination is switched to the departure point and saved, so the return

@@ -50,7 +50,7 @@ namespace Garlario.Presentation.Missions
                     this.missionStarted = DateTime.Now;
                     step = EStep.AtGround;
                 }
-                if (mission.Status != EMissionStatus.Finishing && step == EStep.AtGround)
+                if (mission.Status != EMissionStatus.InFlight && step == EStep.AtGround)
                 {
                     var time = DateTime.Now;
                     // The 5-minute warning needs missionStarted to be before that window.
@@ -76,14 +76,14 @@ namespace Garlario.Presentation.Missions
                         job.Xp = 0;
                         job.Reward = Convert.ToInt32(job.Reward / 2);
                         job.Save();
-                        _appController.AddLog(new Log("You didn't takeoff on time, we will have to refund some passenger. New reward: $" + job.Reward + ", 0xp granted.", ELogType.Alert));
+                        _appController.AddLog(new Log("You didn't takeoff on time, we will have to refund some passenger. New reward: $" + job.Reward + ", 0xp granted.", ELogType.Warning));
                         _appController.PlaySound(airline_tolate);
                     }
                 }
             }
             // Once Finishing is reached, the step leaves AtGround and the timing warnings stop for
             // good.
-            if(mission.Status == EMissionStatus.Finishing) {
+            if(mission.Status == EMissionStatus.InFlight) {
                 step = EStep.Onair;
             }
         }

@@ -57,7 +57,7 @@ public class VIPHelicoMission : SpecificMission
         if (distanceToPOILocation < 5 && step == EStep.Travel)
         {
             step = EStep.InSearchZone;
-            _appController.AddLog(new Core.Model.Log("Less than 3 NM from the POI landing zone", Core.Enums.ELogType.DEFAULT));
+            _appController.AddLog(new Core.Model.Log("Less than 3 NM from the POI landing zone", Core.Enums.ELogType.Info));
             _appController.PlaySound(NearLZ);
             step = EStep.InSearchZone;
         }
@@ -65,14 +65,14 @@ public class VIPHelicoMission : SpecificMission
         // step.
         if (distanceToPOILocation < 0.5 && scData.OnGround > 0 && step == EStep.InSearchZone)
         {
-            _appController.AddLog(new Core.Model.Log("Landed at POI location", Core.Enums.ELogType.INFO));
+            _appController.AddLog(new Core.Model.Log("Landed at POI location", Core.Enums.ELogType.Info));
             _appController.PlaySound(LandedATPOI);
             step = EStep.LandedAtPOI;
         }
 
         if (step == EStep.LandedAtPOI && !_appController.IsSoundActive())
         {
-            _appController.AddLog(new Core.Model.Log("VIP disembarking: stand by", Core.Enums.ELogType.DEFAULT));
+            _appController.AddLog(new Core.Model.Log("VIP disembarking: stand by", Core.Enums.ELogType.Info));
             _appController.PlaySound(UnloadingVIPSfx);
             // The instruction list is emptied once the VIP is unloading.
             job.Consignes = new List<EConsigne>();
@@ -80,7 +80,7 @@ public class VIPHelicoMission : SpecificMission
         }
         if (step == EStep.UnboardingVIP && !_appController.IsSoundActive())
         {
-            _appController.AddLog(new Core.Model.Log("You can take off and land where you want", Core.Enums.ELogType.DEFAULT));
+            _appController.AddLog(new Core.Model.Log("You can take off and land where you want", Core.Enums.ELogType.Info));
             job.Failed = false;
             _appController.PlaySound(VIPUnloaded);
             step = EStep.TakedoffFromPOIZone;

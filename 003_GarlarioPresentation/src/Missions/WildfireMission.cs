@@ -134,7 +134,7 @@ namespace Garlario.Presentation.Missions
                 }
                 step = EStep.WaitingTakeoff;
             }
-            if (mission.Status == EMissionStatus.Waiting && !_appController.IsSoundActive() && step == EStep.WaitingTakeoff)
+            if (mission.Status == EMissionStatus.WaitingTakeoff && !_appController.IsSoundActive() && step == EStep.WaitingTakeoff)
             {
                 bool isWater = await Geolocation.IsDropZoneInWaterAsync(fireLocation);
                 if (isWater)
@@ -153,7 +153,7 @@ namespace Garlario.Presentation.Missions
                 }
                 step = EStep.Takeoff;
             }
-            if (mission.Status == EMissionStatus.Controlling)
+            if (mission.Status == EMissionStatus.InFlight)
             {
                 
                 if (step == EStep.Takeoff && plane.OnAir)
@@ -190,7 +190,7 @@ namespace Garlario.Presentation.Missions
                     bool isWater = await Geolocation.IsDropZoneInWaterAsync(fireLocation);
                     if (isWater)
                     {
-                        _appController.Add3dObject("Neoflysmoke4", EDATA_REQUEST_ID.Obj2SmokeWater, true, fireLocation);
+                        _appController.Add3dObject("Neoflysmoke4", EDATA_REQUEST_ID7.REQUEST_WATER, true, fireLocation);
                         var obj3D = MSFSObject.Load3DObjects();
                         var boats = new System.Collections.Generic.List<MSFSObject>();
                         foreach (MSFSObject mo in obj3D)
@@ -203,11 +203,11 @@ namespace Garlario.Presentation.Missions
                         // Throws if no 3D object has Type 4, since Next(0, 0) returns 0 and
                         // indexes an empty list.
                         string boat1 = boats[Rng.Random.Next(0, boats.Count())].Name;
-                        _appController.Add3dObject(boat1, EDATA_REQUEST_ID.ObjectDropzone, true, new Location(fireLocation.Latitude, fireLocation.Longitude), 0, 0, Rng.Random.Next(1, 355), 0.0, 90.0, 1);
+                        _appController.Add3dObject(boat1, EDATA_REQUEST_ID7.REQUEST_BOAT1, true, new Location(fireLocation.Latitude, fireLocation.Longitude), 0, 0, Rng.Random.Next(1, 355), 0.0, 90.0, 1);
                     }
                     else
                     {
-                        _appController.Add3dObject("Neoflysmoke5", EDATA_REQUEST_ID.Obj2SmokeWater, true, fireLocation, 0, 0, Rng.Random.Next(1, 355));
+                        _appController.Add3dObject("Neoflysmoke5", EDATA_REQUEST_ID7.REQUEST_WATER, true, fireLocation, 0, 0, Rng.Random.Next(1, 355));
                     }
                 }
                 if (wildfireSize >= 1)
@@ -219,13 +219,13 @@ namespace Garlario.Presentation.Missions
                     smoke2Lon = smoke1Lon + Rng.Random.NextDouble() / 250;
                     fireLocation.Latitude = smoke2Lat;
                     fireLocation.Longitude = smoke2Lon;
-                    _appController.Add3dObject("Neoflysmoke5", EDATA_REQUEST_ID.Obj2Sm2DropZone, true, fireLocation, 0, 0, Rng.Random.Next(1, 355));
+                    _appController.Add3dObject("Neoflysmoke5", EDATA_REQUEST_ID7.REQUEST_SMOKE2, true, fireLocation, 0, 0, Rng.Random.Next(1, 355));
 
                     smoke3Lat = smoke1Lat - Rng.Random.NextDouble() / 250;
                     smoke3Lon = smoke1Lon - Rng.Random.NextDouble() / 250;
                     fireLocation.Latitude = smoke3Lat;
                     fireLocation.Longitude = smoke3Lon;
-                    _appController.Add3dObject("Neoflysmoke5", EDATA_REQUEST_ID.Obj2Sm3DropZone, true, fireLocation);
+                    _appController.Add3dObject("Neoflysmoke5", EDATA_REQUEST_ID7.REQUEST_SMOKE3, true, fireLocation);
                 }
                 if (wildfireSize >= 2)
                 {
@@ -233,13 +233,13 @@ namespace Garlario.Presentation.Missions
                     smoke4Lon = smoke1Lon + Rng.Random.NextDouble() / 250;
                     fireLocation.Latitude = smoke4Lat;
                     fireLocation.Longitude = smoke4Lon;
-                    _appController.Add3dObject("Neoflysmoke5", EDATA_REQUEST_ID.Obj2Sm4DropZone, true, fireLocation);
+                    _appController.Add3dObject("Neoflysmoke5", EDATA_REQUEST_ID7.REQUEST_SMOKE4, true, fireLocation);
 
                     smoke5Lat = smoke1Lat + Rng.Random.NextDouble() / 250;
                     smoke5Lon = smoke1Lon - Rng.Random.NextDouble() / 250;
                     fireLocation.Latitude = smoke5Lat;
                     fireLocation.Longitude = smoke5Lon;
-                    _appController.Add3dObject("Neoflysmoke5", EDATA_REQUEST_ID.Obj2Sm5DropZone, true, fireLocation);
+                    _appController.Add3dObject("Neoflysmoke5", EDATA_REQUEST_ID7.REQUEST_SMOKE5, true, fireLocation);
                 }
                 _appController.AddLog(new Log("Less than 15 NM from the fire"));
             }
@@ -285,33 +285,33 @@ namespace Garlario.Presentation.Missions
 
                 if (Geolocation.GetDistance(plane.Location.Latitude, plane.Location.Longitude, smoke1Lat, smoke1Lon) < 0.3 && !fire1Impact)
                 {
-                    _appController.AddLog(new Log("You hit part of the fire", ELogType.Edition));
+                    _appController.AddLog(new Log("You hit part of the fire", ELogType.Objective));
                     fire1Impact = true;
-                    _appController.RemoveSimconnectObject(EScObject.DropZoneObj1, EDATA_REQUEST_ID.Obj2SmokeWater);
+                    _appController.RemoveSimconnectObject(EScObject.WaterID, EDATA_REQUEST_ID7.REQUEST_WATER);
                 }
                 if (Geolocation.GetDistance(plane.Location.Latitude, plane.Location.Longitude, smoke2Lat, smoke2Lon) < 0.3 && !fire2Impact)
                 {
-                    _appController.AddLog(new Log("You hit part of the fire", ELogType.Edition));
+                    _appController.AddLog(new Log("You hit part of the fire", ELogType.Objective));
                     fire2Impact = true;
-                    _appController.RemoveSimconnectObject(EScObject.SmokeObj2, EDATA_REQUEST_ID.Obj2Sm2DropZone);
+                    _appController.RemoveSimconnectObject(EScObject.Smoke2ID, EDATA_REQUEST_ID7.REQUEST_SMOKE2);
                 }
                 if (Geolocation.GetDistance(plane.Location.Latitude, plane.Location.Longitude, smoke3Lat, smoke3Lon) < 0.3 && !fire3Impact)
                 {
-                    _appController.AddLog(new Log("You hit part of the fire", ELogType.Edition));
+                    _appController.AddLog(new Log("You hit part of the fire", ELogType.Objective));
                     fire3Impact = true;
-                    _appController.RemoveSimconnectObject(EScObject.SmokeObj3, EDATA_REQUEST_ID.Obj2Sm3DropZone);
+                    _appController.RemoveSimconnectObject(EScObject.Smoke3ID, EDATA_REQUEST_ID7.REQUEST_SMOKE3);
                 }
                 if (Geolocation.GetDistance(plane.Location.Latitude, plane.Location.Longitude, smoke4Lat, smoke4Lon) < 0.3 && !fire4Impact)
                 {
-                    _appController.AddLog(new Log("You hit part of the fire", ELogType.Edition));
+                    _appController.AddLog(new Log("You hit part of the fire", ELogType.Objective));
                     fire4Impact = true;
-                    _appController.RemoveSimconnectObject(EScObject.SmokeObj4, EDATA_REQUEST_ID.Obj2Sm4DropZone);
+                    _appController.RemoveSimconnectObject(EScObject.Smoke4ID, EDATA_REQUEST_ID7.REQUEST_SMOKE4);
                 }
                 if (Geolocation.GetDistance(plane.Location.Latitude, plane.Location.Longitude, smoke5Lat, smoke5Lon) < 0.3 && !fire5Impact)
                 {
-                    _appController.AddLog(new Log("You hit part of the fire", ELogType.Edition));
+                    _appController.AddLog(new Log("You hit part of the fire", ELogType.Objective));
                     fire5Impact = true;
-                    _appController.RemoveSimconnectObject(EScObject.SmokeObj5, EDATA_REQUEST_ID.Obj2Sm5DropZone);
+                    _appController.RemoveSimconnectObject(EScObject.Smoke5ID, EDATA_REQUEST_ID7.REQUEST_SMOKE5);
                 }
             }
             // Success needs every smoke of the chosen size hit; unspawned smokes keep their
@@ -319,7 +319,7 @@ namespace Garlario.Presentation.Missions
             if (((wildfireSize == 0 && fire1Impact) || (wildfireSize == 1 && fire1Impact && fire2Impact && fire3Impact) || (wildfireSize == 2 && fire1Impact && fire2Impact && fire3Impact && fire4Impact && fire5Impact)) && !_appController.IsSoundActive() && !congratulations)
             {
                 _appController.PlaySound(AllFireExtinguished);
-                _appController.AddLog(new Log("Fire extinguished, you can land at any airport", ELogType.Edition));
+                _appController.AddLog(new Log("Fire extinguished, you can land at any airport", ELogType.Objective));
                 congratulations = true;
                 job.Failed = false;
                 LandedAllowed = true;

@@ -719,7 +719,7 @@ namespace Garlario.ui.components {
                     if (tmp != null && tmp.Id != 0){
                         _presenter.SetTooltip(hasPlanePictureBox,
                             "FA is assigned to:\r " + tmp.Livery.Name + "\rClick to open aircraft in hangar",
-                            Core.Enums.ELogType.Garlario);
+                            Core.Enums.ELogType.Info);
                     }
                 }
                 else
@@ -749,47 +749,47 @@ namespace Garlario.ui.components {
                 {
                     case Core.Enums.EAiFlightStatus.Loading:
                         flyStatusPB.Image = new System.Drawing.Bitmap((System.Drawing.Bitmap) Properties.Resources.ResourceManager.GetObject("fs_loading"));
-                        _presenter.SetTooltip(flyStatusPB, "Flight status: loading/embarking",Core.Enums.ELogType.Garlario);
+                        _presenter.SetTooltip(flyStatusPB, "Flight status: loading/embarking",Core.Enums.ELogType.Info);
                         break;
                     case Core.Enums.EAiFlightStatus.EngineOn:
                         flyStatusPB.Image = new System.Drawing.Bitmap((System.Drawing.Bitmap) Properties.Resources.ResourceManager.GetObject("fs_engineOn"));
-                        _presenter.SetTooltip(flyStatusPB, "Flight status: starting engine(s)",Core.Enums.ELogType.Garlario);
+                        _presenter.SetTooltip(flyStatusPB, "Flight status: starting engine(s)",Core.Enums.ELogType.Info);
                         break;
                     case Core.Enums.EAiFlightStatus.TaxiDep:
                         flyStatusPB.Image = new System.Drawing.Bitmap((System.Drawing.Bitmap) Properties.Resources.ResourceManager.GetObject("fs_taxiDep"));
-                        _presenter.SetTooltip(flyStatusPB, "Flight status: taxiing to runway",Core.Enums.ELogType.Garlario);
+                        _presenter.SetTooltip(flyStatusPB, "Flight status: taxiing to runway",Core.Enums.ELogType.Info);
                         break;
                     case Core.Enums.EAiFlightStatus.Takeoff:
                         flyStatusPB.Image = new System.Drawing.Bitmap((System.Drawing.Bitmap) Properties.Resources.ResourceManager.GetObject("fs_takeoff"));
-                        _presenter.SetTooltip(flyStatusPB, "Flight status: taking off",Core.Enums.ELogType.Garlario);
+                        _presenter.SetTooltip(flyStatusPB, "Flight status: taking off",Core.Enums.ELogType.Info);
                         break;
                     case Core.Enums.EAiFlightStatus.Cruise:
                         flyStatusPB.Image = new System.Drawing.Bitmap((System.Drawing.Bitmap) Properties.Resources.ResourceManager.GetObject("fs_cruise"));
-                        _presenter.SetTooltip(flyStatusPB, "Flight status: flying at cruise speed",Core.Enums.ELogType.Garlario);
+                        _presenter.SetTooltip(flyStatusPB, "Flight status: flying at cruise speed",Core.Enums.ELogType.Info);
                         break;
                     case Core.Enums.EAiFlightStatus.Approach:
                         flyStatusPB.Image = new System.Drawing.Bitmap((System.Drawing.Bitmap) Properties.Resources.ResourceManager.GetObject("fs_approach"));
-                        _presenter.SetTooltip(flyStatusPB, "Flight status: approaching at low speed",Core.Enums.ELogType.Garlario);
+                        _presenter.SetTooltip(flyStatusPB, "Flight status: approaching at low speed",Core.Enums.ELogType.Info);
                         break;
                     case Core.Enums.EAiFlightStatus.Landing:
                         flyStatusPB.Image = new System.Drawing.Bitmap((System.Drawing.Bitmap) Properties.Resources.ResourceManager.GetObject("fs_landing"));
-                        _presenter.SetTooltip(flyStatusPB, "Flight status: landing at destination",Core.Enums.ELogType.Garlario);
+                        _presenter.SetTooltip(flyStatusPB, "Flight status: landing at destination",Core.Enums.ELogType.Info);
                         break;
                     case Core.Enums.EAiFlightStatus.TaxiArv:
                         flyStatusPB.Image = new System.Drawing.Bitmap((System.Drawing.Bitmap) Properties.Resources.ResourceManager.GetObject("fs_taxiArv"));
-                        _presenter.SetTooltip(flyStatusPB, "Flight status: taxiing to parking",Core.Enums.ELogType.Garlario);
+                        _presenter.SetTooltip(flyStatusPB, "Flight status: taxiing to parking",Core.Enums.ELogType.Info);
                         break;
                     case Core.Enums.EAiFlightStatus.EngineOff:
                         flyStatusPB.Image = new System.Drawing.Bitmap((System.Drawing.Bitmap) Properties.Resources.ResourceManager.GetObject("fs_engineOff"));
-                        _presenter.SetTooltip(flyStatusPB, "Flight status: shutting down engine(s)",Core.Enums.ELogType.Garlario);
+                        _presenter.SetTooltip(flyStatusPB, "Flight status: shutting down engine(s)",Core.Enums.ELogType.Info);
                         break;
                     case Core.Enums.EAiFlightStatus.Unloading:
                         flyStatusPB.Image = new System.Drawing.Bitmap((System.Drawing.Bitmap) Properties.Resources.ResourceManager.GetObject("fs_unloading"));
-                        _presenter.SetTooltip(flyStatusPB, "Flight status: unloading/disembarking",Core.Enums.ELogType.Garlario);
+                        _presenter.SetTooltip(flyStatusPB, "Flight status: unloading/disembarking",Core.Enums.ELogType.Info);
                         break;
-                    case Core.Enums.EAiFlightStatus.NonAssigned:
+                    case Core.Enums.EAiFlightStatus.None:
                         flyStatusPB.Image = null;
-                        _presenter.SetTooltip(flyStatusPB, "No current flight",Core.Enums.ELogType.Garlario);
+                        _presenter.SetTooltip(flyStatusPB, "No current flight",Core.Enums.ELogType.Info);
                         break;
                     default:
                         

@@ -124,18 +124,18 @@ namespace Garlario.ui.components {
                 HasPlaneAffected = true;
                 _presenter.SetTooltip(hasPlanePictureBox,
                     "FA is assigned to:\r " + tmp.Livery.Name + "\rClick to open aircraft in hangar",
-                    Core.Enums.ELogType.Garlario);
+                    Core.Enums.ELogType.Info);
             } else {
                 HasPlaneAffected = false;
             }
-            _presenter.SetTooltip(firePB, "Fire this FA",Core.Enums.ELogType.Garlario);
-            _presenter.SetTooltip(pictureBox8, "PAX care: better at keeping pax happy",Core.Enums.ELogType.Garlario);
-            _presenter.SetTooltip(pictureBox5, "Flight security: better at flight security",Core.Enums.ELogType.Garlario);
-            _presenter.SetTooltip(pictureBox4, "Health: Tired FA are less efficient to take care of pax",Core.Enums.ELogType.Garlario);
-            _presenter.SetTooltip(moveToHelpPictureBox, "Move FA to a new location, enter new location or select an aircraft place",Core.Enums.ELogType.Garlario);
-            _presenter.SetTooltip(towerPB, "Enter an ICAO, Enter key to calculate price",Core.Enums.ELogType.Garlario);
-            _presenter.SetTooltip(planePB, "Select an aircraft place",Core.Enums.ELogType.Garlario);
-            _presenter.SetTooltip(movePlayerPictureBox, "Move flight attendant to a new location",Core.Enums.ELogType.Garlario);
+            _presenter.SetTooltip(firePB, "Fire this FA",Core.Enums.ELogType.Info);
+            _presenter.SetTooltip(pictureBox8, "PAX care: better at keeping pax happy",Core.Enums.ELogType.Info);
+            _presenter.SetTooltip(pictureBox5, "Flight security: better at flight security",Core.Enums.ELogType.Info);
+            _presenter.SetTooltip(pictureBox4, "Health: Tired FA are less efficient to take care of pax",Core.Enums.ELogType.Info);
+            _presenter.SetTooltip(moveToHelpPictureBox, "Move FA to a new location, enter new location or select an aircraft place",Core.Enums.ELogType.Info);
+            _presenter.SetTooltip(towerPB, "Enter an ICAO, Enter key to calculate price",Core.Enums.ELogType.Info);
+            _presenter.SetTooltip(planePB, "Select an aircraft place",Core.Enums.ELogType.Info);
+            _presenter.SetTooltip(movePlayerPictureBox, "Move flight attendant to a new location",Core.Enums.ELogType.Info);
             
         }
 
@@ -208,7 +208,7 @@ namespace Garlario.ui.components {
                 e.SuppressKeyPress = true;
                 // An ICAO containing an apostrophe is rejected before it reaches the presenter.
                 if (emailHiredPilottextBox.Text.Contains("'")){
-                    showDialogBox("Manager", "Invalid ICAO", "", "", EDialogueType.Default);
+                    showDialogBox("Manager", "Invalid ICAO", "", "", EDialogueType.Info);
                 } else{
                     if (emailHiredPilottextBox.Text != ""){
                         (int cost, int dist) = _presenter.CalculateMovingFACost(emailHiredPilottextBox.Text, Id);
@@ -233,7 +233,7 @@ namespace Garlario.ui.components {
 
         private void pictureBox6_Click(object sender, EventArgs e){
                if (emailHiredPilottextBox.Text.Contains("'")){
-                   showDialogBox("Flight attendant", "Invalid ICAO", "", "", EDialogueType.Default);
+                   showDialogBox("Flight attendant", "Invalid ICAO", "", "", EDialogueType.Info);
                } else{
                    if (emailHiredPilottextBox.Text != ""){
                        // The move is requested with the typed text as it stands. The price shown
@@ -241,7 +241,7 @@ namespace Garlario.ui.components {
                        _presenter.MoveFAToNewLocation(emailHiredPilottextBox.Text, this.Id);
                        moveStaffPanel.Visible = false;
                    } else{
-                       showDialogBox("Flight attendant", "You must enter an airport ICAO", "", "", EDialogueType.Default);
+                       showDialogBox("Flight attendant", "You must enter an airport ICAO", "", "", EDialogueType.Info);
                    }
                }
         }
@@ -256,7 +256,7 @@ namespace Garlario.ui.components {
                     moveStaffPanel.Visible = false;
                 }
             } else{
-                showDialogBox("Flight attendant", "You must select an aricraft place", "", "", EDialogueType.Default);
+                showDialogBox("Flight attendant", "You must select an aricraft place", "", "", EDialogueType.Info);
             }
         }
 

@@ -143,10 +143,10 @@ namespace Garlario.ui.components
               avatarPanel.BackgroundImage = new Bitmap((Bitmap)Properties.Resources.ResourceManager.GetObject(pilotName));
 
             locationLabel.Text = aiFA.ICAO;
-            _presenter.SetTooltip(this.pictureBox8, "PAX care: better at keeping pax happy", ELogType.None);
-            _presenter.SetTooltip(this.pictureBox5, "Flight security: better at flight security", ELogType.None);
-            _presenter.SetTooltip(this.pictureBox4, "Weight", ELogType.None);
-            _presenter.SetTooltip(this.hirePilotPictureBox, "Hire this flight attendant", ELogType.None);
+            _presenter.SetTooltip(this.pictureBox8, "PAX care: better at keeping pax happy", ELogType.Info);
+            _presenter.SetTooltip(this.pictureBox5, "Flight security: better at flight security", ELogType.Info);
+            _presenter.SetTooltip(this.pictureBox4, "Weight", ELogType.Info);
+            _presenter.SetTooltip(this.hirePilotPictureBox, "Hire this flight attendant", ELogType.Info);
 
         }
 

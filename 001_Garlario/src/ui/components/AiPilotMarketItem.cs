@@ -177,15 +177,15 @@ namespace Garlario.ui.components
             }
 
             // Skill tooltips
-            _presenter.SetTooltip(pictureBox8, "Focus: better at landing and maneuvering", Core.Enums.ELogType.LOAD);
-            _presenter.SetTooltip(pictureBox5, "Agility: better long flight and endurance", Core.Enums.ELogType.LOAD);
-            _presenter.SetTooltip(pictureBox2, "Endurance: slower health loss", Core.Enums.ELogType.LOAD);
-            _presenter.SetTooltip(pictureBox4, "Weight", Core.Enums.ELogType.LOAD);
-            _presenter.SetTooltip(rankPictureBox, aiPilot.Rank.ToString(), Core.Enums.ELogType.LOAD);
+            _presenter.SetTooltip(pictureBox8, "Focus: better at landing and maneuvering", Core.Enums.ELogType.Info);
+            _presenter.SetTooltip(pictureBox5, "Agility: better long flight and endurance", Core.Enums.ELogType.Info);
+            _presenter.SetTooltip(pictureBox2, "Endurance: slower health loss", Core.Enums.ELogType.Info);
+            _presenter.SetTooltip(pictureBox4, "Weight", Core.Enums.ELogType.Info);
+            _presenter.SetTooltip(rankPictureBox, aiPilot.Rank.ToString(), Core.Enums.ELogType.Info);
 
             // Categories tooltip
-            _presenter.SetTooltip(categoriesLabel, "Pilot qualifications", Core.Enums.ELogType.LOAD);
-            _presenter.SetTooltip(hirePilotPictureBox, "Hire this pilot", Core.Enums.ELogType.LOAD);
+            _presenter.SetTooltip(categoriesLabel, "Pilot qualifications", Core.Enums.ELogType.Info);
+            _presenter.SetTooltip(hirePilotPictureBox, "Hire this pilot", Core.Enums.ELogType.Info);
         }
 
         private void hirePilotPictureBox_Click(object sender, EventArgs e)

@@ -162,23 +162,23 @@ namespace Garlario.ui.components
             {
                 Settings set = _presenter.GetSettings();
 
-                if (set.MapType == EMapType.NEO)
+                if (set.MapType == EMapType.GarlaRioOSM)
                 {
                     myGMap.MapProvider = CyclOSMProvider.Instance;
                 }
-                else if (set.MapType == EMapType.GoogleSatellite)
+                else if (set.MapType == EMapType.GoogleSatelliteMap)
                 {
                     myGMap.MapProvider = GoogleSatelliteMapProvider.Instance;
                 }
-                else if (set.MapType == EMapType.GoogleStreet)
+                else if (set.MapType == EMapType.GoogleMap)
                 {
                     myGMap.MapProvider = GoogleMapProvider.Instance;
                 }
-                else if (set.MapType == EMapType.GoogleHybride)
+                else if (set.MapType == EMapType.GoogleHybrid)
                 {
                     myGMap.MapProvider = GoogleHybridMapProvider.Instance;
                 }
-                else if (set.MapType == EMapType.OpenStreet)
+                else if (set.MapType == EMapType.Openstreet)
                 {
                     myGMap.MapProvider = GarlaRioOsmProvider.Instance;
                 }
@@ -2797,7 +2797,7 @@ namespace Garlario.ui.components
 
                 // Helipad-only airports are hidden except on these panels, where helicopters may
                 // be used.
-                if (panel != EPanel.DAILY_MISSIONS && panel != EPanel.FREELANCE && panel != EPanel.SELECT_PLANE_TO_RENT && panel != EPanel.STAFF_PILOTS)
+                if (panel != EPanel.Mission && panel != EPanel.Freelance && panel != EPanel.PlaneMarket && panel != EPanel.Staff)
                 {
                     if (airport.Helipad && airport.RunwayLenghtMax == 0)
                     {
@@ -2893,35 +2893,35 @@ namespace Garlario.ui.components
                 marker.ICAO = airport.Ident;
                 marker.ToolTipText = GetAirportTooltip(airport);
 
-                if (panel == EPanel.SELECT_PLANE_TO_RENT)
+                if (panel == EPanel.PlaneMarket)
                 {
                     NearbyPushpinsMarketLayer.Markers.Add(marker);
 
                 }
-                else if (panel == EPanel.AI_PILOT_PROPOSE_JOB)
+                else if (panel == EPanel.Freelance)
                 {
                     NearbyPushpinsAIPilotLayer.Markers.Add(marker);
 
                 }
-                else if (panel == EPanel.BROWSE_LIVERIES)
+                else if (panel == EPanel.Freelance)
                 {
 
                     NearbyPushpinsAirlineLayer.Markers.Add(marker);
 
                 }
-                else if (panel == EPanel.DAILY_MISSIONS)
+                else if (panel == EPanel.Mission)
                 {
                     NearbyPushpinsMissionLayer.Markers.Add(marker);
 
                 }
-                else if (panel == EPanel.FREELANCE)
+                else if (panel == EPanel.Freelance)
                 {
                     NearbyPushpinsFreelanceLayer.Markers.Add(marker);
 
                 }
                 else
                 {
-                    if (panel != EPanel.STAFF_PILOTS)
+                    if (panel != EPanel.Staff)
                     {
                         if (airport.Helipad && airport.RunwayLenghtMax == 0)
                         {
@@ -3182,7 +3182,7 @@ namespace Garlario.ui.components
                 marketMarker.ToolTipText = "\n" + airport.Ident + " " + airport.Name + "\n" + airport.City + "\nCat: " + category + "\n" + fuel + "\n" + elevation + "\n" + longest + "\n" + runway;
 
                 marketMarker.Bitmap = new Bitmap(Properties.Resources.market_search_buy);
-                if (tradeType == ETradeType.BUY)
+                if (tradeType == ETradeType.Buy)
                 {
                     marketMarker.Bitmap = new Bitmap(Properties.Resources.market_search_sell);
                 }
@@ -3670,23 +3670,23 @@ namespace Garlario.ui.components
         /// </summary>
         public void SetMapType(EMapType mapType)
         {
-            if (mapType == EMapType.NEO)
+            if (mapType == EMapType.GarlaRioOSM)
             {
                 myGMap.MapProvider = CyclOSMProvider.Instance;
             }
-            else if (mapType == EMapType.GoogleSatellite)
+            else if (mapType == EMapType.GoogleSatelliteMap)
             {
                 myGMap.MapProvider = GoogleSatelliteMapProvider.Instance;
             }
-            else if (mapType == EMapType.GoogleStreet)
+            else if (mapType == EMapType.GoogleMap)
             {
                 myGMap.MapProvider = GoogleMapProvider.Instance;
             }
-            else if (mapType == EMapType.GoogleHybride)
+            else if (mapType == EMapType.GoogleHybrid)
             {
                 myGMap.MapProvider = GoogleHybridMapProvider.Instance;
             }
-            else if (mapType == EMapType.OpenStreet)
+            else if (mapType == EMapType.Openstreet)
             {
                 myGMap.MapProvider = GarlaRioOsmProvider.Instance;
             }

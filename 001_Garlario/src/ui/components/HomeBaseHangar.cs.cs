@@ -75,7 +75,7 @@ namespace Garlario.ui.components {
 			nameLabel.Text = data.ICAO + " " + homeBasefeature.Name;
 			Pricelabel.Text = Convertion.NumberToStringDollar(homeBasefeature.Price);
 
-			_presenter.SetTooltip(avatarPanel, homeBasefeature.Description, ELogType.LOG_INFO);
+			_presenter.SetTooltip(avatarPanel, homeBasefeature.Description, ELogType.Info);
 
 			// Owned hangars hide the buy button; the sell button keeps its designer visibility in
 			// both branches.
@@ -93,7 +93,7 @@ namespace Garlario.ui.components {
 			var bmp = new Bitmap((Bitmap)objBmp);
 			avatarPanel.BackgroundImage = bmp;
 
-			_presenter.SetTooltip(buyItemPictureBox, "Buy this item for your homebase.", ELogType.LOG_INFO);
+			_presenter.SetTooltip(buyItemPictureBox, "Buy this item for your homebase.", ELogType.Info);
 		}
 
 		private void hirePilotPictureBox_Click(object sender, EventArgs e) {
@@ -103,13 +103,13 @@ namespace Garlario.ui.components {
 		private void HomeBaseItem_MouseClick(object sender, MouseEventArgs e) {
 			// The feature is fetched again on each click rather than cached, so the type check
 			// reflects the current data for this Id.
-			if (HomeBaseFeature.GetHomeBaseFeatureBytID(Id).Type == EHomeBaseType.HANGAR) {
+			if (HomeBaseFeature.GetHomeBaseFeatureBytID(Id).Type == EHomeBaseType.Hangar) {
 				_presenter.SelectItemsFitingHangar(Id);
 			}
 		}
 
 		private void avatarPanel_MouseClick(object sender, MouseEventArgs e) {
-			if (HomeBaseFeature.GetHomeBaseFeatureBytID(Id).Type == EHomeBaseType.HANGAR) {
+			if (HomeBaseFeature.GetHomeBaseFeatureBytID(Id).Type == EHomeBaseType.Hangar) {
 				_presenter.SelectItemsFitingHangar(Id);
 			}
 		}

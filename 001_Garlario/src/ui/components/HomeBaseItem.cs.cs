@@ -88,8 +88,8 @@ namespace Garlario.ui.components {
 			var bmp = new Bitmap((Bitmap)objBmp);
 			avatarPanel.BackgroundImage = bmp;
 
-			_presenter.SetTooltip(buyItemPictureBox, "Buy this item for your homebase.", ELogType.LOG_INFO);
-			_presenter.SetTooltip(avatarPanel, homeBasefeature.Description, ELogType.LOG_INFO);
+			_presenter.SetTooltip(buyItemPictureBox, "Buy this item for your homebase.", ELogType.Info);
+			_presenter.SetTooltip(avatarPanel, homeBasefeature.Description, ELogType.Info);
 		}
 
 		private void hirePilotPictureBox_Click(object sender, EventArgs e) {
@@ -99,7 +99,7 @@ namespace Garlario.ui.components {
 		private void HomeBaseItem_MouseClick(object sender, MouseEventArgs e) {
 			// Only hangar features react to clicks: the card is greyed and the presenter selects
 			// the items that fit it. The grey stays until something else resets BackColor.
-			if (HomeBaseFeature.GetHomeBaseFeatureBytID(Id).Type == EHomeBaseType.HANGAR) {
+			if (HomeBaseFeature.GetHomeBaseFeatureBytID(Id).Type == EHomeBaseType.Hangar) {
 				BackColor = Color.Gray;
 				_presenter.SelectItemsFitingHangar(Id);
 			}

@@ -35,11 +35,11 @@ namespace Garlario.ui.components
             {
                 Type = ESelectableType.Pilot;
             }
-            else if (crew.Type == ECrewType.StaffPilot)
+            else if (crew.Type == ECrewType.AiPilot)
             {
                 Type = ESelectableType.Pilot;
             }
-            else if (crew.Type == ECrewType.StaffManager)
+            else if (crew.Type == ECrewType.Manager)
             {
                 Type = ESelectableType.Manager;
             }
@@ -76,7 +76,7 @@ namespace Garlario.ui.components
             // Pilots can be chosen on the mail, flight start and plane trade screens.
             if (Type == ESelectableType.Pilot)
             {
-                if (activePanel == EPanel.MailPanel || activePanel == EPanel.FlightStartPanel || activePanel == EPanel.PlaneTradePanel)
+                if (activePanel == EPanel.Staff || activePanel == EPanel.Mission || activePanel == EPanel.PlaneMarket)
                 {
                     _presenter.ChangePilot(Crew.Id, Crew.Type);
                     _presenter.RemoveCrewSelectionPanel();
@@ -85,7 +85,7 @@ namespace Garlario.ui.components
 
             // The revenue share screen takes a pilot as its manager. Those screens never overlap
             // with the pilot screens above, so at most one change runs per click.
-            if (Type == ESelectableType.Manager || (Type == ESelectableType.Pilot && activePanel == EPanel.RevenueShareCenterPanel))
+            if (Type == ESelectableType.Manager || (Type == ESelectableType.Pilot && activePanel == EPanel.Airline))
             {
                 _presenter.ChangeManager(Crew.Id, Crew.Type);
                 _presenter.RemoveCrewSelectionPanel();
@@ -108,11 +108,11 @@ namespace Garlario.ui.components
         /// </summary>
         private void HasPlanePictureBox_Click(object sender, EventArgs e)
         {
-            if (Crew.Type == ECrewType.StaffPilot)
+            if (Crew.Type == ECrewType.AiPilot)
             {
                 _presenter.AssignedPlaneCLicked(Crew.crewAffectedid);
             }
-            else if (Crew.Type == ECrewType.StaffFlightAttendant)
+            else if (Crew.Type == ECrewType.Attendent)
             {
                 _presenter.AssignedPlaneFACLicked(Crew.crewAffectedid);
             }

@@ -34,11 +34,11 @@ namespace Garlario.ui.components
             {
                 Type = ESelectableType.Pilot;
             }
-            else if (crew.Type == ECrewType.StaffPilot)
+            else if (crew.Type == ECrewType.AiPilot)
             {
                 Type = ESelectableType.Pilot;
             }
-            else if (crew.Type == ECrewType.StaffManager)
+            else if (crew.Type == ECrewType.Manager)
             {
                 Type = ESelectableType.Manager;
             }
@@ -72,7 +72,7 @@ namespace Garlario.ui.components
             // else it does nothing.
             EPanel activePanel = _presenter.GetActivePanel();
 
-            if (Type == ESelectableType.Pilot && activePanel == EPanel.FlightStartPanel)
+            if (Type == ESelectableType.Pilot && activePanel == EPanel.Mission)
             {
                 // Change first, then close this list, because closing it disposes this item.
                 _presenter.ChangeCoPilot(Crew.Id, Crew.Type);
@@ -97,11 +97,11 @@ namespace Garlario.ui.components
         /// </summary>
         private void HasPlanePictureBox_Click(object sender, EventArgs e)
         {
-            if (Crew.Type == ECrewType.StaffPilot)
+            if (Crew.Type == ECrewType.AiPilot)
             {
                 _presenter.AssignedPlaneCLicked(Crew.crewAffectedid);
             }
-            else if (Crew.Type == ECrewType.StaffFlightAttendant)
+            else if (Crew.Type == ECrewType.Attendent)
             {
                 _presenter.AssignedPlaneFACLicked(Crew.crewAffectedid);
             }

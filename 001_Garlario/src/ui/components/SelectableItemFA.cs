@@ -24,26 +24,26 @@ namespace Garlario.ui.components
             Crew = crew;
             // Retired and active pilots both select as PILOT, and FA and FA2 both select as FA;
             // any other crew type leaves Type at its default value.
-            if (crew.Type == ECrewType.RETIRED_PILOT)
+            if (crew.Type == ECrewType.AiPilot)
             {
-                Type = ESelectableType.PILOT;
+                Type = ESelectableType.Pilot;
             }
-            else if (crew.Type == ECrewType.PILOT)
+            else if (crew.Type == ECrewType.AiPilot)
             {
-                Type = ESelectableType.PILOT;
+                Type = ESelectableType.Pilot;
             }
-            else if (crew.Type == ECrewType.MANAGER)
+            else if (crew.Type == ECrewType.Manager)
             {
-                Type = ESelectableType.MANAGER;
+                Type = ESelectableType.Manager;
             }
-            else if (crew.Type == ECrewType.FA)
+            else if (crew.Type == ECrewType.Attendent)
             {
-                Type = ESelectableType.FA;
+                Type = ESelectableType.Attendent;
             }
 
-            else if (crew.Type == ECrewType.FA2)
+            else if (crew.Type == ECrewType.Attendent)
             {
-                Type = ESelectableType.FA;
+                Type = ESelectableType.Attendent;
             }
 
             // Rounds the portrait corners with a 5x5 ellipse over its designer size of 45x68.
@@ -76,11 +76,11 @@ namespace Garlario.ui.components
         private void panel1_Click(object sender, EventArgs e)
         {
             var panel = _presenter.GetActivePanel();
-            if (Type == ESelectableType.PILOT)
+            if (Type == ESelectableType.Pilot)
             {
                 // A pilot only replaces the flying pilot on the hangar and job panels; elsewhere
                 // the first branch does nothing.
-                if (panel == EPanel.HANGAR || panel == EPanel.JOB_SOLVER || panel == EPanel.JOB_GENERATOR)
+                if (panel == EPanel.Hangar || panel == EPanel.Mission || panel == EPanel.Mission)
                 {
                     _presenter.ChangePilot(Crew.Id, Crew.Type);
                     _presenter.RemoveCrewSelectionPanel();
@@ -89,7 +89,7 @@ namespace Garlario.ui.components
 
             // On the staff hub a pilot is offered as a manager, so the same pilot item can become
             // a manager there.
-            if (Type == ESelectableType.MANAGER || (Type == ESelectableType.PILOT && panel == EPanel.STAFF_HUB))
+            if (Type == ESelectableType.Manager || (Type == ESelectableType.Pilot && panel == EPanel.Staff))
             {
                 _presenter.ChangeManager(Crew.Id, Crew.Type);
                 _presenter.RemoveCrewSelectionPanel();
@@ -97,7 +97,7 @@ namespace Garlario.ui.components
 
             // The second condition is already covered by the first, so every FA item reaches this
             // block whatever panel is active.
-            if (Type == ESelectableType.FA || (Type == ESelectableType.FA && panel == EPanel.JOB_SOLVER))
+            if (Type == ESelectableType.Attendent || (Type == ESelectableType.Attendent && panel == EPanel.Mission))
             {
                 if (!isFA2)
                 {
@@ -131,12 +131,12 @@ namespace Garlario.ui.components
         {
             // crewAffectedid is passed as the plane to show; pilot and FA use separate presenter
             // calls.
-            if (Crew.Type == ECrewType.PILOT )
+            if (Crew.Type == ECrewType.AiPilot )
             {
                 _presenter.AssignedPlaneCLicked(Crew.crewAffectedid);
             }
 
-            if (Crew.Type == ECrewType.FA)
+            if (Crew.Type == ECrewType.Attendent)
             {
                 _presenter.AssignedPlaneFACLicked(Crew.crewAffectedid);
             }

@@ -173,47 +173,47 @@ namespace Garlario.ui.components
                 // clears the icon.
                 switch (flyStatus)
                 {
-                    case EAiFlightStatus.loading:
+                    case EAiFlightStatus.Loading:
                         this.flyStatusPB.Image = new Bitmap((Bitmap)Resources.ResourceManager.GetObject("fs_loading"));
                         _presenter.SetTooltip(flyStatusPB, "Flight status: loading/embarking");
                         break;
-                    case EAiFlightStatus.starting:
+                    case EAiFlightStatus.EngineOn:
                         this.flyStatusPB.Image = new Bitmap((Bitmap)Resources.ResourceManager.GetObject("fs_engineOn"));
                         _presenter.SetTooltip(flyStatusPB, "Flight status: starting engine(s)");
                         break;
-                    case EAiFlightStatus.taxiDeparture:
+                    case EAiFlightStatus.TaxiDep:
                         this.flyStatusPB.Image = new Bitmap((Bitmap)Resources.ResourceManager.GetObject("fs_taxiDep"));
                         _presenter.SetTooltip(flyStatusPB, "Flight status: taxiing to runway");
                         break;
-                    case EAiFlightStatus.takeoff:
+                    case EAiFlightStatus.Takeoff:
                         this.flyStatusPB.Image = new Bitmap((Bitmap)Resources.ResourceManager.GetObject("fs_takeoff"));
                         _presenter.SetTooltip(flyStatusPB, "Flight status: taking off");
                         break;
-                    case EAiFlightStatus.flying:
+                    case EAiFlightStatus.Cruise:
                         this.flyStatusPB.Image = new Bitmap((Bitmap)Resources.ResourceManager.GetObject("fs_cruise"));
                         _presenter.SetTooltip(flyStatusPB, "Flight status: flying at cruise speed");
                         break;
-                    case EAiFlightStatus.approach:
+                    case EAiFlightStatus.Approach:
                         this.flyStatusPB.Image = new Bitmap((Bitmap)Resources.ResourceManager.GetObject("fs_approach"));
                         _presenter.SetTooltip(flyStatusPB, "Flight status: approaching at low speed");
                         break;
-                    case EAiFlightStatus.landing:
+                    case EAiFlightStatus.Landing:
                         this.flyStatusPB.Image = new Bitmap((Bitmap)Resources.ResourceManager.GetObject("fs_landing"));
                         _presenter.SetTooltip(flyStatusPB, "Flight status: landing at destination");
                         break;
-                    case EAiFlightStatus.taxiArrival:
+                    case EAiFlightStatus.TaxiArv:
                         this.flyStatusPB.Image = new Bitmap((Bitmap)Resources.ResourceManager.GetObject("fs_taxiArv"));
                         _presenter.SetTooltip(flyStatusPB, "Flight status: taxiing to parking");
                         break;
-                    case EAiFlightStatus.unloading:
+                    case EAiFlightStatus.Unloading:
                         this.flyStatusPB.Image = new Bitmap((Bitmap)Resources.ResourceManager.GetObject("fs_unloading"));
                         _presenter.SetTooltip(flyStatusPB, "Flight status: unloading/disembarking");
                         break;
-                    case EAiFlightStatus.engineShutdown:
+                    case EAiFlightStatus.EngineOff:
                         this.flyStatusPB.Image = new Bitmap((Bitmap)Resources.ResourceManager.GetObject("fs_engineOff"));
                         _presenter.SetTooltip(flyStatusPB, "Flight status: shutting down engine(s)");
                         break;
-                    case EAiFlightStatus.end:
+                    case EAiFlightStatus.None:
                         this.flyStatusPB.Image = null;
                         _presenter.SetTooltip(flyStatusPB, "No current flight");
                         break;
@@ -656,7 +656,7 @@ namespace Garlario.ui.components
                 // move is made.
                 if (this.emailHiredPilottextBox.Text.Contains("'"))
                 {
-                    showDialogBox("Manager", "Invalid ICAO", "", "", EDialogueType.dialOkOnly);
+                    showDialogBox("Manager", "Invalid ICAO", "", "", EDialogueType.Info);
                 }
                 else
                 {
@@ -696,7 +696,7 @@ namespace Garlario.ui.components
         {
             if (this.emailHiredPilottextBox.Text.Contains("'"))
             {
-                showDialogBox("Pilot", "Invalid ICAO", "", "", EDialogueType.dialOkOnly);
+                showDialogBox("Pilot", "Invalid ICAO", "", "", EDialogueType.Info);
             }
             else
             {
@@ -708,7 +708,7 @@ namespace Garlario.ui.components
                 }
                 else
                 {
-                    showDialogBox("Pilot", "You must enter an airport ICAO", "", "", EDialogueType.dialOkOnly);
+                    showDialogBox("Pilot", "You must enter an airport ICAO", "", "", EDialogueType.Info);
                 }
             }
         }
@@ -729,7 +729,7 @@ namespace Garlario.ui.components
             }
             else
             {
-                showDialogBox("Pilot", "You must select an aricraft place", "", "", EDialogueType.dialOkOnly);
+                showDialogBox("Pilot", "You must select an aricraft place", "", "", EDialogueType.Info);
             }
         }
 
@@ -758,7 +758,7 @@ namespace Garlario.ui.components
                 staffPilotItem.AiPilot.CatE &&
                 staffPilotItem.AiPilot.CatF)
             {
-                showDialogBox("Pilot training", "This pilot has already all his qualifications", "", "", EDialogueType.dialOkOnly);
+                showDialogBox("Pilot training", "This pilot has already all his qualifications", "", "", EDialogueType.Info);
                 this.learningPanel.Visible = false;
 
             }
@@ -820,7 +820,7 @@ namespace Garlario.ui.components
             }
             else
             {
-                showDialogBox("Pilot training", "You need the Pilots perk to train pilot", "", "", EDialogueType.dialOkOnly);
+                showDialogBox("Pilot training", "You need the Pilots perk to train pilot", "", "", EDialogueType.Info);
                 this.learningPanel.Visible = false;
             }
         }

@@ -34,7 +34,7 @@ namespace Garlario.ui.panels
                 {
                     // A single matching entry flagged NeverShowAgain is enough to hide the
                     // information panel, and nothing on this screen makes it visible again.
-                    if (inf.Panel == EPanel.PanelLine && inf.NeverShowAgain)
+                    if (inf.Panel == EPanel.Airline && inf.NeverShowAgain)
                     {
                         informationPanel.Visible = false;
                     }
@@ -357,7 +357,7 @@ namespace Garlario.ui.panels
             // means no airport has been chosen.
             if (ICAOFboToSeachLabel.Text == "")
             {
-                showDialogBox("Hub Line", "You must select an airport to rent as FBO (left click on the map)", "", "", EDialogueType.YesNo);
+                showDialogBox("Hub Line", "You must select an airport to rent as FBO (left click on the map)", "", "", EDialogueType.Question);
                 return;
             }
 
@@ -399,7 +399,7 @@ namespace Garlario.ui.panels
             }
             else
             {
-                showDialogBox("Hub Line", "Invalid arrival ICAO", "", "", EDialogueType.YesNo);
+                showDialogBox("Hub Line", "Invalid arrival ICAO", "", "", EDialogueType.Question);
             }
 
         }
@@ -626,7 +626,7 @@ namespace Garlario.ui.panels
         {
             // The dialog is modal. Disposing it on exit frees the form once a result has been
             // returned.
-            using (Garlario.ui.panels.ViewDialogue form = new Garlario.ui.panels.ViewDialogue(title, description, imageText, imageName, questionWithImage))
+            using (Garlario.ViewDialogue form = new Garlario.ViewDialogue(title, description, imageText, imageName, questionWithImage))
             {
                 return form.ShowDialog();
             }
@@ -673,7 +673,7 @@ namespace Garlario.ui.panels
         private void pictureBox1_Click(object sender, EventArgs e)
         {
             maintenanceTitlePanel.Text = "Manage Hub Stock";
-            managementStockPanelMode = EManageAirlineStock.CAVIAR;
+            managementStockPanelMode = EManageAirlineStock.Caviar;
             ManageStocksPanel.Visible = true;
             // Maximum is reset before Value because a TrackBar throws when Value lies outside
             // Minimum..Maximum. The reset also clears any amount left from a previous good.
@@ -682,7 +682,7 @@ namespace Garlario.ui.panels
             JaugeTrackBar.TickFrequency = 0;
             valueLabel.Text = "0";
 
-            stockTypePB.Image = (Bitmap)Properties.Resources.ResourceManager.GetObject("cargo_Item_" + EManageAirlineStock.CAVIAR);
+            stockTypePB.Image = (Bitmap)Properties.Resources.ResourceManager.GetObject("cargo_Item_" + EManageAirlineStock.Caviar);
 
             int sum = 0;
             List<Plane> planesAtFBO = _presenter.GetPlanesATFBO();
@@ -693,7 +693,7 @@ namespace Garlario.ui.panels
                 {
                     foreach (Cargo c in Cargo.GetPlaneCargo(p.Id))
                     {
-                        if (c.Good.Name == EManageAirlineStock.CAVIAR.ToString())
+                        if (c.Good.Name == EManageAirlineStock.Caviar.ToString())
                         {
                             sum = sum + c.Quantity;
                         }
@@ -703,7 +703,7 @@ namespace Garlario.ui.panels
                 // instead of offering a zero transfer.
                 if (sum == 0)
                 {
-                    showDialogBox("Airline stock", "No caviar in aircraft cargo at this hub", "", "", EDialogueType.YesNo);
+                    showDialogBox("Airline stock", "No caviar in aircraft cargo at this hub", "", "", EDialogueType.Question);
                     ManageStocksPanel.Visible = false;
                     return;
                 }
@@ -717,7 +717,7 @@ namespace Garlario.ui.panels
             else
             {
                 // With no aircraft at the hub, the panel stays open with the slider at 0.
-                showDialogBox("Airline stock", "No aircraft at this hub", "", "", EDialogueType.YesNo);
+                showDialogBox("Airline stock", "No aircraft at this hub", "", "", EDialogueType.Question);
             }
 
         }
@@ -726,24 +726,24 @@ namespace Garlario.ui.panels
         {
             // The mode set by the icon that opened the panel selects the good Id sent. These Ids
             // match the ones used for the cargo icons in ResultSearchFBO.
-            if (managementStockPanelMode == EManageAirlineStock.CAVIAR)
+            if (managementStockPanelMode == EManageAirlineStock.Caviar)
             {
                 // The slider value is the quantity to move, bounded by the sum counted when the
                 // panel opened.
                 _presenter.SendCargoToHub(JaugeTrackBar.Value, 8);
 
             }
-            else if (managementStockPanelMode == EManageAirlineStock.WISKEY)
+            else if (managementStockPanelMode == EManageAirlineStock.Whiskey)
             {
                 _presenter.SendCargoToHub(JaugeTrackBar.Value, 18);
 
             }
-            else if (managementStockPanelMode == EManageAirlineStock.MAGAZINE)
+            else if (managementStockPanelMode == EManageAirlineStock.Magazines)
             {
                 _presenter.SendCargoToHub(JaugeTrackBar.Value, 12);
 
             }
-            else if (managementStockPanelMode == EManageAirlineStock.MECA)
+            else if (managementStockPanelMode == EManageAirlineStock.Mechanical_parts)
             {
                 _presenter.SendCargoToHub(JaugeTrackBar.Value, 9);
             }
@@ -762,14 +762,14 @@ namespace Garlario.ui.panels
         private void PBWIs_Click(object sender, EventArgs e)
         {
             maintenanceTitlePanel.Text = "Manage Hub Stock";
-            managementStockPanelMode = EManageAirlineStock.WISKEY;
+            managementStockPanelMode = EManageAirlineStock.Whiskey;
             ManageStocksPanel.Visible = true;
             JaugeTrackBar.Maximum = 0;
             JaugeTrackBar.Value = 0;
             JaugeTrackBar.TickFrequency = 0;
             valueLabel.Text = "0";
 
-            stockTypePB.Image = (Bitmap)Properties.Resources.ResourceManager.GetObject("cargo_Item_" + EManageAirlineStock.WISKEY);
+            stockTypePB.Image = (Bitmap)Properties.Resources.ResourceManager.GetObject("cargo_Item_" + EManageAirlineStock.Whiskey);
 
             int sum = 0;
             List<Plane> planesAtFBO = _presenter.GetPlanesATFBO();
@@ -790,7 +790,7 @@ namespace Garlario.ui.panels
                 }
                 if (sum == 0)
                 {
-                    showDialogBox("Airline stock", "No Whiskey in aircraft cargo at this hub", "", "", EDialogueType.YesNo);
+                    showDialogBox("Airline stock", "No Whiskey in aircraft cargo at this hub", "", "", EDialogueType.Question);
                     ManageStocksPanel.Visible = false;
                     return;
                 }
@@ -801,20 +801,20 @@ namespace Garlario.ui.panels
             }
             else
             {
-                showDialogBox("Airline stock", "No aircraft at this hub", "", "", EDialogueType.YesNo);
+                showDialogBox("Airline stock", "No aircraft at this hub", "", "", EDialogueType.Question);
             }
         }
 
         private void PBmag_Click(object sender, EventArgs e)
         {
             maintenanceTitlePanel.Text = "Manage Hub Stock";
-            managementStockPanelMode = EManageAirlineStock.MAGAZINE;
+            managementStockPanelMode = EManageAirlineStock.Magazines;
             ManageStocksPanel.Visible = true;
             JaugeTrackBar.Maximum = 0;
             JaugeTrackBar.Value = 0;
             JaugeTrackBar.TickFrequency = 0;
             valueLabel.Text = "0";
-            stockTypePB.Image = (Bitmap)Properties.Resources.ResourceManager.GetObject("cargo_Item_" + EManageAirlineStock.MAGAZINE);
+            stockTypePB.Image = (Bitmap)Properties.Resources.ResourceManager.GetObject("cargo_Item_" + EManageAirlineStock.Magazines);
             int sum = 0;
             List<Plane> planesAtFBO = _presenter.GetPlanesATFBO();
             if (planesAtFBO != null && planesAtFBO.Count > 0)
@@ -823,7 +823,7 @@ namespace Garlario.ui.panels
                 {
                     foreach (Cargo c in Cargo.GetPlaneCargo(p.Id))
                     {
-                        if (c.Good.Name == EManageAirlineStock.MAGAZINE.ToString())
+                        if (c.Good.Name == EManageAirlineStock.Magazines.ToString())
                         {
                             sum = sum + c.Quantity;
                         }
@@ -831,7 +831,7 @@ namespace Garlario.ui.panels
                 }
                 if (sum == 0)
                 {
-                    showDialogBox("Airline stock", "No Magazines in aircraft cargo at this hub", "", "", EDialogueType.YesNo);
+                    showDialogBox("Airline stock", "No Magazines in aircraft cargo at this hub", "", "", EDialogueType.Question);
                     ManageStocksPanel.Visible = false;
                     return;
                 }
@@ -842,20 +842,20 @@ namespace Garlario.ui.panels
             }
             else
             {
-                showDialogBox("Airline stock", "No aircraft at this hub", "", "", EDialogueType.YesNo);
+                showDialogBox("Airline stock", "No aircraft at this hub", "", "", EDialogueType.Question);
             }
         }
 
         private void pbMec_Click(object sender, EventArgs e)
         {
             maintenanceTitlePanel.Text = "Manage Hub Stock";
-            managementStockPanelMode = EManageAirlineStock.MECA;
+            managementStockPanelMode = EManageAirlineStock.Mechanical_parts;
             ManageStocksPanel.Visible = true;
             JaugeTrackBar.Maximum = 0;
             JaugeTrackBar.Value = 0;
             JaugeTrackBar.TickFrequency = 0;
             valueLabel.Text = "0";
-            stockTypePB.Image = (Bitmap)Properties.Resources.ResourceManager.GetObject("cargo_Item_" + EManageAirlineStock.MECA);
+            stockTypePB.Image = (Bitmap)Properties.Resources.ResourceManager.GetObject("cargo_Item_" + EManageAirlineStock.Mechanical_parts);
             int sum = 0;
             List<Plane> planesAtFBO = _presenter.GetPlanesATFBO();
             if (planesAtFBO != null && planesAtFBO.Count > 0)
@@ -875,7 +875,7 @@ namespace Garlario.ui.panels
                 }
                 if (sum == 0)
                 {
-                    showDialogBox("Airline stock", "No Mechanical parts in aircraft cargo at this hub", "", "", EDialogueType.YesNo);
+                    showDialogBox("Airline stock", "No Mechanical parts in aircraft cargo at this hub", "", "", EDialogueType.Question);
                     ManageStocksPanel.Visible = false;
                     return;
                 }
@@ -886,7 +886,7 @@ namespace Garlario.ui.panels
             }
             else
             {
-                showDialogBox("Airline stock", "No aircraft at this hub", "", "", EDialogueType.YesNo);
+                showDialogBox("Airline stock", "No aircraft at this hub", "", "", EDialogueType.Question);
             }
         }
 
@@ -935,13 +935,13 @@ namespace Garlario.ui.panels
             // correct it.
             if (editAirlineNameTextBox.Text == "")
             {
-                showDialogBox("Airline", "Airline name can't be empty", "", "", EDialogueType.YesNo);
+                showDialogBox("Airline", "Airline name can't be empty", "", "", EDialogueType.Question);
                 return;
             }
             // Names containing an apostrophe are rejected before they reach the presenter.
             if (editAirlineNameTextBox.Text.Contains("'"))
             {
-                showDialogBox("Airline", "Invalid name", "", "", EDialogueType.YesNo);
+                showDialogBox("Airline", "Invalid name", "", "", EDialogueType.Question);
                 return;
             }
             _presenter.EditAirline(editAirlineNameTextBox.Text, logoEdit.Tag.ToString());

@@ -98,7 +98,7 @@ namespace Garlario.ui.panels
         private void pictureBox7_Click(object sender, EventArgs e)
         {
             this.informationPanel.Visible = false;
-            _presenter.HideInformationBoxList(EPanel.JobFilter, false);
+            _presenter.HideInformationBoxList(EPanel.Mission, false);
         }
 
         private void neverShowAgaincheckBox_CheckedChanged(object sender, EventArgs e)
@@ -108,7 +108,7 @@ namespace Garlario.ui.panels
 
         public void neverShowAgaincheckBoxChanged(bool status)
         {
-            _presenter.SetInformationBoxList(EPanel.Map, status);
+            _presenter.SetInformationBoxList(EPanel.Mission, status);
         }
 
         public void ShowInformationBox()
@@ -142,14 +142,14 @@ namespace Garlario.ui.panels
             {
                 this.jobSharingPanel.Visible = true;
                 this.OptionJobSHaring.Image = new Bitmap(Properties.Resources.optionOn);
-                _presenter.SetSubPanel(ESubPanel.jobHub);
+                _presenter.SetSubPanel(ESubPanel.AirlineJobSharing);
                 _presenter.RefreshSharedJobs();
             }
             else
             {
                 this.jobSharingPanel.Visible = false;
                 this.OptionJobSHaring.Image = new Bitmap(Properties.Resources.optionOff);
-                _presenter.SetSubPanel(ESubPanel.jobHub2);
+                _presenter.SetSubPanel(ESubPanel.AirlineJobSharing);
             }
         }
 
@@ -252,28 +252,28 @@ namespace Garlario.ui.panels
                 this.sortAscending = true;
                 // Dynamic LINQ parses the column name as a property path, so each name passed in
                 // must be a public property of ItemJobShared, such as "RankInt" or "TypeInt".
-                sortedList = jobs.OrderBy(this.sortColumn + " ASC").ToList();
+                sortedList = jobs.AsQueryable().OrderBy(this.sortColumn + " ASC").ToList();
             }
             else if (forced)
             {
                 if (this.sortAscending)
                 {
-                    sortedList = jobs.OrderBy(this.sortColumn + " ASC").ToList();
+                    sortedList = jobs.AsQueryable().OrderBy(this.sortColumn + " ASC").ToList();
                 }
                 else
                 {
-                    sortedList = jobs.OrderBy(this.sortColumn + " DESC").ToList();
+                    sortedList = jobs.AsQueryable().OrderBy(this.sortColumn + " DESC").ToList();
                 }
             }
             else if (this.sortAscending)
             {
                 this.sortAscending = false;
-                sortedList = jobs.OrderBy(this.sortColumn + " DESC").ToList();
+                sortedList = jobs.AsQueryable().OrderBy(this.sortColumn + " DESC").ToList();
             }
             else
             {
                 this.sortAscending = true;
-                sortedList = jobs.OrderBy(this.sortColumn + " ASC").ToList();
+                sortedList = jobs.AsQueryable().OrderBy(this.sortColumn + " ASC").ToList();
             }
 
             foreach (ItemJobShared job in sortedList)
@@ -313,8 +313,8 @@ namespace Garlario.ui.panels
                         // A plane is offered only if it is owned, seats at least the job's
                         // passenger count, passes CanShareJob for this job, and supports the job's
                         // mission type.
-                        if (plane.Source == Core.Enums.EPlaneSourceType.Own && plane.Model.Passengers >= itemJobShared.Passenger
-                            && plane.CanShareJob(job, false) == Core.Enums.EJobAvailable.Yes
+                        if (plane.Source == Core.Enums.EPlaneSourceType.bought && plane.Model.Passengers >= itemJobShared.Passenger
+                            && plane.CanShareJob(job, false) == Core.Enums.EJobAvailable.Ok
                             && GameBalance.GetMissionTypeByAircraft(plane).Contains(itemJobShared.Type))
                         {
                             // Only the model name is listed; the share step resolves it back by
@@ -378,7 +378,7 @@ namespace Garlario.ui.panels
             // Only jobs still in the Waiting state can be published.
             if (job.Status != EOnlineJobStatus.Waiting)
             {
-                showDialogBox("Mission sharing", "This mission is already online", "", "", EDialogueType.Full);
+                showDialogBox("Mission sharing", "This mission is already online", "", "", EDialogueType.Info);
                 return;
             }
 
@@ -398,11 +398,11 @@ namespace Garlario.ui.panels
             if (this.jobsDatagridview.SelectedRows.Count > 0)
             {
                 var job = (ItemJobShared)this.jobsDatagridview.SelectedRows[0].DataBoundItem;
-                // Removal proceeds only for jobs whose status is Taken; other states show the
+                // Removal proceeds only for jobs whose status is Waiting; other states show the
                 // dialog and return.
-                if (job.Status != EOnlineJobStatus.Taken)
+                if (job.Status != EOnlineJobStatus.Waiting)
                 {
-                    showDialogBox("Mission sharing", "You can only remove waiting online mission", "", "", EDialogueType.Full);
+                    showDialogBox("Mission sharing", "You can only remove waiting online mission", "", "", EDialogueType.Info);
                     return;
                 }
 

@@ -449,45 +449,45 @@ namespace Garlario.ui.panels
             if (_presenter != null)
             {
 
-                _presenter.SetTooltip(totalCostAirlinePictureBox, "Hubs total cost per week", ELogType.INFO);
-                _presenter.SetTooltip(pictureBox10, "Delete your Airline", ELogType.INFO);
-                _presenter.SetTooltip(removeFBOPictureBox, "Delete the selected hub", ELogType.INFO);
+                _presenter.SetTooltip(totalCostAirlinePictureBox, "Hubs total cost per week", ELogType.Info);
+                _presenter.SetTooltip(pictureBox10, "Delete your Airline", ELogType.Info);
+                _presenter.SetTooltip(removeFBOPictureBox, "Delete the selected hub", ELogType.Info);
 
-                _presenter.SetTooltip(runwayILSPictureBox, "This airport has runway with ILS", ELogType.INFO);
-                _presenter.SetTooltip(runwayLightPictureBox, "This airport has runway with lights", ELogType.INFO);
-                _presenter.SetTooltip(runwayHardPictureBox, "This airport has hard runway", ELogType.INFO);
-                _presenter.SetTooltip(runwayFuelPictureBox, "This airport has fuel facilities", ELogType.INFO);
+                _presenter.SetTooltip(runwayILSPictureBox, "This airport has runway with ILS", ELogType.Info);
+                _presenter.SetTooltip(runwayLightPictureBox, "This airport has runway with lights", ELogType.Info);
+                _presenter.SetTooltip(runwayHardPictureBox, "This airport has hard runway", ELogType.Info);
+                _presenter.SetTooltip(runwayFuelPictureBox, "This airport has fuel facilities", ELogType.Info);
 
-                _presenter.SetTooltip(pictureBox1, "Caviar upgrades your VIP passengers to Deluxe VIP and will bring in more money. Goods added to the hub are automatically used when generating lines.", ELogType.INFO);
-                _presenter.SetTooltip(pbMec, "Mechanical parts stocked at this hub are used to auto repair your aircraft if your manager has the repair bonus.", ELogType.INFO);
-                _presenter.SetTooltip(PBmag, "Magazines upgrade your Passenger jobs to Deluxe Passenger and will bring in more money. Goods added to the hub are automatically used when generating lines.", ELogType.INFO);
-                _presenter.SetTooltip(PBWIs, "Whisky upgrades your Airliner passengers to Deluxe Airliner and will bring in more money. Goods added to the hub are automatically used when generating lines.", ELogType.INFO);
+                _presenter.SetTooltip(pictureBox1, "Caviar upgrades your VIP passengers to Deluxe VIP and will bring in more money. Goods added to the hub are automatically used when generating lines.", ELogType.Info);
+                _presenter.SetTooltip(pbMec, "Mechanical parts stocked at this hub are used to auto repair your aircraft if your manager has the repair bonus.", ELogType.Info);
+                _presenter.SetTooltip(PBmag, "Magazines upgrade your Passenger jobs to Deluxe Passenger and will bring in more money. Goods added to the hub are automatically used when generating lines.", ELogType.Info);
+                _presenter.SetTooltip(PBWIs, "Whisky upgrades your Airliner passengers to Deluxe Airliner and will bring in more money. Goods added to the hub are automatically used when generating lines.", ELogType.Info);
 
-                _presenter.SetTooltip(pictureBox3, "Hub line departure airport", ELogType.INFO);
-                _presenter.SetTooltip(pictureBox4, "Hub line arrival airport (you do not have to own a hub at this location)", ELogType.INFO);
-                _presenter.SetTooltip(pictureBox5, "Hub line job type", ELogType.INFO);
+                _presenter.SetTooltip(pictureBox3, "Hub line departure airport", ELogType.Info);
+                _presenter.SetTooltip(pictureBox4, "Hub line arrival airport (you do not have to own a hub at this location)", ELogType.Info);
+                _presenter.SetTooltip(pictureBox5, "Hub line job type", ELogType.Info);
 
                 // "\r" breaks the tooltip text onto a new line, so the message reads as two lines.
                 _presenter.SetTooltip(addLinePictureBox, "Add a new line to this hub that will generate jobs from the chosen specifications.\r " +
-                    "These jobs will be in the mission panel (They will be tagged with your airline logo)", ELogType.INFO);
-                _presenter.SetTooltip(editFBOPictureBox, "Edit the selected Line", ELogType.INFO);
-                _presenter.SetTooltip(removeLinePictureBox, "Delete the selected Line", ELogType.INFO);
+                    "These jobs will be in the mission panel (They will be tagged with your airline logo)", ELogType.Info);
+                _presenter.SetTooltip(editFBOPictureBox, "Edit the selected Line", ELogType.Info);
+                _presenter.SetTooltip(removeLinePictureBox, "Delete the selected Line", ELogType.Info);
 
-                _presenter.SetTooltip(SearchMarketPictureBox, "Search for an airport by ICAO on the map", ELogType.INFO);
-                _presenter.SetTooltip(addFBOPictureBox, "Add the selected airport as a hub\rYou must have the money for the first week renting cost", ELogType.INFO);
+                _presenter.SetTooltip(SearchMarketPictureBox, "Search for an airport by ICAO on the map", ELogType.Info);
+                _presenter.SetTooltip(addFBOPictureBox, "Add the selected airport as a hub\rYou must have the money for the first week renting cost", ELogType.Info);
 
-                _presenter.SetTooltip(pictureBox2, "Edit your airline name and logo", ELogType.INFO);
-                _presenter.SetTooltip(moveToHelpPictureBox, "Enter new name and/or select logo", ELogType.INFO);
+                _presenter.SetTooltip(pictureBox2, "Edit your airline name and logo", ELogType.Info);
+                _presenter.SetTooltip(moveToHelpPictureBox, "Enter new name and/or select logo", ELogType.Info);
 
-                _presenter.SetTooltip(airlineJobsPb, "Manage airline jobs online, from here you can share your airline jobs and get the reward when someone completes it", ELogType.INFO);
-                _presenter.SetTooltip(refreshOnlineJobsPB, "Refresh shared jobs status", ELogType.INFO);
-                _presenter.SetTooltip(sharingJobbtn, "Share the selected job online. If someone completes it, you will both get the reward", ELogType.INFO);
-                _presenter.SetTooltip(OptionJobSHaring, "Switch to online jobs management", ELogType.INFO);
+                _presenter.SetTooltip(airlineJobsPb, "Manage airline jobs online, from here you can share your airline jobs and get the reward when someone completes it", ELogType.Info);
+                _presenter.SetTooltip(refreshOnlineJobsPB, "Refresh shared jobs status", ELogType.Info);
+                _presenter.SetTooltip(sharingJobbtn, "Share the selected job online. If someone completes it, you will both get the reward", ELogType.Info);
+                _presenter.SetTooltip(OptionJobSHaring, "Switch to online jobs management", ELogType.Info);
 
                 _presenter.SetTooltip(pictureBox12, "Select a plane to share with the mission (optional)\r" +
                     "-The list will show planes fitting your mission pax/weight and mission type (you cannot share a Cessna 152 with a VIP mission\r" +
                     "-The plane you share will be still availaible for you\r" +
-                    "-You can share a plane for multiple missions" , ELogType.INFO);
+                    "-You can share a plane for multiple missions" , ELogType.Info);
             }
         }
 
@@ -500,7 +500,7 @@ namespace Garlario.ui.panels
                 val2 = 0;
             if (val2 > 100)
                 val2 = 100;
-            _presenter.SetTooltip(repProgressBar, $"Airline customers satisfaction rate: {val2}%\r High satisfaction increase your clients and job rewards", ELogType.INFO);
+            _presenter.SetTooltip(repProgressBar, $"Airline customers satisfaction rate: {val2}%\r High satisfaction increase your clients and job rewards", ELogType.Info);
             // The bar takes the clamped 0–100 percentage, while the label shows the raw unclamped
             // rate; for example, 0.734 gives a bar value of 73 and a label of "0.734".
             repProgressBar.Value = Convert.ToInt32(val2);

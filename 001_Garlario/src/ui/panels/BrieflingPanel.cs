@@ -102,7 +102,7 @@ namespace Garlario.ui.panels {
         private void BrieflingPanel_Load(object sender, EventArgs e) {
             if (_presenter != null) {
                 foreach (InformationBox box in _presenter.GetInformationBoxList()) {
-                    if (box.Panel == EPanel.BRIEFING) {
+                    if (box.Panel == EPanel.Briefing) {
                         if (box.NeverShowAgain) {
                             informationPanel.Visible = false;
                         }
@@ -273,32 +273,32 @@ namespace Garlario.ui.panels {
             cabinDatagridview.Columns.Add(statusColumn);
 
             if (_presenter != null) {
-                _presenter.SetTooltip(softPictureBox, "Landing smoothness: You need to touch the ground with a vertical speed under -200 fpm.", ELogType.INFORMATION);
-                _presenter.SetTooltip(bankPictureBox, "Pitch / Bank limitation: Your pitch and bank must not exceed 31°.", ELogType.INFORMATION);
-                _presenter.SetTooltip(altMaxPicturebox, "Maximum Altitude: You must not fly over 1000 feet above ground.", ELogType.INFORMATION);
-                _presenter.SetTooltip(NightPicurebox, "Night flight: Your entire flight must be completed at night.", ELogType.INFORMATION);
-                _presenter.SetTooltip(delayPicturebox, "Deadline: You need to unload at the destination before the deadline.", ELogType.INFORMATION);
-                _presenter.SetTooltip(deleteLogPictureBox, "Reset fly log", ELogType.INFORMATION);
-                _presenter.SetTooltip(pressurePicturebox, "Pressure smoothness: Your fpm rate must be < 500.", ELogType.INFORMATION);
-                _presenter.SetTooltip(briefing_brief1.paxPictureBox, "Total of stacked mission passengers", ELogType.INFORMATION);
-                _presenter.SetTooltip(briefing_brief1.weightPictureBox, "Total of stacked mission weights and cargo onboard", ELogType.INFORMATION);
-                _presenter.SetTooltip(briefing_brief1.distancePictureBox, "Total of stacked mission distances", ELogType.INFORMATION);
-                _presenter.SetTooltip(briefing_brief1.rewardPictureBox, "Total of stacked mission rewards", ELogType.INFORMATION);
-                _presenter.SetTooltip(parkingBrakePictureBox, "Action button: can be used to trigger actions when \"Mission manual trigger\" setting is enabled.", ELogType.INFORMATION);
-                _presenter.SetTooltip(generalStatusPB, "General pax status: try to finish with satisfaction >= 90 to get a reputation bonus", ELogType.INFORMATION);
-                _presenter.SetTooltip(paxSatisfactionLabel, "General pax satisfaction: try to finish with satisfaction >= 90 to get a reputation bonus", ELogType.INFORMATION);
-                _presenter.SetTooltip(pictureBox6, "Number of FA available", ELogType.INFORMATION);
-                _presenter.SetTooltip(FADrinkButton, "Have your flight attendant serve drinks to passengers to increase their satisfaction", ELogType.INFORMATION);
-                _presenter.SetTooltip(FaMealButton, "Have your flight attendant serve food to passengers to increase their satisfaction", ELogType.INFORMATION);
-                _presenter.SetTooltip(FaMovieButton, "Have your flight attendant provide entertainment to passengers to increase their satisfaction", ELogType.INFORMATION);
-                _presenter.SetTooltip(FASLeepButton, "Have your flight attendant provide pillows to passengers to increase their satisfaction", ELogType.INFORMATION);
-                _presenter.SetTooltip(FASecuButton, "Have your flight attendant provide safety briefings to passengers to increase their satisfaction", ELogType.INFORMATION);
+                _presenter.SetTooltip(softPictureBox, "Landing smoothness: You need to touch the ground with a vertical speed under -200 fpm.", ELogType.Info);
+                _presenter.SetTooltip(bankPictureBox, "Pitch / Bank limitation: Your pitch and bank must not exceed 31°.", ELogType.Info);
+                _presenter.SetTooltip(altMaxPicturebox, "Maximum Altitude: You must not fly over 1000 feet above ground.", ELogType.Info);
+                _presenter.SetTooltip(NightPicurebox, "Night flight: Your entire flight must be completed at night.", ELogType.Info);
+                _presenter.SetTooltip(delayPicturebox, "Deadline: You need to unload at the destination before the deadline.", ELogType.Info);
+                _presenter.SetTooltip(deleteLogPictureBox, "Reset fly log", ELogType.Info);
+                _presenter.SetTooltip(pressurePicturebox, "Pressure smoothness: Your fpm rate must be < 500.", ELogType.Info);
+                _presenter.SetTooltip(briefing_brief1.paxPictureBox, "Total of stacked mission passengers", ELogType.Info);
+                _presenter.SetTooltip(briefing_brief1.weightPictureBox, "Total of stacked mission weights and cargo onboard", ELogType.Info);
+                _presenter.SetTooltip(briefing_brief1.distancePictureBox, "Total of stacked mission distances", ELogType.Info);
+                _presenter.SetTooltip(briefing_brief1.rewardPictureBox, "Total of stacked mission rewards", ELogType.Info);
+                _presenter.SetTooltip(parkingBrakePictureBox, "Action button: can be used to trigger actions when \"Mission manual trigger\" setting is enabled.", ELogType.Info);
+                _presenter.SetTooltip(generalStatusPB, "General pax status: try to finish with satisfaction >= 90 to get a reputation bonus", ELogType.Info);
+                _presenter.SetTooltip(paxSatisfactionLabel, "General pax satisfaction: try to finish with satisfaction >= 90 to get a reputation bonus", ELogType.Info);
+                _presenter.SetTooltip(pictureBox6, "Number of FA available", ELogType.Info);
+                _presenter.SetTooltip(FADrinkButton, "Have your flight attendant serve drinks to passengers to increase their satisfaction", ELogType.Info);
+                _presenter.SetTooltip(FaMealButton, "Have your flight attendant serve food to passengers to increase their satisfaction", ELogType.Info);
+                _presenter.SetTooltip(FaMovieButton, "Have your flight attendant provide entertainment to passengers to increase their satisfaction", ELogType.Info);
+                _presenter.SetTooltip(FASLeepButton, "Have your flight attendant provide pillows to passengers to increase their satisfaction", ELogType.Info);
+                _presenter.SetTooltip(FASecuButton, "Have your flight attendant provide safety briefings to passengers to increase their satisfaction", ELogType.Info);
                 if (_presenter.GetSettings().faSound) {
                     faSoundPB.Image = new Bitmap(Resources.faSoundOn);
-                    _presenter.SetTooltip(faSoundPB, "Ding alert for Flight Attendants is enabled. Click to disable it to silence the alert when your passengers need something", ELogType.INFORMATION);
+                    _presenter.SetTooltip(faSoundPB, "Ding alert for Flight Attendants is enabled. Click to disable it to silence the alert when your passengers need something", ELogType.Info);
                 } else {
                     faSoundPB.Image = new Bitmap(Resources.faSoundOff);
-                    _presenter.SetTooltip(faSoundPB, "Ding alert for Flight Attendants is disabled. Click to enable it to get an alert when your passengers need something", ELogType.INFORMATION);
+                    _presenter.SetTooltip(faSoundPB, "Ding alert for Flight Attendants is disabled. Click to enable it to get an alert when your passengers need something", ELogType.Info);
                 }
             }
 
@@ -320,7 +320,7 @@ namespace Garlario.ui.panels {
             briefing_brief1.Distance = 0;
             briefing_brief1.Reward = 0;
             cabinBindingSource.Clear();
-            generalStatusPB.Image = new System.Drawing.Bitmap((System.Drawing.Bitmap) Resources.ResourceManager.GetObject(EPaxStatus.GOOD.ToString()));
+            generalStatusPB.Image = new System.Drawing.Bitmap((System.Drawing.Bitmap) Resources.ResourceManager.GetObject(EPaxStatus.Happy.ToString()));
             resetConsignes();
         }
 
@@ -350,7 +350,7 @@ namespace Garlario.ui.panels {
             manageConsignes(plane);
 
             cabinBindingSource.Clear();
-            generalStatusPB.Image = new System.Drawing.Bitmap((System.Drawing.Bitmap)Resources.ResourceManager.GetObject(EPaxStatus.GOOD.ToString()));
+            generalStatusPB.Image = new System.Drawing.Bitmap((System.Drawing.Bitmap)Resources.ResourceManager.GetObject(EPaxStatus.Happy.ToString()));
         }
 
         /// <summary>
@@ -366,12 +366,12 @@ namespace Garlario.ui.panels {
             freeFlightBriefingPanel.Visible = false;
             hideSingleJobInfo();
             cleanJobs();
-            generalStatusPB.Image = new Bitmap((Bitmap)Resources.ResourceManager.GetObject(EPaxStatus.GOOD.ToString()));
+            generalStatusPB.Image = new Bitmap((Bitmap)Resources.ResourceManager.GetObject(EPaxStatus.Happy.ToString()));
             showRequest();
 
             // Dropzone jobs, and event jobs whose arrival contains "Zone", have no destination
             // airport, so the airport facts stay hidden.
-            if (job.IsDropzone() || (job.Type == EJobType.EVENT && job.Arrival.Contains("Zone"))) {
+            if (job.IsDropzone() || (job.Type == EJobType.Campaign && job.Arrival.Contains("Zone"))) {
                 hideArrivalInfo();
             } else {
                 showArrivalInfo();
@@ -422,7 +422,7 @@ namespace Garlario.ui.panels {
             showRequest();
             cleanJobs();
 
-            generalStatusPB.Image = new Bitmap((Bitmap)Resources.ResourceManager.GetObject(EPaxStatus.GOOD.ToString()));
+            generalStatusPB.Image = new Bitmap((Bitmap)Resources.ResourceManager.GetObject(EPaxStatus.Happy.ToString()));
 
             int totalReward = 0;
             int totalWeight = 0;
@@ -487,22 +487,22 @@ namespace Garlario.ui.panels {
                 var fullName = "";
                 var gender = "M";
                 var avatar = "m_y_1";
-                if (job.Type == EJobType.TOUR) {
+                if (job.Type == EJobType.Tourist) {
                     flightDescription.title = "Tourist tour";
                     flightDescription.description = "Visiting POI to take photos";
-                } else if (job.Type == EJobType.PARATROOPER) {
+                } else if (job.Type == EJobType.Parachute) {
                     flightDescription.title = "Parachutism";
                     flightDescription.description = "Jump from a plane above a good spot";
-                } else if (job.Type == EJobType.SECRET || job.Type == EJobType.SECRET_SERVICES) {
+                } else if (job.Type == EJobType.SecretPax || job.Type == EJobType.SecretPax) {
                     flightDescription.title = "Unknown flight";
                     flightDescription.description = "Confidential";
-                } else if (job.Type == EJobType.HUMANITARIAN) {
+                } else if (job.Type == EJobType.Humanitarian) {
                     flightDescription.title = "Humanitarian flight";
                     flightDescription.description = "Mechanical on a humanitrain flight";
-                } else if (job.Type == EJobType.EMERGENCY) {
+                } else if (job.Type == EJobType.Emergency) {
                     flightDescription.title = "Emergency";
                     flightDescription.description = "Doctor called to a an emergency mission";
-                } else if (job.Type == EJobType.DELEGATION || job.Type == EJobType.VIP) {
+                } else if (job.Type == EJobType.Vip || job.Type == EJobType.Vip) {
                     flightDescription = GetVIPFlightInfo(random2);
                 }
                 pax.FlightReason = flightDescription.title;
@@ -522,9 +522,9 @@ namespace Garlario.ui.panels {
 
                 // The job type overrides the random name. Secret jobs hide the name, and emergency
                 // jobs always carry a female passenger.
-                if (job.Type == EJobType.SECRET || job.Type == EJobType.SECRET_SERVICES) {
+                if (job.Type == EJobType.SecretPax || job.Type == EJobType.SecretPax) {
                     fullName = "Confidential Confidential";
-                } else if (job.Type == EJobType.EMERGENCY) {
+                } else if (job.Type == EJobType.Emergency) {
                     fullName = f.Generate(Sex.Female);
                     gender = "F";
                     avatar = "f_";
@@ -545,7 +545,7 @@ namespace Garlario.ui.panels {
                 // Random.Next(18, 70) gives ages 18 to 69. Emergency passengers are then fixed at
                 // 35, which puts them in the "y_" band.
                 pax.Age = random.Next(18, 70);
-                if (job.Type == EJobType.EMERGENCY) {
+                if (job.Type == EJobType.Emergency) {
                     pax.Age = 35;
                 }
                 pax.Seat = generateSeat();
@@ -556,9 +556,9 @@ namespace Garlario.ui.panels {
                 int avatarnumber = 0;
                 // Only SECRET gets the "confidential" avatar. SECRET_SERVICES falls through to the
                 // regular age bands.
-                if (job.Type == EJobType.SECRET) {
+                if (job.Type == EJobType.SecretPax) {
                     avatar = "confidential";
-                } else if (job.Type == EJobType.DELEGATION || job.Type == EJobType.VIP) {
+                } else if (job.Type == EJobType.Vip || job.Type == EJobType.Vip) {
                     // VIP and delegation passengers are re-aged to 30 to 44 and take their avatar
                     // from the "vip_" set.
                     pax.Age = random.Next(30, 45);
@@ -604,8 +604,8 @@ namespace Garlario.ui.panels {
                 } pax.Avatar = avatar;
 
 
-                pax.Status = EPaxStatus.GOOD;
-                pax.Type = EPaxType.NORMAL;
+                pax.Status = EPaxStatus.Happy;
+                pax.Type = EPaxType.pax;
                 // Random.Next(130, 190) gives a passenger weight of 130 to 189.
                 pax.Weight = random.Next(130, 190);
                 pax.Departure = job.Departure;
@@ -774,34 +774,34 @@ namespace Garlario.ui.panels {
 
             if (airport.Night) {
                 runwayLightPictureBox.Image = new Bitmap(Resources.brieffing_runway_light_oK);
-                _presenter.SetTooltip(runwayLightPictureBox, "The destination airport has lighted runway(s)", ELogType.INFORMATION);
+                _presenter.SetTooltip(runwayLightPictureBox, "The destination airport has lighted runway(s)", ELogType.Info);
             } else {
                 runwayLightPictureBox.Image = new Bitmap(Resources.brieffing_runway_light_ko);
-                _presenter.SetTooltip(runwayLightPictureBox, "The destination airport does not have lighted runway", ELogType.INFORMATION);
+                _presenter.SetTooltip(runwayLightPictureBox, "The destination airport does not have lighted runway", ELogType.Info);
             }
 
             if (airport.HardRunways > 0) {
                 runwayHardPictureBox.Image = new Bitmap(Resources.brieffing_runway_hard_oK); ;
-                _presenter.SetTooltip(runwayHardPictureBox, "The destination airport has hard runway(s)", ELogType.INFORMATION);
+                _presenter.SetTooltip(runwayHardPictureBox, "The destination airport has hard runway(s)", ELogType.Info);
             } else {
                 runwayHardPictureBox.Image = new Bitmap(Resources.brieffing_runway_hard_ko);
-                _presenter.SetTooltip(runwayHardPictureBox, "The destination airport does not have hard runway", ELogType.INFORMATION);
+                _presenter.SetTooltip(runwayHardPictureBox, "The destination airport does not have hard runway", ELogType.Info);
             }
 
             if (airport.Ils) {
                 runwayILSPictureBox.Image = new Bitmap(Resources.brieffing_runway_ils_oK);
-                _presenter.SetTooltip(runwayILSPictureBox, "The destination airport has ILS", ELogType.INFORMATION);
+                _presenter.SetTooltip(runwayILSPictureBox, "The destination airport has ILS", ELogType.Info);
             } else {
                 runwayILSPictureBox.Image = new Bitmap(Resources.brieffing_runway_ils_ko);
-                _presenter.SetTooltip(runwayILSPictureBox, "The destination airport does not have ILS", ELogType.INFORMATION);
+                _presenter.SetTooltip(runwayILSPictureBox, "The destination airport does not have ILS", ELogType.Info);
             }
 
             if (airport.Fuel) {
                 runwayFuelPictureBox.Image = new Bitmap(Resources.brieffing_runway_fuel_oK);
-                _presenter.SetTooltip(runwayFuelPictureBox, "The destination airport delivers fuel", ELogType.INFORMATION);
+                _presenter.SetTooltip(runwayFuelPictureBox, "The destination airport delivers fuel", ELogType.Info);
             } else {
                 runwayFuelPictureBox.Image = new Bitmap(Resources.brieffing_runway_fuel_ko);
-                _presenter.SetTooltip(runwayFuelPictureBox, "The destination airport  does not have fuel services", ELogType.INFORMATION);
+                _presenter.SetTooltip(runwayFuelPictureBox, "The destination airport  does not have fuel services", ELogType.Info);
             }
         }
 
@@ -876,27 +876,27 @@ namespace Garlario.ui.panels {
         void manageConsignes(Plane plane) {
             resetConsignes();
             foreach (Cargo cargo in plane.GetCargos()) {
-                if (cargo.Consigne == EConsigne.MAX_ALT) {
+                if (cargo.Consigne == EConsigne.AltMax) {
                     altMaxPicturebox.Image = new Bitmap(Resources.rgAltMax);
                 }
 
-                if (cargo.Consigne == EConsigne.SOFT) {
+                if (cargo.Consigne == EConsigne.Soft) {
                     softPictureBox.Image = new Bitmap(Resources.rgSoft);
                 }
 
-                if (cargo.Consigne == EConsigne.BANK) {
+                if (cargo.Consigne == EConsigne.Bank) {
                     bankPictureBox.Image = new Bitmap(Resources.rgBank);
                 }
 
-                if (cargo.Consigne == EConsigne.TIMING) {
+                if (cargo.Consigne == EConsigne.Delay) {
                     delayPicturebox.Image = new Bitmap(Resources.rgDelay);
                 }
 
-                if (cargo.Consigne == EConsigne.NIGHT_FLIGHT) {
+                if (cargo.Consigne == EConsigne.Night) {
                     NightPicurebox.Image = new Bitmap(Resources.rgNight);
                 }
 
-                if (cargo.Consigne == EConsigne.PRESSURIZED) {
+                if (cargo.Consigne == EConsigne.Pressure) {
                     pressurePicturebox.Image = new Bitmap(Resources.rgPressure);
                 }
             }
@@ -910,54 +910,54 @@ namespace Garlario.ui.panels {
             resetConsignes();
             foreach (Job job in jobs) {
                 foreach (EConsigne consigne in job.Consignes) {
-                    if (consigne == EConsigne.MAX_ALT) {
+                    if (consigne == EConsigne.AltMax) {
                         altMaxPicturebox.Image = new Bitmap(Resources.rgAltMax);
                     }
 
-                    if (consigne == EConsigne.SOFT) {
+                    if (consigne == EConsigne.Soft) {
                         softPictureBox.Image = new Bitmap(Resources.rgSoft);
                     }
 
-                    if (consigne == EConsigne.BANK) {
+                    if (consigne == EConsigne.Bank) {
                         bankPictureBox.Image = new Bitmap(Resources.rgBank);
                     }
 
-                    if (consigne == EConsigne.TIMING) {
+                    if (consigne == EConsigne.Delay) {
                         delayPicturebox.Image = new Bitmap(Resources.rgDelay);
                     }
 
-                    if (consigne == EConsigne.NIGHT_FLIGHT) {
+                    if (consigne == EConsigne.Night) {
                         NightPicurebox.Image = new Bitmap(Resources.rgNight);
                     }
 
-                    if (consigne == EConsigne.PRESSURIZED) {
+                    if (consigne == EConsigne.Pressure) {
                         pressurePicturebox.Image = new Bitmap(Resources.rgPressure);
                     }
                 }
             }
 
             foreach (Cargo cargo in plane.GetCargos()) {
-                if (cargo.Consigne == EConsigne.MAX_ALT) {
+                if (cargo.Consigne == EConsigne.AltMax) {
                     altMaxPicturebox.Image = new Bitmap(Resources.rgAltMax);
                 }
 
-                if (cargo.Consigne == EConsigne.SOFT) {
+                if (cargo.Consigne == EConsigne.Soft) {
                     softPictureBox.Image = new Bitmap(Resources.rgSoft);
                 }
 
-                if (cargo.Consigne == EConsigne.BANK) {
+                if (cargo.Consigne == EConsigne.Bank) {
                     bankPictureBox.Image = new Bitmap(Resources.rgBank);
                 }
 
-                if (cargo.Consigne == EConsigne.TIMING) {
+                if (cargo.Consigne == EConsigne.Delay) {
                     delayPicturebox.Image = new Bitmap(Resources.rgDelay);
                 }
 
-                if (cargo.Consigne == EConsigne.NIGHT_FLIGHT) {
+                if (cargo.Consigne == EConsigne.Night) {
                     NightPicurebox.Image = new Bitmap(Resources.rgNight);
                 }
 
-                if (cargo.Consigne == EConsigne.PRESSURIZED) {
+                if (cargo.Consigne == EConsigne.Pressure) {
                     pressurePicturebox.Image = new Bitmap(Resources.rgPressure);
                 }
             }
@@ -991,7 +991,7 @@ namespace Garlario.ui.panels {
 
             // The sort string is parsed by System.Linq.Dynamic, so "Position" must stay the name
             // of a property on ItemLog.
-            logsBindingSource.DataSource = logsBindingSource.Cast<ItemLog>().ToList().OrderBy("Position DESC").ToList();
+            logsBindingSource.DataSource = logsBindingSource.Cast<ItemLog>().ToList().AsQueryable().OrderBy("Position DESC").ToList();
         }
 
         /// <summary>
@@ -1178,7 +1178,7 @@ namespace Garlario.ui.panels {
 
         private void pictureBox7_Click(object sender, EventArgs e) {
             informationPanel.Visible = false;
-            _presenter.HideInformationBoxList(EPanel.HOME, false);
+            _presenter.HideInformationBoxList(EPanel.Mission, false);
         }
 
         private void neverShowAgaincheckBox_CheckedChanged(object sender, EventArgs e) {
@@ -1186,7 +1186,7 @@ namespace Garlario.ui.panels {
         }
 
         public void neverShowAgaincheckBoxChanged(bool status) {
-            _presenter.SetInformationBoxList(EPanel.BRIEFING, status);
+            _presenter.SetInformationBoxList(EPanel.Briefing, status);
         }
 
         public void ShowInformationBox() {
@@ -1303,7 +1303,7 @@ namespace Garlario.ui.panels {
             }
             generalStatusPB.Image = new System.Drawing.Bitmap((System.Drawing.Bitmap)Resources.ResourceManager.GetObject(paxSatus.ToString()));
 
-            if (oldStatus == EPaxStatus.GOOD) {
+            if (oldStatus == EPaxStatus.Happy) {
                 foreach (ItemPax pax in cabinBindingSource.List) {
                     if (Rng.Random.NextDouble() <= 0.7) {
                         pax.Status = paxSatus;
@@ -1325,11 +1325,11 @@ namespace Garlario.ui.panels {
         }
 
         private void pictureBox11_Click(object sender, EventArgs e) {
-            UpdatePaxStatusUI(EPaxStatus.THIRSTY, EPaxStatus.GOOD);
+            UpdatePaxStatusUI(EPaxStatus.Thirsty, EPaxStatus.Happy);
         }
 
         private void pictureBox10_Click(object sender, EventArgs e) {
-            UpdatePaxStatusUI(EPaxStatus.GOOD, EPaxStatus.THIRSTY);
+            UpdatePaxStatusUI(EPaxStatus.Happy, EPaxStatus.Thirsty);
         }
 
         private void FaMealButton_Click(object sender, EventArgs e) {
@@ -1400,12 +1400,12 @@ namespace Garlario.ui.panels {
                 DataGridViewCell statusCell = cabinDatagridview.Rows[e.RowIndex].Cells[e.ColumnIndex];
                 // Enum.Parse on the enum's own name returns the same value, so these locals are
                 // equal to the enum members.
-                EPaxStatus good = (EPaxStatus)Enum.Parse(typeof(EPaxStatus), EPaxStatus.GOOD.ToString());
-                EPaxStatus hungry = (EPaxStatus)Enum.Parse(typeof(EPaxStatus), EPaxStatus.HANGRY.ToString());
-                EPaxStatus thisty = (EPaxStatus)Enum.Parse(typeof(EPaxStatus), EPaxStatus.THIRSTY.ToString());
-                EPaxStatus bored = (EPaxStatus)Enum.Parse(typeof(EPaxStatus), EPaxStatus.BORED.ToString());
-                EPaxStatus secu = (EPaxStatus)Enum.Parse(typeof(EPaxStatus), EPaxStatus.SECU.ToString());
-                EPaxStatus sleepy = (EPaxStatus)Enum.Parse(typeof(EPaxStatus), EPaxStatus.SLEEPY.ToString());
+                EPaxStatus good = (EPaxStatus)Enum.Parse(typeof(EPaxStatus), EPaxStatus.Happy.ToString());
+                EPaxStatus hungry = (EPaxStatus)Enum.Parse(typeof(EPaxStatus), EPaxStatus.Hungry.ToString());
+                EPaxStatus thisty = (EPaxStatus)Enum.Parse(typeof(EPaxStatus), EPaxStatus.Thirsty.ToString());
+                EPaxStatus bored = (EPaxStatus)Enum.Parse(typeof(EPaxStatus), EPaxStatus.Bored.ToString());
+                EPaxStatus secu = (EPaxStatus)Enum.Parse(typeof(EPaxStatus), EPaxStatus.Fear.ToString());
+                EPaxStatus sleepy = (EPaxStatus)Enum.Parse(typeof(EPaxStatus), EPaxStatus.Tired.ToString());
 
                 if (imageCell.Value.ToString() == good.ToString()) {
                     statusCell.ToolTipText = "This passenger is happy";
@@ -1433,11 +1433,11 @@ namespace Garlario.ui.panels {
             if (settings.faSound) {
                 settings.faSound = false;
                 faSoundPB.Image = new Bitmap(Resources.faSoundOff);
-                _presenter.SetTooltip(faSoundPB, "Ding alert for Flight Attendants is disabled. Click to enable it to get an alert when your passengers need something", ELogType.INFORMATION);
+                _presenter.SetTooltip(faSoundPB, "Ding alert for Flight Attendants is disabled. Click to enable it to get an alert when your passengers need something", ELogType.Info);
             } else {
                 settings.faSound = true;
                 faSoundPB.Image = new Bitmap(Resources.faSoundOn);
-                _presenter.SetTooltip(faSoundPB, "Ding alert for Flight Attendants is enabled. Click to disable it to silence the alert when your passengers need something", ELogType.INFORMATION);
+                _presenter.SetTooltip(faSoundPB, "Ding alert for Flight Attendants is enabled. Click to disable it to silence the alert when your passengers need something", ELogType.Info);
             }
             settings.Save();
         }

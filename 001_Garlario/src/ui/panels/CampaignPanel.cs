@@ -72,7 +72,7 @@ namespace Garlario.ui.panels
                 // does.
                 foreach (InformationBox b in this._presenter.GetInformationBoxList())
                 {
-                    if (b.Panel == EPanel.CAMPAIGN_PANEL && b.NeverShowAgain)
+                    if (b.Panel == EPanel.Campaign && b.NeverShowAgain)
                     {
                         this.informationPanel.Visible = false;
                     }
@@ -232,7 +232,7 @@ namespace Garlario.ui.panels
                 cleopatraPictureBox.Image =
                     new System.Drawing.Bitmap((System.Drawing.Bitmap)(System.Drawing.Bitmap)Garlario.Properties.Resources.
                         ResourceManager.GetObject("campaing_cleopatra_button_grey"));
-                ViewDialogue d = new ViewDialogue("Campaign", "The Cleopatra campaign is a perk, you can get it at flightcareer.example", "", "", EDialogueType.Ok);
+                ViewDialogue d = new ViewDialogue("Campaign", "The Cleopatra campaign is a perk, you can get it at flightcareer.example", "", "", EDialogueType.Info);
                 d.ShowDialog();
 
             }
@@ -266,7 +266,7 @@ namespace Garlario.ui.panels
         private void pictureBox7_Click(object sender, EventArgs e)
         {
             this.informationPanel.Visible = false;
-            this._presenter.HideInformationBoxList(EPanel.HOME, false);
+            this._presenter.HideInformationBoxList(EPanel.Mission, false);
         }
 
         private void neverShowAgaincheckBox_CheckedChanged(object sender, EventArgs e)
@@ -280,7 +280,7 @@ namespace Garlario.ui.panels
         {
             // The flag is stored against the campaign panel, which is the same key loadGrid checks
             // when deciding to hide the box.
-            this._presenter.SetInformationBoxList(EPanel.CAMPAIGN_PANEL, status);
+            this._presenter.SetInformationBoxList(EPanel.Campaign, status);
         }
 
         public void ShowInformationBox()

@@ -25,12 +25,12 @@ namespace Garlario.ui.panels
                 if (_presenter == null) return;
                 // nextPB shows the left arrow at the left edge, so it is labelled "Previous".
                 // previousPB is the right arrow and is labelled "Next".
-                _presenter.SetTooltip(nextPB, "Previous", ELogType.None);
-                _presenter.SetTooltip(previousPB, "Next", ELogType.None);
-                _presenter.SetTooltip(goFirstPictureBox, "First", ELogType.None);
-                _presenter.SetTooltip(goLastPictureBox, "Last", ELogType.None);
-                _presenter.SetTooltip(nextRowPictureBox, "Next row", ELogType.None);
-                _presenter.SetTooltip(previousRowPictureBox, "Previous row", ELogType.None);
+                _presenter.SetTooltip(nextPB, "Previous", ELogType.Info);
+                _presenter.SetTooltip(previousPB, "Next", ELogType.Info);
+                _presenter.SetTooltip(goFirstPictureBox, "First", ELogType.Info);
+                _presenter.SetTooltip(goLastPictureBox, "Last", ELogType.Info);
+                _presenter.SetTooltip(nextRowPictureBox, "Next row", ELogType.Info);
+                _presenter.SetTooltip(previousRowPictureBox, "Previous row", ELogType.Info);
             }
         }
 
@@ -135,12 +135,12 @@ namespace Garlario.ui.panels
                 // The manager picture is looked up by resource name "m_m_" plus the manager name,
                 // and a copy of it is used.
                 fBOItem.HubManagerImage = new Bitmap((Bitmap)Properties.Resources.ResourceManager.GetObject("m_m_" + manager.AiManager.Name));
-                this._presenter.SetTooltip(fBOItem.hubManagerImage, manager.AiManager.Name, ELogType.None);
+                this._presenter.SetTooltip(fBOItem.hubManagerImage, manager.AiManager.Name, ELogType.Info);
             }
             else
             {
                 fBOItem.HubManagerImage = new Bitmap((Bitmap)Properties.Resources.ResourceManager.GetObject("pilot"));
-                this._presenter.SetTooltip(fBOItem.hubManagerImage, "No Manager", ELogType.None);
+                this._presenter.SetTooltip(fBOItem.hubManagerImage, "No Manager", ELogType.Info);
             }
             fBOItem.SetPresenter(this._presenter);
             SliderFBOFlowLayoutPanel.Controls.Add(fBOItem);
@@ -167,12 +167,12 @@ namespace Garlario.ui.panels
             {
                 StaffManager manager = new StaffManager(fbo.ManagerId);
                 fBOItem.HubManagerImage = new Bitmap((Bitmap)Properties.Resources.ResourceManager.GetObject("m_m_" + manager.AiManager.Name));
-                this._presenter.SetTooltip(fBOItem.hubManagerImage, manager.AiManager.Name, ELogType.None);
+                this._presenter.SetTooltip(fBOItem.hubManagerImage, manager.AiManager.Name, ELogType.Info);
             }
             else
             {
                 fBOItem.HubManagerImage = new Bitmap((Bitmap)Properties.Resources.ResourceManager.GetObject("pilot"));
-                this._presenter.SetTooltip(fBOItem.hubManagerImage, "No Manager", ELogType.None);
+                this._presenter.SetTooltip(fBOItem.hubManagerImage, "No Manager", ELogType.Info);
             }
 
             fBOItem.SetPresenter(this._presenter);

@@ -740,28 +740,28 @@ namespace Garlario.ui.panels
                 // The Dynamic LINQ string is built from a property name of ItemFinance, for
                 // example "Date ASC". A name that ItemFinance lacks throws at run time, after
                 // bindingSource has already been cleared.
-                itemFinancesSorted = itemFinances.OrderBy(sortColumn + " ASC").ToList();
+                itemFinancesSorted = itemFinances.AsQueryable().OrderBy(sortColumn + " ASC").ToList();
             }
             else if (forced)
             {
                 if (this.sortAscending)
                 {
-                    itemFinancesSorted = itemFinances.OrderBy(sortColumn + " ASC").ToList();
+                    itemFinancesSorted = itemFinances.AsQueryable().OrderBy(sortColumn + " ASC").ToList();
                 }
                 else
                 {
-                    itemFinancesSorted = itemFinances.OrderBy(sortColumn + " DESC").ToList();
+                    itemFinancesSorted = itemFinances.AsQueryable().OrderBy(sortColumn + " DESC").ToList();
                 }
             }
             else if (this.sortAscending)
             {
                 this.sortAscending = false;
-                itemFinancesSorted = itemFinances.OrderBy(sortColumn + " DESC").ToList();
+                itemFinancesSorted = itemFinances.AsQueryable().OrderBy(sortColumn + " DESC").ToList();
             }
             else
             {
                 this.sortAscending = true;
-                itemFinancesSorted = itemFinances.OrderBy(sortColumn + " ASC").ToList();
+                itemFinancesSorted = itemFinances.AsQueryable().OrderBy(sortColumn + " ASC").ToList();
             }
 
             foreach (ItemFinance itemFinance in itemFinancesSorted)
@@ -942,7 +942,7 @@ namespace Garlario.ui.panels
         {
             // Exactly one of the three source buttons shows its "ok" image at a time. Each handler
             // sets all three so the images always match eStatSource.
-            eStatSource = EStatSource.Player;
+            eStatSource = EStatSource.Pilot;
             sourceAllPictureBox.Image = new Bitmap(Properties.Resources.stat_all_ko);
             sourceAirlineButtonPictureBox.Image = new Bitmap(Properties.Resources.stat_airline_ko);
             sourcePlayerButtonPictureBox.Image = new Bitmap(Properties.Resources.stat_pilot_ok);
@@ -988,8 +988,8 @@ namespace Garlario.ui.panels
         {
             informationPanel.Visible = false;
             // This button hides the tip on the Finance panel, but the presenter is told
-            // EPanel.Dispatch.
-            _presenter.HideInformationBoxList(EPanel.Dispatch, false);
+            // EPanel.Airline.
+            _presenter.HideInformationBoxList(EPanel.Airline, false);
         }
 
         //Never show again checkbox

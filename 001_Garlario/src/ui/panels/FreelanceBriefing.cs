@@ -218,7 +218,7 @@ namespace Garlario.ui.panels
         {
             
             // Airtaxi jobs show job.Arrival; every other type shows job.AirportName.
-            this.Arrival = job.Type== EJobType.Airtaxi? job.Arrival:job.AirportName;
+            this.Arrival = job.Type== EJobType.Passenger? job.Arrival:job.AirportName;
             hideArrivalInfo();
 
         }
@@ -296,49 +296,49 @@ namespace Garlario.ui.panels
             manageConsignes(job);
             // Unlike the Load-time tooltips, this one is reset per job because its text depends on
             // the job type.
-            _presenter.SetTooltip(infoMissionPictureBox, Job.GetMissionTypeInfo(job.Type, true), ELogType.INFO);
+            _presenter.SetTooltip(infoMissionPictureBox, Job.GetMissionTypeInfo(job.Type, true), ELogType.Info);
             // These tooltips read the Ils, Fuel, Light, HardRunway and ATC flags last set by
             // SetAirportInfo, so calling that first for the same destination keeps icons and
             // tooltip text in agreement; otherwise the tooltips describe the previous airport.
             if (this.Ils)
             {
-                _presenter.SetTooltip(runwayILSPictureBox, "The destination airport has ILS", ELogType.INFO);
+                _presenter.SetTooltip(runwayILSPictureBox, "The destination airport has ILS", ELogType.Info);
             }
             else
             {
-                _presenter.SetTooltip(runwayILSPictureBox, "The destination airport does not have ILS", ELogType.INFO);
+                _presenter.SetTooltip(runwayILSPictureBox, "The destination airport does not have ILS", ELogType.Info);
             }
             if (this.Fuel)
             {
-                _presenter.SetTooltip(runwayFuelPictureBox, "The destination airport delivers fuel", ELogType.INFO);
+                _presenter.SetTooltip(runwayFuelPictureBox, "The destination airport delivers fuel", ELogType.Info);
             }
             else
             {
-                _presenter.SetTooltip(runwayFuelPictureBox, "The destination airport  does not have fuel services", ELogType.INFO);
+                _presenter.SetTooltip(runwayFuelPictureBox, "The destination airport  does not have fuel services", ELogType.Info);
             }
             if (this.Light)
             {
-                _presenter.SetTooltip(runwayLightPictureBox, "The destination airport has lighted runway(s)", ELogType.INFO);
+                _presenter.SetTooltip(runwayLightPictureBox, "The destination airport has lighted runway(s)", ELogType.Info);
             }
             else
             {
-                _presenter.SetTooltip(runwayLightPictureBox, "The destination airport does not have lighted runway", ELogType.INFO);
+                _presenter.SetTooltip(runwayLightPictureBox, "The destination airport does not have lighted runway", ELogType.Info);
             }
             if (this.HardRunway)
             {
-                _presenter.SetTooltip(runwayHardPictureBox, "The destination airport has hard runway(s)", ELogType.INFO);
+                _presenter.SetTooltip(runwayHardPictureBox, "The destination airport has hard runway(s)", ELogType.Info);
             }
             else
             {
-                _presenter.SetTooltip(runwayHardPictureBox, "The destination airport does not have hard runway", ELogType.INFO);
+                _presenter.SetTooltip(runwayHardPictureBox, "The destination airport does not have hard runway", ELogType.Info);
             }
             if (this.ATC)
             {
-                _presenter.SetTooltip(runwayATCPictureBox, "The destination airport has ATC", ELogType.INFO);
+                _presenter.SetTooltip(runwayATCPictureBox, "The destination airport has ATC", ELogType.Info);
             }
             else
             {
-                _presenter.SetTooltip(runwayATCPictureBox, "The destination airport does not have ATC", ELogType.INFO);
+                _presenter.SetTooltip(runwayATCPictureBox, "The destination airport does not have ATC", ELogType.Info);
             }
 
         }
@@ -353,27 +353,27 @@ namespace Garlario.ui.panels
             resetConsignes();
             foreach (EConsigne c in job.Consignes)
             {
-                if (c == EConsigne.MaxAltitude)
+                if (c == EConsigne.AltMax)
                 {
                     altMaxPicturebox.Image = new System.Drawing.Bitmap(Properties.Resources.rgAltMax);
                 }
-                if (c == EConsigne.SoftLanding)
+                if (c == EConsigne.Soft)
                 {
                     softPictureBox.Image = new System.Drawing.Bitmap(Properties.Resources.rgSoft);
                 }
-                if (c == EConsigne.LimitPitchBank)
+                if (c == EConsigne.Bank)
                 {
                     bankPictureBox.Image = new System.Drawing.Bitmap(Properties.Resources.rgBank);
                 }
-                if (c == EConsigne.Deadlineliness)
+                if (c == EConsigne.Delay)
                 {
                     delayPicturebox.Image = new System.Drawing.Bitmap(Properties.Resources.rgDelay);
                 }
-                if (c == EConsigne.NightFlight)
+                if (c == EConsigne.Night)
                 {
                     NightPicurebox.Image = new System.Drawing.Bitmap(Properties.Resources.rgNight);
                 }
-                if (c == EConsigne.PressureSmoothness)
+                if (c == EConsigne.Pressure)
                 {
                     pressurePicturebox.Image = new System.Drawing.Bitmap(Properties.Resources.rgPressure);
                 }

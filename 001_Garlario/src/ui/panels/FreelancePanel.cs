@@ -519,7 +519,7 @@ namespace Garlario.ui.panels
         private void pictureBox7_Click(object sender, EventArgs e)
         {
             informationPanel.Visible = false;
-            _presenter.HideInformationBoxList(EPanel.FREELANCE, false);
+            _presenter.HideInformationBoxList(EPanel.Freelance, false);
         }
 
         private void neverShowAgaincheckBox_CheckedChanged(object sender, EventArgs e)
@@ -529,7 +529,7 @@ namespace Garlario.ui.panels
 
         public void neverShowAgaincheckBoxChanged(bool status)
         {
-            _presenter.SetInformationBoxList(EPanel.GENERAL_VIEW, status);
+            _presenter.SetInformationBoxList(EPanel.Mission, status);
         }
 
         private void FreelancePanel_Load(object sender, EventArgs e)
@@ -539,14 +539,14 @@ namespace Garlario.ui.panels
             // never-show-again.
             if (_presenter != null)
             {
-                _presenter.SetTooltip(OptionCEPB, "Enable community event jobs", ELogType.INFO);
-                _presenter.SetTooltip(CEStatus, "Enable community event jobs", ELogType.INFO);
-                _presenter.SetTooltip(comStatus, "Check community event status", ELogType.INFO);
-                _presenter.SetTooltip(comLeaderBoard, "Check community event leaderboard", ELogType.INFO);
+                _presenter.SetTooltip(OptionCEPB, "Enable community event jobs", ELogType.Info);
+                _presenter.SetTooltip(CEStatus, "Enable community event jobs", ELogType.Info);
+                _presenter.SetTooltip(comStatus, "Check community event status", ELogType.Info);
+                _presenter.SetTooltip(comLeaderBoard, "Check community event leaderboard", ELogType.Info);
                 var InformationBoxList = _presenter.GetInformationBoxList();
 
                 foreach (var box in InformationBoxList)
-                    if (box.Panel == EPanel.GENERAL_VIEW)
+                    if (box.Panel == EPanel.Mission)
                         if (box.NeverShowAgain)
                             informationPanel.Visible = false;
             }
@@ -584,7 +584,7 @@ namespace Garlario.ui.panels
                 labelMissionType.Text = "Community event jobs";
 
                 communityEvent = true;
-                _presenter.SetSubPanel(ESubPanel.COMMUNITYPILOTLIST);
+                _presenter.SetSubPanel(ESubPanel.Community);
             }
             else
             {
@@ -596,7 +596,7 @@ namespace Garlario.ui.panels
                 OptionCEPB.Image = new Bitmap(Properties.Resources.optionOff);
                 labelMissionType.Text = "Freelance jobs";
                 communityEvent = false;
-                _presenter.SetSubPanel(ESubPanel.PILOT_LIST);
+                _presenter.SetSubPanel(ESubPanel.Freelance);
             }
         }
 
@@ -616,7 +616,7 @@ namespace Garlario.ui.panels
         /// </summary>
         public void SetCommunityEvent(WebCommunity webCommunity)
         {
-            _presenter.SetTooltip(CEStatus, "There is a community event running", ELogType.INFO);
+            _presenter.SetTooltip(CEStatus, "There is a community event running", ELogType.Info);
             OptionCEPB.Visible = true;
             CEStatus.Image = new Bitmap(Properties.Resources.community);
             CEMainImagePB.Image = webCommunity.ImageCommunity;
@@ -642,8 +642,8 @@ namespace Garlario.ui.panels
         public void CloseCommunityEvent()
         {
             CEStatus.Image = new Bitmap(Properties.Resources.communityDisabled);
-            _presenter.SetTooltip(CEStatus, "No community event running. Click to refresh status", ELogType.INFO);
-            _presenter.SetTooltip(OptionCEPB, "Activate Community event jobs generation", ELogType.INFO);
+            _presenter.SetTooltip(CEStatus, "No community event running. Click to refresh status", ELogType.Info);
+            _presenter.SetTooltip(OptionCEPB, "Activate Community event jobs generation", ELogType.Info);
             comStatus.Visible = false;
             comLeaderBoard.Visible = false;
             label2.Visible = true;
@@ -654,7 +654,7 @@ namespace Garlario.ui.panels
             CEStatus.Image = new Bitmap(Properties.Resources.communityDisabled);
             labelMissionType.Text = "Freelance jobs";
             communityEvent = false;
-            _presenter.SetSubPanel(ESubPanel.PILOT_LIST);
+            _presenter.SetSubPanel(ESubPanel.Freelance);
             NOcOMMUNITYlABEL.Text = "There is no community event running.";
             CEPPresentationPanel.Visible = false;
         }

@@ -260,7 +260,7 @@ namespace Garlario.ui.panels
                 {
                     // If the player ticked "never show again" for the hangar tip, the tip stays
                     // hidden on load.
-                    if (info.Panel == EPanel.HANGAR && info.NeverShowAgain)
+                    if (info.Panel == EPanel.Hangar && info.NeverShowAgain)
                     {
                         informationPanel.Visible = false;
                     }
@@ -524,18 +524,18 @@ namespace Garlario.ui.panels
                     // pilot's own weight replaces it.
                     int missionWeight = 170;
                     var pilot = plane.GetPilot();
-                    if (pilot.crewType == ECrewType.STAFF_PILOT)
+                    if (pilot.type == ECrewType.AiPilot)
                     {
                         // A staff pilot is looked up by crew id and game edition, and that pilot's
                         // weight becomes the starting crew weight.
-                        missionWeight = StaffPilot.GetStaffPilotsByID(pilot.crewId, isMsfs24).AiPilot.Weight;
+                        missionWeight = StaffPilot.GetStaffPilotsByID(pilot.id, isMsfs24).AiPilot.Weight;
                     }
                     var coPilot = plane.GetCoPilot();
-                    if (coPilot.crewType == ECrewType.STAFF_PILOT)
+                    if (coPilot.type == ECrewType.AiPilot)
                     {
                         // A staff copilot sets the avatar and tooltip shown in the pilot picture,
                         // informs the presenter, and adds the copilot's weight to the crew weight.
-                        Core.Model.StaffPilot staffPilot = new Core.Model.StaffPilot(coPilot.crewId, isMsfs24);
+                        Core.Model.StaffPilot staffPilot = new Core.Model.StaffPilot(coPilot.id, isMsfs24);
                         // The avatar resource name is "m_p_" followed by the pilot's name. A
                         // missing resource gives a null image.
                         pilotImage.Image = (Bitmap)Resources.ResourceManager.GetObject("m_p_" + staffPilot.AiPilot.Name);
@@ -554,13 +554,13 @@ namespace Garlario.ui.panels
                     }
 
                     var fa = plane.GetFA();
-                    if (fa.crewType == ECrewType.FLIGHT_ATTENDANT)
+                    if (fa.type == ECrewType.Attendent)
                     {
                         // A crew id of 0 means the first attendant seat is empty. The seat then
                         // gets the placeholder image and adds no weight.
-                        if (fa.crewId != 0)
+                        if (fa.idf != 0)
                         {
-                            StaffFlightAttendant staffFlightAttendant = new StaffFlightAttendant(fa.crewId, isMsfs24);
+                            StaffFlightAttendant staffFlightAttendant = new StaffFlightAttendant(fa.idf, isMsfs24);
                             fa1Image.Image = (Bitmap)Resources.ResourceManager.GetObject("m_f_" + staffFlightAttendant.AiFlightAt.Name);
                             fa1ImageName = staffFlightAttendant.AiFlightAt.Name;
                             _presenter.SetTooltip(fa1Image, staffFlightAttendant.AiFlightAt.Name);
@@ -574,9 +574,9 @@ namespace Garlario.ui.panels
                         }
 
                         // The second seat follows the same rule, using crewId2.
-                        if (fa.crewId2 != 0)
+                        if (fa.idr != 0)
                         {
-                            StaffFlightAttendant staffFlightAttendant = new StaffFlightAttendant(fa.crewId2, isMsfs24);
+                            StaffFlightAttendant staffFlightAttendant = new StaffFlightAttendant(fa.idr, isMsfs24);
                             fa2Image.Image = (Bitmap)Resources.ResourceManager.GetObject("m_f_" + staffFlightAttendant.AiFlightAt.Name);
                             fa2ImageName = staffFlightAttendant.AiFlightAt.Name;
                             _presenter.SetTooltip(fa2Image, staffFlightAttendant.AiFlightAt.Name);
@@ -643,7 +643,7 @@ namespace Garlario.ui.panels
 
                     // If the maintenance slider is open, it is rebuilt for the refreshed plane.
                     // Its range and position then match the new values.
-                    if (maintenancePanelMode == EMaintenancePanelMode.FUEL)
+                    if (maintenancePanelMode == EMaintenancePanelMode.Fuel)
                     {
                         // Setting the tick frequency equal to the maximum draws ticks only at the
                         // two ends.
@@ -652,14 +652,14 @@ namespace Garlario.ui.panels
                         JaugeTrackBar.Value = Convert.ToInt32(Fuel);
                         valueLabel.Text = JaugeTrackBar.Value.ToString() + " lbs";
                     }
-                    else if (maintenancePanelMode == EMaintenancePanelMode.HULL)
+                    else if (maintenancePanelMode == EMaintenancePanelMode.Hull)
                     {
                         JaugeTrackBar.Maximum = 100;
                         JaugeTrackBar.Value = Convert.ToInt32(Hull);
                         JaugeTrackBar.TickFrequency = 100;
                         valueLabel.Text = Convert.ToInt32(Hull).ToString() + " %";
                     }
-                    else if (maintenancePanelMode == EMaintenancePanelMode.MOTOR)
+                    else if (maintenancePanelMode == EMaintenancePanelMode.Motor)
                     {
                         JaugeTrackBar.Maximum = 100;
                         JaugeTrackBar.Value = Convert.ToInt32(Engine);
@@ -700,7 +700,7 @@ namespace Garlario.ui.panels
                         }
                     }
 
-                    if (plane.Source == EPlaneSourceType.RENTING)
+                    if (plane.Source == EPlaneSourceType.rented)
                     {
                         RentedPlanePictureBox.Visible = true;
                         // Rental figures shown in the tooltip. For a cost of 100000 at a 0.01
@@ -718,17 +718,17 @@ namespace Garlario.ui.panels
                         RentedPlanePictureBox.Visible = false;
                     }
 
-                    if (plane.Source == EPlaneSourceType.OWNED)
+                    if (plane.Source == EPlaneSourceType.bought)
                     {
                         sellFireLabel.Text = "Sell your aircraft for  " + Convertion.NumberToStringDollar(plane.Cost);
                         SellPlanePictureBox.Image = new Bitmap(Resources.hangar_btn_sell);
                     }
-                    else if (plane.Source == EPlaneSourceType.JOB)
+                    else if (plane.Source == EPlaneSourceType.job)
                     {
                         sellFireLabel.Text = "This aircraft can only be used for this job.";
                         SellPlanePictureBox.Image = new Bitmap(Resources.finance_Mission_selected);
                     }
-                    else if (plane.Source == EPlaneSourceType.QUALIFICATION)
+                    else if (plane.Source == EPlaneSourceType.qualification)
                     {
                         sellFireLabel.Text = "This aircraft can only be used for qualification.";
                         SellPlanePictureBox.Image = new Bitmap(Resources.mQualification);
@@ -742,7 +742,7 @@ namespace Garlario.ui.panels
                     movePlaneLabel.Text = "Bring this aircraft to pilot location";
                     // Rented, job and qualification aircraft cannot be insured, so only owned
                     // aircraft show an insurance price.
-                    if (plane.Source == EPlaneSourceType.RENTING || plane.Source == EPlaneSourceType.JOB || plane.Source == EPlaneSourceType.QUALIFICATION)
+                    if (plane.Source == EPlaneSourceType.rented || plane.Source == EPlaneSourceType.job || plane.Source == EPlaneSourceType.qualification)
                     {
                         insuranceLabel.Text = "Rented/loaned plane, no insurance needed";
                     }
@@ -768,61 +768,61 @@ namespace Garlario.ui.panels
                     {
                         switch (item)
                         {
-                            case EJobType.ADVERTISING:
+                            case EJobType.BannerTow:
                                 typeJobs += "Advertising, ";
                                 break;
-                            case EJobType.AIRLINE:
+                            case EJobType.Airline:
                                 typeJobs += "Airline, ";
                                 break;
-                            case EJobType.AIRLINE_REGIONAL:
+                            case EJobType.RegionalAirline:
                                 typeJobs += "Regional Airline, ";
                                 break;
-                            case EJobType.CARGO:
+                            case EJobType.Cargo:
                                 typeJobs += "Cargo, ";
                                 break;
-                            case EJobType.CARGO_EXPRESS:
+                            case EJobType.Deadline:
                                 typeJobs += "Express, ";
                                 break;
-                            case EJobType.EMERGENCY:
+                            case EJobType.Emergency:
                                 typeJobs += "Emergency, ";
                                 break;
-                            case EJobType.HUMANITARY:
+                            case EJobType.Humanitarian:
                                 typeJobs += "Humanitarian, ";
                                 break;
-                            case EJobType.ILLICIT:
+                            case EJobType.IllicitCargo:
                                 typeJobs += "Illicit, ";
                                 break;
-                            case EJobType.INTERCEPTION:
+                            case EJobType.Interception:
                                 typeJobs += "Interception, ";
                                 break;
-                            case EJobType.PARACHUTE:
+                            case EJobType.Parachute:
                                 typeJobs += "Parachute, ";
                                 break;
-                            case EJobType.PASSENGERS:
+                            case EJobType.Passenger:
                                 typeJobs += "Passenger, ";
                                 break;
-                            case EJobType.SAR:
+                            case EJobType.Sar:
                                 typeJobs += "SAR, ";
                                 break;
-                            case EJobType.SECRET_PAX:
+                            case EJobType.SecretPax:
                                 typeJobs += "Secret pax, ";
                                 break;
-                            case EJobType.SENSITIVE_EQUIPEMENTS:
+                            case EJobType.Sensitive:
                                 typeJobs += "Sensitive, ";
                                 break;
-                            case EJobType.TANKER_TRANSPORT:
+                            case EJobType.Dangerous:
                                 typeJobs += "Hazardous, ";
                                 break;
-                            case EJobType.TOURIST:
+                            case EJobType.Tourist:
                                 typeJobs += "Tourist, ";
                                 break;
-                            case EJobType.VIP:
+                            case EJobType.Vip:
                                 typeJobs += "VIP, ";
                                 break;
-                            case EJobType.VIP_HELI:
+                            case EJobType.VipHelico:
                                 typeJobs += "VIP Heli, ";
                                 break;
-                            case EJobType.FIREFIGHTER:
+                            case EJobType.WildFire:
                                 // Firefighting appears only when the current livery is marked as a
                                 // firefighter livery, even if the aircraft type allows the
                                 // mission.
@@ -993,7 +993,7 @@ namespace Garlario.ui.panels
         {
             costLabel.Text = "0";
             maintenanceTitlePanel.Text = "Manage Fuel";
-            maintenancePanelMode = EMaintenancePanelMode.FUEL;
+            maintenancePanelMode = EMaintenancePanelMode.Fuel;
             ManageFuelRepairPanel.Visible = true;
             // Convert.ToInt32 rounds to even at .5 when it turns double values into slider units.
             JaugeTrackBar.Maximum = Convert.ToInt32(MaxFuel);
@@ -1004,7 +1004,7 @@ namespace Garlario.ui.panels
 
         private void JaugeTrackBar_Scroll(object sender, EventArgs e)
         {
-            if (maintenancePanelMode == EMaintenancePanelMode.FUEL)
+            if (maintenancePanelMode == EMaintenancePanelMode.Fuel)
             {
                 valueLabel.Text = JaugeTrackBar.Value.ToString() + " lbs";
                 // The cost is the added amount times the current unit rate. Going from 300 to 500
@@ -1015,7 +1015,7 @@ namespace Garlario.ui.panels
                 else
                     costLabel.Text = "0";
             }
-            else if (maintenancePanelMode == EMaintenancePanelMode.HULL)
+            else if (maintenancePanelMode == EMaintenancePanelMode.Hull)
             {
                 valueLabel.Text = JaugeTrackBar.Value.ToString() + " %";
                 double price = JaugeTrackBar.Value - Hull;
@@ -1024,7 +1024,7 @@ namespace Garlario.ui.panels
                 else
                     costLabel.Text = "0";
             }
-            else if (maintenancePanelMode == EMaintenancePanelMode.MOTOR)
+            else if (maintenancePanelMode == EMaintenancePanelMode.Motor)
             {
                 valueLabel.Text = JaugeTrackBar.Value.ToString() + " %";
                 double price = JaugeTrackBar.Value - Engine;
@@ -1038,17 +1038,17 @@ namespace Garlario.ui.panels
 
         private void pictureBox3_Click(object sender, EventArgs e)
         {
-            if (maintenancePanelMode == EMaintenancePanelMode.FUEL)
+            if (maintenancePanelMode == EMaintenancePanelMode.Fuel)
             {
                 // The presenter receives both the target value and the current value, and the
                 // price is worked out from the difference.
                 _presenter.BuyFuel(JaugeTrackBar.Value, this.Fuel);
             }
-            else if (maintenancePanelMode == EMaintenancePanelMode.HULL)
+            else if (maintenancePanelMode == EMaintenancePanelMode.Hull)
             {
                 _presenter.RepairHull(JaugeTrackBar.Value, this.Hull);
             }
-            else if (maintenancePanelMode == EMaintenancePanelMode.MOTOR)
+            else if (maintenancePanelMode == EMaintenancePanelMode.Motor)
             {
                 _presenter.RepairMotor(JaugeTrackBar.Value, this.Engine);
             }
@@ -1075,7 +1075,7 @@ namespace Garlario.ui.panels
         {
             costLabel.Text = "0";
             maintenanceTitlePanel.Text = "Manage Hull";
-            maintenancePanelMode = EMaintenancePanelMode.HULL;
+            maintenancePanelMode = EMaintenancePanelMode.Hull;
             ManageFuelRepairPanel.Visible = true;
             JaugeTrackBar.Maximum = 100;
             JaugeTrackBar.Value = Convert.ToInt32(Hull);
@@ -1087,7 +1087,7 @@ namespace Garlario.ui.panels
         {
             costLabel.Text = "0";
             maintenanceTitlePanel.Text = "Manage Motor";
-            maintenancePanelMode = EMaintenancePanelMode.MOTOR;
+            maintenancePanelMode = EMaintenancePanelMode.Motor;
             ManageFuelRepairPanel.Visible = true;
             JaugeTrackBar.Maximum = 100;
             JaugeTrackBar.Value = Convert.ToInt32(Engine);
@@ -1137,7 +1137,7 @@ namespace Garlario.ui.panels
                 sortAscending = true;
                 // System.Linq.Dynamic parses the column name as text. It must match an ItemJob
                 // property name exactly.
-                result = values.OrderBy(sortColumn + " ASC").ToList();
+                result = values.AsQueryable().OrderBy(sortColumn + " ASC").ToList();
             }
             else
             {
@@ -1145,22 +1145,22 @@ namespace Garlario.ui.panels
                 {
                     if (sortAscending)
                     {
-                        result = values.OrderBy(sortColumn + " ASC").ToList();
+                        result = values.AsQueryable().OrderBy(sortColumn + " ASC").ToList();
                     }
                     else
                     {
-                        result = values.OrderBy(sortColumn + " DESC").ToList();
+                        result = values.AsQueryable().OrderBy(sortColumn + " DESC").ToList();
                     }
                 }
                 else if (sortAscending)
                 {
                     sortAscending = false;
-                    result = values.OrderBy(sortColumn + " DESC").ToList();
+                    result = values.AsQueryable().OrderBy(sortColumn + " DESC").ToList();
                 }
                 else
                 {
                     sortAscending = true;
-                    result = values.OrderBy(sortColumn + " ASC").ToList();
+                    result = values.AsQueryable().OrderBy(sortColumn + " ASC").ToList();
                 }
             }
 
@@ -1221,7 +1221,7 @@ namespace Garlario.ui.panels
         {
             costLabel.Text = "0";
             maintenanceTitlePanel.Text = "Manage Fuel";
-            maintenancePanelMode = EMaintenancePanelMode.FUEL;
+            maintenancePanelMode = EMaintenancePanelMode.Fuel;
             ManageFuelRepairPanel.Visible = true;
             JaugeTrackBar.Maximum = Convert.ToInt32(MaxFuel);
             JaugeTrackBar.Value = Convert.ToInt32(Fuel);
@@ -1229,38 +1229,38 @@ namespace Garlario.ui.panels
             valueLabel.Text = Convert.ToInt32(Fuel).ToString() + " lbs";
             // Asks the presenter for the fuel rate. Until a new rate arrives, the slider uses the
             // last value passed to SetMaintenanceCost.
-            _presenter.GetMainenanceCost(EMaintenancePanelMode.FUEL);
+            _presenter.GetMainenanceCost(EMaintenancePanelMode.Fuel);
         }
 
         private void HullPictureBox_Click(object sender, EventArgs e)
         {
             costLabel.Text = "0";
             maintenanceTitlePanel.Text = "Manage Hull";
-            maintenancePanelMode = EMaintenancePanelMode.HULL;
+            maintenancePanelMode = EMaintenancePanelMode.Hull;
             ManageFuelRepairPanel.Visible = true;
             JaugeTrackBar.Maximum = 100;
             JaugeTrackBar.Value = Convert.ToInt32(Hull);
             JaugeTrackBar.TickFrequency = 100;
             valueLabel.Text = Convert.ToInt32(Hull).ToString() + " %";
-            _presenter.GetMainenanceCost(EMaintenancePanelMode.HULL);
+            _presenter.GetMainenanceCost(EMaintenancePanelMode.Hull);
         }
 
         private void MotorPictureBox_Click(object sender, EventArgs e)
         {
             costLabel.Text = "0";
             maintenanceTitlePanel.Text = "Manage Motor";
-            maintenancePanelMode = EMaintenancePanelMode.MOTOR;
+            maintenancePanelMode = EMaintenancePanelMode.Motor;
             ManageFuelRepairPanel.Visible = true;
             JaugeTrackBar.Maximum = 100;
             JaugeTrackBar.Value = Convert.ToInt32(Engine);
             JaugeTrackBar.TickFrequency = 100;
             valueLabel.Text = Convert.ToInt32(Engine).ToString() + " %";
-            _presenter.GetMainenanceCost(EMaintenancePanelMode.MOTOR);
+            _presenter.GetMainenanceCost(EMaintenancePanelMode.Motor);
         }
 
         private void JaugeTrackBar_ValueChanged(object sender, decimal value)
         {
-            if (maintenancePanelMode == EMaintenancePanelMode.FUEL)
+            if (maintenancePanelMode == EMaintenancePanelMode.Fuel)
             {
                 valueLabel.Text = JaugeTrackBar.Value.ToString() + " lbs";
                 double price = JaugeTrackBar.Value - this.Fuel;
@@ -1269,7 +1269,7 @@ namespace Garlario.ui.panels
                 else
                     costLabel.Text = "0";
             }
-            else if (maintenancePanelMode == EMaintenancePanelMode.HULL)
+            else if (maintenancePanelMode == EMaintenancePanelMode.Hull)
             {
                 valueLabel.Text = JaugeTrackBar.Value.ToString() + " %";
                 double price = JaugeTrackBar.Value - Hull;
@@ -1278,7 +1278,7 @@ namespace Garlario.ui.panels
                 else
                     costLabel.Text = "0";
             }
-            else if (maintenancePanelMode == EMaintenancePanelMode.MOTOR)
+            else if (maintenancePanelMode == EMaintenancePanelMode.Motor)
             {
                 valueLabel.Text = JaugeTrackBar.Value.ToString() + " %";
                 double price = JaugeTrackBar.Value - Engine;
@@ -1298,39 +1298,39 @@ namespace Garlario.ui.panels
         {
             costLabel.Text = "0";
             maintenanceTitlePanel.Text = "Manage Fuel";
-            maintenancePanelMode = EMaintenancePanelMode.FUEL;
+            maintenancePanelMode = EMaintenancePanelMode.Fuel;
             ManageFuelRepairPanel.Visible = true;
             JaugeTrackBar.Maximum = Convert.ToInt32(MaxFuel);
             JaugeTrackBar.Value = Convert.ToInt32(Fuel);
             JaugeTrackBar.TickFrequency = Convert.ToInt32(MaxFuel);
             valueLabel.Text = Convert.ToInt32(Fuel).ToString() + " lbs";
-            _presenter.GetMainenanceCost(EMaintenancePanelMode.FUEL);
+            _presenter.GetMainenanceCost(EMaintenancePanelMode.Fuel);
         }
 
         private void HullCircularGauge_MouseClick(object sender, MouseEventArgs e)
         {
             costLabel.Text = "0";
             maintenanceTitlePanel.Text = "Manage Hull";
-            maintenancePanelMode = EMaintenancePanelMode.HULL;
+            maintenancePanelMode = EMaintenancePanelMode.Hull;
             ManageFuelRepairPanel.Visible = true;
             JaugeTrackBar.Maximum = 100;
             JaugeTrackBar.Value = Convert.ToInt32(Hull);
             JaugeTrackBar.TickFrequency = 100;
             valueLabel.Text = Convert.ToInt32(Hull).ToString() + " %";
-            _presenter.GetMainenanceCost(EMaintenancePanelMode.HULL);
+            _presenter.GetMainenanceCost(EMaintenancePanelMode.Hull);
         }
 
         private void EngineCircularGauge_MouseClick(object sender, MouseEventArgs e)
         {
             costLabel.Text = "0";
             maintenanceTitlePanel.Text = "Manage Motor";
-            maintenancePanelMode = EMaintenancePanelMode.MOTOR;
+            maintenancePanelMode = EMaintenancePanelMode.Motor;
             ManageFuelRepairPanel.Visible = true;
             JaugeTrackBar.Maximum = 100;
             JaugeTrackBar.Value = Convert.ToInt32(Engine);
             JaugeTrackBar.TickFrequency = 100;
             valueLabel.Text = Convert.ToInt32(Engine).ToString() + " %";
-            _presenter.GetMainenanceCost(EMaintenancePanelMode.MOTOR);
+            _presenter.GetMainenanceCost(EMaintenancePanelMode.Motor);
         }
 
         private void pictureBox6_Click(object sender, EventArgs e)
@@ -1395,7 +1395,7 @@ namespace Garlario.ui.panels
         {
             this.informationPanel.Visible = false;
             // Closing the tip reports HOME, while the "never show" checkbox reports HANGAR.
-            _presenter.HideInformationBoxList(EPanel.HOME, false);
+            _presenter.HideInformationBoxList(EPanel.Mission, false);
         }
 
         private void neverShowAgaincheckBox_CheckedChanged(object sender, EventArgs e)
@@ -1405,7 +1405,7 @@ namespace Garlario.ui.panels
 
         public void neverShowAgaincheckBoxChanged(bool status)
         {
-            _presenter.SetInformationBoxList(EPanel.HANGAR, status);
+            _presenter.SetInformationBoxList(EPanel.Hangar, status);
 
         }
 
@@ -1434,7 +1434,7 @@ namespace Garlario.ui.panels
             {
                 try
                 {
-                    if (type == ECrewType.FLIGHT_ATTENDANT)
+                    if (type == ECrewType.Attendent)
                     {
                         // Attendant avatars are resources named "m_f_" followed by the avatar
                         // name.
@@ -1470,7 +1470,7 @@ namespace Garlario.ui.panels
             {
                 try
                 {
-                    if (type == ECrewType.FLIGHT_ATTENDANT)
+                    if (type == ECrewType.Attendent)
                     {
                         fa2Image.Image = (Bitmap)Resources.ResourceManager.GetObject("m_f_" + avatar);
                         _presenter.SetTooltip(fa2Image, avatar);
@@ -1501,7 +1501,7 @@ namespace Garlario.ui.panels
             {
                 try
                 {
-                    if (type == ECrewType.STAFF_PILOT)
+                    if (type == ECrewType.AiPilot)
                     {
                         // Staff pilot avatars are resources named "m_p_" followed by the avatar
                         // name.

@@ -110,7 +110,7 @@ namespace Garlario.ui.panels
         {
             switch (currentPanel)
             {
-                case EPanel.Job:
+                case EPanel.Mission:
                     TitlePanelLabel.Text = "Jobs";
                     SubTitlePanel.Text = "Search for new jobs";
                     break;
@@ -118,11 +118,11 @@ namespace Garlario.ui.panels
                     TitlePanelLabel.Text = "Hangar";
                     SubTitlePanel.Text = "Manage your aircraft";
                     break;
-                case EPanel.Flight:
+                case EPanel.Briefing:
                     TitlePanelLabel.Text = "Flight";
                     SubTitlePanel.Text = "Follow your objectives and flight";
                     break;
-                case EPanel.GoodsMarket:
+                case EPanel.Market:
                     TitlePanelLabel.Text = "Goods Market";
                     SubTitlePanel.Text = "Buy and Sell goods";
                     break;
@@ -130,7 +130,7 @@ namespace Garlario.ui.panels
                     TitlePanelLabel.Text = "Airline";
                     SubTitlePanel.Text = "Manage your own airline";
                     break;
-                case EPanel.Campaigns:
+                case EPanel.Campaign:
                     TitlePanelLabel.Text = "Campaigns";
                     SubTitlePanel.Text = "Fly a story.";
                     break;
@@ -142,15 +142,15 @@ namespace Garlario.ui.panels
                     TitlePanelLabel.Text = "Finance";
                     SubTitlePanel.Text = "Follow your earnings and expenses";
                     break;
-                case EPanel.Logs:
+                case EPanel.FlightsLog:
                     TitlePanelLabel.Text = "Logs";
                     SubTitlePanel.Text = "Pilot book and job logs";
                     break;
-                case EPanel.AircraftMarket:
+                case EPanel.PlaneMarket:
                     TitlePanelLabel.Text = "Aircraft Market";
                     SubTitlePanel.Text = "Buy or rent aircraft";
                     break;
-                case EPanel.Crew:
+                case EPanel.Staff:
                     TitlePanelLabel.Text = "Assets";
                     SubTitlePanel.Text = "Manage your staff in your homebase";
                     break;
@@ -158,11 +158,11 @@ namespace Garlario.ui.panels
                     TitlePanelLabel.Text = "Settings";
                     SubTitlePanel.Text = "Manage your settings";
                     break;
-                case EPanel.Addon:
+                case EPanel.Store:
                     TitlePanelLabel.Text = "Store";
                     SubTitlePanel.Text = "Improve your experience with Garlario addons";
                     break;
-                case EPanel.Qualifications:
+                case EPanel.Qualification:
                     TitlePanelLabel.Text = "Qualifications";
                     SubTitlePanel.Text = "Manage your qualifications";
                     break;
@@ -254,8 +254,8 @@ namespace Garlario.ui.panels
                 // cuts the ": " after "New missions" instead.
                 newString = newString.Substring(0, newString.Length - 2);
 
-                // The AI pilot line applies only in the Image and Capitalism play modes.
-                if (p.ProfilMode == Core.Enums.EGamePlayMode.Image || p.ProfilMode == Core.Enums.EGamePlayMode.Capitalism)
+                // The AI pilot line applies only in the Company and PracticeMode play modes.
+                if (p.ProfilMode == Core.Enums.EGamePlayMode.Company || p.ProfilMode == Core.Enums.EGamePlayMode.PracticeMode)
                 {
                     newString += "\r\nNew AI pilots: " + Player.GetRankString((int)p.Rank + 1) + "s";
                 }
@@ -332,7 +332,7 @@ namespace Garlario.ui.panels
         {
             // A Brief goal adds two entries, the deadline and the current unit count. Any other
             // type adds a single deadline entry.
-            if (daily.Type == EDailyType.Brief)
+            if (daily.Type == EDailyType.Custom)
             {
                 ItemEvent newEvent = new ItemEvent(DateTime.Now, "Event", daily.Description + " before " + daily.DateEnd.ToShortDateString() + " " + daily.DateEnd.ToShortTimeString());
                 eventsBindingSource.Add(newEvent);

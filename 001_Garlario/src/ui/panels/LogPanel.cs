@@ -130,15 +130,15 @@ namespace Garlario.ui.panels
             // Tooltips are only set when a presenter is already assigned at load time.
             if (null != this._presenter)
             {
-                this._presenter.SetTooltip(this.swapLogButton, "Swap between Flight logs and Mission logs", ELogType.STANDARD);
-                this._presenter.SetTooltip(this.sourcePlayerButtonPictureBox, "Only logs from player jobs", ELogType.STANDARD);
-                this._presenter.SetTooltip(this.sourceAirlineButtonPictureBox, "Only logs from airline jobs", ELogType.STANDARD);
-                this._presenter.SetTooltip(this.sourceAllPictureBox, "All job logs (player and airline)", ELogType.STANDARD);
-                this._presenter.SetTooltip(this.showAllTrajectoriesPictureBox, "Show all missions flight path on map", ELogType.STANDARD);
-                this._presenter.SetTooltip(this.resetLogPictureBox, "Delete all logs", ELogType.STANDARD);
-                this._presenter.SetTooltip(this.bonusFlight, "Bonus flight: stall, overspeed ", ELogType.STANDARD);
-                this._presenter.SetTooltip(this.bonusSecurity, "Bonus Security: landing light, beacon, taxi speed", ELogType.STANDARD);
-                this._presenter.SetTooltip(this.bonusComfort, "Bonus Comfort: landing fpm, bank and pitch", ELogType.STANDARD);
+                this._presenter.SetTooltip(this.swapLogButton, "Swap between Flight logs and Mission logs", ELogType.Info);
+                this._presenter.SetTooltip(this.sourcePlayerButtonPictureBox, "Only logs from player jobs", ELogType.Info);
+                this._presenter.SetTooltip(this.sourceAirlineButtonPictureBox, "Only logs from airline jobs", ELogType.Info);
+                this._presenter.SetTooltip(this.sourceAllPictureBox, "All job logs (player and airline)", ELogType.Info);
+                this._presenter.SetTooltip(this.showAllTrajectoriesPictureBox, "Show all missions flight path on map", ELogType.Info);
+                this._presenter.SetTooltip(this.resetLogPictureBox, "Delete all logs", ELogType.Info);
+                this._presenter.SetTooltip(this.bonusFlight, "Bonus flight: stall, overspeed ", ELogType.Info);
+                this._presenter.SetTooltip(this.bonusSecurity, "Bonus Security: landing light, beacon, taxi speed", ELogType.Info);
+                this._presenter.SetTooltip(this.bonusComfort, "Bonus Comfort: landing fpm, bank and pitch", ELogType.Info);
             }
     }
 
@@ -361,7 +361,7 @@ namespace Garlario.ui.panels
             {
                 foreach (InformationBox iB in this._presenter.GetInformationBoxList())
                 {
-                    if (iB.Panel == EPanel.LOG && iB.NeverShowAgain)
+                    if (iB.Panel == EPanel.FlightsLog && iB.NeverShowAgain)
                         informationPanel.Visible = false;
                 }
             }
@@ -449,26 +449,26 @@ namespace Garlario.ui.panels
             {
                 this.sortColumn = column;
                 this.sortAscending = true;
-                sortedList = currentList.OrderBy(sortColumn + " ASC").ToList();
+                sortedList = currentList.AsQueryable().OrderBy(sortColumn + " ASC").ToList();
             }
             else if (forced)
             {
                 if (this.sortAscending)
-                    sortedList = currentList.OrderBy(sortColumn + " ASC").ToList();
+                    sortedList = currentList.AsQueryable().OrderBy(sortColumn + " ASC").ToList();
                 else
-                    sortedList = currentList.OrderBy(sortColumn + " DESC").ToList();
+                    sortedList = currentList.AsQueryable().OrderBy(sortColumn + " DESC").ToList();
             }
             else
             {
                 if (this.sortAscending)
                 {
                     this.sortAscending = false;
-                    sortedList = currentList.OrderBy(sortColumn + " DESC").ToList();
+                    sortedList = currentList.AsQueryable().OrderBy(sortColumn + " DESC").ToList();
                 }
                 else
                 {
                     this.sortAscending = true;
-                    sortedList = currentList.OrderBy(sortColumn + " ASC").ToList();
+                    sortedList = currentList.AsQueryable().OrderBy(sortColumn + " ASC").ToList();
                 }
             }
 
@@ -493,25 +493,25 @@ namespace Garlario.ui.panels
             {
                 this.sortColumn = column;
                 this.sortAscending = true;
-                sortedList = currentList.OrderBy(sortColumn + " ASC").ToList();
+                sortedList = currentList.AsQueryable().OrderBy(sortColumn + " ASC").ToList();
             }
             else if (forced)
             {
                 if (this.sortAscending)
-                    sortedList = currentList.OrderBy(sortColumn + " ASC").ToList();
+                    sortedList = currentList.AsQueryable().OrderBy(sortColumn + " ASC").ToList();
                 else
-                    sortedList = currentList.OrderBy(sortColumn + " DESC").ToList();
+                    sortedList = currentList.AsQueryable().OrderBy(sortColumn + " DESC").ToList();
             }
             else
             {
                 if (this.sortAscending)
                 {
                     this.sortAscending = false;
-                    sortedList = currentList.OrderBy(sortColumn + " DESC").ToList();
+                    sortedList = currentList.AsQueryable().OrderBy(sortColumn + " DESC").ToList();
                 } else
                 {
                     this.sortAscending = true;
-                    sortedList = currentList.OrderBy(sortColumn + " ASC").ToList();
+                    sortedList = currentList.AsQueryable().OrderBy(sortColumn + " ASC").ToList();
                 }
             }
 
@@ -699,14 +699,14 @@ namespace Garlario.ui.panels
         /// </summary>
         private void sourceAirlineButtonPictureBox_Click(object sender, EventArgs e)
         {
-            this.eStatSource = EStatSource.AIRLINE;
+            this.eStatSource = EStatSource.Airline;
             {
-                this.eStatSource = EStatSource.AIRLINE;
+                this.eStatSource = EStatSource.Airline;
                 sourceAllPictureBox.Image = new System.Drawing.Bitmap(Properties.Resources.stat_all_ko);
                 sourceAirlineButtonPictureBox.Image = new System.Drawing.Bitmap(Properties.Resources.stat_airline_ok);
                 sourcePlayerButtonPictureBox.Image = new System.Drawing.Bitmap(Properties.Resources.stat_pilot_ko);
 
-                this._presenter.getJobLogsFromSource(ESourceType.AIRLINE);
+                this._presenter.getJobLogsFromSource(ESourceType.Company);
             }
 
 
@@ -717,7 +717,7 @@ namespace Garlario.ui.panels
         /// </summary>
         private void sourceAllPictureBox_Click(object sender, EventArgs e)
         {
-            this.eStatSource = EStatSource.NONE;
+            this.eStatSource = EStatSource.All;
             sourceAllPictureBox.Image = new System.Drawing.Bitmap(Properties.Resources.stat_all_ok);
             sourceAirlineButtonPictureBox.Image = new System.Drawing.Bitmap(Properties.Resources.stat_airline_ko);
             sourcePlayerButtonPictureBox.Image = new System.Drawing.Bitmap(Properties.Resources.stat_pilot_ko);
@@ -731,12 +731,12 @@ namespace Garlario.ui.panels
         /// </summary>
         private void pictureBox1_Click_1(object sender, EventArgs e)
         {
-            this.eStatSource = EStatSource.PLAYER;
+            this.eStatSource = EStatSource.Pilot;
             sourceAllPictureBox.Image = new System.Drawing.Bitmap(Properties.Resources.stat_all_ko);
             sourceAirlineButtonPictureBox.Image = new System.Drawing.Bitmap(Properties.Resources.stat_airline_ko);
             sourcePlayerButtonPictureBox.Image = new System.Drawing.Bitmap(Properties.Resources.stat_pilot_ok);
 
-            this._presenter.getJobLogsFromSource(ESourceType.PLAYER);
+            this._presenter.getJobLogsFromSource(ESourceType.Local);
         }
 
         /// <summary>
@@ -775,7 +775,7 @@ namespace Garlario.ui.panels
         private void pictureBox7_Click(object sender, EventArgs e)
         {
             informationPanel.Visible = false;
-            this._presenter.HideInformationBoxList(EPanel.HOME, false);
+            this._presenter.HideInformationBoxList(EPanel.Mission, false);
         }
 
         /// <summary>
@@ -794,7 +794,7 @@ namespace Garlario.ui.panels
         /// </summary>
         public void neverShowAgaincheckBoxChanged(bool status)
         {
-            this._presenter.SetInformationBoxList(EPanel.LOG, status);
+            this._presenter.SetInformationBoxList(EPanel.FlightsLog, status);
         }
         private void neverShowAgaincheckBox_CheckedChanged_1(object sender, EventArgs e)
         {

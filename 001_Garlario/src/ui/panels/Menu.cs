@@ -67,9 +67,9 @@ namespace Garlario.ui.panels
         {
             this.missionButton = new MenuButton("menu_btn_mission", new Action<object, EventArgs>(this.pB_Menu_Mission_Click), true, EPanel.Mission);
             this.hangarButton = new MenuButton("menu_btn_hangar", new Action<object, EventArgs>(this.pB_Menu_Hangar_Click), false, EPanel.Hangar);
-            this.briefingButton = new MenuButton("menu_btn_fly", new Action<object, EventArgs>(this.pB_Menu_Flight_Click), false, EPanel.Flight);
+            this.briefingButton = new MenuButton("menu_btn_fly", new Action<object, EventArgs>(this.pB_Menu_Flight_Click), false, EPanel.Mission);
             this.careerButton = new MenuButton("menu_btn_career", new Action<object, EventArgs>(this.pB_Menu_Career_Click), false, EPanel.Career);
-            this.logButton = new MenuButton("menu_btn_log", new Action<object, EventArgs>(this.pB_Menu_Log_Click), false, EPanel.Log);
+            this.logButton = new MenuButton("menu_btn_log", new Action<object, EventArgs>(this.pB_Menu_Log_Click), false, EPanel.FlightsLog);
             this.financeButton = new MenuButton("menu_btn_finance", new Action<object, EventArgs>(this.pB_Menu_Finance_Click), false, EPanel.Finance);
             this.marketButton = new MenuButton("menu_btn_market", new Action<object, EventArgs>(this.pB_Menu_Market_Click), false, EPanel.Market);
             this.planeMarketButton = new MenuButton("menu_btn_planemarket", new Action<object, EventArgs>(this.pB_Menu_Plane_Market_Click), false, EPanel.PlaneMarket);
@@ -83,7 +83,7 @@ namespace Garlario.ui.panels
 
             this.freelanceButton = new MenuButton("menu_btn_freelance", new Action<object, EventArgs>(this.pB_Menu_Freelance_Click), false, EPanel.Freelance);
 
-            this.logoutButton = new MenuButton("menu_btn_logout", new Action<object, EventArgs>(this.pB_Menu_Logout_Click), false, EPanel.Logout);
+            this.logoutButton = new MenuButton("menu_btn_logout", new Action<object, EventArgs>(this.pB_Menu_Logout_Click), false, EPanel.None);
             // The null-conditional here does not protect the method: the FreelanceAvailable call
             // below dereferences the presenter directly and throws if it is null.
             this._presenter?.SetTooltip(missionButton, "This deposit will be refunded when you return this aircraft");

@@ -112,49 +112,49 @@ namespace Garlario.ui.panels
         {
             FragilFilter.Toggle();
             _presenter.View.ApplyFilter();
-            _presenter.SaveFilter(EJobType.FragilCargo, FragilFilter.Display);
+            _presenter.SaveFilter(EJobType.Sensitive, FragilFilter.Display);
         }
 
         private void DangerousFilterPictureBox_Click(object sender, EventArgs e)
         {
             DangerousFilter.Toggle();
             _presenter.View.ApplyFilter();
-            _presenter.SaveFilter(EJobType.DangerousCargo, DangerousFilter.Display);
+            _presenter.SaveFilter(EJobType.Dangerous, DangerousFilter.Display);
         }
 
         private void ExpressFilterPictureBox_Click(object sender, EventArgs e)
         {
             ExpressFilter.Toggle();
             _presenter.View.ApplyFilter();
-            _presenter.SaveFilter(EJobType.ExpressCargo, ExpressFilter.Display);
+            _presenter.SaveFilter(EJobType.Deadline, ExpressFilter.Display);
         }
 
         private void IllicitFilterPictureBox_Click(object sender, EventArgs e)
         {
             IllicitFilter.Toggle();
             _presenter.View.ApplyFilter();
-            _presenter.SaveFilter(EJobType.Illicit, IllicitFilter.Display);
+            _presenter.SaveFilter(EJobType.IllicitCargo, IllicitFilter.Display);
         }
 
         private void PaxFilterPictureBox_Click(object sender, EventArgs e)
         {
             PaxFilter.Toggle();
             _presenter.View.ApplyFilter();
-            _presenter.SaveFilter(EJobType.Pax, PaxFilter.Display);
+            _presenter.SaveFilter(EJobType.Passenger, PaxFilter.Display);
         }
 
         private void VIPFilterPictureBox_Click(object sender, EventArgs e)
         {
             VIPFilter.Toggle();
             _presenter.View.ApplyFilter();
-            _presenter.SaveFilter(EJobType.VIP, VIPFilter.Display);
+            _presenter.SaveFilter(EJobType.Vip, VIPFilter.Display);
         }
 
         private void HeliFilterPictureBox_Click(object sender, EventArgs e)
         {
             HeliFilter.Toggle();
             _presenter.View.ApplyFilter();
-            _presenter.SaveFilter(EJobType.Heli, HeliFilter.Display);
+            _presenter.SaveFilter(EJobType.VipHelico, HeliFilter.Display);
         }
 
         private void TouristFilterPictureBox_Click(object sender, EventArgs e)
@@ -168,7 +168,7 @@ namespace Garlario.ui.panels
         {
             SecretFilter.Toggle();
             _presenter.View.ApplyFilter();
-            _presenter.SaveFilter(EJobType.Secret, SecretFilter.Display);
+            _presenter.SaveFilter(EJobType.SecretPax, SecretFilter.Display);
         }
 
         private void EmergencyFilterPictureBox_Click(object sender, EventArgs e)
@@ -182,7 +182,7 @@ namespace Garlario.ui.panels
         {
             SARFilter.Toggle();
             _presenter.View.ApplyFilter();
-            _presenter.SaveFilter(EJobType.SAR, SARFilter.Display);
+            _presenter.SaveFilter(EJobType.Sar, SARFilter.Display);
         }
 
         private void WildFireFilterPictureBox_Click(object sender, EventArgs e)
@@ -196,14 +196,14 @@ namespace Garlario.ui.panels
         {
             ParachutistFilter.Toggle();
             _presenter.View.ApplyFilter();
-            _presenter.SaveFilter(EJobType.Parachutist, ParachutistFilter.Display);
+            _presenter.SaveFilter(EJobType.Parachute, ParachutistFilter.Display);
         }
 
         private void AdvertisingFilterPictureBox_Click(object sender, EventArgs e)
         {
             AdvertisingFilter.Toggle();
             _presenter.View.ApplyFilter();
-            _presenter.SaveFilter(EJobType.Advertising, AdvertisingFilter.Display);
+            _presenter.SaveFilter(EJobType.BannerTow, AdvertisingFilter.Display);
         }
 
         private void InterceptionFilterPictureBox_Click(object sender, EventArgs e)
@@ -224,7 +224,7 @@ namespace Garlario.ui.panels
         {
             HumanitarianFilter.Toggle();
             _presenter.View.ApplyFilter();
-            _presenter.SaveFilter(EJobType.HumanitarianAirlift, HumanitarianFilter.Display);
+            _presenter.SaveFilter(EJobType.Humanitarian, HumanitarianFilter.Display);
         }
 
         #region Double click
@@ -657,25 +657,25 @@ namespace Garlario.ui.panels
             // The job type passed to GameBalance must match the toggle's own type, or the tooltip
             // will list aircraft for a different kind of job.
             _presenter.SetTooltip(CargoFilter, "Cargo:\r- Minimum rank: Cadet\r- Available at all airports\r- No qualification required" + "\r\r" + "Aircraft types:" + "\r" + GameBalance.GetAircraftTypeStringbyMissionType(EJobType.Cargo));
-            _presenter.SetTooltip(FragilFilter, "Sensitive cargo:\r- Minimum rank: Second Officer\r- Available at all airports\r- No qualification required" + "\r\r" + "Aircraft types:" + "\r" + GameBalance.GetAircraftTypeStringbyMissionType(EJobType.FragilCargo));
-            _presenter.SetTooltip(DangerousFilter, "Hazardous cargo:\r- Minimum rank: Second Officer\r- Available at airports cat: B C D\r- Require company mode" + "\r\r" + "Aircraft types:" + "\r" + GameBalance.GetAircraftTypeStringbyMissionType(EJobType.DangerousCargo));
-            _presenter.SetTooltip(ExpressFilter, "Express cargo:\r- Minimum rank: Second Officer\r- Available at all airports\r- No qualification required" + "\r\r" + "Aircraft types:" + "\r" + GameBalance.GetAircraftTypeStringbyMissionType(EJobType.ExpressCargo));
-            _presenter.SetTooltip(IllicitFilter, "Illicit cargo:\r- Minimum rank: Cadet\r- Available at airports cat A\r- No qualification required" + "\r\r" + "Aircraft types:" + "\r" + GameBalance.GetAircraftTypeStringbyMissionType(EJobType.Illicit));
-            _presenter.SetTooltip(PaxFilter, "Passenger:\r- Minimum rank: Cadet\r- Available at all airports\r- No qualification required" + "\r\r" + "Aircraft types:" + "\r" + GameBalance.GetAircraftTypeStringbyMissionType(EJobType.Pax));
-            _presenter.SetTooltip(VIPFilter, "Passenger VIP:\r- Minimum rank: First Officer\r- Available at all airports\r- No qualification required" + "\r\r" + "Aircraft types:" + "\r" + GameBalance.GetAircraftTypeStringbyMissionType(EJobType.VIP));
-            _presenter.SetTooltip(HeliFilter, "Passenger VIP helicopter:\r- Minimum rank: First Officer\r- Available at all airports\r- Require H qualification" + "\r\r" + "Aircraft types:" + "\r" + GameBalance.GetAircraftTypeStringbyMissionType(EJobType.Heli));
+            _presenter.SetTooltip(FragilFilter, "Sensitive cargo:\r- Minimum rank: Second Officer\r- Available at all airports\r- No qualification required" + "\r\r" + "Aircraft types:" + "\r" + GameBalance.GetAircraftTypeStringbyMissionType(EJobType.Sensitive));
+            _presenter.SetTooltip(DangerousFilter, "Hazardous cargo:\r- Minimum rank: Second Officer\r- Available at airports cat: B C D\r- Require company mode" + "\r\r" + "Aircraft types:" + "\r" + GameBalance.GetAircraftTypeStringbyMissionType(EJobType.Dangerous));
+            _presenter.SetTooltip(ExpressFilter, "Express cargo:\r- Minimum rank: Second Officer\r- Available at all airports\r- No qualification required" + "\r\r" + "Aircraft types:" + "\r" + GameBalance.GetAircraftTypeStringbyMissionType(EJobType.Deadline));
+            _presenter.SetTooltip(IllicitFilter, "Illicit cargo:\r- Minimum rank: Cadet\r- Available at airports cat A\r- No qualification required" + "\r\r" + "Aircraft types:" + "\r" + GameBalance.GetAircraftTypeStringbyMissionType(EJobType.IllicitCargo));
+            _presenter.SetTooltip(PaxFilter, "Passenger:\r- Minimum rank: Cadet\r- Available at all airports\r- No qualification required" + "\r\r" + "Aircraft types:" + "\r" + GameBalance.GetAircraftTypeStringbyMissionType(EJobType.Passenger));
+            _presenter.SetTooltip(VIPFilter, "Passenger VIP:\r- Minimum rank: First Officer\r- Available at all airports\r- No qualification required" + "\r\r" + "Aircraft types:" + "\r" + GameBalance.GetAircraftTypeStringbyMissionType(EJobType.Vip));
+            _presenter.SetTooltip(HeliFilter, "Passenger VIP helicopter:\r- Minimum rank: First Officer\r- Available at all airports\r- Require H qualification" + "\r\r" + "Aircraft types:" + "\r" + GameBalance.GetAircraftTypeStringbyMissionType(EJobType.VipHelico));
             _presenter.SetTooltip(TouristFilter, "Passenger tourist:\r- Minimum rank: Cadet\r- Available at all airports\r- No qualification required" + "\r\r" + "Aircraft types:" + "\r" + GameBalance.GetAircraftTypeStringbyMissionType(EJobType.Tourist));
-            _presenter.SetTooltip(SecretFilter, "Passenger secret:\r- Minimum rank: Second Officer\r- Available at airports cat: A B\r- No qualification required" + "\r\r" + "Aircraft types:" + "\r" + GameBalance.GetAircraftTypeStringbyMissionType(EJobType.Secret));
+            _presenter.SetTooltip(SecretFilter, "Passenger secret:\r- Minimum rank: Second Officer\r- Available at airports cat: A B\r- No qualification required" + "\r\r" + "Aircraft types:" + "\r" + GameBalance.GetAircraftTypeStringbyMissionType(EJobType.SecretPax));
             _presenter.SetTooltip(EmergencyFilter, "Emergency:\r- Minimum rank: First Officer\r- Available at all airports\r- No qualification required" + "\r\r" + "Aircraft types:" + "\r" + GameBalance.GetAircraftTypeStringbyMissionType(EJobType.Emergency));
-            _presenter.SetTooltip(SARFilter, "Search and Rescue:\r- Minimum rank: First Officer\r- Available at all airports\r- No qualification required" + "\r\r" + "Aircraft types:" + "\r" + GameBalance.GetAircraftTypeStringbyMissionType(EJobType.SAR));
+            _presenter.SetTooltip(SARFilter, "Search and Rescue:\r- Minimum rank: First Officer\r- Available at all airports\r- No qualification required" + "\r\r" + "Aircraft types:" + "\r" + GameBalance.GetAircraftTypeStringbyMissionType(EJobType.Sar));
             _presenter.SetTooltip(WildFireFilter, "Fire:\r- Minimum rank: Captain\r- Available at all airports\r- No qualification required" + "\r\r" + "Aircraft types:" + "\r" + GameBalance.GetAircraftTypeStringbyMissionType(EJobType.WildFire));
-            _presenter.SetTooltip(ParachutistFilter, "Parachutist:\r- Minimum rank: Second Officer\r- Available at airports cat: A B\r- No qualification required" + "\r\r" + "Aircraft types:" + "\r" + GameBalance.GetAircraftTypeStringbyMissionType(EJobType.Parachutist));
-            _presenter.SetTooltip(AdvertisingFilter, "Advertising:\r- Minimum rank: Second Officer\r- Available at airports cat: A B C\r- No qualification required" + "\r\r" + "Aircraft types:" + "\r" + GameBalance.GetAircraftTypeStringbyMissionType(EJobType.Advertising));
+            _presenter.SetTooltip(ParachutistFilter, "Parachutist:\r- Minimum rank: Second Officer\r- Available at airports cat: A B\r- No qualification required" + "\r\r" + "Aircraft types:" + "\r" + GameBalance.GetAircraftTypeStringbyMissionType(EJobType.Parachute));
+            _presenter.SetTooltip(AdvertisingFilter, "Advertising:\r- Minimum rank: Second Officer\r- Available at airports cat: A B C\r- No qualification required" + "\r\r" + "Aircraft types:" + "\r" + GameBalance.GetAircraftTypeStringbyMissionType(EJobType.BannerTow));
             _presenter.SetTooltip(InterceptionFilter, "Military interception (only MSFS2020):\r- Minimum rank: First Officer\r- Available at airports cat: A B C\r- Require M qualification" + "\r\r" + "Aircraft types:" + "\r" + GameBalance.GetAircraftTypeStringbyMissionType(EJobType.Interception));
             // Airline is the only entry that gives two minimum ranks, one for airline jobs and one
             // for regional jobs.
             _presenter.SetTooltip(AirlineFilter, "Airliner passenger:\r- Minimum rank airline: Senior Captain\r- Minimum rank regional: Captain\r- Available at airports cat: B C D\r- No qualification required" + "\r\r" + "Aircraft types:" + "\r" + GameBalance.GetAircraftTypeStringbyMissionType(EJobType.Airline));
-            _presenter.SetTooltip(HumanitarianFilter, "Airliner humanitarian:\r- Minimum rank: Senior Captain\r- Available at airports cat: D\r- No qualification required" + "\r\r" + "Aircraft types:" + "\r" + GameBalance.GetAircraftTypeStringbyMissionType(EJobType.HumanitarianAirlift));
+            _presenter.SetTooltip(HumanitarianFilter, "Airliner humanitarian:\r- Minimum rank: Senior Captain\r- Available at airports cat: D\r- No qualification required" + "\r\r" + "Aircraft types:" + "\r" + GameBalance.GetAircraftTypeStringbyMissionType(EJobType.Humanitarian));
         }
     }
 }

@@ -135,11 +135,11 @@ namespace Garlario.ui.panels
         {
             switch (plane.Status)
             {
-                case EPlaneStatus.Available:
+                case EPlaneStatus.Idle:
                     return new Bitmap(Properties.Resources.mission_planeStatus_available);
                 case EPlaneStatus.Airborne:
                     return new Bitmap(Properties.Resources.mission_planeStatus_airborne);
-                case EPlaneStatus.Crash:
+                case EPlaneStatus.Crashed:
                     return new Bitmap(Properties.Resources.mission_planeStatus_unavailable);
                 // Any status other than Airborne or Crash shows the available icon.
                 default:
@@ -203,7 +203,7 @@ namespace Garlario.ui.panels
             {
                 if (control.PlaneId == planeId)
                 {
-                    if (type == ECrewType.Ai)
+                    if (type == ECrewType.AiPilot)
                     {
                         control.flyMissionPictureBox.Visible = true;
                         // AI avatars are stored as resources prefixed with "m_p_". A missing
@@ -400,7 +400,7 @@ namespace Garlario.ui.panels
                 _presenter.SetTooltip(hangarItem.pilotImage, player.Name);
                 
             }
-            else if (crewType.Item1 == ECrewType.Ai)
+            else if (crewType.Item1 == ECrewType.AiPilot)
             {
                 StaffPilot aiPilot = new StaffPilot(crewType.Item2, isMsfs24);
                 hangarItem.PilotImage = (Bitmap)Garlario.Properties.Resources.ResourceManager.GetObject("m_p_" + aiPilot.AiPilot.Name);
@@ -448,7 +448,7 @@ namespace Garlario.ui.panels
                 _presenter.SetTooltip(hangarItem.pilotImage, player.Name);
 
             }
-            else if (crewType.Item1 == ECrewType.Ai)
+            else if (crewType.Item1 == ECrewType.AiPilot)
             {
                 StaffPilot aiPilot = new StaffPilot(crewType.Item2, false);
                 hangarItem.PilotImage = (Bitmap)Garlario.Properties.Resources.ResourceManager.GetObject("m_p_" + aiPilot.AiPilot.Name);
@@ -572,12 +572,12 @@ namespace Garlario.ui.panels
                     Player player = new Player(id);
                     SetPlayerImage(planeId, player.Avatar, type,player.Name);
                 }
-                if (type == ECrewType.Ai)
+                if (type == ECrewType.AiPilot)
                 {
                     StaffPilot aiPilot = new StaffPilot(id, isMsfs24);
                     SetPlayerImage(planeId, aiPilot.AiPilot.Name, type);
                 }
-                if (type == ECrewType.Picture)
+                if (type == ECrewType.Player)
                 {
                     SetPlayerImage(planeId, "pilot", type);
                 }
@@ -659,7 +659,7 @@ namespace Garlario.ui.panels
                 // immediately, so nothing after this runs.
                 if (firstLivery == null)
                 {
-                    showDialogBox("Settings", "Garlario needs to restart to refresh the aircraft list. Re-enable your third party aircraft in the Settings after opening Garlario", "", "", EDialogueType.Simple);
+                    showDialogBox("Settings", "Garlario needs to restart to refresh the aircraft list. Re-enable your third party aircraft in the Settings after opening Garlario", "", "", EDialogueType.Info);
                     Aircraft.ResetAircraftAndLiveriesDB();
                     Environment.Exit(0);
                 }

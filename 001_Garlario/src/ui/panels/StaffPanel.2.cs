@@ -251,28 +251,28 @@ namespace Garlario.ui.panels
                                     comboBoxRunwaySurface.Text = homeBaseFeature.Name;
                                 }
                             }
-                            else if (homeBaseFeature.Name == EHBRunway.large.ToString() + " runway")
+                            else if (homeBaseFeature.Name == EHBRunway.Large.ToString() + " runway")
                             {
                                 if (homeBaseFeature.Owned)
                                 {
-                                    comboBoxRunwaySize.Items.Add(EHBRunway.large.ToString());
-                                    comboBoxRunwaySize.Text = EHBRunway.large.ToString();
+                                    comboBoxRunwaySize.Items.Add(EHBRunway.Large.ToString());
+                                    comboBoxRunwaySize.Text = EHBRunway.Large.ToString();
                                 }
                             }
-                            else if (homeBaseFeature.Name == EHBRunway.medium.ToString() + " runway")
+                            else if (homeBaseFeature.Name == EHBRunway.Medium.ToString() + " runway")
                             {
                                 if (homeBaseFeature.Owned)
                                 {
-                                    comboBoxRunwaySize.Items.Add(EHBRunway.medium.ToString());
-                                    comboBoxRunwaySize.Text = EHBRunway.medium.ToString();
+                                    comboBoxRunwaySize.Items.Add(EHBRunway.Medium.ToString());
+                                    comboBoxRunwaySize.Text = EHBRunway.Medium.ToString();
                                 }
                             }
-                            else if (homeBaseFeature.Name == EHBRunway.small.ToString() + " runway")
+                            else if (homeBaseFeature.Name == EHBRunway.Small.ToString() + " runway")
                             {
                                 if (homeBaseFeature.Owned)
                                 {
-                                    comboBoxRunwaySize.Items.Add(EHBRunway.small.ToString());
-                                    comboBoxRunwaySize.Text = EHBRunway.small.ToString();
+                                    comboBoxRunwaySize.Items.Add(EHBRunway.Small.ToString());
+                                    comboBoxRunwaySize.Text = EHBRunway.Small.ToString();
                                 }
                             } 
                         }
@@ -340,7 +340,7 @@ namespace Garlario.ui.panels
                     _presenter.SetTooltip(spi.currentJobPictureBox, "Pilot is idle", ELogType.Info);
                     // Clearing the job picture and setting Rest go together, so an idle pilot
                     // shows neither a stale job nor a flying status.
-                    spi.FlyStatus = EAiFlightStatus.Rest;
+                    spi.FlyStatus = EAiFlightStatus.None;
                 }
             }
         }
@@ -484,7 +484,7 @@ namespace Garlario.ui.panels
                 {
                     // The information panel is hidden when the staff-panel entry is marked
                     // never-show-again. It is left as designed otherwise.
-                    if (infoBox.Panel == EPanel.StaffPanel && infoBox.NeverShowAgain)
+                    if (infoBox.Panel == EPanel.Staff && infoBox.NeverShowAgain)
                     {
                         informationPanel.Visible = false;
                     }
@@ -508,7 +508,7 @@ namespace Garlario.ui.panels
             faPictureBox.Image = new Bitmap(Properties.Resources.StaffPilots_carousselHubFA);
             managersPictureBox.Image = new Bitmap(Properties.Resources.StaffPilots_carousselHubManager);
             homebasePictureBox.Image = new Bitmap(Properties.Resources.StaffPilots_carousselHomebase);
-            _presenter.SetSubPanel(ESubPanel.Pilots);
+            _presenter.SetSubPanel(ESubPanel.StaffPilot);
         }
         private void managersPictureBox_Click(object sender, EventArgs e)
         {
@@ -533,7 +533,7 @@ namespace Garlario.ui.panels
             faPictureBox.Image = new Bitmap(Properties.Resources.StaffPilots_carousselHubFA);
             managersPictureBox.Image = new Bitmap(Properties.Resources.StaffPilots_carousselHubManager_selected);
             homebasePictureBox.Image = new Bitmap(Properties.Resources.StaffPilots_carousselHomebase);
-            _presenter.SetSubPanel(ESubPanel.Managers);
+            _presenter.SetSubPanel(ESubPanel.StaffManager);
             // Only a tab click asks for a manager reload. Selecting a manager from elsewhere
             // passes false.
             if (needRefresh)

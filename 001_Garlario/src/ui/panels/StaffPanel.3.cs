@@ -62,7 +62,7 @@ namespace Garlario.ui.panels
 
                 // The column name is turned into a System.Linq.Dynamic expression, so it must
                 // match a public property of ItemRentJob exactly or OrderBy throws at runtime.
-                sortedlogs = logs.OrderBy(sortColumn + " ASC").ToList();
+                sortedlogs = logs.AsQueryable().OrderBy(sortColumn + " ASC").ToList();
             }
             else
             {
@@ -70,11 +70,11 @@ namespace Garlario.ui.panels
                 {
                     if (sortAscending)
                     {
-                        sortedlogs = logs.OrderBy(sortColumn + " ASC").ToList();
+                        sortedlogs = logs.AsQueryable().OrderBy(sortColumn + " ASC").ToList();
                     }
                     else
                     {
-                        sortedlogs = logs.OrderBy(sortColumn + " DESC").ToList();
+                        sortedlogs = logs.AsQueryable().OrderBy(sortColumn + " DESC").ToList();
                     }
                 }
                 else
@@ -82,12 +82,12 @@ namespace Garlario.ui.panels
                     if (sortAscending)
                     {
                         sortAscending = false;
-                        sortedlogs = logs.OrderBy(sortColumn + " DESC").ToList();
+                        sortedlogs = logs.AsQueryable().OrderBy(sortColumn + " DESC").ToList();
                     }
                     else
                     {
                         sortAscending = true;
-                        sortedlogs = logs.OrderBy(sortColumn + " ASC").ToList();
+                        sortedlogs = logs.AsQueryable().OrderBy(sortColumn + " ASC").ToList();
                     }
                 }
             }
@@ -113,7 +113,7 @@ namespace Garlario.ui.panels
         {
             // The in-memory list is cleared before the presenter deletes the stored log, so the
             // grid empties even while the deletion runs.
-            if (showDialogBox("Manager Log", "Do you really want to delete manager log?", "", "", EDialogueType.YESNO) == DialogResult.OK)
+            if (showDialogBox("Manager Log", "Do you really want to delete manager log?", "", "", EDialogueType.Question) == DialogResult.OK)
             {
                 bindingSourceManagerLogs.Clear();
                 _presenter.DeleteManagerLog();
@@ -146,7 +146,7 @@ namespace Garlario.ui.panels
         private void pictureBox7_Click(object sender, EventArgs e)
         {
             informationPanel.Visible = false;
-            _presenter.HideInformationBoxList(EPanel.STAFF, false);
+            _presenter.HideInformationBoxList(EPanel.Staff, false);
         }
 
         public void ShowInformationBox()
@@ -161,7 +161,7 @@ namespace Garlario.ui.panels
         /// </summary>
         public void neverShowAgaincheckBoxChanged(bool status)
         {
-            _presenter.SetInformationBoxList(EPanel.MAINTENANCE, status);
+            _presenter.SetInformationBoxList(EPanel.Hangar, status);
         }
 
         public void ActivateManagers(bool activate)
@@ -213,7 +213,7 @@ namespace Garlario.ui.panels
                 faPictureBox.Image = new Bitmap(Garlario.Properties.Resources.StaffPilots_carousselHubFA);
                 homebasePictureBox.Image = new Bitmap(Garlario.Properties.Resources.StaffPilots_carousselHomebase_selected);
 
-                _presenter.SetSubPanel(ESubPanel.HOMEBASE);
+                _presenter.SetSubPanel(ESubPanel.HomeBase);
 
                 // The home base record is looked up from the currently selected hangar name, so
                 // selectedHangarName must already be set before this tab opens.
@@ -244,7 +244,7 @@ namespace Garlario.ui.panels
             }
             else
             {
-                showDialogBox("Staff", "Homebase is alvailable only with Airline, Pilots or Bundle perk", "", "", EDialogueType.OK);
+                showDialogBox("Staff", "Homebase is alvailable only with Airline, Pilots or Bundle perk", "", "", EDialogueType.Info);
             }
         }
 
@@ -308,19 +308,19 @@ namespace Garlario.ui.panels
 
                 if (latitude > 90 || latitude < -90)
                 {
-                    showDialogBox("Homebase", "Latitude must be between -90.0 and 90.0", "", "", EDialogueType.OK);
+                    showDialogBox("Homebase", "Latitude must be between -90.0 and 90.0", "", "", EDialogueType.Info);
                     return;
                 }
 
                 if (longitude > 180 || longitude < -180)
                 {
-                    showDialogBox("Homebase", "Longitude must be between -180.0 and 180.0", "", "", EDialogueType.OK);
+                    showDialogBox("Homebase", "Longitude must be between -180.0 and 180.0", "", "", EDialogueType.Info);
                     return;
                 }
 
                 if (heading < 0 || heading > 360)
                 {
-                    showDialogBox("Homebase", "Heading must be between 0.0 and 360.0", "", "", EDialogueType.OK);
+                    showDialogBox("Homebase", "Heading must be between 0.0 and 360.0", "", "", EDialogueType.Info);
                     return;
                 }
 
@@ -335,17 +335,17 @@ namespace Garlario.ui.panels
                 // hangar feature.
                 if ((hangarType == "") || !feature.Owned)
                 {
-                    showDialogBox("Homebase", "You must select a hangar you owned", "", "", EDialogueType.OK);
+                    showDialogBox("Homebase", "You must select a hangar you owned", "", "", EDialogueType.Info);
                     return;
                 }
                 if (rSize == "")
                 {
-                    showDialogBox("Homebase", "You must select a runway size you owned", "", "", EDialogueType.OK);
+                    showDialogBox("Homebase", "You must select a runway size you owned", "", "", EDialogueType.Info);
                     return;
                 }
                 if (rSurface == "")
                 {
-                    showDialogBox("Homebase", "You must select a runway surface you owned", "", "", EDialogueType.OK);
+                    showDialogBox("Homebase", "You must select a runway surface you owned", "", "", EDialogueType.Info);
                     return;
                 }
 
@@ -427,7 +427,7 @@ namespace Garlario.ui.panels
             comboBoxRunwaySurface.Text = homeBaseMain.RunwaySurface.ToString();
             labelICAO.Text = homeBaseMain.ICAO;
 
-            if(homeBaseMain.Status == EHBStatus.VALIDATED)
+            if(homeBaseMain.Status == EHBStatus.Validated)
             {
                 // The lookup depends on the simulator setting, so switching between sims can make
                 // a validated base disappear from the data.
@@ -435,23 +435,23 @@ namespace Garlario.ui.panels
 
                 if (airport == null)
                 {
-                    homeBaseMain.Status = EHBStatus.CREATED;
+                    homeBaseMain.Status = EHBStatus.Init;
                     homeBaseMain.UpdateStatus();
 
                     locationPictureBox.Image = new Bitmap(Garlario.Properties.Resources.briefing_airport_nok);
-                    showDialogBox("Homebase", "Your homebase " + homeBaseMain.ICAO + " is validated but it is not in the navdata (airports) base, you may have updated it. Please validate the homebase again", "", "", EDialogueType.OK);
+                    showDialogBox("Homebase", "Your homebase " + homeBaseMain.ICAO + " is validated but it is not in the navdata (airports) base, you may have updated it. Please validate the homebase again", "", "", EDialogueType.Info);
                     return;
                 }
 
                 locationPictureBox.Image = new Bitmap(Garlario.Properties.Resources.briefing_airport_ok);
 
-                _presenter.SetTooltip(locationPictureBox, "The homebase is available in Garlario, You can get missions to and from " + homeBaseMain.ICAO + " and use the market. Homebase bonuses are activated.", ELogType.INFORMATION);
+                _presenter.SetTooltip(locationPictureBox, "The homebase is available in Garlario, You can get missions to and from " + homeBaseMain.ICAO + " and use the market. Homebase bonuses are activated.", ELogType.Info);
             }
             else
             {
                 locationPictureBox.Image = new Bitmap(Garlario.Properties.Resources.briefing_airport_nok);
 
-                _presenter.SetTooltip(locationPictureBox, "The homebase is not available in Garlario. Compile the changes, load " + homeBaseMain.ICAO + " airport into MSFS to check everything is alright, then click on Validate to activate the homebase in Garlario", ELogType.INFORMATION);
+                _presenter.SetTooltip(locationPictureBox, "The homebase is not available in Garlario. Compile the changes, load " + homeBaseMain.ICAO + " airport into MSFS to check everything is alright, then click on Validate to activate the homebase in Garlario", ELogType.Info);
             }
         }
 
@@ -542,19 +542,19 @@ namespace Garlario.ui.panels
 
                 if (latitude > 90 || latitude < -90)
                 {
-                    showDialogBox("Homebase", "Latitude must be between -90.0 and 90.0", "", "", EDialogueType.OK);
+                    showDialogBox("Homebase", "Latitude must be between -90.0 and 90.0", "", "", EDialogueType.Info);
                     return;
                 }
 
                 if (longitude > 180 || longitude < -180)
                 {
-                    showDialogBox("Homebase", "Longitude must be between -180.0 and 180.0", "", "", EDialogueType.OK);
+                    showDialogBox("Homebase", "Longitude must be between -180.0 and 180.0", "", "", EDialogueType.Info);
                     return;
                 }
 
                 if (heading < 0 || heading > 360)
                 {
-                    showDialogBox("Homebase", "Heading must be between 0.0 and 360.0", "", "", EDialogueType.OK);
+                    showDialogBox("Homebase", "Heading must be between 0.0 and 360.0", "", "", EDialogueType.Info);
                     return;
                 }
 
@@ -595,13 +595,13 @@ namespace Garlario.ui.panels
                 double longitude = double.Parse(textBoxAirportLongitude.Text);
                 if (latitude > 90 || latitude < -90)
                 {
-                    showDialogBox("Homebase", "Latitude must be between -90.0 and 90.0", "", "", EDialogueType.OK);
+                    showDialogBox("Homebase", "Latitude must be between -90.0 and 90.0", "", "", EDialogueType.Info);
                     return;
                 }
 
                 if (longitude > 180 || longitude < -180)
                 {
-                    showDialogBox("Homebase", "Longitude must be between -180.0 and 180.0", "", "", EDialogueType.OK);
+                    showDialogBox("Homebase", "Longitude must be between -180.0 and 180.0", "", "", EDialogueType.Info);
                     return;
                 }
 
@@ -652,7 +652,7 @@ namespace Garlario.ui.panels
             homebasePictureBox.Image = new Bitmap(Garlario.Properties.Resources.StaffPilots_carousselHomebase);
             faPictureBox.Image = new Bitmap(Garlario.Properties.Resources.StaffPilots_carousselHubFA_selected);
 
-            _presenter.SetSubPanel(ESubPanel.FLIGHT_ATTENDANTS);
+            _presenter.SetSubPanel(ESubPanel.FlightAttendant);
         }
 
         private void showFAPictureBox_Click(object sender, EventArgs e)
@@ -794,7 +794,7 @@ namespace Garlario.ui.panels
 
         private void deleteFALogPictureBox_Click(object sender, EventArgs e)
         {
-            if (showDialogBox("FA Log", "Do you really want to delete FA log?", "", "", EDialogueType.YESNO) == DialogResult.OK)
+            if (showDialogBox("FA Log", "Do you really want to delete FA log?", "", "", EDialogueType.Question) == DialogResult.OK)
             {
                 bindingSourceFALogs.Clear();
                 _presenter.DeleteFALog();

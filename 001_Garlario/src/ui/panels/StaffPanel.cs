@@ -370,23 +370,23 @@ namespace Garlario.ui.panels
             // presenter is set, the grids are still built but no tooltips appear.
             if (_presenter != null)
             {
-                _presenter.SetTooltip(showManagersPictureBox, "Show Market/Staff", Core.Enums.ELogType.NEUTRAL);
-                _presenter.SetTooltip(showManagersMarketPictureBox, "View manager market", Core.Enums.ELogType.NEUTRAL);
-                _presenter.SetTooltip(showPilotMarketPictureBox, "View pilot market", Core.Enums.ELogType.NEUTRAL);
-                _presenter.SetTooltip(showPilotPictureBox, "View hired pilots", Core.Enums.ELogType.NEUTRAL);
-                _presenter.SetTooltip(pilotsPictureBox, "Manage your pilots", Core.Enums.ELogType.NEUTRAL);
-                _presenter.SetTooltip(managersPictureBox, "Manage your airline hub managers", Core.Enums.ELogType.NEUTRAL);
-                _presenter.SetTooltip(homebasePictureBox, "Manage your homebases", Core.Enums.ELogType.NEUTRAL); 
-                _presenter.SetTooltip(help1, "Location of the runway center. Right click on the map to get lat and lon location.", Core.Enums.ELogType.NEUTRAL);
-                _presenter.SetTooltip(buttongetAltOpenData, "Click to get the elevation of the lat/lon point", Core.Enums.ELogType.NEUTRAL);
-                _presenter.SetTooltip(help3, "Heading of the runway, from 0 to 359", Core.Enums.ELogType.NEUTRAL);
-                _presenter.SetTooltip(help4, "Magnetic variation. Used for ILS", Core.Enums.ELogType.NEUTRAL);
+                _presenter.SetTooltip(showManagersPictureBox, "Show Market/Staff", Core.Enums.ELogType.Info);
+                _presenter.SetTooltip(showManagersMarketPictureBox, "View manager market", Core.Enums.ELogType.Info);
+                _presenter.SetTooltip(showPilotMarketPictureBox, "View pilot market", Core.Enums.ELogType.Info);
+                _presenter.SetTooltip(showPilotPictureBox, "View hired pilots", Core.Enums.ELogType.Info);
+                _presenter.SetTooltip(pilotsPictureBox, "Manage your pilots", Core.Enums.ELogType.Info);
+                _presenter.SetTooltip(managersPictureBox, "Manage your airline hub managers", Core.Enums.ELogType.Info);
+                _presenter.SetTooltip(homebasePictureBox, "Manage your homebases", Core.Enums.ELogType.Info); 
+                _presenter.SetTooltip(help1, "Location of the runway center. Right click on the map to get lat and lon location.", Core.Enums.ELogType.Info);
+                _presenter.SetTooltip(buttongetAltOpenData, "Click to get the elevation of the lat/lon point", Core.Enums.ELogType.Info);
+                _presenter.SetTooltip(help3, "Heading of the runway, from 0 to 359", Core.Enums.ELogType.Info);
+                _presenter.SetTooltip(help4, "Magnetic variation. Used for ILS", Core.Enums.ELogType.Info);
                 
                 
                 
-                _presenter.SetTooltip(help5, "The homebase airport category will depend on the runway size and surface", Core.Enums.ELogType.NEUTRAL);
-                _presenter.SetTooltip(comboBoxRunwaySize, "Small:600x30, Medium:2000x60, Large:5000x90", Core.Enums.ELogType.NEUTRAL);
-                _presenter.SetTooltip(checkBoxHideRunway, "Hide the runway, useful if you want to use the cabin as a water airport", Core.Enums.ELogType.NEUTRAL);
+                _presenter.SetTooltip(help5, "The homebase airport category will depend on the runway size and surface", Core.Enums.ELogType.Info);
+                _presenter.SetTooltip(comboBoxRunwaySize, "Small:600x30, Medium:2000x60, Large:5000x90", Core.Enums.ELogType.Info);
+                _presenter.SetTooltip(checkBoxHideRunway, "Hide the runway, useful if you want to use the cabin as a water airport", Core.Enums.ELogType.Info);
                 
               
             }

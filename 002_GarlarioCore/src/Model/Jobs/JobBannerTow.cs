@@ -166,7 +166,7 @@ namespace Garlario.Core.Model.Jobs
             // The banner livery id depends on the sim version: MSFS2020 and later use a different
             // id.
             int liveryId = 229;
-            if (msfsVersion >= EMsfsVersion.MSFS2020)
+            if (msfsVersion >= EMsfsVersion.Standard24)
             {
                 liveryId = 8545;
             }

@@ -54,10 +54,10 @@ namespace Garlario.Core.Model.Jobs
 
         protected static int[] allowedDepartureAirportsCat { get; } = { 0, 1, 2, 3, 4 };
         /// <summary>
-        /// Only the None range is allowed, so generation depends on GetMatchingRanges yielding a
-        /// range that IsRangeAllowed accepts for None.
+        /// Only the Bush range is allowed, so generation depends on GetMatchingRanges yielding a
+        /// range that IsRangeAllowed accepts for Bush.
         /// </summary>
-        protected static EJobRange[] allowedRanges { get; } = { EJobRange.None};
+        protected static EJobRange[] allowedRanges { get; } = { EJobRange.Bush};
         protected static int minJobNumber { get; } = 1;
 
         private int minExpirationHours = 2;

@@ -196,8 +196,8 @@ namespace Garlario.ui.components.hangar
       switch (goodType)
       {
         case EGoodType.Illegal: return new Bitmap(Resources.cargo_Item_illicit);
-        case EGoodType.Fragile: return new Bitmap(Resources.cargo_Item_fragil);
-        case EGoodType.Express: return new Bitmap(Resources.cargo_Item_express);
+        case EGoodType.Sensitive: return new Bitmap(Resources.cargo_Item_fragil);
+        case EGoodType.Perishable: return new Bitmap(Resources.cargo_Item_express);
         case EGoodType.Normal: return new Bitmap(Resources.cargo_Item_normal);
         case EGoodType.Internal: return new Bitmap(Resources.cargo_Item_internal);
         case EGoodType.Flammable: return new Bitmap(Resources.cargo_Item_flammable);

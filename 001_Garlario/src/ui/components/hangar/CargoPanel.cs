@@ -67,10 +67,10 @@ namespace Garlario.ui.components.hangar
                 + $"\rWeight: " + $"{(cargo.Quantity * cargo.Good.Unitweight)}";
             // The tooltip is attached to the image panel of the tile, not to the tile itself.
             // Weight is quantity times unit weight.
-            _presenter.SetTooltip(cargoItem.goodPImagePanel, tooltipText, ELogType.INFORMATIONAL);
+            _presenter.SetTooltip(cargoItem.goodPImagePanel, tooltipText, ELogType.Info);
             FlowLayoutPanel1.Controls.Add(cargoItem);
             // Sets the trash button tooltip again on every call; doing so once would be enough.
-            _presenter.SetTooltip(RemoveMissionPictureBox, "Trash the selected good", ELogType.INFORMATIONAL);
+            _presenter.SetTooltip(RemoveMissionPictureBox, "Trash the selected good", ELogType.Info);
 
         }
 
@@ -139,12 +139,12 @@ namespace Garlario.ui.components.hangar
                 // Mail, airmail, passenger, technician and opportunity jobs carry no goods, so
                 // they get no cargo tile. AddJobCargo applies the same filter and both must be
                 // kept in step.
-                if (jobCargo.Type != EJobType.AIRMAIL && jobCargo.Type != EJobType.MAIL && jobCargo.Type != EJobType.PASSENGERS && jobCargo.Type != EJobType.TECHNICIAN && jobCargo.Type != EJobType.OPPORTUNITY)
+                if (jobCargo.Type != EJobType.Cargo && jobCargo.Type != EJobType.Cargo && jobCargo.Type != EJobType.Passenger && jobCargo.Type != EJobType.Cargo && jobCargo.Type != EJobType.Cargo)
                 {
                     JobCargoItem jobCargoItem = new JobCargoItem(jobCargo);
                     string tooltipText = $"Name: {jobCargoItem.GoodName}" + $"\rType: {jobCargoItem.Cargo.Good.Type.ToString()}" 
                         + $"\rJob: {jobCargo.Type}" + $"\rDestination: {jobCargo.Arrival}" + $"\rWeight: {jobCargo.Weight}";
-                    _presenter.SetTooltip(jobCargoItem.goodPImagePanel, tooltipText, ELogType.INFORMATIONAL);
+                    _presenter.SetTooltip(jobCargoItem.goodPImagePanel, tooltipText, ELogType.Info);
                     FlowLayoutPanel1.Controls.Add(jobCargoItem);
                 }
             }
@@ -152,12 +152,12 @@ namespace Garlario.ui.components.hangar
 
         public void AddJobCargo(Job job)
         {
-            if (job.Type != EJobType.AIRMAIL && job.Type != EJobType.MAIL && job.Type != EJobType.PASSENGERS && job.Type != EJobType.TECHNICIAN && job.Type != EJobType.OPPORTUNITY)
+            if (job.Type != EJobType.Cargo && job.Type != EJobType.Cargo && job.Type != EJobType.Passenger && job.Type != EJobType.Cargo && job.Type != EJobType.Cargo)
             {
                 JobCargoItem jobCargoItem = new JobCargoItem(job);
                 string tooltipText = $"Name: {jobCargoItem.GoodName}" + $"\rType: {jobCargoItem.Cargo.Good.Type.ToString()}" 
                     + $"\rJob: {job.Type}" + $"\rDestination: {job.Arrival}" + $"\rWeight: {job.Weight}";
-                _presenter.SetTooltip(jobCargoItem.goodPImagePanel, tooltipText, ELogType.INFORMATIONAL);
+                _presenter.SetTooltip(jobCargoItem.goodPImagePanel, tooltipText, ELogType.Info);
                 FlowLayoutPanel1.Controls.Add(jobCargoItem);
             }
         }
@@ -278,9 +278,9 @@ namespace Garlario.ui.components.hangar
                 returnPrice.ForeColor = Color.Red;
 
                 if (isAtSellerAirport && expired)
-                    _presenter.SetTooltip(returnPrice, "These goods have expired and cannot be returned for a refund, even at the purchase location. Your only option is to trash them.", ELogType.INFORMATIONAL);
+                    _presenter.SetTooltip(returnPrice, "These goods have expired and cannot be returned for a refund, even at the purchase location. Your only option is to trash them.", ELogType.Info);
                 else
-                    _presenter.SetTooltip(returnPrice, "You can only return these goods for a refund at the airport you purchased them from. From your current location, your only option is to trash them.", ELogType.INFORMATIONAL);
+                    _presenter.SetTooltip(returnPrice, "You can only return these goods for a refund at the airport you purchased them from. From your current location, your only option is to trash them.", ELogType.Info);
             }
 
             if (isAtSellerAirport && !expired)
@@ -291,7 +291,7 @@ namespace Garlario.ui.components.hangar
                 // shows.
                 _refundAmount = (int)(_buyPrice * trackbarTrashGoods.Value * 0.5);
                 returnPrice.Text = Convertion.NumberToStringDollar(_refundAmount);
-                _presenter.SetTooltip(returnPrice, "The seller will buy back the goods minus a 50% restocking fee. The amount shown is the final refund you will receive.", ELogType.INFORMATIONAL);
+                _presenter.SetTooltip(returnPrice, "The seller will buy back the goods minus a 50% restocking fee. The amount shown is the final refund you will receive.", ELogType.Info);
             }
 
             boughtFrom.Text = buyICAO;
@@ -312,7 +312,7 @@ namespace Garlario.ui.components.hangar
             {
                 // Away from seller airport OR goods expired - just trash, no refund
                 var result = showDialogBox("Cargo", "Do you really want to trash this good from your aircraft? This will not refund your money", 
-                    _activeGoodName, "", EDialogueType.QUESTION_WITH_IMAGE);
+                    _activeGoodName, "", EDialogueType.QuestionWithImage);
 
                 if (result == DialogResult.OK)
                 {
@@ -342,7 +342,7 @@ namespace Garlario.ui.components.hangar
             {
                 // At seller airport and NOT expired - offer refund
                 var result = showDialogBox("Cargo", $"Return these goods to the Seller? You will receive {Convertion.NumberToStringDollar(_refundAmount)} (50% restocking fee applied).", 
-                    _activeGoodName, "", EDialogueType.QUESTION_WITH_IMAGE);
+                    _activeGoodName, "", EDialogueType.QuestionWithImage);
 
                 if (result == DialogResult.OK)
                 {

@@ -150,7 +150,7 @@ namespace Garlario.ui.panels.mission
         /// </summary>
         public void SetArrivalInfo(Job job)
         {
-            this.Arrival = job.Type == EJobType.Airtaxi ? job.Arrival : job.AirportName;
+            this.Arrival = job.Type == EJobType.Passenger ? job.Arrival : job.AirportName;
             setArrivalInfoVisible(false);
         }
 
@@ -166,12 +166,12 @@ namespace Garlario.ui.panels.mission
             this.Request = job.Request;
             this.Expiration = job.Expiration;
             this.Type = job.Type;
-            softPictureBox.Image = new Bitmap(job.Consignes.Contains(EConsigne.SoftLanding) ? Resources.rgSoft : Resources.rdSoft);
-            bankPictureBox.Image = new Bitmap(job.Consignes.Contains(EConsigne.LimitPitchBank) ? Resources.rgBank : Resources.rdBank);
-            pressurePicturebox.Image = new Bitmap(job.Consignes.Contains(EConsigne.PressureSmoothness) ? Resources.rgPressure : Resources.rdPressure);
-            altMaxPicturebox.Image = new Bitmap(job.Consignes.Contains(EConsigne.MaxAltitude) ? Resources.rgAltMax : Resources.rdAltMax);
-            delayPicturebox.Image = new Bitmap(job.Consignes.Contains(EConsigne.Deadlineliness) ? Resources.rgDelay : Resources.rdDelay);
-            NightPicurebox.Image = new Bitmap(job.Consignes.Contains(EConsigne.NightFlight) ? Resources.rgNight : Resources.rdNight);
+            softPictureBox.Image = new Bitmap(job.Consignes.Contains(EConsigne.Soft) ? Resources.rgSoft : Resources.rdSoft);
+            bankPictureBox.Image = new Bitmap(job.Consignes.Contains(EConsigne.Bank) ? Resources.rgBank : Resources.rdBank);
+            pressurePicturebox.Image = new Bitmap(job.Consignes.Contains(EConsigne.Pressure) ? Resources.rgPressure : Resources.rdPressure);
+            altMaxPicturebox.Image = new Bitmap(job.Consignes.Contains(EConsigne.AltMax) ? Resources.rgAltMax : Resources.rdAltMax);
+            delayPicturebox.Image = new Bitmap(job.Consignes.Contains(EConsigne.Delay) ? Resources.rgDelay : Resources.rdDelay);
+            NightPicurebox.Image = new Bitmap(job.Consignes.Contains(EConsigne.Night) ? Resources.rgNight : Resources.rdNight);
             if (_presenter != null)
             {
                 _presenter.SetTooltip(infoMissionPictureBox, Job.GetMissionTypeInfo(job.Type, true), ELogType.Info);

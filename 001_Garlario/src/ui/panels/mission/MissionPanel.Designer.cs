@@ -106,7 +106,7 @@ namespace Garlario.ui.panels.mission
             this.paxRemainingLabel = new System.Windows.Forms.Label();
             this.addJobPictureBox = new System.Windows.Forms.PictureBox();
             this.dataFilter1 = new Garlario.ui.panels.mission.DataFilter();
-            this.missionFilters1 = new Garlario.ui.panels.mission.MissionFilters();
+            this.missionFilters1 = new Garlario.ui.panels.MissionFilters();
             this.missionBrieffing1 = new Garlario.ui.panels.mission.MissionBriefing();
             this.cargoRemainingCircularGauge = new Garlario.ui.components.NfCircularGauge();
             this.paxRemainingCircularGauge = new Garlario.ui.components.NfCircularGauge();

@@ -172,7 +172,7 @@ namespace Garlario.ui.panels.mission
                             filterHardPB.Image = new Bitmap(Resources.brieffing_runway_water_ko);
                             _presenter?.SetTooltip(filterHardPB, "Runway: Only destinations without water runways", ELogType.Info);
                         }
-                        else if (filterHard == ERunwayType.Any)
+                        else if (filterHard == ERunwayType.Soft)
                         {
                             filterHardPB.Image = new Bitmap(Resources.brieffing_runway_hard_ko);
                             _presenter?.SetTooltip(filterHardPB, "Runway: All destinations regardless of runway surface type", ELogType.Info);
@@ -202,7 +202,7 @@ namespace Garlario.ui.panels.mission
                         filterHardPB.Image = new Bitmap(Resources.brieffing_runway_water_ko);
                         _presenter?.SetTooltip(filterHardPB, "Runway: Only destinations without water runways", ELogType.Info);
                     }
-                    else if (filterHard == ERunwayType.Any)
+                    else if (filterHard == ERunwayType.Soft)
                     {
                         filterHardPB.Image = new Bitmap(Resources.brieffing_runway_hard_ko);
                         _presenter?.SetTooltip(filterHardPB, "Runway: All destinations regardless of runway surface type", ELogType.Info);
@@ -543,7 +543,7 @@ namespace Garlario.ui.panels.mission
             {
                 foreach (var box in _presenter.GetInformationBoxList())
                 {
-                    if (box.Panel == EPanel.mission && box.NeverShowAgain)
+                    if (box.Panel == EPanel.Mission && box.NeverShowAgain)
                     {
                         informationPanel.Visible = false;
                     }
@@ -738,15 +738,15 @@ namespace Garlario.ui.panels.mission
                 var canTakeJob = plane.CanTakeJob(job, settings.IsMSFS2024);
                 // For advertising and fire jobs only the player's location counts: the plane's
                 // result is replaced even when it was, say, OverWeight.
-                if (job.Type == EJobType.Advertising || job.Type == EJobType.Fire)
+                if (job.Type == EJobType.BannerTow || job.Type == EJobType.WildFire)
                 {
                     if (player.Location == job.Departure)
                     {
-                        canTakeJob = EJobAvailable.Available;
+                        canTakeJob = EJobAvailable.Ok;
                     }
                     else
                     {
-                        canTakeJob = EJobAvailable.NotLocated;
+                        canTakeJob = EJobAvailable.PlayerAtOtherLocation;
                     }
                 }
                 if (job.Type == EJobType.Interception)
@@ -755,36 +755,36 @@ namespace Garlario.ui.panels.mission
                     {
                         if (player.Location == job.Departure)
                         {
-                            canTakeJob = EJobAvailable.Available;
+                            canTakeJob = EJobAvailable.Ok;
                         }
                         else
                         {
-                            canTakeJob = EJobAvailable.NotLocated;
+                            canTakeJob = EJobAvailable.PlayerAtOtherLocation;
                         }
                     }
                     else
                     {
-                        canTakeJob = EJobAvailable.NoQualifM;
+                        canTakeJob = EJobAvailable.MilitaryRequired;
                     }
                 }
                 // For VIP helicopter jobs, seat and stacking failures from the plane check are
                 // kept; any other plane result is replaced by the qualification and location test.
-                if (job.Type == EJobType.VipHelico && canTakeJob != EJobAvailable.NoSeat && canTakeJob != EJobAvailable.Unstackable && canTakeJob != EJobAvailable.NonStackable)
+                if (job.Type == EJobType.VipHelico && canTakeJob != EJobAvailable.Pax && canTakeJob != EJobAvailable.Stacked && canTakeJob != EJobAvailable.StackedOnPlane)
                 {
                     if (PlayerQualification.HasQualification("H", player.Id).Success)
                     {
                         if (player.Location == job.Departure)
                         {
-                            canTakeJob = EJobAvailable.Available;
+                            canTakeJob = EJobAvailable.Ok;
                         }
                         else
                         {
-                            canTakeJob = EJobAvailable.NotLocated;
+                            canTakeJob = EJobAvailable.PlayerAtOtherLocation;
                         }
                     }
                     else
                     {
-                        canTakeJob = EJobAvailable.NoQualifH;
+                        canTakeJob = EJobAvailable.HelicoRequired;
                     }
                 }
                 // Shared plane
@@ -796,22 +796,22 @@ namespace Garlario.ui.panels.mission
                     // qualification code matches any longer code that contains it.
                     if (player.GetQualifString().Contains(planeShare.Model.Qualification))
                     {
-                        if (plane.GetPilot().Item1 == ECrewType.NoCrew)
+                        if (plane.GetPilot().Item1 == ECrewType.Empty)
                         {
                             canTakeJob = EJobAvailable.NoPilot;
                         }
                         else
                         {
-                            canTakeJob = EJobAvailable.Available;
+                            canTakeJob = EJobAvailable.Ok;
                         }
                     }
                     else
                     {
-                        canTakeJob = EJobAvailable.NoQualifPlane;
+                        canTakeJob = EJobAvailable.NotQualifForPlane;
                     }
                 }
 
-                if (canTakeJob == EJobAvailable.Available)
+                if (canTakeJob == EJobAvailable.Ok)
                 {
                     addJobPictureBox.Visible = true;
                     addingMissionDisablePictureBox.Visible = false;
@@ -824,19 +824,19 @@ namespace Garlario.ui.panels.mission
                     switch (canTakeJob)
                     {
                         case EJobAvailable.NoPilot: tooltip = "No pilot assigned to this plane."; break;
-                        case EJobAvailable.NoSeat: tooltip = "Not enough seats available."; break;
-                        case EJobAvailable.NoQualifPlane: tooltip = "You don't have the qualif for the shared plane."; break;
-                        case EJobAvailable.NoRank: tooltip = "Current plane pilot doesn’t have the required rank for this job."; break;
-                        case EJobAvailable.Unstackable: tooltip = "This mission can't be stacked. Other mission are already assigned to this plane."; break;
-                        case EJobAvailable.NonStackable: tooltip = "Non stackable mission is assigned to this plane."; break;
-                        case EJobAvailable.OverWeight: tooltip = "Not enough remaining cargo capacity."; break;
-                        case EJobAvailable.PaxOnBoard: tooltip = "This job can't be taken while passengers are onboard."; break;
-                        case EJobAvailable.IlligalOnBoard: tooltip = "You can't board any passengers with illegal job onboard."; break;
+                        case EJobAvailable.Pax: tooltip = "Not enough seats available."; break;
+                        case EJobAvailable.NotQualifForPlane: tooltip = "You don't have the qualif for the shared plane."; break;
+                        case EJobAvailable.Rank: tooltip = "Current plane pilot doesn’t have the required rank for this job."; break;
+                        case EJobAvailable.Stacked: tooltip = "This mission can't be stacked. Other mission are already assigned to this plane."; break;
+                        case EJobAvailable.StackedOnPlane: tooltip = "Non stackable mission is assigned to this plane."; break;
+                        case EJobAvailable.Weight: tooltip = "Not enough remaining cargo capacity."; break;
+                        case EJobAvailable.StackedButPaxOnPlane: tooltip = "This job can't be taken while passengers are onboard."; break;
+                        case EJobAvailable.IllegalOnBoard: tooltip = "You can't board any passengers with illegal job onboard."; break;
                         case EJobAvailable.EngineRunning: tooltip = "You can't take a new job with an engine running."; break;
-                        case EJobAvailable.QualifPlane: tooltip = "You can't take job in a qualification aircraft."; break;
-                        case EJobAvailable.NoQualifM: tooltip = "You can't take Interception mission without Military Qualification."; break;
-                        case EJobAvailable.NoQualifH: tooltip = "You can't take Vip Helicopter job without Helicopter Qualification."; break;
-                        case EJobAvailable.NotLocated: tooltip = "You can't take this job because you are not located at this airport."; break;
+                        case EJobAvailable.Qualification: tooltip = "You can't take job in a qualification aircraft."; break;
+                        case EJobAvailable.MilitaryRequired: tooltip = "You can't take Interception mission without Military Qualification."; break;
+                        case EJobAvailable.HelicoRequired: tooltip = "You can't take Vip Helicopter job without Helicopter Qualification."; break;
+                        case EJobAvailable.PlayerAtOtherLocation: tooltip = "You can't take this job because you are not located at this airport."; break;
                     }
                     _presenter.SetTooltip(addingMissionDisablePictureBox, tooltip, ELogType.Warning);
                     addJobPictureBox.Visible = false;
@@ -853,7 +853,7 @@ namespace Garlario.ui.panels.mission
 
                 // Dangerous-goods jobs return silently when the presenter forbids company
                 // missions; no message is shown.
-                if (jobItem.Type == EJobType.DangerousGoods && !_presenter.CanUseCompanyMissions())
+                if (jobItem.Type == EJobType.Dangerous && !_presenter.CanUseCompanyMissions())
                 {
                     return;
                 }
@@ -938,18 +938,18 @@ namespace Garlario.ui.panels.mission
                             // storage, so the grid and map drop it even if job.Remove fails.
                             RemoveJob(job);
                             job.Remove();
-                            showDialogBox("Missions", "This mission has already been taken or it no longer exists", "", "", EDialogueType.OK);
+                            showDialogBox("Missions", "This mission has already been taken or it no longer exists", "", "", EDialogueType.Info);
                         }
                     }
                     else
                     {
-                        showDialogBox("Missions", "Error: " + response.StatusCode + " " + response.ReasonPhrase, "", "", EDialogueType.OK);
+                        showDialogBox("Missions", "Error: " + response.StatusCode + " " + response.ReasonPhrase, "", "", EDialogueType.Info);
                         Console.WriteLine($"Erreur : {response.StatusCode}, Raison : {response.ReasonPhrase}");
                     }
                 }
                 catch (Exception ex)
                 {
-                    showDialogBox("Missions", "Error: " + ex.Message, "", "", EDialogueType.OK);
+                    showDialogBox("Missions", "Error: " + ex.Message, "", "", EDialogueType.Info);
                     Console.WriteLine("Exception : " + ex.Message);
                 }
             }
@@ -1064,28 +1064,28 @@ namespace Garlario.ui.panels.mission
             {
                 sortColumn = column;
                 sortAscending = true;
-                sorted = previous.OrderBy(sortColumn + " ASC").ToList();
+                sorted = previous.AsQueryable().OrderBy(sortColumn + " ASC").ToList();
             }
             else if (forced)
             {
                 if (sortAscending)
                 {
-                    sorted = previous.OrderBy(sortColumn + " ASC").ToList();
+                    sorted = previous.AsQueryable().OrderBy(sortColumn + " ASC").ToList();
                 }
                 else
                 {
-                    sorted = previous.OrderBy(sortColumn + " DESC").ToList();
+                    sorted = previous.AsQueryable().OrderBy(sortColumn + " DESC").ToList();
                 }
             }
             else if (sortAscending)
             {
                 sortAscending = false;
-                sorted = previous.OrderBy(sortColumn + " DESC").ToList();
+                sorted = previous.AsQueryable().OrderBy(sortColumn + " DESC").ToList();
             }
             else
             {
                 sortAscending = true;
-                sorted = previous.OrderBy(sortColumn + " ASC").ToList();
+                sorted = previous.AsQueryable().OrderBy(sortColumn + " ASC").ToList();
             }
 
             foreach (var item in sorted)
@@ -1115,7 +1115,7 @@ namespace Garlario.ui.panels.mission
                     // Remove express
                     if(filter.JobType == EJobType.Airline)
                     {
-                        filteredList.RemoveAll(x => x.Type == EJobType.AirlineExpress);
+                        filteredList.RemoveAll(x => x.Type == EJobType.RegionalAirline);
                     }
                 }
             }
@@ -1270,7 +1270,7 @@ namespace Garlario.ui.panels.mission
             if ((job.Distance >= RangeMin && (job.Distance <= RangeMax || RangeMax == 1000) && job.Weight <= dataFilter1.Weight && job.Pax <= PassengerMax) || job.Type == EJobType.VipHelico)
             {
                 unfilteredJobs.Add(itemJob);
-                if (itemJob.Type != EJobType.AirlineExpress)
+                if (itemJob.Type != EJobType.RegionalAirline)
                 {
                     // getFilter uses First, so it throws when a job type has no filter entry. In
                     // AddJobs that exception is swallowed and the remaining jobs are skipped.
@@ -1280,7 +1280,7 @@ namespace Garlario.ui.panels.mission
                         noJobPanel.Visible = false;
                     }
                 }
-                else if (itemJob.Type == EJobType.AirlineExpress)
+                else if (itemJob.Type == EJobType.RegionalAirline)
                 {
                     if (getFilter(EJobType.Airline))
                     {
@@ -1513,7 +1513,7 @@ namespace Garlario.ui.panels.mission
                 filter.Show();
                 // The Airline filter stays visible when either Airline or AirlineExpress is
                 // allowed, because express jobs are grouped under it.
-                if (filter.JobType == EJobType.Airline && (!settings.FilterAirline || (!allowedJobs.Contains(EJobType.Airline) && !allowedJobs.Contains(EJobType.AirlineExpress))))
+                if (filter.JobType == EJobType.Airline && (!settings.FilterAirline || (!allowedJobs.Contains(EJobType.Airline) && !allowedJobs.Contains(EJobType.RegionalAirline))))
                 {
                     filter.Display = false;
                     filter.Hide();
@@ -1525,31 +1525,31 @@ namespace Garlario.ui.panels.mission
                     filter.Hide();
                     continue;
                 }
-                if (filter.JobType == EJobType.Advertising && (!settings.FilterAdvertising || !allowedJobs.Contains(EJobType.Advertising)))
+                if (filter.JobType == EJobType.BannerTow && (!settings.FilterAdvertising || !allowedJobs.Contains(EJobType.BannerTow)))
                 {
                     filter.Display = false;
                     filter.Hide();
                     continue;
                 }
-                if (filter.JobType == EJobType.Express && (!settings.FilterExpress || !allowedJobs.Contains(EJobType.Express)))
+                if (filter.JobType == EJobType.Deadline && (!settings.FilterExpress || !allowedJobs.Contains(EJobType.Deadline)))
                 {
                     filter.Display = false;
                     filter.Hide();
                     continue;
                 }
-                if (filter.JobType == EJobType.Medical && (!settings.FilterEmergency || !allowedJobs.Contains(EJobType.Medical)))
+                if (filter.JobType == EJobType.Emergency && (!settings.FilterEmergency || !allowedJobs.Contains(EJobType.Emergency)))
                 {
                     filter.Display = false;
                     filter.Hide();
                     continue;
                 }
-                if (filter.JobType == EJobType.Goodwill && (!settings.FilterHumanitarian || !allowedJobs.Contains(EJobType.Goodwill)))
+                if (filter.JobType == EJobType.Humanitarian && (!settings.FilterHumanitarian || !allowedJobs.Contains(EJobType.Humanitarian)))
                 {
                     filter.Display = false;
                     filter.Hide();
                     continue;
                 }
-                if (filter.JobType == EJobType.Illegal && (!settings.FilterIllicit || !allowedJobs.Contains(EJobType.Illegal)))
+                if (filter.JobType == EJobType.IllicitCargo && (!settings.FilterIllicit || !allowedJobs.Contains(EJobType.IllicitCargo)))
                 {
                     filter.Display = false;
                     filter.Hide();
@@ -1561,25 +1561,25 @@ namespace Garlario.ui.panels.mission
                     filter.Hide();
                     continue;
                 }
-                if (filter.JobType == EJobType.Skydive && (!settings.FilterParachut || !allowedJobs.Contains(EJobType.Skydive)))
+                if (filter.JobType == EJobType.Parachute && (!settings.FilterParachut || !allowedJobs.Contains(EJobType.Parachute)))
                 {
                     filter.Display = false;
                     filter.Hide();
                     continue;
                 }
-                if (filter.JobType == EJobType.Pax && (!settings.FilterPax || !allowedJobs.Contains(EJobType.Pax)))
+                if (filter.JobType == EJobType.Passenger && (!settings.FilterPax || !allowedJobs.Contains(EJobType.Passenger)))
                 {
                     filter.Display = false;
                     filter.Hide();
                     continue;
                 }
-                if (filter.JobType == EJobType.SAR && (!settings.FilterSar || !allowedJobs.Contains(EJobType.SAR)))
+                if (filter.JobType == EJobType.Sar && (!settings.FilterSar || !allowedJobs.Contains(EJobType.Sar)))
                 {
                     filter.Display = false;
                     filter.Hide();
                     continue;
                 }
-                if (filter.JobType == EJobType.Military && (!settings.FilterSecret || !allowedJobs.Contains(EJobType.Military)))
+                if (filter.JobType == EJobType.SecretPax && (!settings.FilterSecret || !allowedJobs.Contains(EJobType.SecretPax)))
                 {
                     filter.Display = false;
                     filter.Hide();
@@ -1597,7 +1597,7 @@ namespace Garlario.ui.panels.mission
                     filter.Hide();
                     continue;
                 }
-                if (filter.JobType == EJobType.VIP && (!settings.FilterVIP || !allowedJobs.Contains(EJobType.VIP)))
+                if (filter.JobType == EJobType.Vip && (!settings.FilterVIP || !allowedJobs.Contains(EJobType.Vip)))
                 {
                     filter.Display = false;
                     filter.Hide();
@@ -1609,13 +1609,13 @@ namespace Garlario.ui.panels.mission
                     filter.Hide();
                     continue;
                 }
-                if (filter.JobType == EJobType.Fire && (!settings.FilterFire || !allowedJobs.Contains(EJobType.Fire)))
+                if (filter.JobType == EJobType.WildFire && (!settings.FilterFire || !allowedJobs.Contains(EJobType.WildFire)))
                 {
                     filter.Display = false;
                     filter.Hide();
                     continue;
                 }
-                if (filter.JobType == EJobType.DangerousGoods && (!settings.FilterDangerous || !allowedJobs.Contains(EJobType.DangerousGoods)))
+                if (filter.JobType == EJobType.Dangerous && (!settings.FilterDangerous || !allowedJobs.Contains(EJobType.Dangerous)))
                 {
                     filter.Display = false;
                     filter.Hide();
@@ -1690,7 +1690,7 @@ namespace Garlario.ui.panels.mission
                 _presenter.SaveRunwayFilters(filterHard, filterILS, filterLight, filterFuel, filterAtc);
                 _presenter?.SetTooltip(filterHardPB, "Runway: Only destinations helipad", ELogType.Info);
             }
-            else if (filterHard == ERunwayType.Any)
+            else if (filterHard == ERunwayType.Soft)
             {
                 filterHard = ERunwayType.Hard;
                 filterHardPB.Image = new Bitmap(Resources.brieffing_runway_hard_oK);
@@ -1700,7 +1700,7 @@ namespace Garlario.ui.panels.mission
             }
             else if (filterHard == ERunwayType.Helipad)
             {
-                filterHard = ERunwayType.Any;
+                filterHard = ERunwayType.Soft;
                 filterHardPB.Image = new Bitmap(Resources.brieffing_runway_hard_ko);
                 _presenter.GetJobs();
                 _presenter.SaveRunwayFilters(filterHard, filterILS, filterLight, filterFuel, filterAtc);
@@ -1792,7 +1792,7 @@ namespace Garlario.ui.panels.mission
         private void validatePictureBox_Click(object sender, EventArgs e)
         {
             informationPanel.Visible = false;
-            _presenter.HideInformationBoxList(EPanel.mission, false);
+            _presenter.HideInformationBoxList(EPanel.Mission, false);
         }
         private void neverShowAgaincheckBox_CheckedChanged(object sender, EventArgs e)
         {
@@ -1801,7 +1801,7 @@ namespace Garlario.ui.panels.mission
 
         public void neverShowAgaincheckBoxChanged(bool status)
         {
-            _presenter.SetInformationBoxList(EPanel.mission, status);
+            _presenter.SetInformationBoxList(EPanel.Mission, status);
         }
 
         public void ShowInformationBox()
