@@ -652,7 +652,7 @@ namespace Garlario
             {
                 // For AI-flown planes, the AI plane is updated and evaluated instead of the
                 // player's plane.
-                if (missionController.Plane.Source == EPlaneSourceType.community || missionController.Plane.Source == EPlaneSourceType.shared)
+                if (missionController.Plane.Source == EPlaneSourceType.freelance || missionController.Plane.Source == EPlaneSourceType.community)
                 {
                     missionController.Plane.Update(scData);
                     briefingMapPresenter.UpdatePlayerPlanePosition(missionController.Plane);

@@ -79,7 +79,7 @@ namespace Garlario.Presentation
             Airport airport=Airport.GetAirport(ICAO, is2024);
             if (airport != null)
             {
-               List <MarketPlane> marketPlanes = airport.GetMarketPlane(_appController.GetPlayer().MsfsVersion);
+               List <MarketPlane> marketPlanes = AircraftMarket.GetAircraftMarket(airport.Ident, _appController.GetPlayer().MsfsVersion);
                 _view.SetPlaneMarketGrid(marketPlanes, ICAO, is2024);
 
                 _appController.LoadPlaneMarketMap(ICAO);

@@ -1,8 +1,7 @@
 // Stand-in for LiveCharts, LiveCharts.Wpf and LiveCharts.WinForms, an outside charting library that no registry
 // serves. Written from Garlario's callers (FinancePanel): called members only. The series and axes are plain
 // classes; the two Windows Forms controls draw them: CartesianChart draws each series as a line over the X labels,
-// PieChart draws one slice per series. LineSeries.PointForeground takes a WPF brush, as the callers give one
-// (it compiles everywhere; WPF does not run under Mono).
+// PieChart draws one slice per series.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -52,12 +51,9 @@ namespace LiveCharts.Wpf
 
     public class LineSeries : Series
     {
-        // Held as object so that the class loads without WPF.
-        internal object pointForeground;
-
         public PointGeometry PointGeometry { get; set; }
         public double PointGeometrySize { get; set; } = 8;
-        public System.Windows.Media.Brush PointForeground { get { return (System.Windows.Media.Brush)pointForeground; } set { pointForeground = value; } }
+        public Brush PointForeground { get; set; }
         /// <summary>0 draws straight segments, which is how the lines are drawn.</summary>
         public double LineSmoothness { get; set; }
     }
@@ -148,11 +144,9 @@ namespace LiveCharts.WinForms
             set { if (value) BackColor = Color.Transparent; }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         static Color BrushColor(LineSeries line, Color otherwise)
         {
-            var brush = line.PointForeground as System.Windows.Media.SolidColorBrush;
-            return brush == null ? otherwise : Color.FromArgb(brush.Color.A, brush.Color.R, brush.Color.G, brush.Color.B);
+            return (line.PointForeground as SolidBrush)?.Color ?? otherwise;
         }
 
         protected override void OnPaint(PaintEventArgs e)
@@ -221,7 +215,7 @@ namespace LiveCharts.WinForms
                     if (line != null && line.PointGeometry != null)
                     {
                         float size = (float)line.PointGeometrySize;
-                        using (var fill = new SolidBrush(line.pointForeground != null ? BrushColor(line, BackColor) : BackColor))
+                        using (var fill = new SolidBrush(BrushColor(line, BackColor)))
                         {
                             foreach (PointF p in points)
                             {

@@ -4,6 +4,7 @@ using System.Net.Sockets;
 using System.Reflection;
 using Garlario.Core.Enums;
 using Garlario.Core.Model;
+using Garlario.Core.Util;
 using Garlario.Util;
 using Newtonsoft.Json.Linq;
 using Xunit;

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using Garlario.Core.Data;
+using Garlario.Core.Util;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -20,6 +21,8 @@ namespace Garlario.Tests
             Directory.CreateDirectory(dir);
             File.Copy(Path.Combine(AppContext.BaseDirectory, "navdata.sqlite"), Path.Combine(dir, "navdata.sqlite"));
             Environment.CurrentDirectory = dir;
+            // As Program.Main starts: the shared random source, then the databases.
+            Rng.Init();
             Database.Init();
             return dir;
         });

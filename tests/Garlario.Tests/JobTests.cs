@@ -1,7 +1,4 @@
 using System.Collections.Generic;
-using System.Data.SQLite;
-using System.Linq;
-using Garlario.Core.Data;
 using Garlario.Core.Enums;
 using Garlario.Core.Model;
 using Garlario.Core.Model.Jobs;
@@ -23,21 +20,12 @@ namespace Garlario.Tests
             };
         }
 
-        private static Airport shippedAirport()
-        {
-            using (SQLiteDataReader reader = Database.GetNavdataReader("SELECT ident FROM airport ORDER BY ident LIMIT 1"))
-            {
-                reader.Read();
-                return Airport.GetAirport(reader.GetString(0), false);
-            }
-        }
-
         [Fact]
         public void GeneratedCargoJobsArriveWithinTheAskedRangeAndLoadBackAsSaved()
         {
             _ = GameFolder.Dir;
             Plane plane = cessna();
-            Airport departure = shippedAirport();
+            Airport departure = Airport.GetAirport("LFPG", false);
 
             List<Job> jobs = Job.GenerateJobs(EJobType.Cargo, 5, 300, departure, plane, ERank.Cadet, new Settings(), new List<Job>()).Result;
 
@@ -71,14 +59,15 @@ namespace Garlario.Tests
         {
             _ = GameFolder.Dir;
             var shared = new Job { Type = EJobType.Vip, Departure = "ZZZZ", Arrival = "YYYY", AirlineId = -1, Available = true,
-                Consignes = new List<EConsigne> { EConsigne.Bank, EConsigne.Soft }, Expiration = System.DateTime.Now.AddHours(-1) };
+                Consignes = new List<EConsigne> { EConsigne.Soft, EConsigne.Bank }, Expiration = System.DateTime.Now.AddHours(-1) };
             shared.Create();
             var taken = new Job { Type = EJobType.Cargo, Departure = "ZZZZ", Arrival = "YYYY", Available = true, Expiration = System.DateTime.Now.AddHours(-1) };
             taken.Create();
             new Plane { Id = 777 }.TakeJob(taken.Id);
 
             Job loaded = Job.GetJob(shared.Id);
-            Assert.Equal(new[] { EConsigne.Bank, EConsigne.Soft }, loaded.Consignes);
+            // Stored as a bit set: they load back in the enum's order.
+            Assert.Equal(new List<EConsigne> { EConsigne.Soft, EConsigne.Bank }, loaded.Consignes);
             Assert.Equal(ESourceType.Shared, loaded.OwnerType);
 
             Job.RemoveExpiredJobs();

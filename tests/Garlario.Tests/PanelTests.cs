@@ -27,7 +27,7 @@ namespace Garlario.Tests
         [InlineData(typeof(CampaignPanel))]
         [InlineData(typeof(HangarPanel))]
         [InlineData(typeof(Header))]
-        [InlineData(typeof(Menu))]
+        [InlineData(typeof(Garlario.ui.panels.Menu))]
         public void PanelIsCreatedAndLoadedAsViewMainDoes(Type panelType)
         {
             Assert.NotNull(GameFolder.Dir);

@@ -18,7 +18,7 @@ namespace Garlario.Tests
     public class ViewTests
     {
         private readonly Mock<IApplicationController> app = new Mock<IApplicationController>();
-        private readonly Player player = new Player("ACE", default, "ZZZZ", "avatar_3", default, 1000, 0);
+        private readonly Player player = new Player("ACE", default, "LFPG", "avatar_3", default, 1000, 0);
 
         public ViewTests()
         {

@@ -28,7 +28,7 @@ namespace Garlario.Core.Util
         {
             if (str != null)
             {
-                var lines = str.Split(new string[] { System.Environment.NewLine }, StringSplitOptions.None);
+                var lines = str.Split(new string[] { "\r\n" }, StringSplitOptions.None);
                 foreach (var line in lines)
                 {
                     //Check if first line. Get the method and address then.

@@ -541,7 +541,7 @@ namespace Garlario.ui.panels
                 Title = "Account Balance",
                 PointGeometry = DefaultGeometries.Circle,
                 PointGeometrySize = 15,
-                PointForeground = System.Windows.Media.Brushes.White,
+                PointForeground = System.Drawing.Brushes.White,
                 LineSmoothness = 0
             };
             List<string> dates = new List<string>();
@@ -594,7 +594,7 @@ namespace Garlario.ui.panels
                 Title = "Incomings",
                 PointGeometry = DefaultGeometries.Circle,
                 PointGeometrySize = 15,
-                PointForeground = System.Windows.Media.Brushes.White,
+                PointForeground = System.Drawing.Brushes.White,
                 LineSmoothness = 0
             };
             List<string> dates = new List<string>();
@@ -617,7 +617,7 @@ namespace Garlario.ui.panels
                 Title = "Expenses",
                 PointGeometry = DefaultGeometries.Circle,
                 PointGeometrySize = 15,
-                PointForeground = System.Windows.Media.Brushes.White,
+                PointForeground = System.Drawing.Brushes.White,
                 LineSmoothness = 0
             };
             // The dates list is rebuilt for expenses, and the axis below uses this second list.

@@ -573,7 +573,7 @@ namespace Garlario.ui.panels
                             _presenter.SetTooltip(fa1Image, "No flight attendant");
                         }
 
-                        // The second seat follows the same rule, using crewId2.
+                        // The second seat follows the same rule, using idr.
                         if (fa.idr != 0)
                         {
                             StaffFlightAttendant staffFlightAttendant = new StaffFlightAttendant(fa.idr, isMsfs24);

@@ -22,9 +22,6 @@ namespace Garlario.ui.components.Briefing
         internal void SetPresenter(IPanelBriefingPresenter presenter)
         {
             _presenter = presenter;
-            _presenter.SetTooltip(airportPictureBox, "Your aircraft must be at the departure airport", ELogType.Info);
-            _presenter.SetTooltip(aircraftPictureBox, "Your aircraft must match the job", ELogType.Info);
-            _presenter.SetTooltip(weightPictureBox, "The payload on board must match the job", ELogType.Info);
         }
 
         public string Airport
