@@ -387,7 +387,8 @@ namespace Garlario.Core.Model
             {
                 if (File.Exists(AppDomain.CurrentDomain.BaseDirectory + @"\aircrafts\" + "hangar_" + CleanWindowsFilePath(name) + ".jpg"))
                 {
-                    return new Bitmap(AppDomain.CurrentDomain.BaseDirectory + @"\aircrafts\" + "hangar_" + CleanWindowsFilePath(name) + ".jpg");
+                    // Read through a stream: GDI+ itself can't open a Windows path under Mono.
+                    return new Bitmap(new MemoryStream(File.ReadAllBytes(AppDomain.CurrentDomain.BaseDirectory + @"\aircrafts\" + "hangar_" + CleanWindowsFilePath(name) + ".jpg")));
                 }
                 else
                     return null;

@@ -154,14 +154,14 @@ namespace Garlario.ui.panels
             DataGridViewTextBoxColumn txtTypeint = new DataGridViewTextBoxColumn();
             txtTypeint.DataPropertyName = "TypeInt";
             txtTypeint.Name = "";
-            txtTypeint.Width = 0;
+            txtTypeint.Width = txtTypeint.MinimumWidth;
             txtTypeint.Visible = false;
             jobsDatagridview.Columns.Add(txtTypeint);
 
             DataGridViewTextBoxColumn txtRankint = new DataGridViewTextBoxColumn();
             txtRankint.DataPropertyName = "RankInt";
             txtRankint.Name = "";
-            txtRankint.Width = 1;
+            txtRankint.Width = txtRankint.MinimumWidth;
             txtRankint.Visible = false;
             jobsDatagridview.Columns.Add(txtRankint);
 
@@ -205,7 +205,7 @@ namespace Garlario.ui.panels
             txtDestination = new DataGridViewTextBoxColumn();
             txtDestination.DataPropertyName = "Reward";
             txtDestination.Name = "RewardInt";
-            txtDestination.Width = 0;
+            txtDestination.Width = txtDestination.MinimumWidth;
             txtDestination.Visible = false;
             jobsDatagridview.Columns.Add(txtDestination);
 
@@ -224,7 +224,7 @@ namespace Garlario.ui.panels
             txtDestination = new DataGridViewTextBoxColumn();
             txtDestination.DataPropertyName = "Status";
             txtDestination.Name = "";
-            txtDestination.Width = 0;
+            txtDestination.Width = txtDestination.MinimumWidth;
             txtDestination.Visible = false;
             jobsDatagridview.Columns.Add(txtDestination);
 

@@ -268,7 +268,7 @@ namespace Garlario.ui.panels {
             var statusColumn = new DataGridViewTextBoxColumn();
             statusColumn.DataPropertyName = "Status";
             statusColumn.Name = "StatusText";
-            statusColumn.Width = 0;
+            statusColumn.Width = statusColumn.MinimumWidth;
             statusColumn.Visible = false;
             cabinDatagridview.Columns.Add(statusColumn);
 

@@ -316,7 +316,7 @@ namespace Garlario.ui.panels
             var dataGridViewText = new TextAndImageColumn();
             dataGridViewText.DataPropertyName = "TypeInt";
             dataGridViewText.Name = "";
-            dataGridViewText.Width = 0;
+            dataGridViewText.Width = dataGridViewText.MinimumWidth;
             dataGridViewText.DefaultCellStyle.BackColor = Color.FromArgb(60, 64, 68);
             dataGridViewText.Visible = false;
             balanceDatagridview.Columns.Add(dataGridViewText);

@@ -307,7 +307,7 @@ namespace Garlario.ui.panels
             // Column 1 is hidden. It carries the numeric type so the image column can be sorted.
             _type.DataPropertyName = "TypeInt";
             _type.Name = "";
-            _type.Width = 0;
+            _type.Width = _type.MinimumWidth;
             _type.Visible = false;
             jobsDatagridview.Columns.Add(_type);
 
@@ -316,7 +316,7 @@ namespace Garlario.ui.panels
             // sorted.
             _rankInt.DataPropertyName = "RankInt";
             _rankInt.Name = "";
-            _rankInt.Width = 1;
+            _rankInt.Width = _rankInt.MinimumWidth;
             _rankInt.Visible = false;
             jobsDatagridview.Columns.Add(_rankInt);
 

@@ -476,7 +476,7 @@ namespace Garlario.ui.panels
             textBoxColumn6.DataPropertyName = "Log";
             textBoxColumn6.Name = "Log";
             textBoxColumn6.Visible = false;
-            textBoxColumn6.Width = 0;
+            textBoxColumn6.Width = textBoxColumn6.MinimumWidth;
             textBoxColumn6.DefaultCellStyle.BackColor = Color.FromArgb(60, 64, 68);
             pilotLogsdataGridView.Columns.Add(textBoxColumn6);
 
@@ -487,7 +487,7 @@ namespace Garlario.ui.panels
             textBoxColumn6.DataPropertyName = "PlaneName";
             textBoxColumn6.Name = "PlaneName";
             textBoxColumn6.Visible = false;
-            textBoxColumn6.Width = 0;
+            textBoxColumn6.Width = textBoxColumn6.MinimumWidth;
             textBoxColumn6.DefaultCellStyle.BackColor = Color.FromArgb(60, 64, 68);
             pilotLogsdataGridView.Columns.Add(textBoxColumn6);
 
@@ -495,7 +495,7 @@ namespace Garlario.ui.panels
             textBoxColumn6.DataPropertyName = "PilotName";
             textBoxColumn6.Name = "PilotName";
             textBoxColumn6.Visible = false;
-            textBoxColumn6.Width = 0;
+            textBoxColumn6.Width = textBoxColumn6.MinimumWidth;
             textBoxColumn6.DefaultCellStyle.BackColor = Color.FromArgb(60, 64, 68);
             pilotLogsdataGridView.Columns.Add(textBoxColumn6);
 

@@ -587,7 +587,7 @@ namespace Garlario.ui.panels.mission
             typeCol.Name = "";
             // The hidden columns keep TypeInt, RankInt, Reward and Source in the grid so the
             // sorting can refer to them.
-            typeCol.Width = 0;
+            typeCol.Width = typeCol.MinimumWidth;
             typeCol.Visible = false;
             jobsDatagridview.Columns.Add(typeCol);
 
@@ -595,7 +595,7 @@ namespace Garlario.ui.panels.mission
             DataGridViewColumn rankCol = new DataGridViewTextBoxColumn();
             rankCol.DataPropertyName = "RankInt";
             rankCol.Name = "";
-            rankCol.Width = 1;
+            rankCol.Width = rankCol.MinimumWidth;
             rankCol.Visible = false;
             jobsDatagridview.Columns.Add(rankCol);
 
@@ -632,7 +632,7 @@ namespace Garlario.ui.panels.mission
             column = new DataGridViewTextBoxColumn();
             column.DataPropertyName = "Reward";
             column.Name = "RewardInt";
-            column.Width = 0;
+            column.Width = column.MinimumWidth;
             column.Visible = false;
             jobsDatagridview.Columns.Add(column);
 
@@ -652,7 +652,7 @@ namespace Garlario.ui.panels.mission
             column = new DataGridViewTextBoxColumn();
             column.DataPropertyName = "Source";
             column.Name = "";
-            column.Width = 0;
+            column.Width = column.MinimumWidth;
             column.Visible = false;
             jobsDatagridview.Columns.Add(column);
 
