@@ -365,6 +365,7 @@ namespace Garlario.ui.panels
             // 
             // pilotLogsdataGridView
             // 
+            this.pilotLogsdataGridView.AllowUserToAddRows = false;
             this.pilotLogsdataGridView.BackgroundColor = System.Drawing.Color.FromArgb(((int)(((byte)(29)))), ((int)(((byte)(30)))), ((int)(((byte)(32)))));
             this.pilotLogsdataGridView.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this.pilotLogsdataGridView.RowHeadersVisible = false;
@@ -490,6 +491,7 @@ namespace Garlario.ui.panels
             // 
             // managerLogsdataGridView
             // 
+            this.managerLogsdataGridView.AllowUserToAddRows = false;
             this.managerLogsdataGridView.BackgroundColor = System.Drawing.Color.FromArgb(((int)(((byte)(29)))), ((int)(((byte)(30)))), ((int)(((byte)(32)))));
             this.managerLogsdataGridView.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this.managerLogsdataGridView.RowHeadersVisible = false;
@@ -658,6 +660,7 @@ namespace Garlario.ui.panels
             // 
             // faLogsdataGridView
             // 
+            this.faLogsdataGridView.AllowUserToAddRows = false;
             this.faLogsdataGridView.BackgroundColor = System.Drawing.Color.FromArgb(((int)(((byte)(29)))), ((int)(((byte)(30)))), ((int)(((byte)(32)))));
             this.faLogsdataGridView.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this.faLogsdataGridView.RowHeadersVisible = false;
