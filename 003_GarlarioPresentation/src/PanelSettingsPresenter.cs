@@ -190,7 +190,7 @@ namespace Garlario.Presentation
         {
             Settings settings = _appController.GetSettings();
             settings.Failures = @checked;
-            settings.FailureProba = value;
+            settings.FailureProba = value / 100.0;
             settings.Save();
         }
 
@@ -198,7 +198,7 @@ namespace Garlario.Presentation
         {
             Settings settings = _appController.GetSettings();
             settings.Events = @checked;
-            settings.EventProba = value;
+            settings.EventProba = value / 100.0;
             settings.Save();
         }
 
