@@ -5,7 +5,7 @@ using System.Linq;
 using Garlario.Core.Enums;
 using Garlario.Core.Model;
 using Garlario.Core.Model.Jobs;
-using Newtonsoft.Json.Linq;
+using Garlario.Core.Util;
 using Xunit;
 
 namespace Garlario.Tests
@@ -39,6 +39,10 @@ namespace Garlario.Tests
             // No sound files ship here: the player turns the sound pack off.
             var settings = new Settings(pilot.Id) { SoundPack = ESoundPack.Off };
             settings.Save();
+            // Today's exploration point, already explored, so the start shows no tray balloon: under Mono
+            // the tray icon, disposed once its first balloon closes, then fails the landing's balloon.
+            if (Wreck.getAllWrecks().Count == 0)
+                new Wreck { Name = "Neoflywreckedplane1", Status = true, Date = DateTime.Now.AddHours(24), Lat = 49, Lon = 2, Location = new Location(49, 2) }.Add();
             Job job = new JobCargo(Airport.GetAirport("LFPG", false), new List<Airport> { Airport.GetAirport("LFPO", false) }, pilot.Plane);
             job.Create();
 
@@ -70,7 +74,7 @@ namespace Garlario.Tests
             (GameProgram program, long cash) = fly("CrashPilot", takeoff.Concat(new[] { "0,48.8000,2.4000,0,200,110,1,1,0,1" }).ToArray());
             using (program)
             {
-                Assert.NotNull(program.WaitFor("logs/get/all", l => l.ToString().Contains("You crashed"), 60));
+                Assert.NotNull(program.WaitFor("logs/get/all", l => l.ToString().Contains("Crashed: reputation"), 60));
                 Assert.DoesNotContain("Payment for mission", program.Get("logs/get/all").ToString());
                 Assert.Empty(program.Get("aircraft/jobs/get"));
                 Assert.Equal(cash, (long)program.Get("player/info")["Cash"]);
