@@ -30,6 +30,8 @@ namespace Garlario.Util
             if (listener == null)
             {
                 listener = new TcpListener(IPAddress.Any, port);
+                // Closed connections linger on the port; under Mono a restart can't listen again without this.
+                listener.Server.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
             }
             TcpServerThread = new Thread(Listen);
             TcpServerThread.Start();
