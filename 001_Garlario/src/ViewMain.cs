@@ -123,7 +123,15 @@ namespace Garlario
                 Invoke(new MethodInvoker(delegate () { NotifyIcon(title, text, icon, time); }));
                 return;
             }
-            notifyIcon1.ShowBalloonTip(time, title, text, ToolTipIcon.Info);
+            // Mono closes the open balloon inside ShowBalloonTip, and once the closed handler has
+            // disposed the icon the call fails; Windows skips a balloon on a disposed icon.
+            try
+            {
+                notifyIcon1.ShowBalloonTip(time, title, text, ToolTipIcon.Info);
+            }
+            catch (NullReferenceException)
+            {
+            }
             notifyIcon1.Text = "GarlaRio";
 
         }

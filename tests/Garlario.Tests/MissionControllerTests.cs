@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -39,10 +38,6 @@ namespace Garlario.Tests
             // No sound files ship here: the player turns the sound pack off.
             var settings = new Settings(pilot.Id) { SoundPack = ESoundPack.Off };
             settings.Save();
-            // Today's exploration point, already explored, so the start shows no tray balloon: under Mono
-            // the tray icon, disposed once its first balloon closes, then fails the landing's balloon.
-            if (Wreck.getAllWrecks().Count == 0)
-                new Wreck { Name = "Neoflywreckedplane1", Status = true, Date = DateTime.Now.AddHours(24), Lat = 49, Lon = 2, Location = new Location(49, 2) }.Add();
             Job job = new JobCargo(Airport.GetAirport("LFPG", false), new List<Airport> { Airport.GetAirport("LFPO", false) }, pilot.Plane);
             job.Create();
 
