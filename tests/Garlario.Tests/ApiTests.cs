@@ -14,10 +14,9 @@ namespace Garlario.Tests
     public class ApiTests
     {
         [Fact]
-        public void LocalApiAnswersPlayerInfoForTheCurrentPlayerAndRefusesUnknownRoutes()
+        public void LocalApiAnswersPlayerInfoForTheCurrentPlayerAndRefusesUnknownRoutesAndJobs()
         {
-            _ = GameFolder.Dir;
-            Player created = Player.CreatePlayer("ApiTester", "LFPG", EGamePlayMode.Career, EMsfsVersion.Standard, "avatar_1", 12345, 0);
+            Player created = GameProgram.DefaultPilot("ApiTester", "LFPG");
             var controller = new ApplicationController();
             controller.SetPlayerId(created.Id);
             // Init loads the current player into this field before it starts the server on 18080;
@@ -28,16 +27,18 @@ namespace Garlario.Tests
             server.Start(18080);
             try
             {
-                using (var client = new HttpClient())
+                using (var client = new HttpClient { Timeout = System.TimeSpan.FromSeconds(10) })
                 {
                     // The server closes each connection after one answer.
                     client.DefaultRequestHeaders.ConnectionClose = true;
                     JObject info = JObject.Parse(client.GetStringAsync("http://localhost:18080/api/player/info").Result);
-                    Assert.Equal(12345L, (long)info["Cash"]);
+                    Assert.Equal(created.Cash, (long)info["Cash"]);
                     Assert.Equal(created.Xp + "/" + GameBalance.GetNextRankXp((int)created.Rank), (string)info["Xp"]);
                     Assert.Equal(((int)created.Rank).ToString(), (string)info["Rank"]);
 
                     Assert.Equal(HttpStatusCode.NotFound, client.GetAsync("http://localhost:18080/api/player/none").Result.StatusCode);
+                    // A job id that isn't in the database is a job that isn't available.
+                    Assert.Equal("unavailable", (string)JObject.Parse(client.GetStringAsync("http://localhost:18080/api/jobs/take?id=99999").Result)["reason"]);
                 }
             }
             finally

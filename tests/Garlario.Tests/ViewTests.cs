@@ -55,6 +55,16 @@ namespace Garlario.Tests
         }
 
         [Fact]
+        public void CompanyPilotWithAnEmptyEmailIsRefusedAsAWrongKey()
+        {
+            var presenter = new ViewLoginPresenter(new ViewLogin(true), app.Object);
+            ViewDialogue refusal = Dialogs.Answer("OKButton", () =>
+                presenter.CreatePlayer("NoLicence", 9000, "LFPG", EGamePlayMode.Company, EMsfsVersion.Standard, "avatar_2", 0, "", "", "", false));
+            Assert.StartsWith("Invalid email or key", Get<Label>(refusal, "descriptionLabel").Text);
+            Assert.DoesNotContain(Player.LoadPlayers(), p => p.Name == "NoLicence");
+        }
+
+        [Fact]
         public void StoreSendsKeyToTheLicenceCheckAndShowsActivatedAddon()
         {
             StorePanel view = new StorePanel();

@@ -33,9 +33,9 @@ namespace Garlario.Util
                 // Closed connections linger on the port; under Mono a restart can't listen again without this.
                 listener.Server.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
             }
+            ServerRunning = true;
             TcpServerThread = new Thread(Listen);
             TcpServerThread.Start();
-            ServerRunning = true;
         }
 
         public void Stop()

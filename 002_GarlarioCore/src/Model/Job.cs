@@ -125,7 +125,7 @@ namespace Garlario.Core.Model
             AircraftType = (EAircraftType)Database.SafeGetInt32(reader, 30);
         }
 
-        public Job(int id) : this(GetJob(id))
+        public Job(int id) : this(GetJob(id) ?? new Job())
         {
         }
 

@@ -203,6 +203,10 @@ namespace Garlario.Core.Util
         {
             string value = License.mixWithKey(mail, key);
             int length = value.Length;
+            if (length == 0)
+            {
+                return null;
+            }
             while (length < 30)
             {
                 value += value;
