@@ -172,10 +172,11 @@ namespace Garlario {
             // The rank image name comes from the enum's integer value, for example "r2" for the
             // rank whose value is 2.
             string imgRank = "r" + Convert.ToInt32(newRank);
-            showRankingBox(newRank, rank, imgRank);
-            // The dialog is modal, so the new rank is saved only after the player closes it.
+            // Saved before the modal dialog: the flight goes on behind it, and a later
+            // CheckRanking finds the rank already reached instead of opening a second dialog.
             player.Rank = newRank;
             player.Save();
+            showRankingBox(newRank, rank, imgRank);
             headerPresenter.LoadPlayer(player);
             careerPresenter.ShowPilotInfos(player);
         }

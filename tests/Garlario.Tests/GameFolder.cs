@@ -49,6 +49,9 @@ namespace Garlario.Tests
         private readonly Process program;
         private readonly HttpClient client = new HttpClient { Timeout = TimeSpan.FromSeconds(5) };
 
+        /// <summary>The program's own folder, holding the game database it writes.</summary>
+        public string Folder => folder;
+
         /// <summary>The player info the API gave once the program had started, or null.</summary>
         public JObject Info { get; }
 

@@ -19,7 +19,8 @@ namespace Garlario.Tests
     public class MissionControllerTests
     {
         private const string Header = "TITLE,BRAKE PARKING POSITION,PLANE LATITUDE,PLANE LONGITUDE,SIM ON GROUND,PLANE ALT ABOVE GROUND,AIRSPEED INDICATED,"
-            + "NUMBER OF ENGINES,ENG COMBUSTION:1,PLANE TOUCHDOWN NORMAL VELOCITY,CRASH SEQUENCE,REALISM CRASH DETECTION,SIMULATION RATE,LIGHT LANDING,LIGHT BEACON";
+            + "NUMBER OF ENGINES,ENG COMBUSTION:1,PLANE TOUCHDOWN NORMAL VELOCITY,CRASH SEQUENCE,REALISM CRASH DETECTION,SIMULATION RATE,LIGHT LANDING,LIGHT BEACON,"
+            + "PLANE HEADING DEGREES TRUE,COM ACTIVE FREQ IDENT";
         // Parked at LFPG with the parking brake set, engine started, then airborne towards LFPO.
         private static readonly string[] takeoff =
         {
@@ -34,10 +35,7 @@ namespace Garlario.Tests
         /// </summary>
         private static (GameProgram, long) fly(string pilotName, params string[] samples)
         {
-            Player pilot = GameProgram.DefaultPilot(pilotName, "LFPG");
-            // No sound files ship here: the player turns the sound pack off.
-            var settings = new Settings(pilot.Id) { SoundPack = ESoundPack.Off };
-            settings.Save();
+            Player pilot = Pilot(pilotName, "LFPG");
             Job job = new JobCargo(Airport.GetAirport("LFPG", false), new List<Airport> { Airport.GetAirport("LFPO", false) }, pilot.Plane);
             job.Create();
 
@@ -47,9 +45,21 @@ namespace Garlario.Tests
             Assert.NotNull(program.Info);
             Assert.Equal("true", (string)program.Get("jobs/take?id=" + job.Id)["success"]);
             Assert.Single(program.Get("aircraft/jobs/get"));
-            File.WriteAllLines(csv, new[] { Header }.Concat(samples.SelectMany(s => Enumerable.Repeat("Cessna 152 Asobo," + s + ",1,1,1,1", 3))));
+            Record(csv, "Cessna 152 Asobo", samples.Select(s => s + ",1,1,1,1"));
             return (program, (long)program.Info["Cash"]);
         }
+
+        /// <summary>A new default pilot at icao. No sound files ship here: the player turns the sound pack off.</summary>
+        internal static Player Pilot(string name, string icao)
+        {
+            Player pilot = GameProgram.DefaultPilot(name, icao);
+            new Settings(pilot.Id) { SoundPack = ESoundPack.Off }.Save();
+            return pilot;
+        }
+
+        /// <summary>The recorded flight of an aircraft titled title: each sample (Header's values after TITLE) held for three requests.</summary>
+        internal static void Record(string csv, string title, IEnumerable<string> samples) =>
+            File.WriteAllLines(csv, new[] { Header }.Concat(samples.SelectMany(s => Enumerable.Repeat(title + "," + s, 3))));
 
         [Fact]
         public void GoodLandingAtArrivalThenEngineOffPaysTheJob()
