@@ -35,7 +35,10 @@ namespace Garlario.Tests
         /// </summary>
         private static (GameProgram, long) fly(string pilotName, params string[] samples)
         {
-            Player pilot = Pilot(pilotName, "LFPG");
+            Player pilot = GameProgram.DefaultPilot(pilotName, "LFPG");
+            // No sound files ship here: the player turns the sound pack off.
+            var settings = new Settings(pilot.Id) { SoundPack = ESoundPack.Off };
+            settings.Save();
             Job job = new JobCargo(Airport.GetAirport("LFPG", false), new List<Airport> { Airport.GetAirport("LFPO", false) }, pilot.Plane);
             job.Create();
 
@@ -47,14 +50,6 @@ namespace Garlario.Tests
             Assert.Single(program.Get("aircraft/jobs/get"));
             Record(csv, "Cessna 152 Asobo", samples.Select(s => s + ",1,1,1,1"));
             return (program, (long)program.Info["Cash"]);
-        }
-
-        /// <summary>A new default pilot at icao. No sound files ship here: the player turns the sound pack off.</summary>
-        internal static Player Pilot(string name, string icao)
-        {
-            Player pilot = GameProgram.DefaultPilot(name, icao);
-            new Settings(pilot.Id) { SoundPack = ESoundPack.Off }.Save();
-            return pilot;
         }
 
         /// <summary>The recorded flight of an aircraft titled title: each sample (Header's values after TITLE) held for three requests.</summary>

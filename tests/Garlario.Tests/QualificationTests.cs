@@ -20,7 +20,8 @@ namespace Garlario.Tests
         [Fact]
         public void TestFlownAsAskedGrantsTheQualificationAndTheRankItsXpReaches()
         {
-            Player pilot = MissionControllerTests.Pilot("QualPilot", "LFPO");
+            Player pilot = GameProgram.DefaultPilot("QualPilot", "LFPO");
+            new Settings(pilot.Id) { SoundPack = ESoundPack.Off }.Save();
             new Aircraft(new WebAircraft { Id = 901, Name = "B-25C Mitchell", EngineNumber = 2, Qualification = "B", CruiseSpeed = 200, MaxPayload = 3000, Seat = 6, Cost = 2000000 }).Add();
             new Livery(new WebLivery { Id = 9010, Name = "B-25C Mitchell", AircraftId = 901 }).Add();
             pilot.Xp = 480;
