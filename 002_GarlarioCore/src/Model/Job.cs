@@ -280,11 +280,16 @@ namespace Garlario.Core.Model
 
         /// <summary>
         /// True when the arrival is a zone, a target or a point of interest rather than an
-        /// airport (the marker kinds of JobTarget). Campaign arrivals are checked by their name.
+        /// airport (the marker kinds of JobTarget). Campaign arrivals are checked by their name:
+        /// a "Landing Zone" or "Drop Zone" is a zone, an ICAO an airport.
         /// </summary>
         public bool IsDropzone()
         {
-            return Type != EJobType.Campaign && new JobTarget(this).ArrivalType != EArrivalType.Airport.ToString();
+            if (Type == EJobType.Campaign)
+            {
+                return Arrival.Contains("Zone");
+            }
+            return new JobTarget(this).ArrivalType != EArrivalType.Airport.ToString();
         }
 
         public string GetDropzoneText()
