@@ -772,6 +772,14 @@ namespace Garlario.ui.panels
             // fboTypeComboBox
             // 
             this.fboTypeComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.fboTypeComboBox.Items.AddRange(new object[] {
+            "Cargo",
+            "Passenger",
+            "Vip",
+            "Deadline",
+            "Sensitive",
+            "Hazardous",
+            "Airline"});
             this.fboTypeComboBox.Location = new System.Drawing.Point(45, 85);
             this.fboTypeComboBox.Name = "fboTypeComboBox";
             this.fboTypeComboBox.Size = new System.Drawing.Size(150, 24);
