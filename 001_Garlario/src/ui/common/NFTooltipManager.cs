@@ -7,7 +7,8 @@ namespace Garlario.ui.common
 {
     /// <summary>
     /// Keeps one NfTooltip per control: the first SetTooltip for a control creates it (it hooks
-    /// the control's mouse events), later calls only change its message and icon.
+    /// the control's mouse events), later calls only change its message and icon. Tooltips show
+    /// only while Settings.ToolTip is on.
     /// </summary>
     public class NFTooltipManager
     {
@@ -22,6 +23,9 @@ namespace Garlario.ui.common
             else
             {
                 tooltips[elem] = new NfTooltip(message, appController, elem, type);
+                // Settings.ToolTip is read on each hover, so that turning it off or on applies at
+                // once: a tooltip shown while it is off stays hidden.
+                elem.MouseEnter += (s, e) => tooltips[elem].Visible = appController.GetSettings().ToolTip;
             }
         }
     }
