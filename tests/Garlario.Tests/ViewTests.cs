@@ -30,7 +30,7 @@ namespace Garlario.Tests
         private static T Get<T>(object view, string name) =>
             (T)view.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view);
 
-        private static Form Show(UserControl panel)
+        internal static Form Show(UserControl panel)
         {
             Form form = new Form { ClientSize = new Size(1440, 900) };
             form.Controls.Add(panel);

@@ -1,0 +1,78 @@
+using System;
+using System.Windows.Forms;
+using Garlario.Core.Enums;
+using Garlario.Core.Model;
+using Garlario.Core.Model.Jobs;
+using Garlario.Presentation;
+using Garlario.ui.components.Briefing;
+using Garlario.ui.panels;
+using Moq;
+using Xunit;
+
+namespace Garlario.Tests
+{
+    /// <summary>
+    /// A panel of the main window joined to its presenter as ApplicationController does, the
+    /// application side mocked, for a pilot whose state is set in the game database. Needs a
+    /// display: run under xvfb-run.
+    /// </summary>
+    public class PresenterTests
+    {
+        private readonly Mock<IApplicationController> app = new Mock<IApplicationController>();
+
+        private Player pilot(string name, string icao)
+        {
+            Player player = GameProgram.DefaultPilot(name, icao);
+            app.Setup(a => a.GetPlayer()).Returns(player);
+            app.Setup(a => a.GetSettings()).Returns(new Settings());
+            return player;
+        }
+
+        private static void click(Control control) =>
+            typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
+
+        [Fact]
+        public void CampaignJobOnThePlaneIsBriefedWithItsZoneAsArrival()
+        {
+            Player player = pilot("CampaignPilot", "RKSI");
+            Job job = new JobC1M1(false);
+            job.Create();
+            player.Plane.TakeJob(job.Id);
+
+            BrieflingPanel view = new BrieflingPanel();
+            PanelBriefingPresenter presenter = new PanelBriefingPresenter(view, app.Object);
+            using (ViewTests.Show(view))
+            {
+                presenter.Update(player.Plane);
+                Assert.Equal("Landing Zone", Dialogs.Field<Label>(Dialogs.Field<Briefing_brief>(view, "briefing_brief1"), "ArrivalLabel").Text);
+                Assert.False(Dialogs.Field<Label>(view, "arrivalLabel").Visible);
+            }
+        }
+
+        [Fact]
+        public void LineAddedBetweenTwoRentedHubsIsSavedAndRefreshesTheJobs()
+        {
+            Player player = pilot("HubPilot", "LFPG");
+            new Airline("Hub Air", "", player.Id);
+            int airlineId = player.GetAirline().Id;
+            new FBO { ICAO = "LFPO", AirlineID = airlineId, LastPay = DateTime.Now }.Create();
+            new FBO { ICAO = "LFPG", AirlineID = airlineId, LastPay = DateTime.Now }.Create();
+            FBO hub = FBO.GetFBO("LFPG", airlineId, false);
+            app.Setup(a => a.GetCurrentFBO()).Returns(hub);
+            app.Setup(a => a.GetCurrentPlane()).Returns(player.Plane);
+
+            AirlinePanel view = new AirlinePanel();
+            PanelAirlinePresenter presenter = new PanelAirlinePresenter(view, app.Object);
+            using (ViewTests.Show(view))
+            {
+                presenter.Run();
+                click(Dialogs.Field<PictureBox>(view, "addLinePictureBox"));
+                Dialogs.Field<TextBox>(view, "fboArrivalTextBox").Text = "LFPO";
+                click(Dialogs.Field<PictureBox>(view, "validatePictureBox"));
+            }
+            FBOLine line = Assert.Single(hub.GetLines());
+            Assert.Equal(("LFPO", EJobType.Cargo), (line.Arrival, line.MissionType));
+            app.Verify(a => a.GetJobsFBO(player.Plane));
+        }
+    }
+}
