@@ -81,7 +81,7 @@ namespace Garlario
                 Job job = new Core.Model.Jobs.JobTransit(Airport.GetAirport(ccurrentPlane.AirportIcao, settings.IsMSFS2024), Airport.GetAirport(destination, settings.IsMSFS2024), ccurrentPlane);
                 // The dialog's third line loads the livery by id just to show its name. The fourth
                 // argument is the pilot name with an "m_p_" prefix.
-                DialogResult dialogResult = showDialogBox("Transit", "Do you want to create a transit mission for " + choosenPilot.AiPilot.Name +" to " + job.Arrival + " ?", "Aircraft: " + new Livery(ccurrentPlane.Livery.Id).Name, "m_p_" + choosenPilot.AiPilot.Name, EDialogueType.Question);
+                DialogResult dialogResult = showDialogBox("Transit", "Do you want to create a transit mission for " + choosenPilot.AiPilot.Name +" to " + job.Arrival + " ?", "Aircraft: " + new Livery(ccurrentPlane.Livery.Id).Name, "m_p_" + choosenPilot.AiPilot.Name, EDialogueType.QuestionWithImage);
 
                 // Only OK counts as consent. Any other result leaves the job uncreated.
                 if (dialogResult != DialogResult.OK)

@@ -985,7 +985,7 @@ namespace Garlario
                     Job job = new Core.Model.Jobs.JobTransit(Airport.GetAirport(plane.AirportIcao, settings.IsMSFS2024), Airport.GetAirport(arrival, settings.IsMSFS2024), plane);
                     // The job is built before the confirmation so its arrival can appear in the
                     // prompt. Any answer other than OK discards it without saving.
-                    if (showDialogBox(Localization.Strings["View_MainWindow_TransitPanel"], Localization.Strings["MainWindowV2_TransitPanelCreateMission"] + " " + aiPilot.AiPilot.Name + " " + Localization.Strings["MainWindowV2_TransitPanelTo"] + " " + job.Arrival + " ?", Localization.Strings["View_MainWindow_TransitPanelAircraft"] + " " + new Livery(plane.Livery.Id).Name, "m_p_" + aiPilot.AiPilot.Name, EDialogueType.Question) != DialogResult.OK)
+                    if (showDialogBox(Localization.Strings["View_MainWindow_TransitPanel"], Localization.Strings["MainWindowV2_TransitPanelCreateMission"] + " " + aiPilot.AiPilot.Name + " " + Localization.Strings["MainWindowV2_TransitPanelTo"] + " " + job.Arrival + " ?", Localization.Strings["View_MainWindow_TransitPanelAircraft"] + " " + new Livery(plane.Livery.Id).Name, "m_p_" + aiPilot.AiPilot.Name, EDialogueType.QuestionWithImage) != DialogResult.OK)
                     {
                         return;
                     }

@@ -375,11 +375,11 @@ namespace Garlario.Presentation
             // refuses.
             if (player.Cash < cost)
             {
-                result = _view.showDialogBox("Pilot moving", $"You don't have enough money to move your pilot.", Convertion.NumberToStringDollar(cost), "m_p_", EDialogueType.Info);
+                result = _view.showDialogBox("Pilot moving", $"You don't have enough money to move your pilot.", Convertion.NumberToStringDollar(cost), "m_p_", EDialogueType.InfoWithImage);
                 return;
             }
 
-            result = _view.showDialogBox("Pilot moving", $"Do you really want to move your pilot to {newAirport.Ident} ({distance} n.m.)?", $"${cost.ToString()}", "header_cache", EDialogueType.Question);
+            result = _view.showDialogBox("Pilot moving", $"Do you really want to move your pilot to {newAirport.Ident} ({distance} n.m.)?", $"${cost.ToString()}", "header_cache", EDialogueType.QuestionWithImage);
             if (result == DialogResult.OK)
             {
                 // Location and cash change before the finance line is written, so the line records
@@ -428,9 +428,8 @@ namespace Garlario.Presentation
                 }
             }
             DialogResult result;
-            // This uses an OK-only dialog, so the change goes ahead unless the dialog returns
-            // something other than OK.
-            result = _view.showDialogBox("Pilot Callsign", "Do you really want to change your pilot callsign/avatar", "", "", EDialogueType.Info);
+            // Only OK changes the callsign and avatar; Cancel leaves them as they were.
+            result = _view.showDialogBox("Pilot Callsign", "Do you really want to change your pilot callsign/avatar", "", "", EDialogueType.Question);
             if (result == DialogResult.OK)
             {
                 Player player = _appController.GetPlayer();

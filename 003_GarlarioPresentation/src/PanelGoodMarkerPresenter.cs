@@ -235,12 +235,12 @@ namespace Garlario.Presentation
                     }
                     else if (quantitySelected * good.Good.Unitweight > currentPlane.GetRemainingPayloadCapacity(_appController.GetSettings().IsMSFS2024))
                     {
-                        _appController.showDialogBox("Goods Market", "Total weight in cargo is greater than the selected plane remaining payload ", "Remaining payload: " + currentPlane.GetRemainingPayloadCapacity(_appController.GetSettings().IsMSFS2024) + " lbs", "", EDialogueType.Info);
+                        _appController.showDialogBox("Goods Market", "Total weight in cargo is greater than the selected plane remaining payload ", "Remaining payload: " + currentPlane.GetRemainingPayloadCapacity(_appController.GetSettings().IsMSFS2024) + " lbs", "", EDialogueType.InfoWithImage);
                     }
                     else
                     {
                         string iconTitle = "cargo_Item_" + good.Good.Name.Replace(" ", "_");
-                        DialogResult dr = _appController.showDialogBox("Goods Market", "Do you really want to buy " + quantitySelected + " of " + good.Good.Name, "Cost: " + Convertion.NumberToStringDollar(totalCost), iconTitle, EDialogueType.Question);
+                        DialogResult dr = _appController.showDialogBox("Goods Market", "Do you really want to buy " + quantitySelected + " of " + good.Good.Name, "Cost: " + Convertion.NumberToStringDollar(totalCost), iconTitle, EDialogueType.QuestionWithImage);
                         // A confirmed YESNO dialog is treated as DialogResult.OK here.
                         if (dr == DialogResult.OK)
                         {
@@ -325,7 +325,7 @@ namespace Garlario.Presentation
                     else
                     {
                         string iconTitle = "cargo_Item_" + good.Good.Name.Replace(" ", "_");
-                        DialogResult dr = _appController.showDialogBox("Goods Market", "Do you really want to sell " + quantitySelected + " of " + good.Good.Name, "Price: " + Convertion.NumberToStringDollar(totalPrice), iconTitle, EDialogueType.Question);
+                        DialogResult dr = _appController.showDialogBox("Goods Market", "Do you really want to sell " + quantitySelected + " of " + good.Good.Name, "Price: " + Convertion.NumberToStringDollar(totalPrice), iconTitle, EDialogueType.QuestionWithImage);
                         if (dr == DialogResult.OK)
                         {
                             // Reduces the market's remaining demand for this good. It is removed

@@ -1021,7 +1021,7 @@ namespace Garlario.Presentation
             }
             else
             {
-                DialogResult dialogResult = _view.showDialogBox("Aircraft Movement", "Do you really want to move this aircraft to:\r" + player.Location + "\rfor " + Convertion.NumberToStringDollar(cost), plane.Model.Name, "", EDialogueType.Question);
+                DialogResult dialogResult = _view.showDialogBox("Aircraft Movement", "Do you really want to move this aircraft to:\r" + player.Location + "\rfor " + Convertion.NumberToStringDollar(cost), plane.Model.Name, "", EDialogueType.QuestionWithImage);
 
                 if (dialogResult == DialogResult.OK)
                 {
@@ -1152,7 +1152,7 @@ namespace Garlario.Presentation
             // them after the crew checks.
             if (plane.Source == EPlaneSourceType.bought)
             {
-                DialogResult dialogResult = _view.showDialogBox("Aircraft Selling", "Do you really want to sell this aircraft for:\r" + plane.Cost.ToString(), plane.Model.Name, "", EDialogueType.Question);
+                DialogResult dialogResult = _view.showDialogBox("Aircraft Selling", "Do you really want to sell this aircraft for:\r" + plane.Cost.ToString(), plane.Model.Name, "", EDialogueType.QuestionWithImage);
 
                 if (dialogResult == DialogResult.OK)
                 {
@@ -1213,7 +1213,7 @@ namespace Garlario.Presentation
             {
                 // The dialog shows the gross deposit, Cost × RentingCautionRate. The amount
                 // actually refunded is computed after confirmation.
-                DialogResult dialogResult = _view.showDialogBox("Aircraft Rental", "Do you really want to return your rented aircraft?", plane.Model.Name + "\rDeposit: " + Convertion.NumberToStringDollar(Convert.ToInt32(plane.Cost * GameBalance.RentingCautionRate)), "", EDialogueType.Question);
+                DialogResult dialogResult = _view.showDialogBox("Aircraft Rental", "Do you really want to return your rented aircraft?", plane.Model.Name + "\rDeposit: " + Convertion.NumberToStringDollar(Convert.ToInt32(plane.Cost * GameBalance.RentingCautionRate)), "", EDialogueType.QuestionWithImage);
 
                 if (dialogResult == DialogResult.OK)
                 {
@@ -1249,13 +1249,13 @@ namespace Garlario.Presentation
                     {
                         cost = 0;
 
-                        dialogResult = _view.showDialogBox("Aircraft Rental", "The aircraft returned need huge repair, the deposit will be withheld", plane.Model.Name + " Deposit: " + cost.ToString(), "", EDialogueType.Question);
+                        dialogResult = _view.showDialogBox("Aircraft Rental", "The aircraft returned need huge repair, the deposit will be withheld", plane.Model.Name + " Deposit: " + cost.ToString(), "", EDialogueType.InfoWithImage);
                     }
                     else if (plane.StatusHull <= 50 || plane.StatusEngine <= 50)
                     {
                         cost = cost / 2;
 
-                        dialogResult = _view.showDialogBox("Aircraft Rental", "The aircraft returned need repair, part of the deposit will be withheld", plane.Model.Name + " Deposit: " + cost.ToString(), "", EDialogueType.Question);
+                        dialogResult = _view.showDialogBox("Aircraft Rental", "The aircraft returned need repair, part of the deposit will be withheld", plane.Model.Name + " Deposit: " + cost.ToString(), "", EDialogueType.InfoWithImage);
                     }
 
                     plane.Status = EPlaneStatus.Ghost;
@@ -1396,7 +1396,7 @@ namespace Garlario.Presentation
             }
             else
             {
-                DialogResult dialogResult = _view.showDialogBox("Aircraft painting", "Do you really want to paint this aircraft with:\r" + newPaint + " livery for " + Convertion.NumberToStringDollar(cost) + " (this will reset your flight)", plane.Model.Name, "", EDialogueType.Question);
+                DialogResult dialogResult = _view.showDialogBox("Aircraft painting", "Do you really want to paint this aircraft with:\r" + newPaint + " livery for " + Convertion.NumberToStringDollar(cost) + " (this will reset your flight)", plane.Model.Name, "", EDialogueType.QuestionWithImage);
 
                 if (dialogResult == DialogResult.OK)
                 {

@@ -465,7 +465,7 @@ namespace Garlario.Presentation
                 // for a third of the reward; for example, a reward of 3000 is shown as 1000.
                 if (liveries.Where(l => _appController.GetCurrentPlane().Livery.Id == l.Id).Count() == 0)
                 {
-                    if (_appController.showDialogBox("Job requires a specific aircraft.", "Your current aircraft is not designed for this job. We can lend you one but the reward will be lowered to " + Convertion.NumberToStringDollar(Math.Round((double)(job.Reward / 3))), "Do you want to take this job?", "", EDialogueType.Question) == DialogResult.OK)
+                    if (_appController.showDialogBox("Job requires a specific aircraft.", "Your current aircraft is not designed for this job. We can lend you one but the reward will be lowered to " + Convertion.NumberToStringDollar(Math.Round((double)(job.Reward / 3))), "Do you want to take this job?", "", EDialogueType.QuestionWithImage) == DialogResult.OK)
                     {
                         return true;
                     }

@@ -139,7 +139,7 @@ namespace Garlario.Presentation
             else
             {
 
-                DialogResult dia = _view.showDialogBox("Aircraft Market", "Do you really want to rent this aircraft: "+aircraft.Name+"? The deposit is returned only when you return the plane in one piece.\r"+ "Deposit: "+ Convertion.NumberToStringDollar(deposit), Convertion.NumberToStringDollar(costPerDay) + "/day", "", EDialogueType.Question);
+                DialogResult dia = _view.showDialogBox("Aircraft Market", "Do you really want to rent this aircraft: "+aircraft.Name+"? The deposit is returned only when you return the plane in one piece.\r"+ "Deposit: "+ Convertion.NumberToStringDollar(deposit), Convertion.NumberToStringDollar(costPerDay) + "/day", "", EDialogueType.QuestionWithImage);
                 if (dia == DialogResult.OK)
                 {
                     if (aircraft.MsfsVersion == EMsfsVersion.AddonDisabled)
@@ -245,7 +245,7 @@ namespace Garlario.Presentation
             }
             else
             {
-                DialogResult dia = _view.showDialogBox("Aircraft Market", "Do you really want to buy this aircraft: "+"\r"+aircraft.Name+"? ", Convertion.NumberToStringDollar(marketPlane.Cost - lowerCost), "", EDialogueType.Question);
+                DialogResult dia = _view.showDialogBox("Aircraft Market", "Do you really want to buy this aircraft: "+"\r"+aircraft.Name+"? ", Convertion.NumberToStringDollar(marketPlane.Cost - lowerCost), "", EDialogueType.QuestionWithImage);
                 if (dia == DialogResult.OK)
                 {
                     if (aircraft.MsfsVersion == EMsfsVersion.AddonDisabled)

@@ -128,7 +128,7 @@ namespace Garlario.Presentation
             // The icon name is built from the rating name; this prefix uses an underscore while
             // the test dialog uses a hyphen, so both must match existing icon resources.
             string icon = "hangar_cat" + qualificationLocation.QualificationMarket.Name;
-            DialogResult dr = _view.showDialogBox("Purchase Qualification", msg, Convertion.NumberToStringDollar(qualificationLocation.Cost), icon, EDialogueType.Question);
+            DialogResult dr = _view.showDialogBox("Purchase Qualification", msg, Convertion.NumberToStringDollar(qualificationLocation.Cost), icon, EDialogueType.QuestionWithImage);
             if (dr == System.Windows.Forms.DialogResult.OK)
             {
                 // The charge and the grant are left to the application controller; nothing is
@@ -162,7 +162,7 @@ namespace Garlario.Presentation
                 else
                 {
                     var icon = "hangar-cat" + qualificationLocation.QualificationMarket.Name;
-                    DialogResult dialogResult = _view.showDialogBox("Qualification", "Would you like to take the qualification test: " + qualificationLocation.QualificationMarket.Name + "? ", Convertion.NumberToStringDollar(qualificationLocation.Cost), icon, EDialogueType.Question);
+                    DialogResult dialogResult = _view.showDialogBox("Qualification", "Would you like to take the qualification test: " + qualificationLocation.QualificationMarket.Name + "? ", Convertion.NumberToStringDollar(qualificationLocation.Cost), icon, EDialogueType.QuestionWithImage);
                     if (dialogResult == DialogResult.OK)
                     {
                         // Only the test fee is deducted here; the balance after the deduction is

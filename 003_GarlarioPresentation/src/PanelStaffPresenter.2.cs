@@ -21,7 +21,7 @@ namespace Garlario.Presentation
         {
             StaffManager staffManager = new StaffManager(id);
             staffManager.AiManager = new AiManager(staffManager.ManagerAiId);
-            DialogResult result = _view.showDialogBox("Staff Manager", "Do you really want to fire this manager: \r" + staffManager.AiManager.Name + "? ", "", "m_p_" + staffManager.AiManager.Name, EDialogueType.Question);
+            DialogResult result = _view.showDialogBox("Staff Manager", "Do you really want to fire this manager: \r" + staffManager.AiManager.Name + "? ", "", "m_p_" + staffManager.AiManager.Name, EDialogueType.QuestionWithImage);
             // Only OK counts as confirmation. Any other result leaves the manager in place.
             if (result == DialogResult.OK)
             {

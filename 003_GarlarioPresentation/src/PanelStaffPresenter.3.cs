@@ -111,7 +111,7 @@ namespace Garlario.Presentation
 
                     if (!_enoughfuel)
                     {
-                        _view.showDialogBox("Pilot Manager", "The aircraft does not have enough fuel for the job range or destination too far", "Minimum: " + _fuelfornm, "", EDialogueType.Info);
+                        _view.showDialogBox("Pilot Manager", "The aircraft does not have enough fuel for the job range or destination too far", "Minimum: " + _fuelfornm, "", EDialogueType.InfoWithImage);
                         return;
                     }
 

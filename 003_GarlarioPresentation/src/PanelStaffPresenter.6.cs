@@ -68,7 +68,7 @@ namespace Garlario.Presentation
                 }
                 else
                 {
-                    DialogResult msgResult = _view.showDialogBox("Pilot moving", $"Do you really want to move your pilot to {destAirport.Ident} ({distance} n.m.)?", "$" +cost.ToString(), "header_cache", EDialogueType.Question);
+                    DialogResult msgResult = _view.showDialogBox("Pilot moving", $"Do you really want to move your pilot to {destAirport.Ident} ({distance} n.m.)?", "$" +cost.ToString(), "header_cache", EDialogueType.QuestionWithImage);
 
                     if (msgResult == DialogResult.OK)
                     {
@@ -142,7 +142,7 @@ namespace Garlario.Presentation
                 }
                 else
                 {
-                    DialogResult msgResult = _view.showDialogBox("FA moving", $"Do you really want to move your flight attendant to {destAirport.Ident} ({distance} n.m.)?", "$" + cost.ToString(), "header_cache", EDialogueType.Question);
+                    DialogResult msgResult = _view.showDialogBox("FA moving", $"Do you really want to move your flight attendant to {destAirport.Ident} ({distance} n.m.)?", "$" + cost.ToString(), "header_cache", EDialogueType.QuestionWithImage);
                     if (msgResult == DialogResult.OK)
                     {
                         // Detach from the current plane before moving, as with pilots, so no
@@ -204,7 +204,7 @@ namespace Garlario.Presentation
                 }
                 else
                 {
-                    DialogResult msgResult = _view.showDialogBox("Manager moving", $"Do you really want to move your manager to {destAirport.Ident} ({distance} n.m.)?", "$" +cost.ToString(), "header_cache", EDialogueType.Question);
+                    DialogResult msgResult = _view.showDialogBox("Manager moving", $"Do you really want to move your manager to {destAirport.Ident} ({distance} n.m.)?", "$" +cost.ToString(), "header_cache", EDialogueType.QuestionWithImage);
                     if (msgResult == DialogResult.OK)
                     {
                         // A manager leaves any FBO they run when they move. The FBO is unlinked
@@ -307,7 +307,7 @@ namespace Garlario.Presentation
             {
                 // --- Comfirm popup + create airport
 
-                DialogResult msgResult = _view.showDialogBox("Homebase", "Do you really want to validate this homebase?\nOnce you validated, you will have to pay to change the location from more than 3 miles", "", "m_p_", EDialogueType.Question);
+                DialogResult msgResult = _view.showDialogBox("Homebase", "Do you really want to validate this homebase?\nOnce you validated, you will have to pay to change the location from more than 3 miles", "", "m_p_", EDialogueType.QuestionWithImage);
 
                 if (msgResult == DialogResult.OK)
                 {

@@ -193,14 +193,14 @@ namespace Garlario.Presentation
 
                 if (me.Cash < movePrice)
                 {
-                   var d0 = this._view.showDialogBox("Homebase", "You don't have enough money to change your homebase location", Convertion.NumberToStringDollar(movePrice), "m_p_", EDialogueType.Info);
+                   var d0 = this._view.showDialogBox("Homebase", "You don't have enough money to change your homebase location", Convertion.NumberToStringDollar(movePrice), "m_p_", EDialogueType.InfoWithImage);
                     return;
                 }
                 else
                 {
                    // Status, cash and the finance line change only on OK. Cancel returns before
                    // the homebase is saved.
-                   var d0 = this._view.showDialogBox("Homebase", "Do you really want to buy for " + Convertion.NumberToStringDollar(movePrice) + "  a homebase location change (you moved your homebase more than 3 miles)?", Convertion.NumberToStringDollar(movePrice), "m_p_", EDialogueType.Question);
+                   var d0 = this._view.showDialogBox("Homebase", "Do you really want to buy for " + Convertion.NumberToStringDollar(movePrice) + "  a homebase location change (you moved your homebase more than 3 miles)?", Convertion.NumberToStringDollar(movePrice), "m_p_", EDialogueType.QuestionWithImage);
                     if (d0 == System.Windows.Forms.DialogResult.OK)
                     {
                         homebase.Status = EHBStatus.Testing;

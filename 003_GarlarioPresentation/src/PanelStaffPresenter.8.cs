@@ -623,7 +623,7 @@ namespace Garlario.Presentation
                 return;
             }
 
-            DialogResult dr2 = _view.showDialogBox("Pilot Market", "Do you really want to train this pilot for this qualification: \r" + p.Name + "? ", iCost.NumberToStringDollar(), icon, EDialogueType.Question);
+            DialogResult dr2 = _view.showDialogBox("Pilot Market", "Do you really want to train this pilot for this qualification: \r" + p.Name + "? ", iCost.NumberToStringDollar(), icon, EDialogueType.QuestionWithImage);
             if (dr2 == DialogResult.OK)
             {
 

@@ -226,7 +226,7 @@ namespace Garlario.Presentation
                 HomeBaseFeature Hangar = HomeBaseFeature.GetHomeBaseFeatureBytID(Feature.ParentID);
                 if (!Hangar.Owned)
                 {
-                    _view.showDialogBox("Homebase", "You must buy hangar "+Hangar.Name+" before buying this hangar module", Convertion.NumberToStringDollar(Feature.Price), "m_p_", EDialogueType.Info);
+                    _view.showDialogBox("Homebase", "You must buy hangar "+Hangar.Name+" before buying this hangar module", Convertion.NumberToStringDollar(Feature.Price), "m_p_", EDialogueType.InfoWithImage);
                     return;
                 }
             }
@@ -235,11 +235,11 @@ namespace Garlario.Presentation
             // result is ignored.
             if (player.Cash < Feature.Price)
             {
-               DialogResult result= _view.showDialogBox("Homebase", "You don't have enough money to buy this item", Convertion.NumberToStringDollar(Feature.Price), "m_p_", EDialogueType.Info);
+               DialogResult result= _view.showDialogBox("Homebase", "You don't have enough money to buy this item", Convertion.NumberToStringDollar(Feature.Price), "m_p_", EDialogueType.InfoWithImage);
             }
             else
             {
-                DialogResult result = _view.showDialogBox("Homebase", "Do you really want to buy this item: \r" + Feature.Name+ "? ", Convertion.NumberToStringDollar(Feature.Price), "m_p_", EDialogueType.Info);
+                DialogResult result = _view.showDialogBox("Homebase", "Do you really want to buy this item: \r" + Feature.Name+ "? ", Convertion.NumberToStringDollar(Feature.Price), "m_p_", EDialogueType.QuestionWithImage);
 
                 if (result == DialogResult.OK)
                 {
@@ -426,7 +426,7 @@ namespace Garlario.Presentation
             // 1,005 price gives 1,005 - (int)100.5 = 1,005 - 100 = 905.
             int price = Feature.Price - (int) (Feature.Price * 0.1);
                         
-            DialogResult result = _view.showDialogBox("Homebase", "Do you really want to sell this item: \r" + Feature.Name+ "? ", Convertion.NumberToStringDollar(price), "m_p_", EDialogueType.Info);
+            DialogResult result = _view.showDialogBox("Homebase", "Do you really want to sell this item: \r" + Feature.Name+ "? ", Convertion.NumberToStringDollar(price), "m_p_", EDialogueType.QuestionWithImage);
 
             if (result == DialogResult.OK)
             {
@@ -561,11 +561,11 @@ namespace Garlario.Presentation
 
             if (l_player.Cash < aifa.Wages)
             {
-               DialogResult result= _view.showDialogBox("Flight attendant Market", "You don't have enough money to hire this flight attendant.", Convertion.NumberToStringDollar(aifa.Wages), "m_p_" + aifa.Name, EDialogueType.Question);
+               DialogResult result= _view.showDialogBox("Flight attendant Market", "You don't have enough money to hire this flight attendant.", Convertion.NumberToStringDollar(aifa.Wages), "m_p_" + aifa.Name, EDialogueType.InfoWithImage);
             }
             else
             {
-                DialogResult result = _view.showDialogBox("Flight attendant Market", "Do you really want to hire this flight attendant: \r" + aifa.Name + "? ", Convertion.NumberToStringDollar(aifa.Wages), "m_p_" + aifa.Name, EDialogueType.Question);
+                DialogResult result = _view.showDialogBox("Flight attendant Market", "Do you really want to hire this flight attendant: \r" + aifa.Name + "? ", Convertion.NumberToStringDollar(aifa.Wages), "m_p_" + aifa.Name, EDialogueType.QuestionWithImage);
 
                 if (result == DialogResult.OK)
                 {
@@ -646,11 +646,11 @@ namespace Garlario.Presentation
             {
                 if (l_player.Cash < aipilot.Wages)
                 {
-                    DialogResult result = _view.showDialogBox("Pilot Market", "You don't have enough money to hire this pilot.", Convertion.NumberToStringDollar(aipilot.Wages), "m_p_" + aipilot.Name, EDialogueType.Question);
+                    DialogResult result = _view.showDialogBox("Pilot Market", "You don't have enough money to hire this pilot.", Convertion.NumberToStringDollar(aipilot.Wages), "m_p_" + aipilot.Name, EDialogueType.InfoWithImage);
                 }
                 else
                 {
-                    DialogResult result = _view.showDialogBox("Pilot Market", "Do you really want to hire this pilot: \r" + aipilot.Name + "? ", Convertion.NumberToStringDollar(aipilot.Wages), "m_p_" + aipilot.Name, EDialogueType.Question);
+                    DialogResult result = _view.showDialogBox("Pilot Market", "Do you really want to hire this pilot: \r" + aipilot.Name + "? ", Convertion.NumberToStringDollar(aipilot.Wages), "m_p_" + aipilot.Name, EDialogueType.QuestionWithImage);
 
                     if (result == DialogResult.OK)
                     {
@@ -734,7 +734,7 @@ namespace Garlario.Presentation
             }
             else
             {
-                DialogResult result = _view.showDialogBox("Pilot Market", "Do you really want to fire this pilot: \r" + staffPilot.AiPilot.Name + "? ", Convertion.NumberToStringDollar(staffPilot.AiPilot.Wages), "m_p_" + staffPilot.AiPilot.Name, EDialogueType.Question);
+                DialogResult result = _view.showDialogBox("Pilot Market", "Do you really want to fire this pilot: \r" + staffPilot.AiPilot.Name + "? ", Convertion.NumberToStringDollar(staffPilot.AiPilot.Wages), "m_p_" + staffPilot.AiPilot.Name, EDialogueType.QuestionWithImage);
                 if (result == DialogResult.OK)
                 {
                     // The pilot is removed as both pilot and co-pilot of their current plane
@@ -768,7 +768,7 @@ namespace Garlario.Presentation
             }
             else
             {
-                DialogResult result = _view.showDialogBox("Flight attendant", "Do you really want to fire this flight attendant: \r" + staffFlightAttendant.AiFlightAt.Name + "? ", Convertion.NumberToStringDollar(staffFlightAttendant.AiFlightAt.Wages), "m_p_" + staffFlightAttendant.AiFlightAt.Name, EDialogueType.Question);
+                DialogResult result = _view.showDialogBox("Flight attendant", "Do you really want to fire this flight attendant: \r" + staffFlightAttendant.AiFlightAt.Name + "? ", Convertion.NumberToStringDollar(staffFlightAttendant.AiFlightAt.Wages), "m_p_" + staffFlightAttendant.AiFlightAt.Name, EDialogueType.QuestionWithImage);
                 if (result == DialogResult.OK)
                 {
 
@@ -792,11 +792,11 @@ namespace Garlario.Presentation
 
             if(l_player.Cash< aimanager.Renting)
             {
-                DialogResult result = _view.showDialogBox("Manager Market", "You don't have enough money to hire this manager.", Convertion.NumberToStringDollar(aimanager.Renting), "m_m_" + aimanager.Name, EDialogueType.Question);
+                DialogResult result = _view.showDialogBox("Manager Market", "You don't have enough money to hire this manager.", Convertion.NumberToStringDollar(aimanager.Renting), "m_m_" + aimanager.Name, EDialogueType.InfoWithImage);
             }
             else
             {
-                DialogResult result = _view.showDialogBox("Manager Market", "Do you really want to hire this manager: \r" + aimanager.Name + "? ", Convertion.NumberToStringDollar(aimanager.Renting), "m_m_" + aimanager.Name, EDialogueType.Question);
+                DialogResult result = _view.showDialogBox("Manager Market", "Do you really want to hire this manager: \r" + aimanager.Name + "? ", Convertion.NumberToStringDollar(aimanager.Renting), "m_m_" + aimanager.Name, EDialogueType.QuestionWithImage);
 
                 if (result == DialogResult.OK)
                 {

@@ -572,7 +572,7 @@ namespace Garlario.Presentation {
                     "", null, Enums.EDialogueType.Question);
             else
                 confirm = _view.showDialogBox("Pilot Login", "Do you really want to delete this pilot?",
-                   player.Name, player.Avatar, Enums.EDialogueType.Info);
+                   player.Name, player.Avatar, Enums.EDialogueType.QuestionWithImage);
 
             if (confirm == DialogResult.OK) {
                 // The profile is removed before the folders are deleted, so a failed deletion does

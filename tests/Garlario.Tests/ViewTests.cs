@@ -65,6 +65,17 @@ namespace Garlario.Tests
         }
 
         [Fact]
+        public void CancelledPilotDeletionKeepsThePilot()
+        {
+            Player kept = Player.CreatePlayer("KeptPilot", "LFPG", EGamePlayMode.Career, EMsfsVersion.Standard, "avatar_2", 0, 0);
+            var presenter = new ViewLoginPresenter(new ViewLogin(true), app.Object);
+            presenter.SetSelectedPilot(kept.Id);
+            ViewDialogue question = Dialogs.Answer("cancelButton", presenter.RemovePilot);
+            Assert.Contains(Player.LoadPlayers(), p => p.Id == kept.Id);
+            Assert.Equal("KeptPilot", Get<Label>(question, "ImageTextLabel").Text);
+        }
+
+        [Fact]
         public void StoreSendsKeyToTheLicenceCheckAndShowsActivatedAddon()
         {
             StorePanel view = new StorePanel();
