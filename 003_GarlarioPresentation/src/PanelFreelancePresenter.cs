@@ -729,11 +729,11 @@ namespace Garlario.Presentation
 
                 if (_view.CurrentMSFSICAO != jobfreelance.Departure)
                 {
-                    DialogResult result = _view.showDialogBox("Community event", "You must be at " + jobfreelance.Departure + " into MSFS to start this job", "", "", EDialogueType.Info);
+                    DialogResult result = _view.showDialogBox("Community event", "You must be at " + jobfreelance.Departure + " into MSFS to start this job", "", "", EDialogueType.Question);
                 }
                 else if (_view.CurrentMSFSAircraft.MaxPayload < jobfreelance.Weight)
                 {
-                    DialogResult result = _view.showDialogBox("Community event", "Your current MSFS aircrfat has not enough payload to load this job weight", "", "", EDialogueType.Info);
+                    DialogResult result = _view.showDialogBox("Community event", "Your current MSFS aircrfat has not enough payload to load this job weight", "", "", EDialogueType.Question);
                 }
                 else
                 {
@@ -758,7 +758,7 @@ namespace Garlario.Presentation
                 // registration. Without one, only a dialog is shown.
                 if (jobfreelance.Type == EJobType.Dangerous && !License.IsRegisteredToAiPilots() && !License.IsRegisteredToAirline())
                 {
-                    DialogResult result = _view.showDialogBox("Freelance", "You must be in company mode to fly hazardous job. Go to the Store panel for more info", "", "", EDialogueType.Info);
+                    DialogResult result = _view.showDialogBox("Freelance", "You must be in company mode to fly hazardous job. Go to the Store panel for more info", "", "", EDialogueType.Question);
                     return;
                 }
 

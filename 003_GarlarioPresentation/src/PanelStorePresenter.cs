@@ -53,7 +53,7 @@ namespace Garlario.Presentation
         {
             if (_appController.GetPlayer().Worker)
             {
-                _view.showDialogBox("Employee", "You can't activate addon on an employee profile.", "", "", EDialogueType.Info);
+                _view.showDialogBox("Employee", "You can't activate addon on an employee profile.", "", "", EDialogueType.Question);
             }
             else
             {

@@ -357,7 +357,7 @@ namespace Garlario.ui.panels
             // means no airport has been chosen.
             if (ICAOFboToSeachLabel.Text == "")
             {
-                showDialogBox("Hub Line", "You must select an airport to rent as FBO (left click on the map)", "", "", EDialogueType.Info);
+                showDialogBox("Hub Line", "You must select an airport to rent as FBO (left click on the map)", "", "", EDialogueType.Question);
                 return;
             }
 
@@ -399,7 +399,7 @@ namespace Garlario.ui.panels
             }
             else
             {
-                showDialogBox("Hub Line", "Invalid arrival ICAO", "", "", EDialogueType.Info);
+                showDialogBox("Hub Line", "Invalid arrival ICAO", "", "", EDialogueType.Question);
             }
 
         }
@@ -703,7 +703,7 @@ namespace Garlario.ui.panels
                 // instead of offering a zero transfer.
                 if (sum == 0)
                 {
-                    showDialogBox("Airline stock", "No caviar in aircraft cargo at this hub", "", "", EDialogueType.Info);
+                    showDialogBox("Airline stock", "No caviar in aircraft cargo at this hub", "", "", EDialogueType.Question);
                     ManageStocksPanel.Visible = false;
                     return;
                 }
@@ -717,7 +717,7 @@ namespace Garlario.ui.panels
             else
             {
                 // With no aircraft at the hub, the panel stays open with the slider at 0.
-                showDialogBox("Airline stock", "No aircraft at this hub", "", "", EDialogueType.Info);
+                showDialogBox("Airline stock", "No aircraft at this hub", "", "", EDialogueType.Question);
             }
 
         }
@@ -790,7 +790,7 @@ namespace Garlario.ui.panels
                 }
                 if (sum == 0)
                 {
-                    showDialogBox("Airline stock", "No Whiskey in aircraft cargo at this hub", "", "", EDialogueType.Info);
+                    showDialogBox("Airline stock", "No Whiskey in aircraft cargo at this hub", "", "", EDialogueType.Question);
                     ManageStocksPanel.Visible = false;
                     return;
                 }
@@ -801,7 +801,7 @@ namespace Garlario.ui.panels
             }
             else
             {
-                showDialogBox("Airline stock", "No aircraft at this hub", "", "", EDialogueType.Info);
+                showDialogBox("Airline stock", "No aircraft at this hub", "", "", EDialogueType.Question);
             }
         }
 
@@ -831,7 +831,7 @@ namespace Garlario.ui.panels
                 }
                 if (sum == 0)
                 {
-                    showDialogBox("Airline stock", "No Magazines in aircraft cargo at this hub", "", "", EDialogueType.Info);
+                    showDialogBox("Airline stock", "No Magazines in aircraft cargo at this hub", "", "", EDialogueType.Question);
                     ManageStocksPanel.Visible = false;
                     return;
                 }
@@ -842,7 +842,7 @@ namespace Garlario.ui.panels
             }
             else
             {
-                showDialogBox("Airline stock", "No aircraft at this hub", "", "", EDialogueType.Info);
+                showDialogBox("Airline stock", "No aircraft at this hub", "", "", EDialogueType.Question);
             }
         }
 
@@ -875,7 +875,7 @@ namespace Garlario.ui.panels
                 }
                 if (sum == 0)
                 {
-                    showDialogBox("Airline stock", "No Mechanical parts in aircraft cargo at this hub", "", "", EDialogueType.Info);
+                    showDialogBox("Airline stock", "No Mechanical parts in aircraft cargo at this hub", "", "", EDialogueType.Question);
                     ManageStocksPanel.Visible = false;
                     return;
                 }
@@ -886,7 +886,7 @@ namespace Garlario.ui.panels
             }
             else
             {
-                showDialogBox("Airline stock", "No aircraft at this hub", "", "", EDialogueType.Info);
+                showDialogBox("Airline stock", "No aircraft at this hub", "", "", EDialogueType.Question);
             }
         }
 
@@ -935,13 +935,13 @@ namespace Garlario.ui.panels
             // correct it.
             if (editAirlineNameTextBox.Text == "")
             {
-                showDialogBox("Airline", "Airline name can't be empty", "", "", EDialogueType.Info);
+                showDialogBox("Airline", "Airline name can't be empty", "", "", EDialogueType.Question);
                 return;
             }
             // Names containing an apostrophe are rejected before they reach the presenter.
             if (editAirlineNameTextBox.Text.Contains("'"))
             {
-                showDialogBox("Airline", "Invalid name", "", "", EDialogueType.Info);
+                showDialogBox("Airline", "Invalid name", "", "", EDialogueType.Question);
                 return;
             }
             _presenter.EditAirline(editAirlineNameTextBox.Text, logoEdit.Tag.ToString());
