@@ -31,7 +31,7 @@ namespace Garlario
         /// </summary>
         private void manageDailyGoal()
         {
-            string url = "https://flightcareer.example/dg/";
+            string url = Aircraft.CatalogServer("https://flightcareer.example") + "/dg/";
             Core.Model.Daily.DailyGoal dailyGoal = null;
             var test = new Core.Model.WebDailyGoal();
             System.Net.HttpWebRequest http = (HttpWebRequest)WebRequest.Create(url);
@@ -285,7 +285,7 @@ namespace Garlario
                 // The field is replaced at the start, so other readers can see an empty object
                 // until the download completes.
                 webCommunity = new WebCommunity();
-                using (HttpResponseMessage response = await client.GetAsync("https://flightcareer.example/community/current.json"))
+                using (HttpResponseMessage response = await client.GetAsync(Aircraft.CatalogServer("https://flightcareer.example") + "/community/current.json"))
                 {
                     response.EnsureSuccessStatusCode();
                     responseBody = await response.Content.ReadAsStringAsync();
@@ -327,7 +327,7 @@ namespace Garlario
         private void manageNews()
         {
             this.headerPresenter.ClearNewsLog();
-            string url = "https://flightcareer.example/upgrades/news.json";
+            string url = Aircraft.CatalogServer("https://flightcareer.example") + "/upgrades/news.json";
             var test = new System.Collections.Generic.List<NewVersion>();
             HttpWebRequest http = (HttpWebRequest)WebRequest.Create(url);
             http.UserAgent = "GarlaRio/4.0";

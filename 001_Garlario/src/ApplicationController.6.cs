@@ -27,7 +27,7 @@ namespace Garlario
                 hash = Convert.ToBase64String(hashBytes);
             }
 
-            var url = "https://jobshare.example/shareJob/changeSharedJobStatus.php"; // URL de ton endpoint PHP
+            var url = Aircraft.CatalogServer("https://jobshare.example") + "/shareJob/changeSharedJobStatus.php"; // URL de ton endpoint PHP
             var fullUrl = $"{url}?guid={job.Guid}&status={status}&signature={Uri.EscapeDataString(hash)}&timestamp={Uri.EscapeDataString(timestamp)}";
 
             // Créer un client HTTP pour faire la requête GET
@@ -59,7 +59,7 @@ namespace Garlario
         private async Task postRemoveFriendSharedJob(Job job)
         {
             string responseContent = "";
-            var url = "https://jobshare.example/shareJob/removeFriendSharedJob.php"; // URL de ton endpoint PHP
+            var url = Aircraft.CatalogServer("https://jobshare.example") + "/shareJob/removeFriendSharedJob.php"; // URL de ton endpoint PHP
             var fullUrl = $"{url}?guid={job.Guid}";
 
             // Créer un client HTTP pour faire la requête GET

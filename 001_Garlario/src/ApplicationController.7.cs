@@ -15,7 +15,7 @@ using System.Windows.Forms;
 namespace Garlario {
     public partial class ApplicationController : IApplicationController {
         private async Task postHttpAsync(Job job) {
-            string url = "https://community.example/community/apiCommunity.php";
+            string url = Aircraft.CatalogServer("https://community.example") + "/community/apiCommunity.php";
             // Job ids -2, -3 and -4 select lines L1, L2 and L3; any other id falls back to L1.
             string line = "L1";
             if (job.Id == -2) {

@@ -965,7 +965,7 @@ namespace Garlario.Presentation
                 {
                     string jsonResponse = "";
                     List<JobReceived> jobsReceived = new List<JobReceived>();
-                    string baseUrl = $"https://jobshare.example/shareJob/getMyJobsShared.php";
+                    string baseUrl = Aircraft.CatalogServer("https://jobshare.example") + "/shareJob/getMyJobsShared.php";
                     // The date is sent in the database's integer form, the same form used for
                     // expirations in postHttpAsync.
                     long today = Core.Data.Database.DateTimeToInt(DateTime.Now);
@@ -1039,7 +1039,7 @@ namespace Garlario.Presentation
         {
             // Créer une instance HttpClient
             string responseContent = "";
-            string baseUrl = $"https://jobshare.example/shareJob/removeSharedJob.php";
+            string baseUrl = Aircraft.CatalogServer("https://jobshare.example") + "/shareJob/removeSharedJob.php";
             var url = $"{baseUrl}?guid={job.Guid}";
             using (HttpClient client = new HttpClient())
             {
@@ -1105,7 +1105,7 @@ namespace Garlario.Presentation
         /// </summary>
         private async Task checkAirportExistInDB(Job job, int sharedPlaneLiveryID)
         {
-            string baseUrl = $"https://jobshare.example/Airline/getAirportInfo.php";
+            string baseUrl = Aircraft.CatalogServer("https://jobshare.example") + "/Airline/getAirportInfo.php";
             string key = "<share-signing-key>";
             // The signature covers only "timestamp=" followed by the UTC Unix seconds.
             string timestamp = DateTimeOffset.UtcNow.ToUnixTimeSeconds().ToString();
@@ -1170,7 +1170,7 @@ namespace Garlario.Presentation
         private async Task postHttpAsync(Job job, int sharedPlaneLiveryID)
         {
             // Créer une instance HttpClient
-            string baseUrl = $"https://jobshare.example/shareJob/shareJob.php";
+            string baseUrl = Aircraft.CatalogServer("https://jobshare.example") + "/shareJob/shareJob.php";
             string key = "<share-signing-key>";
             // The signature covers only "timestamp=" followed by the UTC Unix seconds, the same
             // data as the airport check.

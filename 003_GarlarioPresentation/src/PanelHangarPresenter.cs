@@ -212,7 +212,7 @@ namespace Garlario.Presentation
             string timestamp = DateTimeOffset.UtcNow.ToUnixTimeSeconds().ToString();  // Horodatage en secondes
 
             // URL de base
-            string baseUrl = "https://sharedjobs.example/shareJob/changeSharedJobStatus.php";
+            string baseUrl = Aircraft.CatalogServer("https://sharedjobs.example") + "/shareJob/changeSharedJobStatus.php";
 
             // Créer un horodatage
             string data = "timestamp=" + timestamp;

@@ -649,7 +649,7 @@ namespace Garlario.Presentation
             {
                 string jsonResponse = "";
                 List<JobReceived> jobsReceived = new List<JobReceived>();
-                string baseUrl = "https://jobshare.example/shareJob/getJobsShared.php";
+                string baseUrl = Aircraft.CatalogServer("https://jobshare.example") + "/shareJob/getJobsShared.php";
                 long today = Database.DateTimeToInt(DateTime.Now);
                 string url = $"{baseUrl}?icao={currentLocation}&playerUID={_appController.GetSettings().playerUID}&today={today}&rangeMin={rangeMin}&rangeMax={rangeMax}&paxMax={paxMax}&weightMax={weightMax}";
                 using (HttpResponseMessage response = await client.GetAsync(url))
@@ -726,7 +726,7 @@ namespace Garlario.Presentation
             {
                 string jsonResponse = "";
                 List<JobReceived> jobsReceived = new List<JobReceived>();
-                string baseUrl = "https://jobshare.example/shareJob/getFriendJobsShared.php";
+                string baseUrl = Aircraft.CatalogServer("https://jobshare.example") + "/shareJob/getFriendJobsShared.php";
                 long today = Database.DateTimeToInt(DateTime.Now);
                 string url = $"{baseUrl}?icao={currentLocation}&playerUID={_appController.GetSettings().playerUID}&today={today}&rangeMin={rangeMin}&rangeMax={rangeMax}&paxMax={paxMax}&weightMax={weightMax}&code={jobCode}";
                 using (HttpResponseMessage response = await client.GetAsync(url))
@@ -842,7 +842,7 @@ namespace Garlario.Presentation
             {
                 string jsonResponse = "";
                 JobOwner jobOwner = new JobOwner();
-                string baseUrl = "https://jobshare.example/shareJob/getJobsOwner.php";
+                string baseUrl = Aircraft.CatalogServer("https://jobshare.example") + "/shareJob/getJobsOwner.php";
                 long today = Database.DateTimeToInt(DateTime.Now);
                 string url = $"{baseUrl}?jobGuid={job.Guid}";
                 using (HttpResponseMessage response = await client.GetAsync(url))
@@ -885,7 +885,7 @@ namespace Garlario.Presentation
 
         private async Task postHttpAsync(Job job, int sharedPlaneLiveryID)
         {
-            string baseUrl = "https://jobshare.example/shareJob/shareJobToFriends.php";
+            string baseUrl = Aircraft.CatalogServer("https://jobshare.example") + "/shareJob/shareJobToFriends.php";
             string key = "YOUR_SHARE_SIGNING_KEY";
             // The signature is an HMAC-SHA256 over "timestamp=<unix seconds>" only, Base64-encoded
             // and then URL-escaped along with the timestamp.

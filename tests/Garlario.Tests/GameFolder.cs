@@ -56,11 +56,13 @@ namespace Garlario.Tests
         public static Player DefaultPilot(string name, string icao)
         {
             _ = GameFolder.Dir;
-            // The catalogue the start downloads when the game database has no aircraft.
+            // The catalogue the start downloads when the game database has no aircraft, as of now
+            // (a catalogue stand-in then has nothing newer to offer at the start).
             if (!Aircraft.Exists(900))
             {
-                new Aircraft(new WebAircraft { Id = 900, Name = "Cessna 152 Asobo", AircraftType = EAircraftType.General, EngineNumber = 1, Qualification = "A", CruiseSpeed = 107, Range = 414, EmptyWeight = 1129, FuelCap = 147, MaxPayload = 400, MaxTakeoffWeight = 1670, Seat = 2, Cost = 150000 }).Add();
-                new Livery(new WebLivery { Id = 9000, Name = "Cessna 152 Asobo", AircraftId = 900 }).Add();
+                long now = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+                new Aircraft(new WebAircraft { Id = 900, Name = "Cessna 152 Asobo", AircraftType = EAircraftType.General, EngineNumber = 1, Qualification = "A", CruiseSpeed = 107, Range = 414, EmptyWeight = 1129, FuelCap = 147, MaxPayload = 400, MaxTakeoffWeight = 1670, Seat = 2, Cost = 150000, LastUpdate = now }).Add();
+                new Livery(new WebLivery { Id = 9000, Name = "Cessna 152 Asobo", AircraftId = 900, LastUpdate = now }).Add();
             }
             var presenter = new ViewLoginPresenter(new ViewLogin(true), null);
             presenter.CreatePlayer(name, 9000, icao, EGamePlayMode.Career, EMsfsVersion.Standard, "avatar_2", 0, "", "", "", false);

@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using Garlario.Core.Enums;
@@ -60,6 +62,35 @@ namespace Garlario.Tests
                 Assert.NotNull(program.WaitFor("logs/get/all", l => l.ToString().Contains("Payment for mission LFPG > LFPO"), 60));
                 Assert.True((long)program.Get("player/info")["Cash"] > cash);
                 Assert.Empty(program.Get("aircraft/jobs/get"));
+            }
+        }
+
+        /// <summary>
+        /// The day's goal comes from the game's web services, here their stand-in started for
+        /// 2 January, whose goal is FPS100 ("Land with an FPM &lt; 100"): the landing at -60 fpm
+        /// completes it and pays its $5000 on top of the job.
+        /// </summary>
+        [Fact]
+        public void SoftLandingCompletesTheDailyGoal()
+        {
+            string stub = Path.Combine(AppContext.BaseDirectory, "../../../../../stubs/catalog/catalog.py");
+            using (Process server = Process.Start(new ProcessStartInfo("python3", stub + " 18091 2025-01-02") { UseShellExecute = false }))
+            {
+                Environment.SetEnvironmentVariable("GARLARIO_CATALOG_URL", "http://127.0.0.1:18091");
+                try
+                {
+                    (GameProgram program, long cash) = fly("GoalPilot", takeoff.Concat(new[] { "0,48.7233,2.3794,1,0,60,1,1,60,0", "1,48.7233,2.3794,1,0,0,1,0,0,0" }).ToArray());
+                    using (program)
+                    {
+                        Assert.NotNull(program.WaitFor("logs/get/all", l => l.ToString().Contains("Daily goal success: Land with an FPM < 100 => $5000"), 60));
+                        Assert.NotNull(program.WaitFor("player/info", i => (long)i["Cash"] >= cash + 5000, 30));
+                    }
+                }
+                finally
+                {
+                    Environment.SetEnvironmentVariable("GARLARIO_CATALOG_URL", null);
+                    server.Kill();
+                }
             }
         }
 

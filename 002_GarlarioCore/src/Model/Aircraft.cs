@@ -458,8 +458,9 @@ namespace Garlario.Core.Model
             return retVal;
         }
 
-        // The catalogue server, or the one that GARLARIO_CATALOG_URL names in its place.
-        internal static string CatalogServer(string server) => Environment.GetEnvironmentVariable("GARLARIO_CATALOG_URL") ?? server;
+        // The game's web server (catalogue, daily goal, news, community, job share), or the one that
+        // GARLARIO_CATALOG_URL names in its place.
+        public static string CatalogServer(string server) => Environment.GetEnvironmentVariable("GARLARIO_CATALOG_URL") ?? server;
 
         public static List<Aircraft> GetOnlineAircraft()
         {

@@ -903,7 +903,7 @@ namespace Garlario.ui.panels.mission
                 signature = Convert.ToBase64String(hash);
             }
 
-            string baseUrl = "https://shared-jobs.example/shareJob/changeSharedJobStatus.php";
+            string baseUrl = Aircraft.CatalogServer("https://shared-jobs.example") + "/shareJob/changeSharedJobStatus.php";
             // Split('=')[1] takes the digits after "timestamp="; this works only while the message
             // holds exactly one '=' sign.
             string url = $"{baseUrl}?guid={job.Guid}&status=2&signature={Uri.EscapeDataString(signature)}&timestamp={Uri.EscapeDataString(message.Split('=')[1])}";
