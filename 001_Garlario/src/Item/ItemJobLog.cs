@@ -57,7 +57,9 @@ namespace Garlario.Item
             }
             else
             {
-                PlaneName = new Plane(PlaneId).Livery.Name;
+                // A rented plane given back after its job (RemoveSpecificPlane) has no livery any
+                // more: its row shows the empty-hangar picture.
+                PlaneName = new Plane(PlaneId).Livery?.Name;
                 PlaneImage = getPlaneImage(PlaneName);
             }
             OwnerId = jobLog.Owner;
