@@ -530,10 +530,9 @@ namespace Garlario.Presentation
         {
             currentPlane = plane.Id;
             currentLocation = plane.AirportIcao;
-            // Hangar, own-flight-plan and rented planes show the specific-aircraft panel and load
-            // no jobs. Other planes reset the filters and sliders, then load jobs on a background
-            // thread.
-            if (plane.Source != EPlaneSourceType.bought && plane.Source != EPlaneSourceType.bought && plane.Source != EPlaneSourceType.rented)
+            // Job, shared and community planes show the specific-aircraft panel and load no jobs.
+            // Other planes reset the filters and sliders, then load jobs on a background thread.
+            if (plane.Source != EPlaneSourceType.job && plane.Source != EPlaneSourceType.shared && plane.Source != EPlaneSourceType.community)
             {
                 SetSpecificAircraftPanel(false);
                 ERank rank = plane.GetPilotRank(_appController.GetSettings().IsMSFS2024);
@@ -576,7 +575,7 @@ namespace Garlario.Presentation
 
         public bool CanUseCompanyMissions()
         {
-            if ((License.IsRegisteredToAiPilots() || License.IsRegisteredToAirline()) && (_appController.GetPlayer().ProfilMode == EGamePlayMode.Company || _appController.GetPlayer().ProfilMode == EGamePlayMode.Company))
+            if ((License.IsRegisteredToAiPilots() || License.IsRegisteredToAirline()) && (_appController.GetPlayer().ProfilMode == EGamePlayMode.PracticeMode || _appController.GetPlayer().ProfilMode == EGamePlayMode.Company))
             {
                 return true;
             }

@@ -1,0 +1,60 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Garlario.Core.Model;
+using Garlario.Core.Model.Jobs;
+using Garlario.Item;
+using Garlario.Presentation;
+using Garlario.ui.panels.mission;
+using Moq;
+using Xunit;
+
+namespace Garlario.Tests
+{
+    /// <summary>
+    /// The Jobs panel joined to its presenter as ApplicationController does, the application side
+    /// mocked, for a new pilot's own plane at LFPO. Needs a display: run under xvfb-run.
+    /// </summary>
+    public class JobsPanelTests
+    {
+        [Fact]
+        public void OwnPlaneListsTheJobsAtItsAirportAndTheSelectedJobIsAddedToIt()
+        {
+            Player pilot = GameProgram.DefaultPilot("JobsPilot", "LFPO");
+            Job job = new JobCargo(Airport.GetAirport("LFPO", false), new List<Airport> { Airport.GetAirport("LFPG", false) }, pilot.Plane);
+            job.Weight = 20;
+            job.Create();
+            var app = new Mock<IApplicationController>();
+            app.Setup(a => a.GetPlayer()).Returns(pilot);
+            app.Setup(a => a.GetSettings()).Returns(new Settings(pilot.Id));
+            app.Setup(a => a.GetCurrentPlane()).Returns(pilot.Plane);
+            app.Setup(a => a.GetInformationBoxList()).Returns(new List<InformationBox>());
+            Guid added = Guid.Empty;
+            app.Setup(a => a.AddJobToPlane(It.IsAny<Guid>(), false)).Callback<Guid, bool>((id, b) => added = id);
+            var view = new MissionPanel();
+            var presenter = new PanelMissionPresenter(view, app.Object);
+            using (var form = new Form { ClientSize = new Size(1440, 900) })
+            {
+                form.Controls.Add(view);
+                form.Show();
+                presenter.PlaneChanged(pilot.Plane);
+                var grid = Dialogs.Field<DataGridView>(view, "jobsDatagridview");
+                DataGridViewRow row = null;
+                for (DateTime until = DateTime.Now.AddSeconds(30); row == null && DateTime.Now < until; Application.DoEvents())
+                    row = grid.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => ((ItemJob)r.DataBoundItem).Guid == job.Guid);
+                Assert.NotNull(row);
+
+                grid.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                Assert.Equal("LFPG", Dialogs.Field<Label>(Dialogs.Field<MissionBriefing>(view, "missionBrieffing1"), "arrivalLabel").Text);
+                var add = Dialogs.Field<PictureBox>(view, "addJobPictureBox");
+                Assert.True(add.Visible);
+                typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(add, new object[] { EventArgs.Empty });
+                for (DateTime until = DateTime.Now.AddSeconds(5); added == Guid.Empty && DateTime.Now < until; Application.DoEvents()) { }
+                Assert.Equal(job.Guid, added);
+            }
+        }
+    }
+}
