@@ -512,9 +512,9 @@ namespace Garlario
             qualificationPresenter.GetQualificationMarket();
             airlinePresenter.ResetHubInfos();
             this.manageLicense();
-            // Airline and DailyGoal profiles reload the FBO list without the flag and fill in the
+            // Liner and Employee profiles reload the FBO list without the flag and fill in the
             // airline info. Other modes show the panel for creating a new airline.
-            if (player.ProfilMode == EGamePlayMode.Company || player.ProfilMode == EGamePlayMode.PracticeMode)
+            if (player.ProfilMode == EGamePlayMode.Liner || player.ProfilMode == EGamePlayMode.Employee)
             {
                 this.fboPresenter.ReloadFBO(false);
                 this.fboPresenter.Run();
@@ -1019,9 +1019,9 @@ namespace Garlario
 
         public void ShowFreelancePanel()
         {
-            // Any sub-panel other than Event or WorldChampioship is reset to Event before the
+            // Any sub-panel other than Freelance or Community is reset to Freelance before the
             // panel opens.
-            if (currentSubPanel != ESubPanel.None & currentSubPanel != ESubPanel.None) currentSubPanel = ESubPanel.None; //Par défaut on montre l'onglet event
+            if (currentSubPanel != ESubPanel.Freelance & currentSubPanel != ESubPanel.Community) currentSubPanel = ESubPanel.Freelance; //Par défaut on montre l'onglet event
 
             HideAllPanels();
             HidePlaneSlider();

@@ -454,11 +454,11 @@ namespace Garlario
         /// </summary>
         public void SimconnectUpdate(SimconnectData scData)
         {
-            if (IsFreelanceAvailable() && currentPanel == EPanel.Mission && currentSubPanel == ESubPanel.Freelance)
+            if (IsFreelanceAvailable() && currentPanel == EPanel.Freelance && currentSubPanel == ESubPanel.Freelance)
             {
                 UpdateFreelanceJobs(scData);
             }
-            if (currentPanel == EPanel.Mission && currentSubPanel == ESubPanel.Community && webCommunity != null && webCommunity.Status)
+            if (currentPanel == EPanel.Freelance && currentSubPanel == ESubPanel.Community && webCommunity != null && webCommunity.Status)
             {
                 UpdateCommunityJobs(scData);
             }

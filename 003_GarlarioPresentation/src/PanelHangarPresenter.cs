@@ -809,7 +809,7 @@ namespace Garlario.Presentation
 
             // Loaned planes are rejected before pricing. Rented, leased and qualification planes
             // are rejected later, after the airborne and broken checks.
-            if (plane.Source == EPlaneSourceType.rented)
+            if (plane.Source == EPlaneSourceType.shared)
             {
                 _view.showDialogBox("Aircraft loaned", "You cannot insure a loaned plane", "", "", EDialogueType.Info);
                 return;
@@ -831,7 +831,7 @@ namespace Garlario.Presentation
                 return;
             }
 
-            if (plane.Source == EPlaneSourceType.rented || plane.Source == EPlaneSourceType.rented || plane.Source == EPlaneSourceType.qualification)
+            if (plane.Source == EPlaneSourceType.rented || plane.Source == EPlaneSourceType.job || plane.Source == EPlaneSourceType.qualification)
             {
                 _view.showDialogBox("Aircraft Insurance", "You cannot insure a rented aircraft", "", "", EDialogueType.Info);
                 return;
@@ -1114,7 +1114,7 @@ namespace Garlario.Presentation
                 return;
             }
 
-            if (plane.Source == EPlaneSourceType.rented)
+            if (plane.Source == EPlaneSourceType.shared)
             {
                 _view.showDialogBox("Aircraft loaned", "You cannot do this with a loaned plane", "", "", EDialogueType.Info);
                 return;

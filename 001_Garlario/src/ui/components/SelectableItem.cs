@@ -73,10 +73,11 @@ namespace Garlario.ui.components
         {
             EPanel activePanel = _presenter.GetActivePanel();
 
-            // Pilots can be chosen on the mail, flight start and plane trade screens.
+            // Pilots can be chosen on the hangar, jobs and goods market screens, where the plane slider
+            // offers the picker.
             if (Type == ESelectableType.Pilot)
             {
-                if (activePanel == EPanel.Staff || activePanel == EPanel.Mission || activePanel == EPanel.PlaneMarket)
+                if (activePanel == EPanel.Hangar || activePanel == EPanel.Mission || activePanel == EPanel.Market)
                 {
                     _presenter.ChangePilot(Crew.Id, Crew.Type);
                     _presenter.RemoveCrewSelectionPanel();
