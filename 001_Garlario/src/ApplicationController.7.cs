@@ -29,7 +29,7 @@ namespace Garlario {
             string weight = job.Weight.ToString();
             // For passenger-type jobs the weight field carries the passenger count instead of the
             // cargo weight, so the server reads one field for both.
-            if (job.Type == EJobType.Vip || job.Type == EJobType.Emergency || job.Type == EJobType.Passenger || job.Type == EJobType.Passenger) {
+            if (job.Type == EJobType.Vip || job.Type == EJobType.Emergency || job.Type == EJobType.Airline || job.Type == EJobType.Passenger) {
                 weight = job.Pax.ToString();
             }
             string name = GetPlayer().Name;

@@ -69,8 +69,8 @@ namespace Garlario.Item
             // falls through to a 1x1 placeholder.
             if (Result == EJobStatus.Success)
             {
-                if (MissionType == EJobType.Cargo || MissionType == EJobType.Cargo || MissionType == EJobType.Tourist ||
-                MissionType == EJobType.Passenger || MissionType == EJobType.Cargo || MissionType == EJobType.Transit)
+                if (MissionType == EJobType.IllicitCargo || MissionType == EJobType.Sensitive || MissionType == EJobType.Tourist ||
+                MissionType == EJobType.Passenger || MissionType == EJobType.SecretPax || MissionType == EJobType.Transit)
                 {
                     getRequirement(MissionType);
                     // The return skips the placeholder assignment so the requirement icon set just
@@ -85,11 +85,11 @@ namespace Garlario.Item
         /// </summary>
         private void getRequirement(EJobType type)
         {
-            if (type == EJobType.Cargo)
+            if (type == EJobType.IllicitCargo)
             {
                 Requirement = new Bitmap(Properties.Resources.rgAltMax);
             }
-            if (type == EJobType.Cargo)
+            if (type == EJobType.Sensitive)
             {
                 Requirement = new Bitmap(Properties.Resources.rgSoft);
             }
@@ -101,7 +101,7 @@ namespace Garlario.Item
             {
                 Requirement = new Bitmap(Properties.Resources.rgDelay);
             }
-            if (type == EJobType.Cargo)
+            if (type == EJobType.SecretPax)
             {
                 Requirement = new Bitmap(Properties.Resources.rgNight);
             }

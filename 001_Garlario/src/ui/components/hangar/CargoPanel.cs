@@ -136,10 +136,10 @@ namespace Garlario.ui.components.hangar
         {
             foreach (var jobCargo in jobCargos)
             {
-                // Mail, airmail, passenger, technician and opportunity jobs carry no goods, so
-                // they get no cargo tile. AddJobCargo applies the same filter and both must be
-                // kept in step.
-                if (jobCargo.Type != EJobType.Cargo && jobCargo.Type != EJobType.Cargo && jobCargo.Type != EJobType.Passenger && jobCargo.Type != EJobType.Cargo && jobCargo.Type != EJobType.Cargo)
+                // Qualification (its GoodId holds the qualification), passenger and transit jobs
+                // carry no goods, so they get no cargo tile. AddJobCargo applies the same filter
+                // and both must be kept in step.
+                if (jobCargo.Type != EJobType.Qualification && jobCargo.Type != EJobType.QualificationHeli && jobCargo.Type != EJobType.Passenger && jobCargo.Type != EJobType.QualificationMili && jobCargo.Type != EJobType.Transit)
                 {
                     JobCargoItem jobCargoItem = new JobCargoItem(jobCargo);
                     string tooltipText = $"Name: {jobCargoItem.GoodName}" + $"\rType: {jobCargoItem.Cargo.Good.Type.ToString()}" 
@@ -152,7 +152,7 @@ namespace Garlario.ui.components.hangar
 
         public void AddJobCargo(Job job)
         {
-            if (job.Type != EJobType.Cargo && job.Type != EJobType.Cargo && job.Type != EJobType.Passenger && job.Type != EJobType.Cargo && job.Type != EJobType.Cargo)
+            if (job.Type != EJobType.Qualification && job.Type != EJobType.QualificationHeli && job.Type != EJobType.Passenger && job.Type != EJobType.QualificationMili && job.Type != EJobType.Transit)
             {
                 JobCargoItem jobCargoItem = new JobCargoItem(job);
                 string tooltipText = $"Name: {jobCargoItem.GoodName}" + $"\rType: {jobCargoItem.Cargo.Good.Type.ToString()}" 
