@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using Garlario.Core.Enums;
 using Garlario.Core.Model;
 using Garlario.Core.Model.Jobs;
 using Garlario.Core.Util;
@@ -10,7 +9,7 @@ using Xunit;
 namespace Garlario.Tests
 {
     /// <summary>
-    /// A cargo job (LFPG to LFPO) flown through the real program: the default pilot's plane waits
+    /// A job (LFPG to LFPO) flown through the real program: the default pilot's plane waits
     /// at LFPG, the job is taken through the local API as the program takes it, then the SimConnect
     /// stand-in replays a recorded flight. The program's timer asks for a sample every 300 ms, and
     /// ApplicationController.SimconnectUpdate matches the aircraft by its title and starts the
@@ -20,25 +19,25 @@ namespace Garlario.Tests
     {
         private const string Header = "TITLE,BRAKE PARKING POSITION,PLANE LATITUDE,PLANE LONGITUDE,SIM ON GROUND,PLANE ALT ABOVE GROUND,AIRSPEED INDICATED,"
             + "NUMBER OF ENGINES,ENG COMBUSTION:1,PLANE TOUCHDOWN NORMAL VELOCITY,CRASH SEQUENCE,REALISM CRASH DETECTION,SIMULATION RATE,LIGHT LANDING,LIGHT BEACON";
-        // Parked at LFPG with the parking brake set, engine started, then airborne towards LFPO.
-        private static readonly string[] takeoff =
-        {
-            "1,49.0097,2.5479,1,0,0,1,0,0,0", "1,49.0097,2.5479,1,0,0,1,1,0,0",
-            "0,48.9500,2.5000,0,1500,110,1,1,0,0", "0,48.8500,2.4400,0,1500,110,1,1,0,0",
-        };
+        // Parked at LFPG with the parking brake set while the crew speaks and the job is loaded, engine
+        // started, then airborne towards LFPO.
+        private static readonly string[] takeoff = Enumerable.Repeat("1,49.0097,2.5479,1,0,0,1,0,0,0", 20)
+            .Concat(Enumerable.Repeat("1,49.0097,2.5479,1,0,0,1,1,0,0", 5))
+            .Concat(new[] { "0,48.9500,2.5000,0,1500,110,1,1,0,0", "0,48.8500,2.4400,0,1500,110,1,1,0,0" }).ToArray();
+        // A good landing at LFPO, then parked with the engine off.
+        private static readonly string[] landing = { "0,48.7233,2.3794,1,0,60,1,1,120,0", "1,48.7233,2.3794,1,0,0,1,0,0,0" };
 
         /// <summary>
-        /// Starts the program for a new default pilot at LFPG holding one taken cargo job, then
-        /// replays the samples (each held for three requests): the program and the cash before the
-        /// flight.
+        /// Starts the program for a new default pilot at LFPG, with the sound pack a new pilot gets,
+        /// holding one taken job (cargo, or passengers), then replays the samples (each held for three
+        /// requests): the program and the cash before the flight.
         /// </summary>
-        private static (GameProgram, long) fly(string pilotName, params string[] samples)
+        private static (GameProgram, long) fly(string pilotName, bool passengers, params string[] samples)
         {
             Player pilot = GameProgram.DefaultPilot(pilotName, "LFPG");
-            // No sound files ship here: the player turns the sound pack off.
-            var settings = new Settings(pilot.Id) { SoundPack = ESoundPack.Off };
-            settings.Save();
-            Job job = new JobCargo(Airport.GetAirport("LFPG", false), new List<Airport> { Airport.GetAirport("LFPO", false) }, pilot.Plane);
+            Airport departure = Airport.GetAirport("LFPG", false);
+            var arrivals = new List<Airport> { Airport.GetAirport("LFPO", false) };
+            Job job = passengers ? new JobPassenger(departure, arrivals, pilot.Plane) : new JobCargo(departure, arrivals, pilot.Plane);
             job.Create();
 
             // The replay file appears only once the job is taken: until then no simulator answers.
@@ -54,7 +53,7 @@ namespace Garlario.Tests
         [Fact]
         public void GoodLandingAtArrivalThenEngineOffPaysTheJob()
         {
-            (GameProgram program, long cash) = fly("CargoPilot", takeoff.Concat(new[] { "0,48.7233,2.3794,1,0,60,1,1,120,0", "1,48.7233,2.3794,1,0,0,1,0,0,0" }).ToArray());
+            (GameProgram program, long cash) = fly("CargoPilot", false, takeoff.Concat(landing).ToArray());
             using (program)
             {
                 Assert.NotNull(program.WaitFor("logs/get/all", l => l.ToString().Contains("Payment for mission LFPG > LFPO"), 60));
@@ -64,9 +63,20 @@ namespace Garlario.Tests
         }
 
         [Fact]
+        public void PassengersBoardAndAGoodLandingPaysTheJob()
+        {
+            (GameProgram program, long cash) = fly("PaxPilot", true, takeoff.Concat(landing).ToArray());
+            using (program)
+            {
+                Assert.NotNull(program.WaitFor("logs/get/all", l => l.ToString().Contains("Payment for mission LFPG > LFPO"), 60));
+                Assert.True((long)program.Get("player/info")["Cash"] > cash);
+            }
+        }
+
+        [Fact]
         public void CrashInFlightFailsTheJob()
         {
-            (GameProgram program, long cash) = fly("CrashPilot", takeoff.Concat(new[] { "0,48.8000,2.4000,0,200,110,1,1,0,1" }).ToArray());
+            (GameProgram program, long cash) = fly("CrashPilot", false, takeoff.Concat(new[] { "0,48.8000,2.4000,0,200,110,1,1,0,1" }).ToArray());
             using (program)
             {
                 Assert.NotNull(program.WaitFor("logs/get/all", l => l.ToString().Contains("Crashed: reputation"), 60));
