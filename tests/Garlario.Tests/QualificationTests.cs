@@ -21,6 +21,8 @@ namespace Garlario.Tests
         public void TestFlownAsAskedGrantsTheQualificationAndTheRankItsXpReaches()
         {
             Player pilot = GameProgram.DefaultPilot("QualPilot", "LFPO");
+            // Each step waits for the instructor's prompt to end: without sound the short flight
+            // below needs no pauses.
             new Settings(pilot.Id) { SoundPack = ESoundPack.Off }.Save();
             new Aircraft(new WebAircraft { Id = 901, Name = "B-25C Mitchell", EngineNumber = 2, Qualification = "B", CruiseSpeed = 200, MaxPayload = 3000, Seat = 6, Cost = 2000000 }).Add();
             new Livery(new WebLivery { Id = 9010, Name = "B-25C Mitchell", AircraftId = 901 }).Add();
