@@ -77,9 +77,9 @@ namespace Garlario.Presentation
                     return;
                 }
                 _view.ShowMissionBriefing(job);
-                // Shows the arrival airport unless the job is a drop zone, or a winch launch whose
+                // Shows the arrival airport unless the job is a drop zone, or a campaign job whose
                 // arrival names a zone.
-                if (!(job.IsDropzone() || job.Type == EJobType.Parachute) || (job.Type == EJobType.Parachute && !job.Arrival.Contains("Zone")))
+                if (!(job.IsDropzone() || job.Type == EJobType.Campaign) || (job.Type == EJobType.Campaign && !job.Arrival.Contains("Zone")))
                 {
                     _view.ShowAirportInfo(Airport.GetAirport(job.Arrival, _appController.GetSettings().IsMSFS2024), _appController.GetPlayer().Plane);
                 }
