@@ -31,7 +31,7 @@ namespace Garlario
         /// </summary>
         private void manageDailyGoal()
         {
-            string url = "https://flightcareer.example/dg/";
+            string url = Aircraft.CatalogServer("https://flightcareer.example") + "/dg/";
             Core.Model.Daily.DailyGoal dailyGoal = null;
             var test = new Core.Model.WebDailyGoal();
             System.Net.HttpWebRequest http = (HttpWebRequest)WebRequest.Create(url);
@@ -285,7 +285,7 @@ namespace Garlario
                 // The field is replaced at the start, so other readers can see an empty object
                 // until the download completes.
                 webCommunity = new WebCommunity();
-                using (HttpResponseMessage response = await client.GetAsync("https://flightcareer.example/community/current.json"))
+                using (HttpResponseMessage response = await client.GetAsync(Aircraft.CatalogServer("https://flightcareer.example") + "/community/current.json"))
                 {
                     response.EnsureSuccessStatusCode();
                     responseBody = await response.Content.ReadAsStringAsync();
@@ -327,7 +327,7 @@ namespace Garlario
         private void manageNews()
         {
             this.headerPresenter.ClearNewsLog();
-            string url = "https://flightcareer.example/upgrades/news.json";
+            string url = Aircraft.CatalogServer("https://flightcareer.example") + "/upgrades/news.json";
             var test = new System.Collections.Generic.List<NewVersion>();
             HttpWebRequest http = (HttpWebRequest)WebRequest.Create(url);
             http.UserAgent = "GarlaRio/4.0";
@@ -512,9 +512,9 @@ namespace Garlario
             qualificationPresenter.GetQualificationMarket();
             airlinePresenter.ResetHubInfos();
             this.manageLicense();
-            // Airline and DailyGoal profiles reload the FBO list without the flag and fill in the
+            // Liner and Employee profiles reload the FBO list without the flag and fill in the
             // airline info. Other modes show the panel for creating a new airline.
-            if (player.ProfilMode == EGamePlayMode.Company || player.ProfilMode == EGamePlayMode.PracticeMode)
+            if (player.ProfilMode == EGamePlayMode.Liner || player.ProfilMode == EGamePlayMode.Employee)
             {
                 this.fboPresenter.ReloadFBO(false);
                 this.fboPresenter.Run();
@@ -1019,9 +1019,9 @@ namespace Garlario
 
         public void ShowFreelancePanel()
         {
-            // Any sub-panel other than Event or WorldChampioship is reset to Event before the
+            // Any sub-panel other than Freelance or Community is reset to Freelance before the
             // panel opens.
-            if (currentSubPanel != ESubPanel.None & currentSubPanel != ESubPanel.None) currentSubPanel = ESubPanel.None; //Par défaut on montre l'onglet event
+            if (currentSubPanel != ESubPanel.Freelance & currentSubPanel != ESubPanel.Community) currentSubPanel = ESubPanel.Freelance; //Par défaut on montre l'onglet event
 
             HideAllPanels();
             HidePlaneSlider();

@@ -15,7 +15,7 @@ using System.Windows.Forms;
 namespace Garlario {
     public partial class ApplicationController : IApplicationController {
         private async Task postHttpAsync(Job job) {
-            string url = "https://community.example/community/apiCommunity.php";
+            string url = Aircraft.CatalogServer("https://community.example") + "/community/apiCommunity.php";
             // Job ids -2, -3 and -4 select lines L1, L2 and L3; any other id falls back to L1.
             string line = "L1";
             if (job.Id == -2) {
@@ -29,7 +29,7 @@ namespace Garlario {
             string weight = job.Weight.ToString();
             // For passenger-type jobs the weight field carries the passenger count instead of the
             // cargo weight, so the server reads one field for both.
-            if (job.Type == EJobType.Vip || job.Type == EJobType.Emergency || job.Type == EJobType.Passenger || job.Type == EJobType.Passenger) {
+            if (job.Type == EJobType.Vip || job.Type == EJobType.Emergency || job.Type == EJobType.Airline || job.Type == EJobType.Passenger) {
                 weight = job.Pax.ToString();
             }
             string name = GetPlayer().Name;

@@ -465,7 +465,7 @@ namespace Garlario.Presentation
                 // for a third of the reward; for example, a reward of 3000 is shown as 1000.
                 if (liveries.Where(l => _appController.GetCurrentPlane().Livery.Id == l.Id).Count() == 0)
                 {
-                    if (_appController.showDialogBox("Job requires a specific aircraft.", "Your current aircraft is not designed for this job. We can lend you one but the reward will be lowered to " + Convertion.NumberToStringDollar(Math.Round((double)(job.Reward / 3))), "Do you want to take this job?", "", EDialogueType.Question) == DialogResult.OK)
+                    if (_appController.showDialogBox("Job requires a specific aircraft.", "Your current aircraft is not designed for this job. We can lend you one but the reward will be lowered to " + Convertion.NumberToStringDollar(Math.Round((double)(job.Reward / 3))), "Do you want to take this job?", "", EDialogueType.QuestionWithImage) == DialogResult.OK)
                     {
                         return true;
                     }
@@ -530,10 +530,9 @@ namespace Garlario.Presentation
         {
             currentPlane = plane.Id;
             currentLocation = plane.AirportIcao;
-            // Hangar, own-flight-plan and rented planes show the specific-aircraft panel and load
-            // no jobs. Other planes reset the filters and sliders, then load jobs on a background
-            // thread.
-            if (plane.Source != EPlaneSourceType.bought && plane.Source != EPlaneSourceType.bought && plane.Source != EPlaneSourceType.rented)
+            // Job, shared and community planes show the specific-aircraft panel and load no jobs.
+            // Other planes reset the filters and sliders, then load jobs on a background thread.
+            if (plane.Source != EPlaneSourceType.job && plane.Source != EPlaneSourceType.shared && plane.Source != EPlaneSourceType.community)
             {
                 SetSpecificAircraftPanel(false);
                 ERank rank = plane.GetPilotRank(_appController.GetSettings().IsMSFS2024);
@@ -576,7 +575,7 @@ namespace Garlario.Presentation
 
         public bool CanUseCompanyMissions()
         {
-            if ((License.IsRegisteredToAiPilots() || License.IsRegisteredToAirline()) && (_appController.GetPlayer().ProfilMode == EGamePlayMode.Company || _appController.GetPlayer().ProfilMode == EGamePlayMode.Company))
+            if ((License.IsRegisteredToAiPilots() || License.IsRegisteredToAirline()) && (_appController.GetPlayer().ProfilMode == EGamePlayMode.PracticeMode || _appController.GetPlayer().ProfilMode == EGamePlayMode.Company))
             {
                 return true;
             }
@@ -649,7 +648,7 @@ namespace Garlario.Presentation
             {
                 string jsonResponse = "";
                 List<JobReceived> jobsReceived = new List<JobReceived>();
-                string baseUrl = "https://jobshare.example/shareJob/getJobsShared.php";
+                string baseUrl = Aircraft.CatalogServer("https://jobshare.example") + "/shareJob/getJobsShared.php";
                 long today = Database.DateTimeToInt(DateTime.Now);
                 string url = $"{baseUrl}?icao={currentLocation}&playerUID={_appController.GetSettings().playerUID}&today={today}&rangeMin={rangeMin}&rangeMax={rangeMax}&paxMax={paxMax}&weightMax={weightMax}";
                 using (HttpResponseMessage response = await client.GetAsync(url))
@@ -726,7 +725,7 @@ namespace Garlario.Presentation
             {
                 string jsonResponse = "";
                 List<JobReceived> jobsReceived = new List<JobReceived>();
-                string baseUrl = "https://jobshare.example/shareJob/getFriendJobsShared.php";
+                string baseUrl = Aircraft.CatalogServer("https://jobshare.example") + "/shareJob/getFriendJobsShared.php";
                 long today = Database.DateTimeToInt(DateTime.Now);
                 string url = $"{baseUrl}?icao={currentLocation}&playerUID={_appController.GetSettings().playerUID}&today={today}&rangeMin={rangeMin}&rangeMax={rangeMax}&paxMax={paxMax}&weightMax={weightMax}&code={jobCode}";
                 using (HttpResponseMessage response = await client.GetAsync(url))
@@ -842,7 +841,7 @@ namespace Garlario.Presentation
             {
                 string jsonResponse = "";
                 JobOwner jobOwner = new JobOwner();
-                string baseUrl = "https://jobshare.example/shareJob/getJobsOwner.php";
+                string baseUrl = Aircraft.CatalogServer("https://jobshare.example") + "/shareJob/getJobsOwner.php";
                 long today = Database.DateTimeToInt(DateTime.Now);
                 string url = $"{baseUrl}?jobGuid={job.Guid}";
                 using (HttpResponseMessage response = await client.GetAsync(url))
@@ -885,7 +884,7 @@ namespace Garlario.Presentation
 
         private async Task postHttpAsync(Job job, int sharedPlaneLiveryID)
         {
-            string baseUrl = "https://jobshare.example/shareJob/shareJobToFriends.php";
+            string baseUrl = Aircraft.CatalogServer("https://jobshare.example") + "/shareJob/shareJobToFriends.php";
             string key = "YOUR_SHARE_SIGNING_KEY";
             // The signature is an HMAC-SHA256 over "timestamp=<unix seconds>" only, Base64-encoded
             // and then URL-escaped along with the timestamp.

@@ -30,7 +30,7 @@ namespace Garlario.Tests
         private static T Get<T>(object view, string name) =>
             (T)view.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view);
 
-        private static Form Show(UserControl panel)
+        internal static Form Show(UserControl panel)
         {
             Form form = new Form { ClientSize = new Size(1440, 900) };
             form.Controls.Add(panel);
@@ -62,6 +62,17 @@ namespace Garlario.Tests
                 presenter.CreatePlayer("NoLicence", 9000, "LFPG", EGamePlayMode.Company, EMsfsVersion.Standard, "avatar_2", 0, "", "", "", false));
             Assert.StartsWith("Invalid email or key", Get<Label>(refusal, "descriptionLabel").Text);
             Assert.DoesNotContain(Player.LoadPlayers(), p => p.Name == "NoLicence");
+        }
+
+        [Fact]
+        public void CancelledPilotDeletionKeepsThePilot()
+        {
+            Player kept = Player.CreatePlayer("KeptPilot", "LFPG", EGamePlayMode.Career, EMsfsVersion.Standard, "avatar_2", 0, 0);
+            var presenter = new ViewLoginPresenter(new ViewLogin(true), app.Object);
+            presenter.SetSelectedPilot(kept.Id);
+            ViewDialogue question = Dialogs.Answer("cancelButton", presenter.RemovePilot);
+            Assert.Contains(Player.LoadPlayers(), p => p.Id == kept.Id);
+            Assert.Equal("KeptPilot", Get<Label>(question, "ImageTextLabel").Text);
         }
 
         [Fact]
