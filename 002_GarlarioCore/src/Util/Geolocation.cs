@@ -77,12 +77,13 @@ namespace Garlario.Core.Util
         }
 
         /// <summary>
-        /// A point is in water when the elevation service puts it at or below sea level. When the
-        /// service gives no answer the point counts as land.
+        /// A point is in water when the elevation service (or the server that GARLARIO_CATALOG_URL
+        /// names in its place) puts it at or below sea level. When the service gives no answer the
+        /// point counts as land.
         /// </summary>
         public static async Task<bool> IsDropZoneInWaterAsync(Location location)
         {
-            string uri = "https://api.opentopodata.org/v1/mapzen?locations=" + location.Latitude.ToString(CultureInfo.InvariantCulture) + ","
+            string uri = Aircraft.CatalogServer("https://api.opentopodata.org") + "/v1/mapzen?locations=" + location.Latitude.ToString(CultureInfo.InvariantCulture) + ","
                 + location.Longitude.ToString(CultureInfo.InvariantCulture);
             try
             {
