@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using Garlario.Core.Enums;
 using Garlario.Core.Model;
 using Garlario.Core.Model.Jobs;
 using Garlario.Core.Util;
@@ -36,10 +37,26 @@ namespace Garlario.Tests
         /// </summary>
         private static (GameProgram, long) fly(string pilotName, bool passengers, params string[] samples)
         {
-            Player pilot = GameProgram.DefaultPilot(pilotName, "LFPG");
-            Airport departure = Airport.GetAirport("LFPG", false);
-            var arrivals = new List<Airport> { Airport.GetAirport("LFPO", false) };
-            Job job = passengers ? new JobPassenger(departure, arrivals, pilot.Plane) : new JobCargo(departure, arrivals, pilot.Plane);
+            return fly(pilotName, "LFPG", ERank.Cadet, pilot =>
+            {
+                Airport departure = Airport.GetAirport("LFPG", false);
+                var arrivals = new List<Airport> { Airport.GetAirport("LFPO", false) };
+                return passengers ? new JobPassenger(departure, arrivals, pilot.Plane) : new JobCargo(departure, arrivals, pilot.Plane);
+            }, job => samples.SelectMany(s => Enumerable.Repeat("Cessna 152 Asobo," + s + ",1,1,1,1", 3)));
+        }
+
+        /// <summary>
+        /// Starts the program for a new default pilot of that rank at icao, holding the job that
+        /// makeJob gives him, taken through the local API, then replays the rows that flight records
+        /// for that job: the program and the cash before the flight.
+        /// </summary>
+        internal static (GameProgram, long) fly(string pilotName, string icao, ERank rank, Func<Player, Job> makeJob, Func<Job, IEnumerable<string>> flight)
+        {
+            Player pilot = GameProgram.DefaultPilot(pilotName, icao);
+            pilot.Rank = rank;
+            pilot.Xp = GameBalance.GetStartingXpForRank(rank);
+            pilot.Save();
+            Job job = makeJob(pilot);
             job.Create();
 
             // The replay file appears only once the job is taken: until then no simulator answers.
@@ -48,7 +65,7 @@ namespace Garlario.Tests
             Assert.NotNull(program.Info);
             Assert.Equal("true", (string)program.Get("jobs/take?id=" + job.Id)["success"]);
             Assert.Single(program.Get("aircraft/jobs/get"));
-            File.WriteAllLines(csv, new[] { Header }.Concat(samples.SelectMany(s => Enumerable.Repeat("Cessna 152 Asobo," + s + ",1,1,1,1", 3))));
+            File.WriteAllLines(csv, new[] { Header }.Concat(flight(job)));
             return (program, (long)program.Info["Cash"]);
         }
 
