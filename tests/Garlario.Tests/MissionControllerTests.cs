@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using Garlario.Core.Enums;
 using Garlario.Core.Model;
 using Garlario.Core.Model.Jobs;
 using Garlario.Core.Util;
@@ -37,10 +38,26 @@ namespace Garlario.Tests
         /// </summary>
         private static (GameProgram, long) fly(string pilotName, bool passengers, params string[] samples)
         {
-            Player pilot = GameProgram.DefaultPilot(pilotName, "LFPG");
-            Airport departure = Airport.GetAirport("LFPG", false);
-            var arrivals = new List<Airport> { Airport.GetAirport("LFPO", false) };
-            Job job = passengers ? new JobPassenger(departure, arrivals, pilot.Plane) : new JobCargo(departure, arrivals, pilot.Plane);
+            return fly(pilotName, "LFPG", ERank.Cadet, pilot =>
+            {
+                Airport departure = Airport.GetAirport("LFPG", false);
+                var arrivals = new List<Airport> { Airport.GetAirport("LFPO", false) };
+                return passengers ? new JobPassenger(departure, arrivals, pilot.Plane) : new JobCargo(departure, arrivals, pilot.Plane);
+            }, job => Held("Cessna 152 Asobo", samples.Select(s => s + ",1,1,1,1")));
+        }
+
+        /// <summary>
+        /// Starts the program for a new default pilot of that rank at icao, holding the job that
+        /// makeJob gives him, taken through the local API, then replays the rows that flight records
+        /// for that job: the program and the cash before the flight.
+        /// </summary>
+        internal static (GameProgram, long) fly(string pilotName, string icao, ERank rank, Func<Player, Job> makeJob, Func<Job, IEnumerable<string>> flight)
+        {
+            Player pilot = GameProgram.DefaultPilot(pilotName, icao);
+            pilot.Rank = rank;
+            pilot.Xp = GameBalance.GetStartingXpForRank(rank);
+            pilot.Save();
+            Job job = makeJob(pilot);
             job.Create();
 
             // The replay file appears only once the job is taken: until then no simulator answers.
@@ -49,13 +66,15 @@ namespace Garlario.Tests
             Assert.NotNull(program.Info);
             Assert.Equal("true", (string)program.Get("jobs/take?id=" + job.Id)["success"]);
             Assert.Single(program.Get("aircraft/jobs/get"));
-            Record(csv, "Cessna 152 Asobo", samples.Select(s => s + ",1,1,1,1"));
+            Record(csv, flight(job));
             return (program, (long)program.Info["Cash"]);
         }
 
-        /// <summary>The recorded flight of an aircraft titled title: each sample (Header's values after TITLE) held for three requests.</summary>
-        internal static void Record(string csv, string title, IEnumerable<string> samples) =>
-            File.WriteAllLines(csv, new[] { Header }.Concat(samples.SelectMany(s => Enumerable.Repeat(title + "," + s, 3))));
+        /// <summary>The recorded flight: Header, then one row (Header's values) a request.</summary>
+        internal static void Record(string csv, IEnumerable<string> rows) => File.WriteAllLines(csv, new[] { Header }.Concat(rows));
+
+        /// <summary>The rows of an aircraft titled title: each sample (Header's values after TITLE) held for three requests.</summary>
+        internal static IEnumerable<string> Held(string title, IEnumerable<string> samples) => samples.SelectMany(s => Enumerable.Repeat(title + "," + s, 3));
 
         [Fact]
         public void GoodLandingAtArrivalThenEngineOffPaysTheJob()

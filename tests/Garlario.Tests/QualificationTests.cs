@@ -43,13 +43,13 @@ namespace Garlario.Tests
                 // heading, a full circle at one altitude, a touch and go, the final landing at the
                 // test airport and the engines stopped.
                 string at = Invariant($"{test.Latitude},{test.Longitude}");
-                MissionControllerTests.Record(csv, "B-25C Mitchell", new[]
+                MissionControllerTests.Record(csv, MissionControllerTests.Held("B-25C Mitchell", new[]
                 {
                     $"1,{at},1,0,0,1,0,0,0,1,1,1,1,0,TWR", $"1,{at},1,0,0,1,1,0,0,1,1,1,1,0,TWR", $"0,{at},0,1100,100,1,1,0,0,1,1,1,1,0,TWR",
                     $"0,{at},0,1100,100,1,1,0,0,1,1,1,1,3.1416,TWR", $"0,{at},0,3100,100,1,1,0,0,1,1,1,1,3.1416,TWR", $"0,{at},0,3100,100,1,1,0,0,1,1,1,1,0,TWR",
                     $"0,{at},0,3100,100,1,1,0,0,1,1,1,1,3.1416,TWR", $"0,{at},1,0,60,1,1,120,0,1,1,1,1,3.1416,TWR", $"0,{at},0,300,80,1,1,0,0,1,1,1,1,3.1416,TWR",
                     $"0,{at},1,0,60,1,1,100,0,1,1,1,1,3.1416,TWR", $"1,{at},1,0,0,1,0,0,0,1,1,1,1,3.1416,TWR",
-                });
+                }));
                 Assert.NotNull(program.WaitFor("logs/get/all", l => l.ToString().Contains("Qualification passed."), 90));
                 // The test's XP reaches Second Officer, whose ranking window then stays open.
                 Assert.NotNull(program.WaitFor("player/info", p => (string)p["Rank"] == "1", 30));
