@@ -11,6 +11,10 @@ namespace Garlario.Tests
         public static T Field<T>(object owner, string name) =>
             (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
 
+        /// <summary>Clicks control as the user does.</summary>
+        public static void Click(Control control) =>
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
+
         /// <summary>
         /// Runs action on this (UI) thread and presses the named button ("OKButton",
         /// "cancelButton") of the first dialog it opens, or OK where that button isn't offered:

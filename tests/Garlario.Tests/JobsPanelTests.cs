@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Garlario.Core.Model;
 using Garlario.Core.Model.Jobs;
@@ -51,7 +50,7 @@ namespace Garlario.Tests
                 Assert.Equal("LFPG", Dialogs.Field<Label>(Dialogs.Field<MissionBriefing>(view, "missionBrieffing1"), "arrivalLabel").Text);
                 var add = Dialogs.Field<PictureBox>(view, "addJobPictureBox");
                 Assert.True(add.Visible);
-                typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(add, new object[] { EventArgs.Empty });
+                Dialogs.Click(add);
                 for (DateTime until = DateTime.Now.AddSeconds(5); added == Guid.Empty && DateTime.Now < until; Application.DoEvents()) { }
                 Assert.Equal(job.Guid, added);
             }

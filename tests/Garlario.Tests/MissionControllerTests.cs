@@ -64,7 +64,7 @@ namespace Garlario.Tests
             string csv = Path.Combine(GameFolder.Dir, pilotName + ".csv");
             var program = new GameProgram(csv);
             Assert.NotNull(program.Info);
-            Assert.Equal("true", (string)program.Get("jobs/take?id=" + job.Id)["success"]);
+            Assert.Equal("{\"success\":\"true\"}", program.Get("jobs/take?id=" + job.Id).ToString(Newtonsoft.Json.Formatting.None));
             Assert.Single(program.Get("aircraft/jobs/get"));
             Record(csv, flight(job));
             return (program, (long)program.Info["Cash"]);
@@ -76,10 +76,13 @@ namespace Garlario.Tests
         /// <summary>The rows of an aircraft titled title: each sample (Header's values after TITLE) held for three requests.</summary>
         internal static IEnumerable<string> Held(string title, IEnumerable<string> samples) => samples.SelectMany(s => Enumerable.Repeat(title + "," + s, 3));
 
-        [Fact]
-        public void GoodLandingAtArrivalThenEngineOffPaysTheJob()
+        /// <summary>A cargo job, or a passenger job whose passengers board first, paid on a good landing.</summary>
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void GoodLandingAtArrivalThenEngineOffPaysTheJob(bool passengers)
         {
-            (GameProgram program, long cash) = fly("CargoPilot", false, takeoff.Concat(landing).ToArray());
+            (GameProgram program, long cash) = fly(passengers ? "PaxPilot" : "CargoPilot", passengers, takeoff.Concat(landing).ToArray());
             using (program)
             {
                 Assert.NotNull(program.WaitFor("logs/get/all", l => l.ToString().Contains("Payment for mission LFPG > LFPO"), 60));
@@ -114,17 +117,6 @@ namespace Garlario.Tests
                     Environment.SetEnvironmentVariable("GARLARIO_CATALOG_URL", null);
                     server.Kill();
                 }
-            }
-        }
-
-        [Fact]
-        public void PassengersBoardAndAGoodLandingPaysTheJob()
-        {
-            (GameProgram program, long cash) = fly("PaxPilot", true, takeoff.Concat(landing).ToArray());
-            using (program)
-            {
-                Assert.NotNull(program.WaitFor("logs/get/all", l => l.ToString().Contains("Payment for mission LFPG > LFPO"), 60));
-                Assert.True((long)program.Get("player/info")["Cash"] > cash);
             }
         }
 

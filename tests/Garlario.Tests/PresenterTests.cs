@@ -28,9 +28,6 @@ namespace Garlario.Tests
             return player;
         }
 
-        private static void click(Control control) =>
-            typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
-
         [Fact]
         public void CampaignJobOnThePlaneIsBriefedWithItsZoneAsArrival()
         {
@@ -66,9 +63,9 @@ namespace Garlario.Tests
             using (ViewTests.Show(view))
             {
                 presenter.Run();
-                click(Dialogs.Field<PictureBox>(view, "addLinePictureBox"));
+                Dialogs.Click(Dialogs.Field<PictureBox>(view, "addLinePictureBox"));
                 Dialogs.Field<TextBox>(view, "fboArrivalTextBox").Text = "LFPO";
-                click(Dialogs.Field<PictureBox>(view, "validatePictureBox"));
+                Dialogs.Click(Dialogs.Field<PictureBox>(view, "validatePictureBox"));
             }
             FBOLine line = Assert.Single(hub.GetLines());
             Assert.Equal(("LFPO", EJobType.Cargo), (line.Arrival, line.MissionType));

@@ -1,5 +1,4 @@
 using System.Drawing;
-using System.Reflection;
 using System.Windows.Forms;
 using Garlario.Core.Enums;
 using Garlario.Core.Model;
@@ -27,9 +26,6 @@ namespace Garlario.Tests
             app.Setup(a => a.GetSettings()).Returns(new Settings());
         }
 
-        private static T Get<T>(object view, string name) =>
-            (T)view.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view);
-
         internal static Form Show(UserControl panel)
         {
             Form form = new Form { ClientSize = new Size(1440, 900) };
@@ -46,7 +42,7 @@ namespace Garlario.Tests
             ViewLoginPresenter presenter = new ViewLoginPresenter(view, app.Object);
             view.Show();
             Application.DoEvents();
-            Assert.Equal(Player.LoadPlayers().Count == 0, Get<Panel>(view, "newPilotPanel").Visible);
+            Assert.Equal(Player.LoadPlayers().Count == 0, Dialogs.Field<Panel>(view, "newPilotPanel").Visible);
 
             presenter.LoadMainView(7);
             app.Verify(a => a.SetPlayerId(7));
@@ -60,7 +56,7 @@ namespace Garlario.Tests
             var presenter = new ViewLoginPresenter(new ViewLogin(true), app.Object);
             ViewDialogue refusal = Dialogs.Answer("OKButton", () =>
                 presenter.CreatePlayer("NoLicence", 9000, "LFPG", EGamePlayMode.Company, EMsfsVersion.Standard, "avatar_2", 0, "", "", "", false));
-            Assert.StartsWith("Invalid email or key", Get<Label>(refusal, "descriptionLabel").Text);
+            Assert.StartsWith("Invalid email or key", Dialogs.Field<Label>(refusal, "descriptionLabel").Text);
             Assert.DoesNotContain(Player.LoadPlayers(), p => p.Name == "NoLicence");
         }
 
@@ -72,7 +68,7 @@ namespace Garlario.Tests
             presenter.SetSelectedPilot(kept.Id);
             ViewDialogue question = Dialogs.Answer("cancelButton", presenter.RemovePilot);
             Assert.Contains(Player.LoadPlayers(), p => p.Id == kept.Id);
-            Assert.Equal("KeptPilot", Get<Label>(question, "ImageTextLabel").Text);
+            Assert.Equal("KeptPilot", Dialogs.Field<Label>(question, "ImageTextLabel").Text);
         }
 
         [Fact]
@@ -82,13 +78,13 @@ namespace Garlario.Tests
             PanelStorePresenter presenter = new PanelStorePresenter(view, app.Object);
             using (Show(view))
             {
-                Get<TextBox>(view, "emailTextBox").Text = "me@example.org";
-                Get<TextBox>(view, "keyTextBox").Text = "ABCD-1234";
-                Get<Button>(view, "validateButton").PerformClick();
+                Dialogs.Field<TextBox>(view, "emailTextBox").Text = "me@example.org";
+                Dialogs.Field<TextBox>(view, "keyTextBox").Text = "ABCD-1234";
+                Dialogs.Field<Button>(view, "validateButton").PerformClick();
                 app.Verify(a => a.ActivateKey("me@example.org", "ABCD-1234"));
 
                 presenter.ActivateAirlineUI(true);
-                Assert.Equal("Activated", Get<Label>(view, "airlineStatusLabel").Text);
+                Assert.Equal("Activated", Dialogs.Field<Label>(view, "airlineStatusLabel").Text);
             }
         }
 
@@ -100,9 +96,9 @@ namespace Garlario.Tests
             using (Show(view))
             {
                 presenter.LoadSettings(new Settings { ToolTip = true, Autofuel = true, EventProba = 0.1, FailureProba = 0.2, CommunityFolder = "C:\\Community" });
-                Assert.True(Get<CheckBox>(view, "autofuelCheckBox").Checked);
+                Assert.True(Dialogs.Field<CheckBox>(view, "autofuelCheckBox").Checked);
 
-                Get<Button>(view, "saveButton").PerformClick();
+                Dialogs.Field<Button>(view, "saveButton").PerformClick();
                 app.Verify(a => a.UpdateSettings(true, false, false, false, false, true, false, 0.1, 0.2, "C:\\Community", It.IsAny<string>(), false, It.IsAny<string>(), It.IsAny<string>()));
             }
         }
@@ -115,7 +111,7 @@ namespace Garlario.Tests
             using (Show(view))
             {
                 view.Visible = true;
-                Assert.Equal(QualificationsMarket.GetAllQualificationMarket().Count, Get<ListBox>(view, "qualificationListBox").Items.Count);
+                Assert.Equal(QualificationsMarket.GetAllQualificationMarket().Count, Dialogs.Field<ListBox>(view, "qualificationListBox").Items.Count);
             }
         }
 
@@ -126,8 +122,8 @@ namespace Garlario.Tests
             new PanelPlaneMarketPresenter(view, app.Object);
             using (Show(view))
             {
-                Get<TextBox>(view, "icaoTextBox").Text = "QQ9Q";
-                Get<Button>(view, "searchButton").PerformClick();
+                Dialogs.Field<TextBox>(view, "icaoTextBox").Text = "QQ9Q";
+                Dialogs.Field<Button>(view, "searchButton").PerformClick();
                 app.Verify(a => a.showDialogBox("Aircraft Market", "Invalid ICAO", "", "", It.IsAny<EDialogueType>()));
             }
         }
@@ -139,9 +135,9 @@ namespace Garlario.Tests
             new PanelGoodMarkerPresenter(view, app.Object);
             using (Show(view))
             {
-                Get<TextBox>(view, "icaoTextBox").Text = "QQ9Q";
-                Get<TextBox>(view, "compareTextBox").Text = "QQ8Q";
-                Get<Button>(view, "searchMarketButton").PerformClick();
+                Dialogs.Field<TextBox>(view, "icaoTextBox").Text = "QQ9Q";
+                Dialogs.Field<TextBox>(view, "compareTextBox").Text = "QQ8Q";
+                Dialogs.Field<Button>(view, "searchMarketButton").PerformClick();
                 app.Verify(a => a.showDialogBox("Goods Market", "Invalid ICAO", "", "", It.IsAny<EDialogueType>()));
             }
         }
@@ -154,8 +150,8 @@ namespace Garlario.Tests
             using (Show(view))
             {
                 presenter.ShowPilotInfos(player);
-                Assert.StartsWith("ACE", Get<Label>(view, "pilotNameLabel").Text);
-                Assert.Equal(3, Get<NumericUpDown>(view, "avatarNumericUpDown").Value);
+                Assert.StartsWith("ACE", Dialogs.Field<Label>(view, "pilotNameLabel").Text);
+                Assert.Equal(3, Dialogs.Field<NumericUpDown>(view, "avatarNumericUpDown").Value);
             }
         }
     }
