@@ -1,0 +1,58 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SQLite;
+using System.IO;
+using Garlario.Core.Enums;
+using Garlario.Core.Model;
+using Garlario.Core.Model.Jobs;
+using Xunit;
+
+namespace Garlario.Tests
+{
+    /// <summary>
+    /// A hired pilot flies a job through the program's own AI flight. The game database holds what
+    /// the hired-pilots licence grants (a Company profile, AI pilot 1 hired at LFPG) and what the
+    /// plane slider's fly button (PanelStaffPresenter.FlyAiPilotJobs) then writes for his plane's
+    /// LFPG > LFPO job, launched an hour before the start: StartAiThread finds the flight landed,
+    /// and EvaluateAiPilotFlight pays the job and writes the staff log row.
+    /// </summary>
+    public class AiPilotTests
+    {
+        [Fact]
+        public void HiredPilotsFlightLandedWhileTheProgramWasClosedIsPaidAndLogged()
+        {
+            Player boss = GameProgram.DefaultPilot("AiBoss", "LFPG");
+            boss.ProfilMode = EGamePlayMode.Company;
+            boss.Save();
+            DateTime launched = DateTime.Now.AddHours(-1);
+            var hired = new StaffPilot { DateHiring = launched, DateLastUpdate = launched, OwnerId = boss.Id, PilotAIId = 1, Location = "LFPG", Health = 100, Status = EStaffPilotStatus.Flying, HealthDelay = true };
+            hired.Add();
+            var plane = new Plane(new Livery(9000)) { AirportIcao = "LFPG", Owner = boss.Id, Status = EPlaneStatus.Airborne };
+            plane.Add();
+            hired.ChangePlane(plane.Id);
+            Job job = new JobCargo(Airport.GetAirport("LFPG", false), new List<Airport> { Airport.GetAirport("LFPO", false) }, plane);
+            job.Create();
+            plane.TakeJob(job.Id);
+            new AiPilotFlight { AircraftId = plane.Id, AiPilotId = hired.Id, JobId = job.Id, OwnerId = boss.Id, DateDeparture = launched, LastFlyStatusUpdate = launched,
+                CurrentLat = job.DepartureLocation.Latitude, CurrentLon = job.DepartureLocation.Longitude, FlyStatus = EAiFlightStatus.Loading }.Create();
+
+            using (var program = new GameProgram())
+            {
+                // The job's reward, less the fees at LFPO.
+                Assert.NotNull(program.WaitFor("player/info", i => (long)i["Cash"] > boss.Cash, 60));
+                using (var db = new SQLiteConnection("Data Source=" + Path.Combine(program.Folder, "std.bin")))
+                {
+                    db.Open();
+                    using (var log = new SQLiteCommand("SELECT departure, destination, pay, info FROM aipilotflightlog", db).ExecuteReader())
+                    {
+                        Assert.True(log.Read());
+                        Assert.Equal(("LFPG", "LFPO", (long)job.Reward), (log.GetString(0), log.GetString(1), log.GetInt64(2)));
+                        Assert.Contains("Job Cargo: ", log.GetString(3));
+                        Assert.False(log.Read());
+                    }
+                    Assert.Equal(0L, new SQLiteCommand("SELECT COUNT(*) FROM aipilotflight", db).ExecuteScalar());
+                }
+            }
+        }
+    }
+}
