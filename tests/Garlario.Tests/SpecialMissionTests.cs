@@ -23,9 +23,10 @@ namespace Garlario.Tests
 
         public void Dispose() => Environment.SetEnvironmentVariable("GARLARIO_CATALOG_URL", null);
 
-        /// <summary>A job of that type that the game generates at LFPN for the pilot's plane, 10 to 50 NM out.</summary>
+        /// <summary>A job of that type that the game generates at LFPN for the pilot's plane, 10 to 50 NM out, and that the plane can carry.</summary>
         private static Func<Player, Job> generated(EJobType type, ERank rank) =>
-            pilot => Job.GenerateJobs(type, 10, 50, Airport.GetAirport("LFPN", false), pilot.Plane, rank, new Settings(pilot.Id), new List<Job>()).Result.First();
+            pilot => Job.GenerateJobs(type, 10, 50, Airport.GetAirport("LFPN", false), pilot.Plane, rank, new Settings(pilot.Id), new List<Job>()).Result
+                .First(job => job.Weight <= pilot.Plane.GetRemainingPayloadCapacity(false));
 
         /// <summary>One sample: parking brake, position, feet above ground (0: on the ground), knots, engine, touchdown fpm.</summary>
         private static string at(string title, double lat, double lon, int agl, int knots, int brake = 0, int engine = 1, int touchdown = 0) =>
