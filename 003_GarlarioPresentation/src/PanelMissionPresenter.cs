@@ -382,13 +382,13 @@ namespace Garlario.Presentation
             }
             // AirlineId -1 marks jobs downloaded from the shared pool (set in GetOnlineJobsAsync).
             // For these, the owner is fetched without awaiting, and the livery image is looked up
-            // from AircraftType, which here carries a livery id.
+            // from AircraftType, which here carries a livery id: 0 (General) when no plane is shared.
             if (jobSelected.AirlineId == -1)
             {
                 GetOnlineJobOwnerAsync(jobSelected);
                 Bitmap img = null;
                 string label = "none";
-                if (jobSelected.AircraftType != EAircraftType.Unknown)
+                if (jobSelected.AircraftType != EAircraftType.General)
                 {
                     Livery liv = new Livery((int)jobSelected.AircraftType);
                     img = Livery.GetLiveryImage(liv.Name);
