@@ -382,9 +382,7 @@ namespace Garlario
                                 else if (test.Last().ID > Updater.getCurrentNewsVersion())
                                 {
                                     NotifyIcon(version2.Title, version2.Link, "info", 100);
-                                    // The badge count is the whole list length, and it is added
-                                    // once for each ordinary entry notified.
-                                    this.headerPresenter.NotificateNews(test.Count);
+                                    this.headerPresenter.NotificateNews(1);
                                 }
                             }
                             // Storing the last ID means the same news is not notified again on the

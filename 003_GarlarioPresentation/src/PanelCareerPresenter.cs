@@ -87,8 +87,6 @@ namespace Garlario.Presentation
             var toDate = DateTime.Now;
             var fromDate = DateTime.Now;
 
-            // Unlike the mission and reward stats, there is no "All" branch here, so "All" falls
-            // through to an empty range.
             if (dateType == "Last day")
             {
                 fromDate = DateTime.Now.AddHours(-24);
@@ -100,6 +98,10 @@ namespace Garlario.Presentation
             else if (dateType == "Last month")
             {
                 fromDate = DateTime.Now.AddHours(-24 * 30);
+            }
+            else if (dateType == "All")
+            {
+                fromDate = DateTime.Now.AddYears(-20);
             }
 
 
@@ -209,9 +211,11 @@ namespace Garlario.Presentation
             {
                 fromDate = DateTime.Now.AddHours(-24 * 30);
             }
+            else if (dateType == "All")
+            {
+                fromDate = DateTime.Now.AddYears(-20);
+            }
 
-            // "All" has no branch here either, so it yields an empty range rather than every
-            // flight.
             List<int> mostFlownPlanes = FlightLog.GetMostUsedPlanesByLimitBetween2Dates(toDate, fromDate, _appController.GetPlayer().Id, 10);
             List<Plane> mostFlownPlanesPlane = new List<Plane>();
             List<int> planeCount = new List<int>();
@@ -245,6 +249,10 @@ namespace Garlario.Presentation
             else if (dateType == "Last month")
             {
                 fromDate = DateTime.Now.AddHours(-24 * 30);
+            }
+            else if (dateType == "All")
+            {
+                fromDate = DateTime.Now.AddYears(-20);
             }
 
             List<FlightLog> flightLogsList = FlightLog.GetFlightsLogsBetween2Dates(toDate, fromDate, _appController.GetPlayer().Id);
@@ -284,6 +292,10 @@ namespace Garlario.Presentation
             else if (dateType == "Last month")
             {
                 fromDate = DateTime.Now.AddHours(-24 * 30);
+            }
+            else if (dateType == "All")
+            {
+                fromDate = DateTime.Now.AddYears(-20);
             }
             List<FlightLog> flightLogsList = FlightLog.GetFlightsLogsBetween2Dates(toDate, fromDate, _appController.GetPlayer().Id);
           

@@ -71,5 +71,23 @@ namespace Garlario.Tests
             Assert.Equal(("LFPO", EJobType.Cargo), (line.Arrival, line.MissionType));
             app.Verify(a => a.GetJobsFBO(player.Plane));
         }
+
+        /// <summary>The Career panel opens on "All", which reaches a flight of two months ago.</summary>
+        [Fact]
+        public void CareerAllPeriodShowsAnOldFlight()
+        {
+            Player player = pilot("AllPilot", "LFPO");
+            new FlightLog { Date = DateTime.Now.AddDays(-60), Departure = "LFPG", Arrival = "LFPO", FlyDistance = 12, FlyTime = 90, OwnerId = player.Id, PlaneId = player.Plane.Id, LandingFPM = 120 }.Add();
+
+            CareerPanel view = new CareerPanel();
+            new PanelCareerPresenter(view, app.Object);
+            using (ViewTests.Show(view))
+            {
+                Assert.StartsWith("Landings: 1 ", Dialogs.Field<Label>(view, "landingLabel").Text);
+                Assert.Equal("Flight time: 01h30", Dialogs.Field<Label>(view, "flyTimeLabel").Text);
+                Assert.Equal("Distance: 12 nm", Dialogs.Field<Label>(view, "flyDistanceLabel").Text);
+                Assert.Equal("Cessna 152 Asobo: 1", Dialogs.Field<Label>(view, "mostFlownPlanesLabel").Text);
+            }
+        }
     }
 }

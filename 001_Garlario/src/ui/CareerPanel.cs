@@ -80,7 +80,7 @@ namespace Garlario.ui.panels
                 return;
             }
             pilotNameLabel.Text = pilot.Name + " - " + pilot.Rank + " - " + pilot.Location;
-            pilotInfoLabel.Text = "Flight time: " + Math.Round(pilot.TotalFlyTime, 1) + " h   XP: " + pilot.Xp + "   Reputation: " + Math.Round(pilot.Reputation, 1)
+            pilotInfoLabel.Text = "Flight time: " + Convertion.MinutesToString(pilot.TotalFlyTime) + "   XP: " + pilot.Xp + "   Reputation: " + Math.Round(pilot.Reputation, 1)
                 + "\r\nJobs succeeded: " + pilot.NbrMissionSucces + "   failed: " + pilot.NbrMissionFail + "   crashes: " + pilot.NbrCrash
                 + "\r\nPassengers: " + pilot.TotalPassengers + "   Cargo: " + pilot.TotalCargoWeight + " lbs   Best reward: " + Convertion.NumberToStringDollar(pilot.BestReward);
             avatarPictureBox.Image = (Bitmap)Properties.Resources.ResourceManager.GetObject(pilot.Avatar);
@@ -105,7 +105,7 @@ namespace Garlario.ui.panels
 
         public void setFlyTimStats(List<FlightLog> flightsLog)
         {
-            flyTimeLabel.Text = "Flight time: " + Math.Round(flightsLog.Sum(f => f.FlyTime), 1) + " h";
+            flyTimeLabel.Text = "Flight time: " + Convertion.MinutesToString(flightsLog.Sum(f => f.FlyTime));
         }
 
         public void setFlyDistanceStats(List<FlightLog> flightsLog)
