@@ -1180,7 +1180,7 @@ namespace Garlario.Presentation
                     plane.Status = EPlaneStatus.Ghost;
                     plane.Save();
 
-                    _appController.ChangePlanePilot(plane.Id, ECrewType.Player, 0);
+                    _appController.ChangePlanePilot(plane.Id, ECrewType.Empty, 0);
 
                     _appController.LoadHangar();
                     _appController.RefreshSliderPlane();
@@ -1261,7 +1261,7 @@ namespace Garlario.Presentation
                     plane.Status = EPlaneStatus.Ghost;
                     plane.Save();
 
-                    _appController.ChangePlanePilot(plane.Id, ECrewType.Player, 0);
+                    _appController.ChangePlanePilot(plane.Id, ECrewType.Empty, 0);
 
                     _appController.LoadHangar();
                     _appController.RefreshSliderPlane();

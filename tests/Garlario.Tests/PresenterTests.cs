@@ -47,6 +47,19 @@ namespace Garlario.Tests
         }
 
         [Fact]
+        public void SoldPlaneIsLeftWithNoPilot()
+        {
+            Player player = pilot("SellerPilot", "LFPO");
+            app.Setup(a => a.GetCurrentPlane()).Returns(player.Plane);
+
+            HangarPanel view = new HangarPanel();
+            new PanelHangarPresenter(view, app.Object);
+            using (ViewTests.Show(view))
+                Dialogs.Answer("OKButton", () => Dialogs.Click(Dialogs.Field<PictureBox>(view, "SellPlanePictureBox")));
+            app.Verify(a => a.ChangePlanePilot(player.Plane.Id, ECrewType.Empty, 0));
+        }
+
+        [Fact]
         public void LineAddedBetweenTwoRentedHubsIsSavedAndRefreshesTheJobs()
         {
             Player player = pilot("HubPilot", "LFPG");

@@ -268,7 +268,7 @@ namespace Garlario.ui.panels
             {
                 Cargo cargo = cargos.Find(c => c.Good.Name == item.Name);
                 if (cargo != null)
-                    _presenter.SellGoods(item.Id, (int)quantityNumericUpDown.Value, cargo.Id);
+                    _presenter.SellGoods(item.Id, Math.Min((int)quantityNumericUpDown.Value, cargo.Quantity), cargo.Id);
             }
         }
 
