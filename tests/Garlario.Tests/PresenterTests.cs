@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using Garlario.Core.Enums;
 using Garlario.Core.Model;
@@ -47,10 +48,10 @@ namespace Garlario.Tests
         }
 
         [Fact]
-        public void LineAddedBetweenTwoRentedHubsIsSavedAndRefreshesTheJobs()
+        public void LineAddedBetweenTwoRentedHubsIsSavedShownAndRefreshesTheJobs()
         {
             Player player = pilot("HubPilot", "LFPG");
-            new Airline("Hub Air", "", player.Id);
+            new Airline("Hub Air", "airline_logo_1", player.Id);
             int airlineId = player.GetAirline().Id;
             new FBO { ICAO = "LFPO", AirlineID = airlineId, LastPay = DateTime.Now }.Create();
             new FBO { ICAO = "LFPG", AirlineID = airlineId, LastPay = DateTime.Now }.Create();
@@ -60,12 +61,17 @@ namespace Garlario.Tests
 
             AirlinePanel view = new AirlinePanel();
             PanelAirlinePresenter presenter = new PanelAirlinePresenter(view, app.Object);
+            app.Setup(a => a.GetInformationBoxList()).Returns(new List<InformationBox>());
+            // As ApplicationController.FBOChanged shows the hub's lines.
+            app.Setup(a => a.FBOChanged(It.IsAny<FBO>())).Callback<FBO>(presenter.ShowFBOLines);
             using (ViewTests.Show(view))
             {
                 presenter.Run();
                 Dialogs.Click(Dialogs.Field<PictureBox>(view, "addLinePictureBox"));
                 Dialogs.Field<TextBox>(view, "fboArrivalTextBox").Text = "LFPO";
                 Dialogs.Click(Dialogs.Field<PictureBox>(view, "validatePictureBox"));
+                // The hub's first line, in the lines grid that was bound while empty.
+                Assert.Equal(" Arr: LFPO", Dialogs.Field<DataGridView>(view, "linesDatagridview").Rows[0].Cells[2].Value);
             }
             FBOLine line = Assert.Single(hub.GetLines());
             Assert.Equal(("LFPO", EJobType.Cargo), (line.Arrival, line.MissionType));

@@ -184,8 +184,8 @@ namespace Garlario.ui.panels
 
 
 
-        private BindingSource bindingSource = new BindingSource();
-        private BindingSource bindingSourceJS = new BindingSource();
+        private BindingSource bindingSource = new BindingSource { DataSource = typeof(ItemFBOLine) };
+        private BindingSource bindingSourceJS = new BindingSource { DataSource = typeof(ItemJobShared) };
         private List<ItemJobShared> unfilteredJobs = new List<ItemJobShared>();
 
         private int currentLogo = 1;

@@ -29,7 +29,7 @@ namespace Garlario.ui.panels {
         private readonly BindingSource jobsBindingSource = new BindingSource();
         private readonly BindingSource logsBindingSource = new BindingSource();
 
-        private readonly BindingSource cabinBindingSource = new BindingSource();
+        private readonly BindingSource cabinBindingSource = new BindingSource { DataSource = typeof(ItemPax) };
         private List<Log> logs = new List<Log>();
 
         private bool mapSat = true;

@@ -24,7 +24,7 @@ namespace Garlario.ui.panels
     {
         #region variables
         IPanelHangarPresenter _presenter;
-        private BindingSource bindingSource = new BindingSource();
+        private BindingSource bindingSource = new BindingSource { DataSource = typeof(ItemJob) };
         EMaintenancePanelMode maintenancePanelMode;
         string sortColumn = "";
         bool sortAscending = true;

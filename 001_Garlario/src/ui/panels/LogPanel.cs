@@ -39,8 +39,8 @@ namespace Garlario.ui.panels
         }
         public ui.components.GMAP GMap { get { return gmap1; } }
         
-        BindingSource flightLogBindingSource = new BindingSource();
-        BindingSource jobLogBindingSource = new BindingSource();
+        BindingSource flightLogBindingSource = new BindingSource { DataSource = typeof(ItemFlightsLog) };
+        BindingSource jobLogBindingSource = new BindingSource { DataSource = typeof(ItemJobLog) };
         /// <summary>
         /// Shared by both sortByColumn and sortByColumnJobLog, so the last column sorted in either
         /// grid decides whether the next click on a column toggles direction or restarts at

@@ -45,11 +45,11 @@ namespace Garlario.ui.panels
 
         public ui.components.GMAP GMap => gmap1;
 
-        private BindingSource bindingSourcePilotLogs = new BindingSource();
+        private BindingSource bindingSourcePilotLogs = new BindingSource { DataSource = typeof(ItemRentJob) };
 
-        private BindingSource bindingSourceManagerLogs = new BindingSource();
+        private BindingSource bindingSourceManagerLogs = new BindingSource { DataSource = typeof(ItemManagerLog) };
 
-        private BindingSource bindingSourceFALogs = new BindingSource();
+        private BindingSource bindingSourceFALogs = new BindingSource { DataSource = typeof(ItemFALog) };
 
         int selectedStaffPilotId;
         int selectedStaffManagerId;
