@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Net;
 using System.Net.Http;
 using System.Net.Sockets;
@@ -27,6 +28,9 @@ namespace Garlario.Tests
             server.Start(18080);
             try
             {
+                // Start listens on a thread of its own: wait until the port takes connections.
+                for (int i = 0; i < 50 && !System.Net.NetworkInformation.IPGlobalProperties.GetIPGlobalProperties().GetActiveTcpListeners().Any(l => l.Port == 18080); i++)
+                    System.Threading.Thread.Sleep(100);
                 using (var client = new HttpClient { Timeout = System.TimeSpan.FromSeconds(10) })
                 {
                     // The server closes each connection after one answer.
