@@ -512,9 +512,11 @@ namespace Garlario
             qualificationPresenter.GetQualificationMarket();
             airlinePresenter.ResetHubInfos();
             this.manageLicense();
-            // Liner and Employee profiles reload the FBO list without the flag and fill in the
-            // airline info. Other modes show the panel for creating a new airline.
-            if (player.ProfilMode == EGamePlayMode.Liner || player.ProfilMode == EGamePlayMode.Employee)
+            // The panel for creating a new airline is shown, and Company and PracticeMode profiles,
+            // the ones that hold an airline, reload the FBO list without the flag and fill in the
+            // airline info, which hides that panel when they have one.
+            this.airlinePresenter.ShowNewAirlinePanel();
+            if (player.ProfilMode == EGamePlayMode.Company || player.ProfilMode == EGamePlayMode.PracticeMode)
             {
                 this.fboPresenter.ReloadFBO(false);
                 this.fboPresenter.Run();
@@ -523,7 +525,6 @@ namespace Garlario
             else
             {
                 this.fboPresenter.Run();
-                this.airlinePresenter.ShowNewAirlinePanel();
             }
             this.missionPresenter.SetRunwayFilters(settings);
             // Workers never have a wreck on the map. For them the icon is removed instead of being

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using Garlario.Core.Enums;
 using Garlario.Core.Model;
@@ -70,6 +71,24 @@ namespace Garlario.Tests
             FBOLine line = Assert.Single(hub.GetLines());
             Assert.Equal(("LFPO", EJobType.Cargo), (line.Arrival, line.MissionType));
             app.Verify(a => a.GetJobsFBO(player.Plane));
+        }
+
+        /// <summary>A pilot with no airline is offered the creation panel; the airline he creates hides it.</summary>
+        [Fact]
+        public void NoAirlineShowsTheCreationPanelAndTheNewAirlineHidesIt()
+        {
+            pilot("NewAirlinePilot", "LFPG");
+            app.Setup(a => a.GetInformationBoxList()).Returns(new List<InformationBox>());
+            AirlinePanel view = new AirlinePanel();
+            new PanelAirlinePresenter(view, app.Object);
+            using (ViewTests.Show(view))
+            {
+                Panel creation = Dialogs.Field<Panel>(view, "newAirlinePanel");
+                Assert.True(creation.Visible);
+                Dialogs.Field<TextBox>(view, "airlineNameTextBox").Text = "Rule Air";
+                Dialogs.Click(Dialogs.Field<PictureBox>(view, "validateNewAirlinePictureBox"));
+                Assert.False(creation.Visible);
+            }
         }
     }
 }

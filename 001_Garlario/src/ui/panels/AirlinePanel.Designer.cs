@@ -918,7 +918,6 @@ namespace Garlario.ui.panels
             this.newAirlinePanel.Controls.Add(this.nextModePictureBox);
             this.newAirlinePanel.Controls.Add(this.validateNewAirlinePictureBox);
             this.newAirlinePanel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(46)))), ((int)(((byte)(50)))));
-            this.newAirlinePanel.Visible = false;
             this.newAirlinePanel.Location = new System.Drawing.Point(150, 100);
             this.newAirlinePanel.Name = "newAirlinePanel";
             this.newAirlinePanel.Size = new System.Drawing.Size(340, 260);
