@@ -512,19 +512,16 @@ namespace Garlario
             qualificationPresenter.GetQualificationMarket();
             airlinePresenter.ResetHubInfos();
             this.manageLicense();
-            // The panel for creating a new airline is shown, and Company and PracticeMode profiles,
-            // the ones that hold an airline, reload the FBO list without the flag and fill in the
-            // airline info, which hides that panel when they have one.
+            // The FBO list is reloaded without the flag (emptied for a profile without an airline)
+            // and the panel for creating a new airline is shown. Company and PracticeMode profiles,
+            // the ones that hold an airline, fill in the airline info, which hides that panel when
+            // they have one.
+            this.fboPresenter.ReloadFBO(false);
+            this.fboPresenter.Run();
             this.airlinePresenter.ShowNewAirlinePanel();
             if (player.ProfilMode == EGamePlayMode.Company || player.ProfilMode == EGamePlayMode.PracticeMode)
             {
-                this.fboPresenter.ReloadFBO(false);
-                this.fboPresenter.Run();
                 this.SetAirlineInfos();
-            }
-            else
-            {
-                this.fboPresenter.Run();
             }
             this.missionPresenter.SetRunwayFilters(settings);
             // Workers never have a wreck on the map. For them the icon is removed instead of being
