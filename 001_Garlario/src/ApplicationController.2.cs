@@ -510,18 +510,16 @@ namespace Garlario
             qualificationPresenter.GetQualificationMarket();
             airlinePresenter.ResetHubInfos();
             this.manageLicense();
-            // Liner and Employee profiles reload the FBO list without the flag and fill in the
-            // airline info. Other modes show the panel for creating a new airline.
-            if (player.ProfilMode == EGamePlayMode.Liner || player.ProfilMode == EGamePlayMode.Employee)
+            // The FBO list is reloaded without the flag (emptied for a profile without an airline)
+            // and the panel for creating a new airline is shown. Company and PracticeMode profiles,
+            // the ones that hold an airline, fill in the airline info, which hides that panel when
+            // they have one.
+            this.fboPresenter.ReloadFBO(false);
+            this.fboPresenter.Run();
+            this.airlinePresenter.ShowNewAirlinePanel();
+            if (player.ProfilMode == EGamePlayMode.Company || player.ProfilMode == EGamePlayMode.PracticeMode)
             {
-                this.fboPresenter.ReloadFBO(false);
-                this.fboPresenter.Run();
                 this.SetAirlineInfos();
-            }
-            else
-            {
-                this.fboPresenter.Run();
-                this.airlinePresenter.ShowNewAirlinePanel();
             }
             this.missionPresenter.SetRunwayFilters(settings);
             // Workers never have a wreck on the map. For them the icon is removed instead of being

@@ -108,5 +108,23 @@ namespace Garlario.Tests
                 Assert.Equal("Cessna 152 Asobo: 1", Dialogs.Field<Label>(view, "mostFlownPlanesLabel").Text);
             }
         }
+
+        /// <summary>A pilot with no airline is offered the creation panel; the airline he creates hides it.</summary>
+        [Fact]
+        public void NoAirlineShowsTheCreationPanelAndTheNewAirlineHidesIt()
+        {
+            pilot("NewAirlinePilot", "LFPG");
+            app.Setup(a => a.GetInformationBoxList()).Returns(new List<InformationBox>());
+            AirlinePanel view = new AirlinePanel();
+            new PanelAirlinePresenter(view, app.Object);
+            using (ViewTests.Show(view))
+            {
+                Panel creation = Dialogs.Field<Panel>(view, "newAirlinePanel");
+                Assert.True(creation.Visible);
+                Dialogs.Field<TextBox>(view, "airlineNameTextBox").Text = "Rule Air";
+                Dialogs.Click(Dialogs.Field<PictureBox>(view, "validateNewAirlinePictureBox"));
+                Assert.False(creation.Visible);
+            }
+        }
     }
 }
