@@ -86,8 +86,8 @@ namespace Garlario.Tests
             using (program)
             {
                 Assert.NotNull(program.WaitFor("logs/get/all", l => l.ToString().Contains("Payment for mission LFPG > LFPO"), 60));
-                Assert.True((long)program.Get("player/info")["Cash"] > cash);
-                Assert.Empty(program.Get("aircraft/jobs/get"));
+                Assert.NotNull(program.WaitFor("player/info", i => (long)i["Cash"] > cash, 30));
+                Assert.NotNull(program.WaitFor("aircraft/jobs/get", j => !j.HasValues, 30));
             }
         }
 

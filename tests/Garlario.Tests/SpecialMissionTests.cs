@@ -67,7 +67,7 @@ namespace Garlario.Tests
             {
                 Assert.NotNull(program.WaitFor("logs/get/all", l => l.ToString().Contains("Parachuting completed, you can land where you want."), 120));
                 Assert.NotNull(program.WaitFor("logs/get/all", l => l.ToString().Contains("Payment for mission LFPN > DZ"), 60));
-                Assert.True((long)program.Get("player/info")["Cash"] > cash);
+                Assert.NotNull(program.WaitFor("player/info", i => (long)i["Cash"] > cash, 30));
             }
         }
 
@@ -97,7 +97,7 @@ namespace Garlario.Tests
                 Assert.InRange(Geolocation.GetDistanceInNM(zone, new Location((double)survivors["Latitude"], (double)survivors["Longitude"])), 1, 3);
                 Assert.Contains("Survivors found", program.Get("logs/get/all").ToString());
                 Assert.NotNull(program.WaitFor("logs/get/all", l => l.ToString().Contains("Payment for mission LFPN > SZ"), 60));
-                Assert.True((long)program.Get("player/info")["Cash"] > cash);
+                Assert.NotNull(program.WaitFor("player/info", i => (long)i["Cash"] > cash, 30));
             }
         }
 
@@ -125,7 +125,7 @@ namespace Garlario.Tests
             {
                 Assert.NotNull(program.WaitFor("logs/get/all", l => l.ToString().Contains("Intruder identified, sending info to authorities"), 120));
                 Assert.NotNull(program.WaitFor("logs/get/all", l => l.ToString().Contains("Payment for mission LFPN > Interception point"), 60));
-                Assert.True((long)program.Get("player/info")["Cash"] > cash);
+                Assert.NotNull(program.WaitFor("player/info", i => (long)i["Cash"] > cash, 30));
             }
         }
     }
