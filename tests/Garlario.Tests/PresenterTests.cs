@@ -126,5 +126,23 @@ namespace Garlario.Tests
                 Assert.False(creation.Visible);
             }
         }
+
+        /// <summary>Each tip's "Don't show this message again" keeps that panel's own tip closed.</summary>
+        [Fact]
+        public void NeverShowAgainIsStoredForThePanelItCloses()
+        {
+            pilot("TipPilot", "LFPO");
+            FreelancePanel freelance = new FreelancePanel();
+            new PanelFreelancePresenter(freelance, app.Object);
+            StaffPanel staff = new StaffPanel();
+            new PanelStaffPresenter(staff, app.Object);
+            AirlinePanel airline = new AirlinePanel();
+            new PanelAirlinePresenter(airline, app.Object);
+            foreach (UserControl view in new UserControl[] { freelance, staff, airline })
+                Dialogs.Field<CheckBox>(view, "neverShowAgaincheckBox").Checked = true;
+            app.Verify(a => a.SetInformationBoxList(EPanel.Freelance, true, true));
+            app.Verify(a => a.SetInformationBoxList(EPanel.Staff, true, true));
+            app.Verify(a => a.SetInformationBoxList(EPanel.Airline, true, true));
+        }
     }
 }

@@ -108,7 +108,7 @@ namespace Garlario.ui.panels
 
         public void neverShowAgaincheckBoxChanged(bool status)
         {
-            _presenter.SetInformationBoxList(EPanel.Mission, status);
+            _presenter.SetInformationBoxList(EPanel.Airline, status);
         }
 
         public void ShowInformationBox()

@@ -529,7 +529,7 @@ namespace Garlario.ui.panels
 
         public void neverShowAgaincheckBoxChanged(bool status)
         {
-            _presenter.SetInformationBoxList(EPanel.Mission, status);
+            _presenter.SetInformationBoxList(EPanel.Freelance, status);
         }
 
         private void FreelancePanel_Load(object sender, EventArgs e)
@@ -546,7 +546,7 @@ namespace Garlario.ui.panels
                 var InformationBoxList = _presenter.GetInformationBoxList();
 
                 foreach (var box in InformationBoxList)
-                    if (box.Panel == EPanel.Mission)
+                    if (box.Panel == EPanel.Freelance)
                         if (box.NeverShowAgain)
                             informationPanel.Visible = false;
             }

@@ -156,12 +156,12 @@ namespace Garlario.ui.panels
         }
 
         /// <summary>
-        /// Stores the "never show again" state for the information box under the MAINTENANCE panel
+        /// Stores the "never show again" state for the information box under the Staff panel
         /// key.
         /// </summary>
         public void neverShowAgaincheckBoxChanged(bool status)
         {
-            _presenter.SetInformationBoxList(EPanel.Hangar, status);
+            _presenter.SetInformationBoxList(EPanel.Staff, status);
         }
 
         public void ActivateManagers(bool activate)
