@@ -282,6 +282,7 @@ namespace Garlario
                                     // Partial sale: the cargo keeps the unsold remainder and is
                                     // saved in place, not removed.
                                     cargo.Quantity = cargo.Quantity - marketGood.Quantity;
+                                    cargo.Totalweight = (int)Math.Round((cargo.Quantity * cargo.Good.Unitweight));
                                     cargo.Save();
 
                                     _appController.GetPlayer().Cash += Convert.ToInt32(marketGood.Quantity * marketGood.UnitPrice);
@@ -600,7 +601,7 @@ namespace Garlario
 
         private byte[] getAircraftCargos()
         {
-            if (_appController.GetPlayer().Plane != null)
+            if (_appController.GetPlayer() != null && _appController.GetPlayer().Plane != null)
             {
                 return enc.GetBytes(JsonConvert.SerializeObject(_appController.GetPlayer().Plane.GetCargos()));
             }
@@ -609,7 +610,7 @@ namespace Garlario
 
         private byte[] getAircraftJobs()
         {
-            if (_appController.GetPlayer().Plane != null)
+            if (_appController.GetPlayer() != null && _appController.GetPlayer().Plane != null)
             {
                 return enc.GetBytes(JsonConvert.SerializeObject(_appController.GetPlayer().Plane.GetJobs()));
             }
@@ -768,7 +769,7 @@ namespace Garlario
         private byte[] getJobs(string querystring)
         {
             //default param values
-            if(_appController.GetPlayer().Plane != null)
+            if(_appController.GetPlayer() != null && _appController.GetPlayer().Plane != null)
             {
                 ERunwayType runway = ERunwayType.Soft;
                 bool light = false;
@@ -1110,7 +1111,7 @@ namespace Garlario
        
         private byte[] getAircraftStatus()
         {
-            if(_appController.GetPlayer().Plane != null)
+            if(_appController.GetPlayer() != null && _appController.GetPlayer().Plane != null)
             {
                 return enc.GetBytes(JsonConvert.SerializeObject(_appController.GetPlayer().Plane));
             }
@@ -1129,7 +1130,7 @@ namespace Garlario
             {
                 return enc.GetBytes(JsonConvert.SerializeObject(new List<JobTarget> { new JobTarget(_appController.GetFreelanceJob()) }));
 
-            }else if (_appController.GetPlayer().Plane != null)
+            }else if (_appController.GetPlayer() != null && _appController.GetPlayer().Plane != null)
             {
                 List<JobTarget> jobTargets = new List<JobTarget>();
                 foreach(Job j in _appController.GetPlayer().Plane.GetJobs())
