@@ -886,7 +886,7 @@ namespace Garlario
                 {
                     // The player's own plane can be loaded only with the engines off, unless the
                     // call comes from the api.
-                    if (currentPlane.Id == player.Plane.Id)
+                    if (player.Plane != null && currentPlane.Id == player.Plane.Id)
                     {
                         if (!player.Plane.EnginesOff() && !api)
                         {
