@@ -82,11 +82,24 @@ namespace Garlario
         {
             if (File.Exists(AppDomain.CurrentDomain.BaseDirectory + @"\nfrestore.bak"))
             {
-                // Restores only when both files exist; std.bin is deleted before extraction.
+                // Restores only when both files exist; std.bin is set aside before extraction and put back if it fails.
                 if (File.Exists(AppDomain.CurrentDomain.BaseDirectory + @"\std.bin"))
                 {
-                    File.Delete(AppDomain.CurrentDomain.BaseDirectory + @"\std.bin");
-                    ExtractZip();
+                    string dataFile = AppDomain.CurrentDomain.BaseDirectory + @"\std.bin";
+                    string keptFile = dataFile + ".old";
+                    File.Delete(keptFile);
+                    File.Move(dataFile, keptFile);
+                    try
+                    {
+                        ExtractZip();
+                    }
+                    catch
+                    {
+                        File.Delete(dataFile);
+                        File.Move(keptFile, dataFile);
+                        throw;
+                    }
+                    File.Delete(keptFile);
                     Updater.ResetVersion(EProduct.Aircrafts);
                     restored = true;
                 }
