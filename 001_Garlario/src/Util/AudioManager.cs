@@ -31,7 +31,7 @@ namespace Garlario.Util
             this.sleep = s;
             this.waveOut = new WaveOut();
             // Files ending in ".nsp" are read as MP3; any other extension leaves type at zero and
-            // Play starts an output with nothing initialised.
+            // Play does nothing.
             if (path.EndsWith(".mp3") || path.EndsWith(".nsp"))
             {
                 this.mp3Player = new Mp3FileReader(path);
@@ -59,6 +59,10 @@ namespace Garlario.Util
             else if (this.type == 2)
             {
                 this.waveOut.Init(this.wavPlayer);
+            }
+            else
+            {
+                return;
             }
             this.waveOut.Play();
         }
@@ -90,7 +94,10 @@ namespace Garlario.Util
             if (File.Exists(result))
             {
                 AudioPlayer item = new AudioPlayer(Guid.NewGuid().ToString(), result, sleepTime);
-                AudioManager.mediaPlayers.Add(item);
+                lock (AudioManager.mediaPlayers)
+                {
+                    AudioManager.mediaPlayers.Add(item);
+                }
             }
             else
             {
@@ -100,13 +107,16 @@ namespace Garlario.Util
 
         public static void StopSound()
         {
-            if (AudioManager.mediaPlayers.Count > 0)
+            lock (AudioManager.mediaPlayers)
             {
-                // A copy is iterated because removePlayer changes the list during the loop.
-                foreach (AudioPlayer audioPlayer in AudioManager.mediaPlayers.ToList())
+                if (AudioManager.mediaPlayers.Count > 0)
                 {
-                    audioPlayer.Stop();
-                    AudioManager.removePlayer(audioPlayer.id);
+                    // A copy is iterated because removePlayer changes the list during the loop.
+                    foreach (AudioPlayer audioPlayer in AudioManager.mediaPlayers.ToList())
+                    {
+                        audioPlayer.Stop();
+                        AudioManager.removePlayer(audioPlayer.id);
+                    }
                 }
             }
         }
@@ -136,21 +146,25 @@ namespace Garlario.Util
         {
             while (true)
             {
-                if (AudioManager.mediaPlayers.Count > 0)
+                AudioPlayer audioPlayer;
+                lock (AudioManager.mediaPlayers)
                 {
-                    AudioPlayer audioPlayer = AudioManager.mediaPlayers.First();
+                    audioPlayer = AudioManager.mediaPlayers.FirstOrDefault();
+                }
+                if (audioPlayer != null)
+                {
                     audioPlayer.Play();
                     // The wait covers the whole sound: length rounded down to whole seconds, plus
                     // one second, so a 3.7 s file blocks for 4 s before the extra pause.
                     Thread.Sleep(audioPlayer.time * 1000 + 1000);
                     Thread.Sleep(audioPlayer.sleep);
-                    // StopSound may have emptied the list during the wait, so the count is checked
-                    // again before removing.
-                    if (AudioManager.mediaPlayers.Count > 0)
+                    // StopSound may have changed the list during the wait, so only this entry is
+                    // removed, if it is still present.
+                    lock (AudioManager.mediaPlayers)
                     {
                         // Removal happens only after playback and pause, so the entry stays in the
                         // list while it plays and IsSoundPlaying reports true for that time.
-                        AudioManager.mediaPlayers.RemoveAt(0);
+                        AudioManager.mediaPlayers.Remove(audioPlayer);
                     }
                 }
                 else
