@@ -93,7 +93,7 @@ namespace Garlario.Util
                     HTTPRequest request = new HTTPRequest(data);
                     if (request.Headers.ContainsKey("Expect") && request.Headers["Expect"] == "100-continue")
                     {
-                        messageBytes = enc.GetBytes("HTTP/1.1 100 Continue");
+                        messageBytes = enc.GetBytes("HTTP/1.1 100 Continue\r\n\r\n");
                         stream.Write(messageBytes, 0, messageBytes.Length);
                         data = BufferToString(stream);
                         request.Body = data;
