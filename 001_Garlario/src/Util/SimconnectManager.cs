@@ -765,7 +765,7 @@ namespace Garlario.Util
                 }
            
                 objectLocation[1].Altitude = 3000;
-                objectLocation[1].ktsSpeed = 130;
+                objectLocation[1].ktsSpeed = objectLocation[0].ktsSpeed;
                 objectLocation[1].percentThrottle = 100;
 
                 // set the waypoints to the object.
@@ -911,6 +911,9 @@ namespace Garlario.Util
 
                 //ai waypoint data definition.
                 //latlon for aiobject
+                mySimConnect.ClearDataDefinition(DATA_DEFINE_ID.DEFINITION1);
+                mySimConnect.ClearDataDefinition(DATA_DEFINE_ID.DEFINITIONMOVINGOBJECTLAT);
+                mySimConnect.ClearDataDefinition(DATA_DEFINE_ID.DEFINITIONMOVINGOBJECTLON);
                 mySimConnect.AddToDataDefinition(DATA_DEFINE_ID.DEFINITION1,
                                 "AI Waypoint List", "number", SIMCONNECT_DATATYPE.WAYPOINT, 0,
                                 SimConnect.SIMCONNECT_UNUSED);
