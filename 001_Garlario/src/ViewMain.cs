@@ -123,8 +123,8 @@ namespace Garlario
                 Invoke(new MethodInvoker(delegate () { NotifyIcon(title, text, icon, time); }));
                 return;
             }
-            // Mono closes the open balloon inside ShowBalloonTip, and once the closed handler has
-            // disposed the icon the call fails; Windows skips a balloon on a disposed icon.
+            // Mono closes the open balloon inside ShowBalloonTip; on a disposed icon the call
+            // fails there, where Windows skips the balloon.
             try
             {
                 notifyIcon1.ShowBalloonTip(time, title, text, ToolTipIcon.Info);
@@ -587,7 +587,7 @@ namespace Garlario
             {
                 // LParam holds screen coordinates. They must be mapped to client space before
                 // comparing with cCaption and ClientSize.
-                Point pos = new Point(m.LParam.ToInt32());
+                Point pos = new Point(unchecked((int)m.LParam.ToInt64()));
                 pos = this.PointToClient(pos);
                 if (pos.Y < cCaption)
                 {
@@ -606,7 +606,7 @@ namespace Garlario
 
         /// <summary>
         /// Settings.Window holds "m" (maximized), "n" (normal) or "width,height". Null counts as
-        /// "n". A pair is clamped to the current MaximizedBounds size. A value with a comma but not
+        /// "n". A pair is clamped to the current MaximizedBounds size once it is set. A value with a comma but not
         /// exactly two parts, or with no comma, falls back to normal. Non-numeric parts make
         /// Convert.ToInt32 throw FormatException.
         /// </summary>
@@ -638,10 +638,10 @@ namespace Garlario
                     {
                         int width = Convert.ToInt32(values[0]);
                         int height = Convert.ToInt32(values[1]);
-                       if(width > MaximizedBounds.Width) { 
+                       if(!MaximizedBounds.IsEmpty && width > MaximizedBounds.Width) { 
                            width = MaximizedBounds.Width;
                         }
-                       if (height > MaximizedBounds.Height) {
+                       if (!MaximizedBounds.IsEmpty && height > MaximizedBounds.Height) {
                            height = MaximizedBounds.Height;
                         }
 
@@ -903,11 +903,16 @@ namespace Garlario
         }
 
         /// <summary>
-        /// Hides and disposes the NotifyIcon that raised the event once its balloon closes.
+        /// Hides and disposes the NotifyIcon that raised the event once its balloon closes, unless it
+        /// is the form's own tray icon.
         /// </summary>
         private void notifyIcon1_BalloonTipClosed(object sender, EventArgs e)
         {
             var thisIcon = (System.Windows.Forms.NotifyIcon)sender;
+            if (thisIcon == notifyIcon1)
+            {
+                return;
+            }
             thisIcon.Visible = false;
             thisIcon.Dispose();
 
