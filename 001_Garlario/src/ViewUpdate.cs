@@ -26,6 +26,7 @@ namespace Garlario
         private List<Livery> liveriesToUpdate;
 
         private Thread updateThread;
+        private bool downloadFailed = false;
         public bool Error = false;
 
         public ViewUpdate(string title, string description, EProduct product, UpdateVersion version)
@@ -151,6 +152,11 @@ namespace Garlario
         private void update()
         {
             Download(link);
+            if (downloadFailed)
+            {
+                finishAircraftLiveryWithError();
+                return;
+            }
             Thread.Sleep(2000);
             if (checksumIsValid())
             {
@@ -161,8 +167,8 @@ namespace Garlario
                 {
                     updateProgressLabel("Installing...");
                     install();
-                    finish();
                 }
+                finish();
             }
             else
             {
@@ -405,6 +411,7 @@ namespace Garlario
             //Release the thread waiting
             lock (args.UserState)
             {
+                downloadFailed = args.Error != null || args.Cancelled;
                 Monitor.Pulse(args.UserState);
             }
         }
