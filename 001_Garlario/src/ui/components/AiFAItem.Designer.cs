@@ -689,7 +689,7 @@ namespace Garlario.ui.components {
         public int Id { get; set; }
 
         public double Health {
-            get => System.Convert.ToInt32(healthLabel.Text);
+            get => System.Convert.ToDouble(healthLabel.Text.TrimEnd('%'));
             set
             {
                 healthLabel.Text = $"{value:0.0}" + "%";
