@@ -19,6 +19,8 @@ namespace Garlario.ui.components
         private static extern IntPtr CreateRoundRgn(int nLeftRect, int nTopRect, int nRightRect, int nBottomRect, int nWidthEllipse, int nHeightEllipse);
         [DllImport("Gdi32.dll", EntryPoint = "CreateRoundRectRgn")]
         private static extern IntPtr CreateRoundRectRgn(int nLeftRect, int nTopRect, int nRightRect, int nBottomRect, int nWidthEllipse, int nHeightEllipse);
+        [DllImport("Gdi32.dll", EntryPoint = "DeleteObject")]
+        private static extern bool DeleteObject(IntPtr hObject);
         private int radius = 50;
 
         private IPanelStaffPresenter _presenter;
@@ -40,8 +42,12 @@ namespace Garlario.ui.components
 
             // The regions are built from the designed sizes, so they must come after
             // InitializeComponent. They are not rebuilt if the control is resized later.
-            avatarPanel.Region = Region.FromHrgn(CreateRoundRectRgn(0, 0, avatarPanel.Width, avatarPanel.Height, 25, 25));
-            this.Region = Region.FromHrgn(CreateRoundRectRgn(0, 0, this.Width, this.Height, 25, 25));
+            IntPtr avatarRgn = CreateRoundRectRgn(0, 0, avatarPanel.Width, avatarPanel.Height, 25, 25);
+            avatarPanel.Region = Region.FromHrgn(avatarRgn);
+            DeleteObject(avatarRgn);
+            IntPtr cardRgn = CreateRoundRectRgn(0, 0, this.Width, this.Height, 25, 25);
+            this.Region = Region.FromHrgn(cardRgn);
+            DeleteObject(cardRgn);
 
             nameLabel.Text = aiFA.Name;
             weightLabel.Text = aiFA.Weight + " lbs";
