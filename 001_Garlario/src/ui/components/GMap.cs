@@ -971,7 +971,7 @@ namespace Garlario.ui.components
         }
 
         /// <summary>
-        /// Sets Hidden and removes every copy of this ICAO's pin from airportsMarkersLayer.
+        /// Sets Hidden and removes every copy of this ICAO's pin from ArrivalsAirportMarkersLayer.
         /// Repeated shows may have added the same pin more than once.
         /// </summary>
         private void hideAirportPin(AirportMapMarker airportPin)
@@ -980,9 +980,9 @@ namespace Garlario.ui.components
             airportPin.Hidden = true;
 
             
-            foreach (GMapMarker previouslyAdded in airportsMarkersLayer.Markers.ToList())// to prevent multiple add of the same marker as count is not working properly
+            foreach (GMapMarker previouslyAdded in ArrivalsAirportMarkersLayer.Markers.ToList())// to prevent multiple add of the same marker as count is not working properly
             {
-                // The cast assumes airportsMarkersLayer holds only AirportMapMarker. Any other
+                // The cast assumes ArrivalsAirportMarkersLayer holds only AirportMapMarker. Any other
                 // marker type there throws.
                 if ((previouslyAdded as AirportMapMarker).Icao == airportPin.Icao)
                 {
@@ -993,13 +993,13 @@ namespace Garlario.ui.components
             
             // Removal is done in a second pass so the overlay is never changed while the first
             // pass walks it.
-            foreach (GMapMarker svtRef in airportsMarkersLayer.Markers.ToList())
+            foreach (GMapMarker svtRef in ArrivalsAirportMarkersLayer.Markers.ToList())
             {
                 foreach (GMapMarker svt2Rem in toRemove.ToList())
                 {
                     if (svtRef == svt2Rem)
                     {
-                        airportsMarkersLayer.Markers.Remove(svtRef);
+                        ArrivalsAirportMarkersLayer.Markers.Remove(svtRef);
                     }
                 }
             }
@@ -1008,9 +1008,11 @@ namespace Garlario.ui.components
         private void showAirportPin(AirportMapMarker airportPin)
         {
             airportPin.Hidden = false;
-            // Adds without checking, so a pin shown twice sits in the overlay twice until
-            // hideAirportPin removes every copy.
-            airportsMarkersLayer.Markers.Add(airportPin);
+            // Adds the pin only if the overlay does not already hold it.
+            if (!ArrivalsAirportMarkersLayer.Markers.Contains(airportPin))
+            {
+                ArrivalsAirportMarkersLayer.Markers.Add(airportPin);
+            }
         }
 
         /// <summary>
@@ -1632,10 +1634,12 @@ namespace Garlario.ui.components
                     passengerString = $"\nPax: {job.Pax}";
                 }
                 mark.ToolTipText = $"\n{Job.GetJobString(job.Type)}\nDestination: {job.Arrival}\nWeight: {job.Weight}{passengerString}\nDistance: {job.Distance}\nReward: {Convertion.NumberToStringDollar(job.Reward)}";
-                // The pin is added to the overlay even when hidden for clustering, so a duplicate
-                // can remain until the next hide pass. updateMultiMissionPin fixes this after a
-                // refresh.
-                jobsMarkersLayer.Markers.Add(mark);
+                // A pin hidden for clustering is kept in jobsMarkers only, so the arrival airport
+                // pin stands in for it.
+                if (!mark.Hidden)
+                {
+                    jobsMarkersLayer.Markers.Add(mark);
+                }
                 jobsMarkers.Add(mark);
 
 
@@ -2025,8 +2029,7 @@ namespace Garlario.ui.components
         }
 
         /// <summary>
-        /// Clears the FBO marker layer and list. The line markers in fboLinesMarkersLayer are not
-        /// touched here.
+        /// Clears the FBO line marker layer and list.
         /// </summary>
         public void RemoveFboLineIcon()
         {
@@ -2036,8 +2039,8 @@ namespace Garlario.ui.components
             }
             else
             {
-                fboMarkersLayer.Clear();
-                fbosMarkers.Clear();
+                fboLinesMarkersLayer.Clear();
+                fbosLinesMarkers.Clear();
             }
         }
 
@@ -2185,14 +2188,15 @@ namespace Garlario.ui.components
             }
             else
             {
-                // removeArrivalIcon removes only arrivalMarker. Earlier pins added by this method
-                // stay in the layer.
+                // removeArrivalIcon removes only arrivalMarker, which holds the pin this method
+                // added last.
                 removeArrivalIcon();
                 if (airport != null)
                 {
                     GMarkerGoogle marker = new GMarkerGoogle(new PointLatLng(airport.Location.ToGeoPoint().Latitude, airport.Location.ToGeoPoint().Longitude), new Bitmap(Properties.Resources.pushpin_arrival));
                     marker.Bitmap = new Bitmap(Properties.Resources.pushpin_arrival);
                     departureArrivalMarkerLayer.Markers.Add(marker);
+                    arrivalMarker = marker;
                 }
                 MyGMap.Zoom = 5;
 
@@ -2582,7 +2586,9 @@ namespace Garlario.ui.components
 
         public void RemoveAllStaffAirportIcon()
         {
-            departureArrivalMarkerLayer.Clear();
+            pilotAirportMarkerLayer.Clear();
+            FAAirportMarkerLayer.Clear();
+            managerAirportMarkerLayer.Clear();
         }
 
         public void RemoveAllAIPlaneIcon()
