@@ -47,7 +47,9 @@ namespace Garlario.ui.components
             }
 
             // Rounds the portrait corners with a 5x5 ellipse over its designer size of 45x68.
-            pilotPicturebox.Region = Region.FromHrgn(CreateRoundRectRgn(0, 0, pilotPicturebox.Width, pilotPicturebox.Height, 5, 5));
+            IntPtr roundRgn = CreateRoundRectRgn(0, 0, pilotPicturebox.Width, pilotPicturebox.Height, 5, 5);
+            pilotPicturebox.Region = Region.FromHrgn(roundRgn);
+            DeleteObject(roundRgn);
 
             // The presenter must be non-null here; the tooltip is set for every item even when the
             // pin is hidden.
@@ -153,5 +155,8 @@ namespace Garlario.ui.components
             int nWidthEllipse, // width of ellipse
             int nHeightEllipse // height of ellipse
         );
+
+        [DllImport("gdi32.dll")]
+        private static extern bool DeleteObject(IntPtr hObject);
     }
 }
