@@ -38,6 +38,10 @@ namespace Garlario.ui.components.hangar
         int nHeightEllipse // height of ellipse
     );
 
+    [DllImport("gdi32.dll", EntryPoint = "DeleteObject")]
+    [return: MarshalAs(UnmanagedType.Bool)]
+    private static extern bool DeleteObject(IntPtr hObject);
+
     /// <summary>
     /// Clips the tile to a rounded rectangle sized from the current client area, so it must be
     /// called again after any resize. Invalidate forces a repaint with the new shape.
@@ -46,11 +50,13 @@ namespace Garlario.ui.components.hangar
     {
       Rectangle rect = this.ClientRectangle;
 
-      this.Region = System.Drawing.Region.FromHrgn(CreateRoundRectRgn(rect.Left,
+      IntPtr hrgn = CreateRoundRectRgn(rect.Left,
           rect.Top, rect.Right, rect.Bottom,
           radius,
           radius
-      ));
+      );
+      this.Region = System.Drawing.Region.FromHrgn(hrgn);
+      DeleteObject(hrgn);
 
       this.Invalidate();
     }
@@ -62,11 +68,13 @@ namespace Garlario.ui.components.hangar
     {
       Rectangle rect = this.ClientRectangle;
 
-      this.Region = System.Drawing.Region.FromHrgn(CreateRoundRectRgn(rect.Left,
+      IntPtr hrgn = CreateRoundRectRgn(rect.Left,
           rect.Top, rect.Right, rect.Bottom,
           0,
           0
-      ));
+      );
+      this.Region = System.Drawing.Region.FromHrgn(hrgn);
+      DeleteObject(hrgn);
 
       this.Invalidate();
     }
@@ -93,13 +101,15 @@ namespace Garlario.ui.components.hangar
 
       goodPImagePanel.BackgroundImage = getCargoImage(cargo.Good.Id);
       naturePicturebox.Image = getNatureImage(cargo.Good.Type);
-      goodPImagePanel.Region = Region.FromHrgn(CreateRoundRectRgn(0,
+      IntPtr hrgn = CreateRoundRectRgn(0,
             0,
             goodPImagePanel.Right,
             goodPImagePanel.Bottom,
             radius,
             radius
-        ));
+        );
+      goodPImagePanel.Region = Region.FromHrgn(hrgn);
+      DeleteObject(hrgn);
 
     }
 
@@ -118,13 +128,15 @@ namespace Garlario.ui.components.hangar
       goodPImagePanel.BackgroundImage = getCargoImage(cargo.Good.Id);
       naturePicturebox.Image = getNatureImage(cargo.Good.Type);
 
-      goodPImagePanel.Region = Region.FromHrgn(CreateRoundRectRgn(0,
+      IntPtr hrgn = CreateRoundRectRgn(0,
           0,
           goodPImagePanel.Right,
           goodPImagePanel.Bottom,
           radius,
           radius
-      ));
+      );
+      goodPImagePanel.Region = Region.FromHrgn(hrgn);
+      DeleteObject(hrgn);
 
     }
 
