@@ -472,6 +472,7 @@ namespace Garlario.ui.panels
                 // Called from a non-UI thread, the call re-enters itself through Invoke so every
                 // control below is touched only on the UI thread.
                 this.Invoke(new System.Windows.Forms.MethodInvoker(() => ResultSearchFBO(fbo)));
+                return;
             }
             else
             {
@@ -544,7 +545,6 @@ namespace Garlario.ui.panels
                     // screen.
                     bindingSource.Clear();
 
-                    _presenter.SetMapView(fbo.AirportFBO.Location, 9);
                 }
                 else
                 {
