@@ -97,6 +97,7 @@ namespace Garlario.ui.panels
             this.missionCampaingDatagridview.DefaultCellStyle.BackColor = System.Drawing.Color.FromArgb(29, 30, 32);
             this.missionCampaingDatagridview.ColumnHeadersDefaultCellStyle.BackColor = System.Drawing.Color.Black;
             this.missionCampaingDatagridview.ColumnHeadersDefaultCellStyle.ForeColor = System.Drawing.Color.White;
+            this.missionCampaingDatagridview.Columns.Clear();
 
             System.Windows.Forms.DataGridViewTextBoxColumn chapColumn = new TextAndImageColumn
             {
