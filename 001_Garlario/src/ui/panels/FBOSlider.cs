@@ -334,7 +334,7 @@ namespace Garlario.ui.panels
         }
         public void DeselectFBO(int selectedFBOIndex)
         {
-            fboItems[selectedFBOItem].BackgroundImage = new Bitmap(Resources.hangar_background_unselected);
+            DeselectedOldFBO(selectedFBOItem);
         }
         public void ActivateAirlineUI(bool active)
         {
@@ -388,7 +388,13 @@ namespace Garlario.ui.panels
 
         private void panelPrevious_MouseLeave(object sender, EventArgs e)
         {
-            panelPrevious.Visible = false;
+            Point pos = this.PointToClient(Control.MousePosition);
+            if (pos.X >= (sender as Panel).Location.X && pos.X <= (sender as Panel).Location.X + (sender as Panel).Width &&
+                pos.Y >= (sender as Panel).Location.Y && pos.Y <= (sender as Panel).Location.Y + (sender as Panel).Height) { }
+            else
+            {
+                panelPrevious.Visible = false;
+            }
         }
 
         private void panelNext_MouseLeave(object sender, EventArgs e)
