@@ -571,8 +571,8 @@ namespace Garlario.ui.panels
         }
 
         /// <summary>
-        /// Skips entries where income is zero, and separately where expense is zero, so the two
-        /// series can differ in length. The X-axis labels come only from the expense pass.
+        /// Skips entries where both income and expense are zero, so the two series share the same
+        /// points. The X-axis labels come from the expense pass, which matches the income pass.
         /// </summary>
         public void SetIncomingStats(List<Finance> fls)
         {
@@ -602,7 +602,7 @@ namespace Garlario.ui.panels
 
             foreach (Finance flight in fls)
             {
-                if (flight.Income != 0)
+                if (flight.Income != 0 || flight.Expense != 0)
                 {
                     values.Add(flight.Income);
                     dates.Add(flight.Date.ToShortDateString());
@@ -627,7 +627,7 @@ namespace Garlario.ui.panels
             foreach (Finance flight in fls)
             {
 
-                if (flight.Expense != 0)
+                if (flight.Income != 0 || flight.Expense != 0)
                 {
                     values.Add(flight.Expense);
                     dates.Add(flight.Date.ToShortDateString());
