@@ -261,8 +261,7 @@ namespace Garlario.ui.panels
             this.Distance = job.Distance;
             this.Xp = job.Xp;
             // An aircraft Cost of -1 takes this branch; here pax and weight rows show only when
-            // the job Id is not -1, and Pax is never assigned, so PaxLabel keeps whatever an
-            // earlier job left in it.
+            // the job Id is not -1, and Pax is written only when its row is shown.
             if(currentMSFSAircraft.Cost==-1)
             {
                 if(job.Id==-1)
@@ -278,6 +277,7 @@ namespace Garlario.ui.panels
                     PaxLabel.Visible = true;
                     weightHeaderPictureBox.Visible = true;
                     WeightLabel.Visible = true;
+                    this.Pax = job.Pax;
                 }
 
             }
