@@ -967,11 +967,17 @@ namespace Garlario.ui.panels
 
         [DllImport("Gdi32.dll", EntryPoint = "CreateRoundRectRgn")]
         private static extern IntPtr CreateRoundRectRgn(int nLeftRect, int nTopRect, int nRightRect, int nBottomRect, int nWidthEllipse, int nHeightEllipse);
+        [DllImport("Gdi32.dll", EntryPoint = "DeleteObject")]
+        private static extern bool DeleteObject(IntPtr hObject);
         private void noJobPanel_Paint(object sender, PaintEventArgs e)
         {
             // The rounded clip region is rebuilt on every paint, so it follows the panel's current
             // size.
-            noJobPanel.Region = System.Drawing.Region.FromHrgn(CreateRoundRectRgn(0, 0, noJobPanel.Width, noJobPanel.Height, 25, 25));
+            IntPtr hRgn = CreateRoundRectRgn(0, 0, noJobPanel.Width, noJobPanel.Height, 25, 25);
+            Region oldRegion = noJobPanel.Region;
+            noJobPanel.Region = System.Drawing.Region.FromHrgn(hRgn);
+            DeleteObject(hRgn);
+            oldRegion?.Dispose();
         }
 
         #endregion
@@ -1362,6 +1368,10 @@ namespace Garlario.ui.panels
         private void comboBoxPaintingList_SelectedValueChanged(object sender, EventArgs e)
         {
             // This also runs when the list is cleared or filled during a refresh.
+            if (comboBoxPaintingList.SelectedItem == null)
+            {
+                return;
+            }
             Bitmap liveryImage = Core.Model.Livery.GetLiveryImage(comboBoxPaintingList.SelectedItem.ToString());
             if (liveryImage != null)
             {
