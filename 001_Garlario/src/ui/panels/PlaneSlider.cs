@@ -72,11 +72,10 @@ namespace Garlario.ui.panels
                     break;
                 }
                 (ECrewType, int) crewType = plane.GetPilot();
-                // The disable flag computed here is passed to the isMsfs24 parameter of
-                // addPlaneToSlider, not to its disable parameter, so the card's Disable stays
-                // false.
+                // The disable flag computed here is passed to the disable parameter of
+                // addPlaneToSlider.
                 bool isDisable = _presenter.IsPlaneDisableForThisPilot(crewType);
-                addPlaneToSlider(plane, isDisable);
+                addPlaneToSlider(plane, false, isDisable);
             }
             // A selectedPlaneItem of zero means nothing is chosen yet, so the first card is
             // highlighted and becomes the selection. Otherwise the remembered plane id is
@@ -113,7 +112,7 @@ namespace Garlario.ui.panels
             // A plane whose livery id is zero, or differs from the model's first standard livery,
             // triggers a reset of the liveries of every plane in the hangar. Any livery other than
             // the first standard one is sent back to it, here and on each render.
-            if (plane.Livery.Id == 0 || plane.Livery.Id != firstLivery.Id)
+            if (firstLivery == null || plane.Livery.Id == 0 || plane.Livery.Id != firstLivery.Id)
             {
                 SetPlaneLiveriesToDefault();
             }
@@ -180,11 +179,8 @@ namespace Garlario.ui.panels
 
         public void DeselectPlane(int index)
         {
-            // Indexes hangarItems by the selected plane id, not by position. The array holds 4
-            // slots that are never filled here, so this expects the id to be a valid index into
-            // it.
-            hangarItems[selectedPlaneItem].BackgroundImage =
-                hangarItems[selectedPlaneItem].Disable ? new Bitmap(Garlario.Properties.Resources.hangar_background_disabled) : new Bitmap(Garlario.Properties.Resources.hangar_background_unselected);
+            // Resets the visible card that carries the selected plane id.
+            DeselectedOldPlane(selectedPlaneItem);
         }
 
         public void SetPlayerImage(int planeId, string avatar, ECrewType type, string playerName = "")
@@ -239,12 +235,11 @@ namespace Garlario.ui.panels
                 }
 
         /// <summary>
-        /// Searches the hangarItems array rather than the visible cards. Slots that are still null
-        /// would throw when PlaneId is read.
+        /// Searches the visible cards for the given plane id.
         /// </summary>
         private HangarItem GetHangarItemByPlaneId(int planeId)
         {
-            foreach (HangarItem hangarItem in hangarItems)
+            foreach (HangarItem hangarItem in SliderPlaneFlowLayoutPanel.Controls)
             {
                 if (hangarItem.PlaneId == planeId)
                 {
@@ -563,7 +558,7 @@ namespace Garlario.ui.panels
 
         public void SetPlanePilot(int planeId, bool isMsfs24, ECrewType type, int id)
         {
-            // Does nothing unless the plane is found in hangarItems. Each crew type maps to its
+            // Does nothing unless the plane is found among the visible cards. Each crew type maps to its
             // own avatar source.
             if (GetHangarItemByPlaneId(planeId) != null)
             {
