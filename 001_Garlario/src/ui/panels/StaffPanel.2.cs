@@ -109,7 +109,7 @@ namespace Garlario.ui.panels
 
         public void GetStaffManagers()
         {
-            _presenter.GetMarketManagers();
+            _presenter.GetStaffManagers();
         }
 
         public void SetStaffPilots(List<StaffPilot> staffPilots)
@@ -411,7 +411,8 @@ namespace Garlario.ui.panels
 
         public void SetMarketManagers(List<AiManager> managers)
         {
-            // Items are added without clearing, so the existing market entries stay in the panel.
+            // The manager market is cleared and rebuilt from the list.
+            managerMarketflowLayoutPanel.Controls.Clear();
             foreach (AiManager aiManager in managers)
             {
                 AddManagerToMarketPanel(aiManager);
