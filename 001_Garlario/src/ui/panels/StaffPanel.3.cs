@@ -228,7 +228,7 @@ namespace Garlario.ui.panels
                     if (homeBaseHangar.HangarName == selectedHangarName)
                     {
                         homeBaseHangar.BackColor = Color.AliceBlue;
-                        comboBoxHangarType.Text = homeBaseHangar.Name;
+                        comboBoxHangarType.Text = homeBaseHangar.HangarName;
                         homeBaseHangar.Pricelabel.ForeColor = Color.LightBlue;
                         homeBaseHangar.nameLabel.ForeColor = Color.LightBlue;
                     }
