@@ -1338,15 +1338,28 @@ namespace Garlario.ui.panels.mission
         }
 
         /// <summary>
-        /// A double-click assigns the selected row straight away and skips the CanTakeJob and
-        /// online-claim checks done by addJobPictureBox_Click.
+        /// A double-click assigns the selected row with the same CanTakeJob and online-claim
+        /// checks done by addJobPictureBox_Click.
         /// </summary>
         private void jobsDatagridview_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             if (jobsDatagridview.SelectedRows.Count > 0)
             {
-                jobAddedPanel.Visible = true;
                 var itemJob = (ItemJob)jobsDatagridview.SelectedRows[0].DataBoundItem;
+                if (!_presenter.CanTakeJob(itemJob.Guid))
+                {
+                    return;
+                }
+                if (itemJob.AirlineId == -1)
+                {
+                    Job job = Job.GetJob(itemJob.Guid);
+                    if (job != null)
+                    {
+                        _ = postHttpUdpateStatus(job, itemJob);
+                    }
+                    return;
+                }
+                jobAddedPanel.Visible = true;
                 Thread thdTakeJob = new Thread(takeJobThread);
                 thdTakeJob.Start(itemJob);
             }    
