@@ -1203,10 +1203,11 @@ namespace Garlario.Core.Data
             Database.initialiseQualifications();
             Database.initialiseHumanitarianSpots();
             
-            // Commercial hubs are loaded on a background thread, so Init can return before that
-            // table is filled.
+            // Commercial hubs are loaded on a separate thread, which is joined before Init goes
+            // on to the migrations.
             Thread t = new Thread(Database.initialiseCommercialHubs);
             t.Start();
+            t.Join();
         }
 
 
