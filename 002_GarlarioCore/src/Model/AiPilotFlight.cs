@@ -46,8 +46,7 @@ namespace Garlario.Core.Model
             LastFlyStatusUpdate = Database.SafeGetDateOrNull(reader, 10);
             StaffPilot = new StaffPilot(AiPilotId,isMsfs24);
             Job = Job.GetJob(JobId);
-            // Speed stays 0 when the staff pilot has no plane; read() does not guard this and
-            // dereferences Plane directly.
+            // Speed stays 0 when the staff pilot has no plane, as in read().
             if (StaffPilot.Plane != null) Speed = StaffPilot.Plane.Model.CruiseSpeed;
         }
 
@@ -108,7 +107,7 @@ namespace Garlario.Core.Model
                     LastFlyStatusUpdate = Database.SafeGetDate(reader, 10);
                     StaffPilot = new StaffPilot(AiPilotId,isMsfs24);
                     Job = Job.GetJob(JobId);
-                    Speed = StaffPilot.Plane.Model.CruiseSpeed;
+                    if (StaffPilot.Plane != null) Speed = StaffPilot.Plane.Model.CruiseSpeed;
                 }
             }
         }
