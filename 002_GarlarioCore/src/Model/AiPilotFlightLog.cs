@@ -100,7 +100,7 @@ $",{OwnerId},'{CurrentLat.ToString(CultureInfo.InvariantCulture)}','{CurrentLon.
 
         private void read(int id)
         {
-            using (var reader = Database.GetGarlaRioReader($"SELECT * FROM aipilotflightlog WHERE ownerId={id}"))
+            using (var reader = Database.GetGarlaRioReader($"SELECT * FROM aipilotflightlog WHERE id={id}"))
             {
                 if (reader.HasRows)
                 {
@@ -132,12 +132,12 @@ $",{OwnerId},'{CurrentLat.ToString(CultureInfo.InvariantCulture)}','{CurrentLon.
         /// </summary>
         private void update()
         {
-            Database.WriteToNFDb($"UPDATE aipilotflightlog SET status={(int) Status}, dateEnd={Database.DateTimeToInt(this.DateArrival)}, currentLat='{this.CurrentLat.ToString(CultureInfo.InvariantCulture)}', currentLon='{this.CurrentLon.ToString(CultureInfo.InvariantCulture)}', info='{escape(this.Info)}' WHERE ownerId={this.Id}");
+            Database.WriteToNFDb($"UPDATE aipilotflightlog SET status={(int) Status}, dateEnd={Database.DateTimeToInt(this.DateArrival)}, currentLat='{this.CurrentLat.ToString(CultureInfo.InvariantCulture)}', currentLon='{this.CurrentLon.ToString(CultureInfo.InvariantCulture)}', info='{escape(this.Info)}' WHERE id={this.Id}");
         }
 
         private void delete()
         {
-            Database.WriteToNFDb($"DELETE FROM aipilotflightlog WHERE ownerId={Id}");
+            Database.WriteToNFDb($"DELETE FROM aipilotflightlog WHERE id={Id}");
         }
 
         public void Create()
