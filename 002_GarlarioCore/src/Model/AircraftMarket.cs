@@ -69,11 +69,13 @@ namespace Garlario.Core.Model
 				// Next's upper bound is exclusive, e.g. factor 2 gives 4 to 11 planes. If this is
 				// not above numberAtAirport, no planes are generated.
 				int planes = Rng.Random.Next(minPlaneNumber * factor, maxPlaneNumber * factor);
-				// Rejected draws add nothing, so this loops forever when no matching livery can
-				// ever be accepted at this airport.
-				while (generatedPlanes.Count < planes - numberAtAirport)
+				// Rejected liveries are dropped from the draw, so the loop ends when no matching
+				// livery can be accepted at this airport.
+				while (generatedPlanes.Count < planes - numberAtAirport && liveries.Count > 0)
 				{
-					Livery l = liveries[Rng.Random.Next(liveries.Count)];
+					int drawIndex = Rng.Random.Next(liveries.Count);
+					Livery l = liveries[drawIndex];
+					bool accepted = false;
 					// The drawn livery's id is replaced by the model's first livery id.
 					l.Id = Livery.GetFirstLiveryID(l.ModelId);
 
@@ -90,8 +92,10 @@ namespace Garlario.Core.Model
 						{
 							mp.Add();
 							generatedPlanes.Add(mp);
+							accepted = true;
 						}
 					}
+					if (!accepted) liveries.RemoveAt(drawIndex);
 				}
 			}
 
@@ -192,9 +196,9 @@ namespace Garlario.Core.Model
 				// Every existing plane of this model is added, including those outside the range
 				// check below.
 				List<MarketPlane> modelPlanes = MarketPlane.GetPlaneMarketWithPlane(aircraft.Id);
-				risultati.AddRange(modelPlanes);
 				List<MarketPlane> newPlanes = new List<MarketPlane>();
 				List<MarketPlane> filteredPlanes = filterInRange(modelPlanes, Airport.GetAirport(icao, isMsfs24).Location, isMsfs24);
+				risultati.AddRange(modelPlanes);
 				bool spawnHard = false;
 				bool spawnWater = false;
 
