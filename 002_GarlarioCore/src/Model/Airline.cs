@@ -57,7 +57,7 @@ namespace Garlario.Core.Model{
                 SatisfactionRate = Database.SafeGetDouble(reader, 3);
                 OwnerID = Database.SafeGetInt32(reader, 4);
                 Status = Database.SafeGetBool(reader, 5);
-                Id = getId();
+                Id = id;
 
                 if (SatisfactionRate < 0) SatisfactionRate = 0;
                 else if (SatisfactionRate > 1) SatisfactionRate = 1;
