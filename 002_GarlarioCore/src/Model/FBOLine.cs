@@ -84,7 +84,7 @@ namespace Garlario.Core.Model
             // Only the first row whose departure matches is loaded.
             using (SQLiteDataReader reader = Database.GetGarlaRioReader($"SELECT * FROM fboLines WHERE departure='{escape(ICAO)}'"))
             {
-                reader.Read();
+                if (!reader.Read()) return;
                 Id = Database.SafeGetInt32(reader, 0);
                 FboID = Database.SafeGetInt32(reader, 1);
                 FBO = Database.SafeGetString(reader, 2);
