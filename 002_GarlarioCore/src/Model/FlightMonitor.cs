@@ -36,9 +36,9 @@ namespace Garlario.Core.Model
                 SecurityBonus = false;
                 result.Add(EFlightMonitorElement.Taxi);
             }
-            // The overspeed grace in overspeedExceeded reads OverspeedStartedDate, which is only
-            // set further down, so this order leaves it holding the previous episode's start on
-            // the first tick.
+            // overspeedExceeded clears Overspeed on the tick the episode ends, so whether it was
+            // flagged is kept for the hull wear charged below.
+            bool overspeedFlagged = Overspeed;
             if (overspeedExceeded(scData) && !Overspeed)
             {
                 HandlingBonus = false;
@@ -81,7 +81,7 @@ namespace Garlario.Core.Model
 
             // Hull wear is charged only when the episode ends and only if it lasted past the grace
             // and was flagged.
-            if (scData.Overspeed == 0 && OverspeedOccurring && Overspeed)
+            if (scData.Overspeed == 0 && OverspeedOccurring && overspeedFlagged)
             {
                 OverspeedOccurring = false;
                 OverspeedStarted = false;
@@ -245,6 +245,7 @@ namespace Garlario.Core.Model
             else
             {
                 gearsOverstressedShallIPayTheAssuranceThisTimYo = Overspeed = false;
+                OverspeedGraceStarted = OverspeedStarted = false;
             }
             return gearsOverstressedShallIPayTheAssuranceThisTimYo;
         }
