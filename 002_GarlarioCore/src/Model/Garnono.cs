@@ -693,7 +693,7 @@ namespace Garlario.Core.Model
 			{"/Sounds/wf_waterFilling.mp3" ,"/Resources/6b1e7f75-2db9-4d5f-a4be-a49ca9dd50b0.nsp"},
 			{"/Sounds/emergencyInSight.mp3" ,"/Resources/ffd4637f-22cb-6666-96d7-b46ca5eb447f.nsp"},
 			{"/Sounds/wrong-diversion.mp3" ,"/Resources/639c7d34-7f11-47b6-b9c6-bba2098d3f6a.nsp"},
-			{"/Sounds/HZ_FailedMission01.mp3" ,"3e8c63da-f2e5-46ed-b4d8-7d76122ebece.nsp"},
+			{"/Sounds/HZ_FailedMission01.mp3" ,"/Resources/3e8c63da-f2e5-46ed-b4d8-7d76122ebece.nsp"},
 			{"/Sounds/HZ_FailedMission02.mp3" ,"/Resources/f06e4756-be66-4fc7-81ee-3fadf7bde96b.nsp"},
 			{"/Sounds/HZ_FailedMission03.mp3" ,"/Resources/c91b4488-41ec-4924-9ddd-cad9cb975ccf.nsp"},
 			{"/Sounds/HZ_LandedBeforeLeakTimer01.mp3" ,"/Resources/dd4c7433-796b-4173-bef0-403f72f5a014.nsp"},
