@@ -76,8 +76,8 @@ namespace Garlario.Core.Model
         }
         private void delete()
         {
-            // Deletes every Information row for the owner, not only this panel's row.
-            Database.WriteToNFDb($"DELETE FROM Information WHERE idPlayer={OwnerId}");
+            // Deletes only this panel's Information row for the owner.
+            Database.WriteToNFDb($"DELETE FROM Information WHERE idPlayer={OwnerId} AND Panel={(int)Panel}");
         }
         public void Add()
         {
