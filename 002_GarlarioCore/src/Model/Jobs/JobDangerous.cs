@@ -162,8 +162,8 @@ namespace Garlario.Core.Model.Jobs
             GoodRef goodRef = GoodRef.GetGoodById(GoodId);
             string goodName = goodRef != null ? goodRef.Name : "cargo";
             AircraftType = plane.Model.Type;
-            // Both this constructor and the reader constructor build the same text, so a change to
-            // the wording must be made in both.
+            // Both job constructors and the reader constructor build the same text, so a change to
+            // the wording must be made in all three.
             Request = string.Format("Bring {0}lbs of {1} to{2}{3} ({4}){5} Land <= {6} fpm, Bank & pitch plane < 31°, VS rate <500", Weight, goodName, Environment.NewLine, AirportName, Arrival, Environment.NewLine, maxDescentRate);
         }
 
@@ -291,6 +291,9 @@ namespace Garlario.Core.Model.Jobs
             Heading = Geolocation.GetHeadingFrom2Coordinate(departure.Location, arrival.Location);
             Stackable = EStackable.Yes;
             AircraftType = plane.Model.Type;
+            GoodRef goodRef = GoodRef.GetGoodById(GoodId);
+            string goodName = goodRef != null ? goodRef.Name : "cargo";
+            Request = string.Format("Bring {0}lbs of {1} to{2}{3} ({4}){5} Land <= {6} fpm, Bank & pitch plane < 31°, VS rate <500", Weight, goodName, Environment.NewLine, AirportName, Arrival, Environment.NewLine, maxDescentRate);
         }
 
         public override EJobStatus Evaluate(string location)
