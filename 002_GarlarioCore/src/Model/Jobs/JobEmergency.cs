@@ -137,10 +137,14 @@ namespace Garlario.Core.Model.Jobs
                     if (inWater)
                     {
                         
-                        // Only the location is redrawn, so Distance, Heading, Reward and Request
-                        // still describe the first zone.
+                        // The location is redrawn, and Distance, Heading, Reward and Request
+                        // are updated to describe the new zone.
                         job.ArrivalLocation = Geolocation.GetDropZoneArroundLocation(departure.Location, minDistance, maxDistance);
                         inWater = await Geolocation.IsDropZoneInWaterAsync(job.ArrivalLocation);
+                        job.Distance = (int)System.Math.Round(Geolocation.GetDistanceInNM(departure.Location, job.ArrivalLocation), 0);
+                        job.Reward = freelance ? RewardManager.GetFreelanceReward(rank, job.Distance, plane) : RewardManager.GetReward(job.Type, plane.Model.Type, job.Weight, job.Distance);
+                        job.Heading = Geolocation.GetHeadingFrom2Coordinate(departure.Location, job.ArrivalLocation);
+                        job.Request = "Try to land at: " + job.ArrivalLocation.Latitude.ToString("f2") + " ;" + job.ArrivalLocation.Longitude.ToString("f2");
                     }
                 }
             }
