@@ -47,7 +47,7 @@ namespace Garlario.Core.Model.Jobs
             Type = EJobType.Parachute;
             // Random.Next excludes its upper bound, so Pax ranges from 1 to Passengers - crew - 1;
             // with 5 seats and 1 crew that is 1..3.
-            Pax = Rng.Random.Next(1, plane.Model.Passengers - plane.GetMandatoryCrew()); ;
+            Pax = Rng.Random.Next(1, Math.Max(1, plane.Model.Passengers - plane.GetMandatoryCrew())); ;
             Weight = getWeight(Pax);
             GoodId = 0;
 
