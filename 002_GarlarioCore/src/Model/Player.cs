@@ -226,6 +226,7 @@ namespace Garlario.Core.Model
                     this.NbrMissionVIP = Model.JobLog.GetPlayerJobTypeCount(this.Id, 4) + Model.JobLog.GetPlayerJobTypeCount(this.Id, 16);
                     this.NbrMissionSecretPax = Model.JobLog.GetPlayerJobTypeCount(this.Id, 5);
                     this.NbrMissionEmergency = Model.JobLog.GetPlayerJobTypeCount(this.Id, 6) + Model.JobLog.GetPlayerJobTypeCount(this.Id, 17);
+                    this.NbrMissionSAR = Model.JobLog.GetPlayerJobTypeCount(this.Id, 14);
                     this.NbrMissionSucces = Model.JobLog.GetPlayerStatusCount(this.Id, 0) + Model.JobLog.GetPlayerStatusCount(this.Id, 3);
                     this.NbrMissionFail = Model.JobLog.GetPlayerStatusCount(this.Id, 1);
                     this.NbrCrash = Model.JobLog.GetPlayerStatusCount(this.Id, 4);
@@ -245,7 +246,7 @@ namespace Garlario.Core.Model
             if (MasterId == 0)
             {
                 query = string.Format("UPDATE players SET name='{0}',avatar='{1}', pilotCurrentICAO='{2}',totalFlyTime={3},xp={4},cash={5},nbrCrash={6},rank={7},msfsVersion={8},profilMode={9},reputation={10} " +
-                          "WHERE id={11}", escapeSql(this.Name), escapeSql(this.Avatar), escapeSql(this.Location), this.TotalFlyTime, this.Xp, this.Cash, this.NbrCrash, Convert.ToInt32(this.Rank), (int)this.MsfsVersion, (int)this.ProfilMode, Database.SafeSetDouble(this.Reputation), this.Id);
+                          "WHERE id={11}", escapeSql(this.Name), escapeSql(this.Avatar), escapeSql(this.Location), Database.SafeSetDouble(this.TotalFlyTime), this.Xp, this.Cash, this.NbrCrash, Convert.ToInt32(this.Rank), (int)this.MsfsVersion, (int)this.ProfilMode, Database.SafeSetDouble(this.Reputation), this.Id);
             }
             else
             {
@@ -254,7 +255,7 @@ namespace Garlario.Core.Model
                 // share one balance. If this branch were merged with the one above, each hired
                 // pilot would keep a separate balance that nothing reads.
                 query = string.Format("UPDATE players SET name='{0}',avatar='{1}', pilotCurrentICAO='{2}',totalFlyTime={3},xp={4},nbrCrash={5},rank={6},msfsVersion={7},profilMode={8},reputation={9} WHERE id={10}; " +
-              "UPDATE players SET cash={11} WHERE id={12};", escapeSql(this.Name), escapeSql(this.Avatar), escapeSql(this.Location), this.TotalFlyTime, this.Xp, this.NbrCrash, Convert.ToInt32(this.Rank), (int)this.MsfsVersion, (int)this.ProfilMode, Database.SafeSetDouble(this.Reputation), this.Id, this.Cash, this.MasterId);
+              "UPDATE players SET cash={11} WHERE id={12};", escapeSql(this.Name), escapeSql(this.Avatar), escapeSql(this.Location), Database.SafeSetDouble(this.TotalFlyTime), this.Xp, this.NbrCrash, Convert.ToInt32(this.Rank), (int)this.MsfsVersion, (int)this.ProfilMode, Database.SafeSetDouble(this.Reputation), this.Id, this.Cash, this.MasterId);
 
             }
             Database.WriteToNFDb(query);
@@ -876,7 +877,7 @@ namespace Garlario.Core.Model
             /* Add campaign progress*/
             Database.WriteToNFDb(string.Format("INSERT INTO campaign(ownerid, idcampaign, idmission, status) " +
                 "SELECT " +
-                "ownerid ownerid, idcampaign idcampaign, idmission idmission, status status " +
+                "(SELECT id FROM players ORDER BY id DESC LIMIT 1), idcampaign idcampaign, idmission idmission, status status " +
                 " FROM campaign WHERE ownerId = {0}", IdPilotToDuplicate));
             // Returns 0 if no player row could be read back.
             return newPilotId;
