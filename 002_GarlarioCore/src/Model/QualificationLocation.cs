@@ -305,8 +305,7 @@ namespace Garlario.Core.Model
                     livery.Id = Livery.GetFirstLiveryID(livery.ModelId);
                     Aircraft aircraft = new Aircraft(livery.ModelId);
 
-                    // This branch has no water-only airport check, unlike the branch for small
-                    // airport lists.
+                    // Same runway checks as the branch for small airport lists.
                     if (aircraft.WheelType == EWheelsType.Floats && airport.WaterRunways == 0)
                     {
                         // Assign another plane not with float type
@@ -314,6 +313,21 @@ namespace Garlario.Core.Model
                         {
                             Aircraft aircraft2 = new Aircraft(objLivery.ModelId);
                             if (aircraft2.WheelType == EWheelsType.Wheels)
+                            {
+                                qualificationLocation.LiveryId = objLivery.Id;
+                                qualificationLocation.Cost = (int)Math.Round(qualif.Cost + (aircraft2.Cost * 0.00005));
+                                qualificationLocation.Add();
+                                result.Add(qualificationLocation);
+                                break;
+                            }
+                        }
+                    }
+                    else if(aircraft.WheelType == EWheelsType.Wheels && airport.WaterRunways > 0 && airport.SoftRunways == 0 && airport.HardRunways == 0)
+                    {
+                        foreach (Livery objLivery in liveries)
+                        {
+                            Aircraft aircraft2 = new Aircraft(objLivery.ModelId);
+                            if (aircraft2.WheelType == EWheelsType.Floats || aircraft2.WheelType == EWheelsType.Amphibian)
                             {
                                 qualificationLocation.LiveryId = objLivery.Id;
                                 qualificationLocation.Cost = (int)Math.Round(qualif.Cost + (aircraft2.Cost * 0.00005));
