@@ -65,9 +65,9 @@ namespace Garlario.Core.Model
         }
         private void read(int id)
         {
-            // The filter compares the given value with the ownerId column, so the first log of
-            // that owner is loaded.
-            using (var reader = Database.GetGarlaRioReader($"SELECT * FROM staffFALog WHERE ownerId={id}"))
+            // The filter compares the given value with the id column, so the log entry with
+            // that id is loaded.
+            using (var reader = Database.GetGarlaRioReader($"SELECT * FROM staffFALog WHERE id={id}"))
             {
                 if (reader.HasRows)
                 {
@@ -84,8 +84,8 @@ namespace Garlario.Core.Model
         }
         private void delete()
         {
-            // The filter compares this entry's Id with the ownerId column.
-            Database.WriteToNFDb($"DELETE FROM staffFALog WHERE ownerId={Id}");
+            // The filter compares this entry's Id with the id column.
+            Database.WriteToNFDb($"DELETE FROM staffFALog WHERE id={Id}");
         }
         public void Create() { create(); }
 
