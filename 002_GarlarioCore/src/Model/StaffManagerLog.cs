@@ -53,12 +53,11 @@ namespace Garlario.Core.Model
         }
 
         /// <summary>
-        /// The filter is on ownerId, so the id passed here is treated as an owner id and only the
-        /// first log row is loaded.
+        /// Loads the log row with the given id.
         /// </summary>
         private void read(int id)
         {
-            using (SQLiteDataReader reader = Database.GetGarlaRioReader($"SELECT * FROM staffManagerLog WHERE ownerId={id}"))
+            using (SQLiteDataReader reader = Database.GetGarlaRioReader($"SELECT * FROM staffManagerLog WHERE id={id}"))
             {
                 if (reader.HasRows)
                 {
@@ -76,8 +75,8 @@ namespace Garlario.Core.Model
 
         private void delete()
         {
-            // This filters on ownerId using the log's own Id.
-            Database.WriteToNFDb($"DELETE FROM staffManagerLog WHERE ownerId={Id}");
+            // This filters on the log's own Id.
+            Database.WriteToNFDb($"DELETE FROM staffManagerLog WHERE id={Id}");
         }
 
         public void Create()
