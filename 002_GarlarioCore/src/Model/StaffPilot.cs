@@ -435,8 +435,9 @@ namespace Garlario.Core.Model
 
         public void ChangeCoPilotPlane(int planeId)
         {
-            // Sets Plane, not CoPilotPlane, while only the co-pilot column is written.
-            Plane = planeId == 0 ? null : new Plane(planeId);
+            // Sets CoPilotPlane and the co-pilot column together; Plane is left as it is.
+            CurrentCoPilotPlane = planeId;
+            CoPilotPlane = planeId == 0 ? null : new Plane(planeId);
             WriteToNFDb($"UPDATE staffPilot SET currentCoPilotPlane={planeId} WHERE id={Id}");
         }
 
