@@ -38,11 +38,12 @@ namespace Garlario.Core.Util
         public byte[] Build404Response()
         {
             StringBuilder sb = new StringBuilder();
+            string notFoundBody = "<html><head><title>Error 404</title></head><body><h1>Resource not found.</h1></body></html>";
             sb.AppendLine("HTTP/1.1 404 NOT FOUND");
             sb.AppendLine("Content-Type: text/html");
-            sb.AppendLine("Content-Length: 0");
+            sb.AppendLine("Content-Length: " + (enc.GetByteCount(notFoundBody) + 2 * enc.GetByteCount(Environment.NewLine)));
             sb.AppendLine("");
-            sb.AppendLine("<html><head><title>Error 404</title></head><body><h1>Resource not found.</h1></body></html>");
+            sb.AppendLine(notFoundBody);
             sb.AppendLine("");
             return enc.GetBytes(sb.ToString());
         }
