@@ -520,7 +520,7 @@ namespace Garlario.Core.Util
             scriptBuilder.AppendLine("\t    \tif ((Get-Item $communityAddon).Attributes -band [System.IO.FileAttributes]::ReparsePoint) {");
             scriptBuilder.AppendLine("\t    \t\t$targetPath = (Get-Item $communityAddon).Target");
             scriptBuilder.AppendLine("\t    \t\tif ($targetPath -ne (Join-Path $appFolder $addon)) {");
-            scriptBuilder.AppendLine("\t    \t\t\tRemove-Item -Path \"$communityAddon\" -Recurse -Force");
+            scriptBuilder.AppendLine("\t    \t\t\t[System.IO.Directory]::Delete($communityAddon, $false)");
             scriptBuilder.AppendLine("\t    \t\t\tNew-Item -ItemType Junction -Path $communityAddon -Target (Join-Path $appFolder $addon)");
             scriptBuilder.AppendLine("\t    \t\t}");
             scriptBuilder.AppendLine("\t    \t}");
@@ -878,7 +878,7 @@ namespace Garlario.Core.Util
                                     if (values.Count() != 2)
                                         break;
                                     
-                                    title = values[1];
+                                    title = values[1].Trim();
                                 }
                                 else if (line.ToUpper().Contains("UI_MAX_RANGE"))
                                 {
