@@ -2564,6 +2564,7 @@ namespace Garlario.Presentation
                             }
                             this.bankFailed(scData.Bank, scData.Pitch);
                             isBankTiggered = true;
+                            break;
                         }
                     }
                 }
@@ -3432,8 +3433,7 @@ namespace Garlario.Presentation
         }
 
         /// <summary>
-        /// Each job needs a matching evaluator. The count check does not cover a job whose Guid has
-        /// none.
+        /// Each job runs its matching evaluator. A job whose Guid has none is skipped.
         /// </summary>
         private void evaluateSpecific(SimconnectData scData)
         {
@@ -3441,7 +3441,7 @@ namespace Garlario.Presentation
             {
                 if (specificMissions.Count > 0)
                 {
-                    specificMissions.Find(m => m.Guid == job.Guid).Evaluate(scData, plane, Mission, job, _appController, this);
+                    specificMissions.Find(m => m.Guid == job.Guid)?.Evaluate(scData, plane, Mission, job, _appController, this);
                 }
 
             }
@@ -4226,7 +4226,7 @@ namespace Garlario.Presentation
         }
 
         /// <summary>
-        /// Stops the cabin timers and clears any service whose cooldown timer exists. Only one busy
+        /// Stops the cabin timers and clears any service whose cooldown timer exists. Every busy
         /// attendant is freed.
         /// </summary>
         private void resetTimers()
@@ -4291,7 +4291,7 @@ namespace Garlario.Presentation
             {
                 FA1.IsBusy = false;
             }
-            else if (FA2 != null && FA2.IsBusy)
+            if (FA2 != null && FA2.IsBusy)
             {
                 FA2.IsBusy = false;
             }
