@@ -65,14 +65,14 @@ namespace Garlario.Presentation.Missions
                     if (time > expirationTime.AddMinutes(-1) && !lateMessageSaid && scData.OnGround > 0 && !_appController.IsSoundActive())
                     {
                         lateMessageSaid = true;
-                        // The log promises a ten-minute grace after expiration, but the penalty
-                        // below applies as soon as expiration passes while still on the ground.
+                        // The log promises a ten-minute grace after expiration, and the penalty
+                        // below applies only once that grace passes while still on the ground.
                         _appController.AddLog(new Log("You are late! Take off before: " + expirationTime.AddMinutes(10).ToString(), ELogType.Warning));
                         _appController.PlaySound(airline_late);
                     }
                     // Runs once per mission: XP is zeroed and the reward halved, e.g. 1500 becomes
                     // 750; Convert.ToInt32 rounds a fractional half to even.
-                    if (time > expirationTime.AddMinutes(0) && scData.OnGround > 0 && !_appController.IsSoundActive() && !tooLateMessageSaid)
+                    if (time > expirationTime.AddMinutes(10) && scData.OnGround > 0 && !_appController.IsSoundActive() && !tooLateMessageSaid)
                     {
                         tooLateMessageSaid = true;
                         job.Xp = 0;
