@@ -319,12 +319,13 @@ namespace Garlario.Presentation.Missions
                 }
 
                 // Landing within 2 NM of whatever the arrival currently is ends the flight, so
-                // landing near the target or the waypoint also counts.
+                // landing near the target or the waypoint also counts; after a missed drop any
+                // landing ends it.
                 if (scData.OnGround > 0 && !_appController.IsSoundActive())
                 {
                     var distanceToAirport = Geolocation.GetDistanceInNM(plane.Location, job.ArrivalLocation);
 
-                    if (distanceToAirport < 2)
+                    if (distanceToAirport < 2 || (cargoDropped && job.Failed))
                     {
                         _appController.PlaySound("/Sounds/Campaigns/goToTheParking.mp3");
                         _appController.AddLog(new Log("Landed at " + job.Arrival + ". Speed: " + Math.Round(scData.Airspeed).ToString() + "kts, VS: " + Math.Round(plane.VsPrevious).ToString() + " fpm", ELogType.Info));
