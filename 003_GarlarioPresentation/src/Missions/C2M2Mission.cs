@@ -86,8 +86,8 @@ namespace Garlario.Presentation.Missions
                 if (numberOfTimeOverALtMak >= 3)
                 {
                     _appController.PlaySound("/Sounds/Campaigns/C2M2S4.mp3", false);
-                    // This branch only logs the failure; it changes neither the step nor
-                    // job.Failed.
+                    // This branch only logs the failure; job.Failed follows the count once the
+                    // scan ends.
                     _appController.AddLog(new Log($"You were too high for too long, this mision is a fail", Garlario.Core.Enums.ELogType.Failed));                  
                 }
                 else
@@ -195,8 +195,8 @@ namespace Garlario.Presentation.Missions
                     // any further too-high strikes on the way back.
                     altidudeMax = 10000;
                     // The job is marked successful as soon as the scan completes, before the
-                    // return landing.
-                    job.Failed = false;
+                    // return landing, unless the altitude limit was exceeded three times.
+                    job.Failed = numberOfTimeOverALtMak >= 3;
 
                     step = EStep.ScanOK;
 
@@ -222,14 +222,14 @@ namespace Garlario.Presentation.Missions
             {
                 _appController.PlaySound("/Sounds/Campaigns/C2M2S12.mp3", false);
                 _appController.AddLog(new Log($"Unloading scanner data, stand by", Garlario.Core.Enums.ELogType.Info));
-                job.Failed = false; // Reset the failed flag to false
+                job.Failed = numberOfTimeOverALtMak >= 3; // Failed only if too high too often
 
                 step = EStep.WaitingEndLoading;                
             } else if (step == EStep.WaitingEndLoading && !_appController.IsSoundActive())
             {
                 _appController.PlaySound("/Sounds/Campaigns/C2M2S13.mp3", false);
                 _appController.AddLog(new Log($"The data is on the way to the search center", Garlario.Core.Enums.ELogType.Info));
-                job.Failed = false; // Reset the failed flag to false
+                job.Failed = numberOfTimeOverALtMak >= 3; // Failed only if too high too often
                 step = EStep.Finished;
 
             } else if (step == EStep.Finished && !_appController.IsSoundActive())
