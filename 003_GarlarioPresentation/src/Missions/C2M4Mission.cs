@@ -73,6 +73,7 @@ namespace Garlario.Presentation.Missions
             if (consigneDeadlineFailed == true && !_appController.IsSoundActive())
             {
                 step = EStep.Finished;
+                consigneDeadlineFailed = false;
                 return;
             }
 
@@ -96,6 +97,7 @@ namespace Garlario.Presentation.Missions
                     _appController.AddLog(new Log("Patient is dead", ELogType.Critical));
                     _appController.PlaySound("/Sounds/Campaigns/C2M4S5.mp3");
                     consigneDeadlineFailed = true;
+                    isEmergencyTime = false;
                 }
             }
             
