@@ -85,6 +85,7 @@ namespace Garlario.Presentation.Missions
             if (consigneDeadlineFailed == true && !_appController.IsSoundActive())
             {
                 step = EStep.Finished;
+                consigneDeadlineFailed = false;
                 return;
             }
 
@@ -108,6 +109,7 @@ namespace Garlario.Presentation.Missions
                     _appController.AddLog(new Log("Archeologist lost, mission failed", ELogType.Critical));
                     _appController.PlaySound("/Sounds/Campaigns/C2M5S5.mp3");
                     consigneDeadlineFailed = true;
+                    isEmergencyTime = false;
                 }
             }
             
