@@ -301,7 +301,7 @@ namespace Garlario.Presentation.Missions
                         step = EStep.Finished;
                     }
 
-                    if (scData.AltAgl >= 3000 * ratio && messageSend == true)
+                    if (scData.AltAgl >= 3000 * ratio && messageSend == true && !failed)
                     {
                         headingSet = false;
                         messageSend = false;
@@ -378,7 +378,7 @@ namespace Garlario.Presentation.Missions
                         }
                     }
 
-                    if (done)
+                    if (done && !job.Failed)
                     {
                         headingSet = altSet = false;
                         messageSend = false;
