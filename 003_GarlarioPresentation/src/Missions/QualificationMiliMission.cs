@@ -154,9 +154,9 @@ public class QualificationMiliMission : SpecificMission
                     step = EStep.Finished;
                     messageSend = true;
                 }
-                // Landing lights end the taxi phase even on the call that just failed; the
-                // Finished step set above is then overwritten with Takeoff.
-                if (scData.LandingLight > 0)
+                // Landing lights end the taxi phase, except on the call that just failed; the
+                // Finished step set above is then kept.
+                else if (scData.LandingLight > 0)
                 {
                     messageSend = false;
                     step = EStep.Takeoff;
@@ -326,7 +326,7 @@ public class QualificationMiliMission : SpecificMission
                 }
                 // Reaching 9000×ratio ft AGL ends the climb. bankingSet is cleared so a later
                 // Climb would capture a new reference.
-                if (scData.AltAgl >= (9000 * ratio) && messageSend)
+                else if (scData.AltAgl >= (9000 * ratio) && messageSend)
                 {
                     bankingSet = false;
                     messageSend = false;
