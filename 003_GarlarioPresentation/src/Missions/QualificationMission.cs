@@ -138,9 +138,9 @@ namespace Garlario.Presentation.Missions
                         step = EStep.Finished;
                         messageSend = true;
                     }
-                    // Turning the landing light on ends the taxi phase, even on the same call that
-                    // failed for speed; the test is not re-checked afterwards.
-                    if (scData.LandingLight > 0)
+                    // Turning the landing light on ends the taxi phase, unless the same call
+                    // failed for speed.
+                    else if (scData.LandingLight > 0)
                     {
                         messageSend = false;
                         step = EStep.Takeoff;
@@ -287,7 +287,7 @@ namespace Garlario.Presentation.Missions
                         }
                     }
                     // A heading failure and reaching the target altitude on the same call both set
-                    // the step; the altitude check runs last, so Circle replaces Finished.
+                    // the step; the heading failure takes precedence, so Finished is kept.
                     if (failed)
                     {
                         job.Failed = true;
@@ -295,7 +295,7 @@ namespace Garlario.Presentation.Missions
                         _appController.AddLog(new Model.Log("You didn't maintain your heading, failed qualification, you can go back to the airport.", Enums.ELogType.Failed));
                         step = EStep.Finished;
                     }
-                    if (scData.AltAgl >= 3000 * ratio && messageSend == true)
+                    else if (scData.AltAgl >= 3000 * ratio && messageSend == true)
                     {
                         headingSet = false;
                         messageSend = false;
