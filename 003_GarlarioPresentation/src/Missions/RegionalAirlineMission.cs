@@ -72,10 +72,10 @@ namespace Garlario.Presentation.Missions
                         _appController.AddLog(new Log("You are late! Take off before: " + this.expirationTime.AddMinutes(10).ToString(), ELogType.Info));
                         _appController.PlaySound(airline_late, false);
                     }
-                    // After the planned time, still on the ground: XP is set to 0 and the reward
+                    // After the announced deadline, still on the ground: XP is set to 0 and the reward
                     // is halved and saved, for example 1500 becomes 750. The flag makes sure this
                     // penalty is applied only once.
-                    if (time > this.expirationTime.AddMinutes(0) && scData.OnGround > 0 && !_appController.IsSoundActive() && !this.tooLateMessageSaid)
+                    if (time > this.expirationTime.AddMinutes(10) && scData.OnGround > 0 && !_appController.IsSoundActive() && !this.tooLateMessageSaid)
                     {
                         this.tooLateMessageSaid = true;
                         job.Xp = 0;
