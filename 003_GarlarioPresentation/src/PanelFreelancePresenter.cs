@@ -93,7 +93,8 @@ namespace Garlario.Presentation
         /// <summary>
         /// Builds 10 to 20 random jobs from the player's airport and simulator aircraft. An unknown
         /// departure airport, or a job type list that comes back empty, ends early. Some job types
-        /// may be skipped on a pass, so the loop keeps drawing until the count is reached.
+        /// may be skipped on a pass, so the loop keeps drawing until the count is reached or no
+        /// type is left.
         /// </summary>
         public async Task GenerateFreelanceJobs(string icao, Aircraft aircraft, SimconnectData scData)
         {
@@ -171,20 +172,20 @@ namespace Garlario.Presentation
             plane.Source = EPlaneSourceType.freelance;
 
             int i = 0;
-            // This loop ends only when enough jobs are added or the type list is empty. If every
-            // drawn type keeps skipping, it never ends. The counter i is not used in the
-            // condition.
+            // The available types depend only on the plane, so this list is read once. A type
+            // that adds nothing on a pass is dropped from it.
+            List<EJobType> types = GameBalance.GetMissionTypeByAircraft(plane);
+            // This loop ends when enough jobs are added or the type list is empty. The counter i
+            // is not used in the condition.
             while (jobFreelances.Count < maxNumberOfFreelnaceJob)
             {
-                // The available types depend only on the plane, so this list is the same on every
-                // pass.
-                List<EJobType> types = GameBalance.GetMissionTypeByAircraft(plane);
                 if (types.Count == 0)
                 {
                     break;
                 }
 
                 EJobType type = types[Rng.Random.Next(0, types.Count)];
+                int countBefore = jobFreelances.Count;
 
 
                 // A placeholder. Every case either assigns a concrete job or adds nothing.
@@ -363,6 +364,11 @@ namespace Garlario.Presentation
                         job.Id = -1;
                         jobFreelances.Add(job);
                         break;
+                }
+
+                if (jobFreelances.Count == countBefore)
+                {
+                    types.Remove(type);
                 }
 
                 i++;
