@@ -716,7 +716,7 @@ namespace Garlario.Presentation
                     Airport airport = Airport.GetAirport(marketGood.Icao, _appController.GetSettings().IsMSFS2024);
                     if (airport == null)
                     {
-                        break;
+                        continue;
                     }
                      _view.AddGoodMarketIcon(airport, marketGood.Good.Name, marketGood.Icao, marketGood.Id, marketGood.TradeType);
                     locations.Add(airport.Location);
