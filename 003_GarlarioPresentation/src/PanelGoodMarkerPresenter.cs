@@ -107,8 +107,8 @@ namespace Garlario.Presentation
             // market is used here before it is checked for null on the next lines.
             market.LoadMarket();
             _view.CleanMarket();
-            // Listings and the map are filled only when the market both buys and sells something.
-            if (market != null && (market.BuyGoods.Count > 0 & market.SellGoods.Count > 0))
+            // Listings and the map are filled when the market buys or sells something.
+            if (market != null && (market.BuyGoods.Count > 0 || market.SellGoods.Count > 0))
             {
                 _view.AddGoodsMarketBuy(market.BuyGoods);
                 _view.AddGoodsMarketSell(market.SellGoods);
@@ -455,7 +455,8 @@ namespace Garlario.Presentation
         public void gridLineSelected(int id)
         {
             MarketGood marketGood = MarketGood.GetGoodsById(id);
-            // GetGoodsById may return null. That case is not checked here, only a null Icao.
+            // GetGoodsById returns an empty good, with no Icao, for an id that is gone; it is
+            // skipped.
             if (marketGood.Icao != null)
             {
                 _appController.UpdateSearchedGoodLineMap(marketGood.Icao);
