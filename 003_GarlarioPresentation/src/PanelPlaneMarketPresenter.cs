@@ -158,6 +158,7 @@ namespace Garlario.Presentation
                         plane.Fuel = marketPlane.Fuel;
                         plane.LastPayDate = DateTime.Now;
                         plane.Save();
+                        hangarId = plane.Id;
                     }
                     else
                     {
@@ -181,6 +182,7 @@ namespace Garlario.Presentation
                         plane.Source = EPlaneSourceType.rented;
                         plane.LastPayDate = DateTime.Now;
                         plane.Add();
+                        hangarId = plane.Id;
                     }
 
                     // The market entry is removed before the grid reloads, so the plane no longer
@@ -194,8 +196,8 @@ namespace Garlario.Presentation
                     _view.showDialogBox("Aircraft Market", "The aircraft has been added to your hangar at "+marketPlane.Location, "", "", EDialogueType.Info);
                     _appController.RefreshSliderPlane();
                     Hangar hangar = Hangar.LoadPlayerHangar(_appController.GetPlayer().Id);
-                    // The first plane in the hangar becomes the current one. hangarId stays 0 in
-                    // this method.
+                    // The first plane in the hangar becomes the current one. hangarId holds the
+                    // rented plane's id.
                     if(hangar.Planes.Count == 1)
                     {
                         _appController.PlaneChanged(hangarId);
