@@ -167,7 +167,7 @@ namespace Garlario.Presentation
 
                     for (int j = 0; j <= maxNumberInSlider - 1; j++)
                     {
-                        int index = (i + 1 + j) % hangar.Planes.Count;
+                        int index = (i + j) % hangar.Planes.Count;
                         if (index <= hangar.Planes.Count - 1 && index >= 0)
                         {
                             planes.Add(hangar.Planes[index]);
