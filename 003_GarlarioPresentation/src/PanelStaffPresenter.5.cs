@@ -312,8 +312,8 @@ namespace Garlario.Presentation
                             aiPilotFlight.StaffPilot.Plane.Save();
                             aiPilotFlight.Remove();
                             // A flight without a job frees its pilot and plane and is deleted.
-                            // This return then ends the whole loop thread, not just this flight.
-                            return;
+                            // The loop then moves on to the next flight.
+                            continue;
                         }
                         StaffPilot staffPilot = aiPilotFlight.StaffPilot;
                         StaffPilot staffPilot2 = null;
