@@ -31,8 +31,7 @@ namespace Garlario.Presentation
         /// </summary>
         private int getRunwayNumber(int heading)
         {
-            // Headings strictly between 90 and 100, and anything outside 0..360, fall through to
-            // the final else and return 0.
+            // Anything outside 0..360 falls through to the final else and returns 0.
             if (heading >= 0 && heading <= 10) return 1;
             else if (heading > 10 && heading <= 20) return 2;
             else if (heading > 20 && heading <= 30) return 3;
@@ -42,32 +41,7 @@ namespace Garlario.Presentation
             else if (heading > 60 && heading <= 70) return 7;
             else if (heading > 70 && heading <= 80) return 8;
             else if (heading > 80 && heading <= 90) return 9;
-            else if (heading > 100 && heading <= 110) return 10;
-            else if (heading > 110 && heading <= 120) return 11;
-            else if (heading > 120 && heading <= 130) return 12;
-            else if (heading > 130 && heading <= 140) return 13;
-            else if (heading > 140 && heading <= 150) return 14;
-            else if (heading > 150 && heading <= 160) return 15;
-            else if (heading > 160 && heading <= 170) return 16;
-            else if (heading > 170 && heading <= 180) return 17;
-            else if (heading > 180 && heading <= 190) return 18;
-            else if (heading > 190 && heading <= 200) return 19;
-            else if (heading > 200 && heading <= 210) return 20;
-            else if (heading > 210 && heading <= 220) return 21;
-            else if (heading > 220 && heading <= 230) return 22;
-            else if (heading > 230 && heading <= 240) return 23;
-            else if (heading > 240 && heading <= 250) return 24;
-            else if (heading > 250 && heading <= 260) return 25;
-            else if (heading > 260 && heading <= 270) return 26;
-            else if (heading > 270 && heading <= 280) return 27;
-            else if (heading > 280 && heading <= 290) return 28;
-            else if (heading > 290 && heading <= 300) return 29;
-            else if (heading > 300 && heading <= 310) return 30;
-            else if (heading > 310 && heading <= 320) return 31;
-            else if (heading > 320 && heading <= 330) return 32;
-            else if (heading > 330 && heading <= 340) return 33;
-            else if (heading > 340 && heading <= 350) return 34;
-            else if (heading > 350 && heading <= 360) return 35;
+            else if (heading > 90 && heading <= 360) return (heading + 9) / 10;
             else return 0;
         }
         private void buildHangar(string HangarType, string ICAO)
