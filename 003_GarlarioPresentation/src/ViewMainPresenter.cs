@@ -75,6 +75,7 @@ namespace Garlario.Presentation
         public void StartSimconnect() {
             // Connection attempts run off the UI thread so the window stays responsive.
             Thread thread = new Thread(StartSimconnectThread);
+            thread.IsBackground = true;
             thread.Start();
         }
 
