@@ -1,5 +1,5 @@
 /* Stand-in for the Windows host's gdi32.dll and user32.dll functions that Garlario P/Invokes
- * (CreateRoundRectRgn, GetDeviceCaps, SendMessage, ReleaseCapture), for Mono on Linux, where
+ * (CreateRoundRectRgn, DeleteObject, GetDeviceCaps, SendMessage, ReleaseCapture), for Mono on Linux, where
  * gdi32 maps to libgdiplus, which lacks them. Mapped by the dllmap entries winapi.targets writes.
  * Regions are libgdiplus regions, which Mono's Region.FromHrgn accepts; the screen is the X display. */
 
@@ -24,6 +24,12 @@ void *CreateRoundRectRgn(int nLeftRect, int nTopRect, int nRightRect, int nBotto
     void *region = 0;
     GdipCreateRegionRect(&rect, &region);
     return region;
+}
+
+/* Mono's Region.FromHrgn keeps the region it is given, where Windows copies it, so the Region frees it. */
+int DeleteObject(void *hObject)
+{
+    return 1;
 }
 
 /* The desktop's physical resolution: the X display's size, which is also what the screen reports,
