@@ -546,7 +546,7 @@ namespace Garlario
                 {
                     if (System.Text.RegularExpressions.Regex.Match(splittedParam[1], @"^\d+$").Success)
                     {
-                        if (_appController.GetPlayer().Plane != null)
+                        if (_appController.GetPlayer() != null && _appController.GetPlayer().Plane != null)
                         {
                             _appController.GetPlayer().Plane.RemoveCargo(new Cargo(int.Parse(splittedParam[1])));
                             if (_appController.GetCurrentPlane() != null)
@@ -577,7 +577,7 @@ namespace Garlario
                 {
                     if (System.Text.RegularExpressions.Regex.Match(splittedParam[1], @"^\d+$").Success)
                     {
-                        if (_appController.GetPlayer().Plane != null)
+                        if (_appController.GetPlayer() != null && _appController.GetPlayer().Plane != null)
                         {
                             if (_appController.GetCurrentPlane() != null)
                             {
@@ -624,7 +624,7 @@ namespace Garlario
         /// </summary>
         private byte[] getConsignes()
         {
-            if (_appController.GetPlayer().Plane != null)
+            if (_appController.GetPlayer() != null && _appController.GetPlayer().Plane != null)
             {
 
                 Dictionary<string, string> dict = new Dictionary<string, string>();
@@ -976,7 +976,7 @@ namespace Garlario
                 {
                     if (System.Text.RegularExpressions.Regex.Match(splittedParam[1], @"^\d+$").Success)
                     {
-                        if (_appController.GetPlayer().Plane != null)
+                        if (_appController.GetPlayer() != null && _appController.GetPlayer().Plane != null)
                         {
                             Plane plane = _appController.GetPlayer().Plane;
                             double targetFuel = double.Parse(splittedParam[1]);
@@ -1053,7 +1053,7 @@ namespace Garlario
                 {
                     if (System.Text.RegularExpressions.Regex.Match(splittedParam[1], @"^\d+$").Success)
                     {
-                        if (_appController.GetPlayer().Plane != null)
+                        if (_appController.GetPlayer() != null && _appController.GetPlayer().Plane != null)
                         {
                             Job job = new Job(int.Parse(splittedParam[1]));
                             if (job.Available)
