@@ -1,3 +1,6 @@
+using System;
+using System.IO;
+using System.Reflection;
 using Garlario.Core.Model;
 using Xunit;
 
@@ -19,6 +22,28 @@ namespace Garlario.Tests
             {
                 Assert.NotNull(program.Info);
                 Assert.Equal(pilot.Cash, (long)program.Info["Cash"]);
+            }
+        }
+
+        [Fact]
+        public void StartWithABackupThatCannotBeExtractedKeepsTheGameData()
+        {
+            string data = AppDomain.CurrentDomain.BaseDirectory + @"\std.bin";
+            string backup = AppDomain.CurrentDomain.BaseDirectory + @"\nfrestore.bak";
+            File.WriteAllText(data, "game data");
+            File.WriteAllText(backup, "not an archive");
+            try
+            {
+                MethodInfo restore = typeof(ApplicationController).Assembly.GetType("Garlario.Program").GetMethod("RestoreBackup", BindingFlags.NonPublic | BindingFlags.Static);
+                Assert.ThrowsAny<Exception>(() => restore.Invoke(null, null));
+                Assert.Equal("game data", File.ReadAllText(data));
+                // The next start tries the backup again.
+                Assert.True(File.Exists(backup));
+            }
+            finally
+            {
+                File.Delete(data);
+                File.Delete(backup);
             }
         }
     }

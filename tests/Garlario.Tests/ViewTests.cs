@@ -1,4 +1,7 @@
+using System;
 using System.Drawing;
+using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Garlario.Core.Enums;
 using Garlario.Core.Model;
@@ -153,6 +156,24 @@ namespace Garlario.Tests
                 Assert.StartsWith("ACE", Dialogs.Field<Label>(view, "pilotNameLabel").Text);
                 Assert.Equal(3, Dialogs.Field<NumericUpDown>(view, "avatarNumericUpDown").Value);
             }
+        }
+
+        [Fact]
+        public void UpdateWhoseDownloadFailsEndsWithAnError()
+        {
+            // Nothing listens on port 1, so the download fails at once.
+            var view = new ViewUpdate("News", "", EProduct.News, new UpdateVersion { Version = 2, Checksum = "", Link = "http://127.0.0.1:1/update.zip" });
+            Exception failure = null;
+            // The update runs on a thread of its own, as once the window is shown.
+            var thread = new Thread(() =>
+            {
+                try { typeof(ViewUpdate).GetMethod("update", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, null); }
+                catch (Exception e) { failure = e; }
+            });
+            thread.Start();
+            Assert.True(thread.Join(60000));
+            Assert.Null(failure);
+            Assert.True(view.Error);
         }
     }
 }
