@@ -19,6 +19,8 @@ namespace Garlario.ui.components
 
         [DllImport("Gdi32.dll", EntryPoint = "CreateRoundRectRgn")]
         private static extern IntPtr CreateRoundRectRgn(int nLeftRect, int nTopRect, int nRightRect, int nBottomRect, int nWidthEllipse, int nHeightEllipse);
+        [DllImport("Gdi32.dll", EntryPoint = "DeleteObject")]
+        private static extern bool DeleteObject(IntPtr hObject);
 
         private IPanelStaffPresenter _presenter;
 
@@ -33,8 +35,12 @@ namespace Garlario.ui.components
             InitializeComponent();
             Id = aiManager.Id;
 
-            avatarPanel.Region = Region.FromHrgn(CreateRoundRectRgn(0, 0, avatarPanel.Width, avatarPanel.Height, 25, 25));
-            this.Region = Region.FromHrgn(CreateRoundRectRgn(0, 0, this.Width, this.Height, 25, 25));
+            IntPtr avatarRgn = CreateRoundRectRgn(0, 0, avatarPanel.Width, avatarPanel.Height, 25, 25);
+            avatarPanel.Region = Region.FromHrgn(avatarRgn);
+            DeleteObject(avatarRgn);
+            IntPtr cardRgn = CreateRoundRectRgn(0, 0, this.Width, this.Height, 25, 25);
+            this.Region = Region.FromHrgn(cardRgn);
+            DeleteObject(cardRgn);
 
             nameLabel.Text = aiManager.Name;
             // The wage is the Renting value, paid at hiring and then every week.

@@ -34,9 +34,13 @@ namespace Garlario.ui.components
 
             // The rounded regions take the size at construction time, so this must come after
             // InitializeComponent. Later resizing does not reshape them.
-            avatarPanel.Region = Region.FromHrgn(CreateRoundRectRgn(0,0,avatarPanel.Width,avatarPanel.Height, 25, 25));
+            IntPtr avatarRgn = CreateRoundRectRgn(0,0,avatarPanel.Width,avatarPanel.Height, 25, 25);
+            avatarPanel.Region = Region.FromHrgn(avatarRgn);
+            DeleteObject(avatarRgn);
             // The whole card is clipped the same way, with a 25-pixel corner ellipse.
-            Region = Region.FromHrgn(CreateRoundRectRgn(0, 0, Width, Height, 25, 25));
+            IntPtr cardRgn = CreateRoundRectRgn(0, 0, Width, Height, 25, 25);
+            Region = Region.FromHrgn(cardRgn);
+            DeleteObject(cardRgn);
 
             nameLabel.Text = aiPilot.Name;
             weightLabel.Text = aiPilot.Weight + " lbs";
@@ -212,8 +216,8 @@ namespace Garlario.ui.components
         );
 
         /// <summary>
-        /// The EntryPoint names the gdi32 export explicitly. The returned handle becomes the owner
-        /// of the Region built by Region.FromHrgn.
+        /// The EntryPoint names the gdi32 export explicitly. Region.FromHrgn copies the returned
+        /// region, so the handle is deleted afterwards.
         /// </summary>
         [System.Runtime.InteropServices.DllImport("Gdi32.dll", EntryPoint = "CreateRoundRectRgn")]
         private static extern IntPtr CreateRoundRectRgn
@@ -225,5 +229,8 @@ namespace Garlario.ui.components
         int nWidthEllipse, // width of ellipse
         int nHeightEllipse // height of ellipse
         );
+
+        [System.Runtime.InteropServices.DllImport("Gdi32.dll", EntryPoint = "DeleteObject")]
+        private static extern bool DeleteObject(IntPtr hObject);
     }
 }
