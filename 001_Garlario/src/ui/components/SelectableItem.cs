@@ -49,7 +49,9 @@ namespace Garlario.ui.components
 
             // Clips the portrait to a rounded rectangle with 5 px corners, sized from the
             // designer's 40x54 box.
-            pilotPicturebox.Region = Region.FromHrgn(CreateRoundRectRgn(0, 0, pilotPicturebox.Width, pilotPicturebox.Height, 5, 5));
+            IntPtr roundRgn = CreateRoundRectRgn(0, 0, pilotPicturebox.Width, pilotPicturebox.Height, 5, 5);
+            pilotPicturebox.Region = Region.FromHrgn(roundRgn);
+            DeleteObject(roundRgn);
 
 
             pilotNameLabel.Text = crew.CrewName;
@@ -68,6 +70,9 @@ namespace Garlario.ui.components
 
         [DllImport("gdi32.dll")]
         static extern IntPtr CreateRoundRectRgn(int nLeftRect, int nTopRect, int nRightRect, int nBottomRect, int nWidthEllipse, int nHeightEllipse);
+
+        [DllImport("gdi32.dll")]
+        static extern bool DeleteObject(IntPtr hObject);
 
         private void panel1_Click(object sender, EventArgs e)
         {
