@@ -137,9 +137,9 @@ namespace Garlario.Core.Model
                     }
                     else
                     {
-                        // Lights on or high altitude clears the latch so a later lapse is reported
-                        // again.
-                        havePlaneToCheckLights = LandingLights = false;
+                        // Lights on or high altitude clears the latch and the grace so a later
+                        // lapse is reported again after its own grace time.
+                        havePlaneToCheckLights = LandingLights = LandingLightsGraceStarted = false;
                     }
                 }
                 else
@@ -183,9 +183,9 @@ namespace Garlario.Core.Model
             }
             else
             {
-                // Any other state resets the latch, but the grace timer keeps its old start while
-                // RecognitionGraceStarted stays true.
-                needTurnOnNavLights = RecognitionAtStart = false;
+                // Any other state resets the latch and the grace, so a later lapse gets its own
+                // grace time.
+                needTurnOnNavLights = RecognitionAtStart = RecognitionGraceStarted = false;
             }
             return needTurnOnNavLights;
         }
