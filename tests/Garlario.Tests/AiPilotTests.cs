@@ -54,5 +54,30 @@ namespace Garlario.Tests
                 }
             }
         }
+
+        /// <summary>Two trips of one owner in the log: one is read, saved and removed by its own id.</summary>
+        [Fact]
+        public void OneFlightLogIsReadSavedAndRemovedAlone()
+        {
+            _ = GameFolder.Dir;
+            const int owner = 4040;
+            try
+            {
+                new AiPilotFlightLog { Status = EJobStatus.InProgress, Departure = "LFPG", Arrival = "LFPO", OwnerId = owner, DateDeparture = DateTime.Now }.Create();
+                new AiPilotFlightLog { Status = EJobStatus.InProgress, Departure = "LFPO", Arrival = "LFPG", OwnerId = owner, DateDeparture = DateTime.Now.AddMinutes(1) }.Create();
+                List<AiPilotFlightLog> logs = AiPilotFlightLog.GetAllPilotLogs(owner);
+                var first = new AiPilotFlightLog(logs[1].Id);
+                Assert.Equal("LFPO", first.Arrival);
+                first.Status = EJobStatus.Success;
+                first.Save();
+                Assert.Equal((EJobStatus.Success, EJobStatus.InProgress), (AiPilotFlightLog.GetPilotLog(logs[1].Id).Status, AiPilotFlightLog.GetPilotLog(logs[0].Id).Status));
+                logs[0].Remove();
+                Assert.Equal(logs[1].Id, Assert.Single(AiPilotFlightLog.GetAllPilotLogs(owner)).Id);
+            }
+            finally
+            {
+                AiPilotFlightLog.DeleteAllByOwnerId(owner);
+            }
+        }
     }
 }

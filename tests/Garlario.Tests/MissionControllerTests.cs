@@ -132,5 +132,19 @@ namespace Garlario.Tests
                 Assert.Equal(cash, (long)program.Get("player/info")["Cash"]);
             }
         }
+
+        /// <summary>An overspeed flagged past its grace wears the hull, a hundredth a second, when it ends.</summary>
+        [Fact]
+        public void OverspeedPastItsGraceWearsTheHullWhenItEnds()
+        {
+            var monitor = new FlightMonitor { OverspeedGraceSeconds = 1 };
+            var plane = new Plane { StatusHull = 100 };
+            var overspeed = new Garlario.Core.Data.SimconnectData { Overspeed = 1 };
+            monitor.Evaluate(overspeed, plane, EMissionStatus.InFlight);
+            System.Threading.Thread.Sleep(1600);
+            Assert.Contains(EFlightMonitorElement.Overspeed, monitor.Evaluate(overspeed, plane, EMissionStatus.InFlight));
+            monitor.Evaluate(new Garlario.Core.Data.SimconnectData(), plane, EMissionStatus.InFlight);
+            Assert.Equal(99.98, plane.StatusHull, 6);
+        }
     }
 }
