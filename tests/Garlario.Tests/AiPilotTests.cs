@@ -79,5 +79,26 @@ namespace Garlario.Tests
                 AiPilotFlightLog.DeleteAllByOwnerId(owner);
             }
         }
+
+        [Fact]
+        public void StaffLogEntryIsLoadedAndRemovedByItsOwnId()
+        {
+            _ = GameFolder.Dir;
+            Player boss = Player.CreatePlayer("LogBoss", "LFPG", EGamePlayMode.Company, EMsfsVersion.Standard, "avatar_1", 0, 0);
+            new StaffManagerLog(DateTime.Now.AddMinutes(-1), EBonusManager.BonusFuel, 1, "older", boss.Id).Create();
+            new StaffManagerLog(DateTime.Now, EBonusManager.BonusRepair, 1, "newer", boss.Id).Create();
+            new StaffFALog(DateTime.Now.AddMinutes(-1), EBonusFA.FAReputation, 1, "older", boss.Id).Create();
+            new StaffFALog(DateTime.Now, EBonusFA.FAReputation, 1, "newer", boss.Id).Create();
+
+            StaffManagerLog managerLog = new StaffManagerLog(StaffManagerLog.GetAllManagerLogs(boss.Id)[0].Id);
+            Assert.Equal("newer", managerLog.Description);
+            managerLog.Remove();
+            Assert.Equal(new[] { "older" }, StaffManagerLog.GetAllManagerLogs(boss.Id).ConvertAll(l => l.Description));
+
+            StaffFALog faLog = new StaffFALog(StaffFALog.GetAllFALogs(boss.Id)[0].Id);
+            Assert.Equal("newer", faLog.Description);
+            faLog.Remove();
+            Assert.Equal(new[] { "older" }, StaffFALog.GetAllFALogs(boss.Id).ConvertAll(l => l.Description));
+        }
     }
 }

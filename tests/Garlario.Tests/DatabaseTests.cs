@@ -2,6 +2,8 @@ using System.Collections.Generic;
 using System.Data.SQLite;
 using System.IO;
 using Garlario.Core.Data;
+using Garlario.Core.Enums;
+using Garlario.Core.Model;
 using Xunit;
 
 namespace Garlario.Tests
@@ -47,6 +49,23 @@ namespace Garlario.Tests
             Dictionary<string, long> second = Snapshot();
             foreach (KeyValuePair<string, long> entry in first)
                 Assert.Equal(entry, new KeyValuePair<string, long>(entry.Key, second[entry.Key]));
+        }
+
+        [Fact]
+        public void DuplicatedPilotGetsItsOwnCopyOfTheCampaignProgress()
+        {
+            _ = GameFolder.Dir;
+            Player original = Player.CreatePlayer("CampaignCopy", "LFPG", EGamePlayMode.Career, EMsfsVersion.Standard, "avatar_1", 0, 0);
+            new Campaign { OwnerId = original.Id, CampaignID = 1, MissionID = 2, Achieved = true }.Add();
+
+            int copy = Player.DuplicatePilot(original.Id);
+
+            Assert.True(Campaign.GetMissionCampaignStatus(copy, 1, 2));
+            using (SQLiteDataReader reader = Database.GetGarlaRioReader("SELECT COUNT(*) FROM campaign WHERE ownerid=" + original.Id))
+            {
+                reader.Read();
+                Assert.Equal(1L, reader.GetInt64(0));
+            }
         }
     }
 }

@@ -74,5 +74,17 @@ namespace Garlario.Tests
             Assert.Null(Job.GetJob(shared.Guid));
             Assert.NotNull(Job.GetJob(taken.Guid));
         }
+
+        [Fact]
+        public void ParachuteJobForAPlaneWhoseOnlySeatGoesToTheCoPilotStillCarriesOneJumper()
+        {
+            _ = GameFolder.Dir;
+            Plane plane = cessna();
+            // A take-off weight of 12500 lbs needs a co-pilot, who takes the only seat.
+            plane.Model.Passengers = 1;
+            plane.Model.MaxTakeoffWeight = 12500;
+
+            Assert.Equal(1, new JobParachutist(Airport.GetAirport("LFPN", false), plane, 10, 50).Pax);
+        }
     }
 }
