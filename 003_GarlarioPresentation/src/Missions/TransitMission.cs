@@ -8,7 +8,7 @@ namespace Garlario.Presentation.Missions
 {
     /// <summary>
     /// Airline departure: warns at 5 and 1 minute before the scheduled time and halves the reward
-    /// once the departure time passes while still on the ground.
+    /// once the announced ten-minute grace passes while still on the ground.
     /// </summary>
     public class TransitMission : SpecificMission
     {
@@ -63,14 +63,14 @@ namespace Garlario.Presentation.Missions
                     if (time > expirationTime.AddMinutes(-1) && !lateMessageSaid && scData.OnGround > 0 && !_appController.IsSoundActive())
                     {
                         lateMessageSaid = true;
-                        // The announced deadline is 10 minutes after expiration, yet the penalty
-                        // below applies as soon as expiration passes.
+                        // The announced deadline is 10 minutes after expiration, and the penalty
+                        // below applies only once it passes.
                         _appController.AddLog(new Log("You are late! Take off before: " + expirationTime.AddMinutes(10).ToString(), ELogType.Warning));
                         _appController.PlaySound(airline_late);
                     }
                     // Applied once: XP reset to 0 and reward halved with truncation, e.g. 301
                     // becomes 150.
-                    if (time > expirationTime.AddMinutes(0) && scData.OnGround > 0 && !_appController.IsSoundActive() && !tooLateMessageSaid)
+                    if (time > expirationTime.AddMinutes(10) && scData.OnGround > 0 && !_appController.IsSoundActive() && !tooLateMessageSaid)
                     {
                         tooLateMessageSaid = true;
                         job.Xp = 0;
