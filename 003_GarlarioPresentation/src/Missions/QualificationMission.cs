@@ -368,7 +368,7 @@ namespace Garlario.Presentation.Missions
                             }
                         }
                     }
-                    if (done == true)
+                    if (done == true && job.Failed == false)
                     {
                         headingSet = false;
                         altSet = false;
