@@ -947,11 +947,13 @@ namespace Garlario.Presentation
             if (_appController.AiPilotsThread == null || !_appController.AiPilotsThread.IsAlive)
             {
                 _appController.AiPilotsThread = new Thread(new ThreadStart(OnTimedEventAiPilotFlightTimer));
+                _appController.AiPilotsThread.IsBackground = true;
                 _appController.AiPilotsThread.Start();
             }
             if (_appController.AiPilotsHealthThread == null || !_appController.AiPilotsHealthThread.IsAlive)
             {
                 _appController.AiPilotsHealthThread = new Thread(new ThreadStart(OnTimedEventAiPilotHealth));
+                _appController.AiPilotsHealthThread.IsBackground = true;
                 _appController.AiPilotsHealthThread.Start();
             }
             // The plane slider and pilot log are refreshed last, so they show the statuses saved
