@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Threading.Tasks;
 using System.Windows.Forms;
+using Garlario.Core.Data;
 using Garlario.Core.Enums;
 using Garlario.Core.Model;
 using Garlario.Core.Model.Jobs;
@@ -143,6 +145,19 @@ namespace Garlario.Tests
             app.Verify(a => a.SetInformationBoxList(EPanel.Freelance, true, true));
             app.Verify(a => a.SetInformationBoxList(EPanel.Staff, true, true));
             app.Verify(a => a.SetInformationBoxList(EPanel.Airline, true, true));
+        }
+
+        /// <summary>A glider can fly only transit jobs, which freelance makes none of: generation ends with an empty list.</summary>
+        [Fact]
+        public void GliderFreelanceGenerationEndsWithNoJob()
+        {
+            pilot("GliderPilot", "LFPO");
+            Mock<IPanelFreelance> view = new Mock<IPanelFreelance>();
+            PanelFreelancePresenter presenter = new PanelFreelancePresenter(view.Object, app.Object);
+            Aircraft glider = new Aircraft(900) { Type = EAircraftType.Glider };
+            Task generation = Task.Run(() => presenter.GenerateFreelanceJobs("LFPO", glider, new SimconnectData()));
+            Assert.True(generation.Wait(TimeSpan.FromSeconds(30)));
+            view.Verify(v => v.ShowFreelanceJobs(It.Is<List<Job>>(jobs => jobs.Count == 0)));
         }
     }
 }
