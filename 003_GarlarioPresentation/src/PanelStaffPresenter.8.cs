@@ -139,8 +139,9 @@ namespace Garlario.Presentation
                 InstallContent.AppendLine("");
                 InstallContent.AppendLine("if (Test-Path $communityFolder) {");
                 // Any existing folder or junction for the homebase is removed first, because
-                // New-Item fails when the path already exists.
-                InstallContent.AppendLine("  Remove-Item -Path $communityFolder -Recurse -Force");
+                // New-Item fails when the path already exists. A junction is removed alone, as a
+                // recursive Remove-Item would erase the built package it points at.
+                InstallContent.AppendLine("  if ((Get-Item $communityFolder).Attributes -band [System.IO.FileAttributes]::ReparsePoint) { [System.IO.Directory]::Delete($communityFolder, $false) } else { Remove-Item -Path $communityFolder -Recurse -Force }");
                 InstallContent.AppendLine("}");
                 // A junction makes the Community folder point at the build output, so later
                 // rebuilds show up without copying again.
