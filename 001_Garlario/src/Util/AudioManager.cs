@@ -79,7 +79,7 @@ namespace Garlario.Util
     public static class AudioManager
     {
         private static List<AudioPlayer> mediaPlayers = new List<AudioPlayer>();
-        private static Thread thread = new Thread(startPlaying);
+        private static Thread thread = new Thread(startPlaying) { IsBackground = true };
 
         public static void Init()
         {
@@ -132,7 +132,7 @@ namespace Garlario.Util
 
             if (AudioManager.thread == null)
             {
-                AudioManager.thread = new Thread(startPlaying);
+                AudioManager.thread = new Thread(startPlaying) { IsBackground = true };
                 AudioManager.thread.Start();
             }
             if (AudioManager.mediaPlayers.Count > 0)
