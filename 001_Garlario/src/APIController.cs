@@ -282,7 +282,7 @@ namespace Garlario
                                     // Partial sale: the cargo keeps the unsold remainder and is
                                     // saved in place, not removed.
                                     cargo.Quantity = cargo.Quantity - marketGood.Quantity;
-                                    cargo.Totalweight = (int)Math.Round((cargo.Quantity * cargo.Good.Unitweight));
+                                    cargo.Totalweight = (int)Math.Round(cargo.Quantity * cargo.Good.Unitweight);
                                     cargo.Save();
 
                                     _appController.GetPlayer().Cash += Convert.ToInt32(marketGood.Quantity * marketGood.UnitPrice);
@@ -364,7 +364,7 @@ namespace Garlario
                                 // The weight is rounded to whole units with Math.Round, which
                                 // rounds to even by default. For example, 3 units at 1.5 gives
                                 // 4.5, which becomes 4.
-                                cargo.Totalweight = (int)Math.Round((quantity * marketGood.Good.Unitweight));
+                                cargo.Totalweight = (int)Math.Round(quantity * marketGood.Good.Unitweight);
 
                                 if (_appController.GetPlayer().Plane.GetRemainingPayloadCapacity(_appController.GetSettings().IsMSFS2024) >= cargo.Totalweight)
                                 {
