@@ -244,7 +244,7 @@ namespace Garlario
                     bool isValid = filteredLiveries.Any(x => x.Id == livery.Id);
                     if (Livery.Exists(livery.Id))
                     {
-                        var parentAircraft = Aircraft.Exists((int)livery.ModelId) ? new Aircraft((int)livery.ModelId) : null;
+                        var parentAircraft = Aircraft.Exists(livery.ModelId) ? new Aircraft(livery.ModelId) : null;
                         if (parentAircraft == null)
                         {
                             continue;
@@ -271,7 +271,7 @@ namespace Garlario
                     }
                     else //------livery doesnt exist------
                     {
-                        var parentAircraft = Aircraft.Exists((int)livery.ModelId) ? new Aircraft((int)livery.ModelId) : null;
+                        var parentAircraft = Aircraft.Exists(livery.ModelId) ? new Aircraft(livery.ModelId) : null;
                         if (parentAircraft == null)
                         {
                             continue;
