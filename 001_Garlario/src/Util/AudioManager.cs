@@ -36,13 +36,13 @@ namespace Garlario.Util
             {
                 this.mp3Player = new Mp3FileReader(path);
                 this.time = (int)mp3Player.TotalTime.TotalSeconds;
-                this.type = 1;
+                this.type = MP3;
             }
             else if (path.EndsWith(".wav"))
             {
                 this.wavPlayer = new WaveFileReader(path);
                 this.time = (int)wavPlayer.TotalTime.TotalSeconds;
-                this.type = 2;
+                this.type = WAV;
             }
             this.reading = false;
         }
@@ -52,11 +52,11 @@ namespace Garlario.Util
             // A new WaveOut is made on each call, replacing the one from the constructor, so Stop
             // only reaches the output of the latest Play.
             this.waveOut = new WaveOut();
-            if (this.type == 1)
+            if (this.type == MP3)
             {
                 this.waveOut.Init(this.mp3Player);
             }
-            else if (this.type == 2)
+            else if (this.type == WAV)
             {
                 this.waveOut.Init(this.wavPlayer);
             }
