@@ -30,7 +30,7 @@ namespace Garlario.Util
             this.soundPath = path;
             this.sleep = s;
             this.waveOut = new WaveOut();
-            // Files ending in ".nsp" are read as MP3; any other extension leaves type at zero and
+            // Files ending in ".nsp" are read as MP3; an extension other than .mp3, .nsp or .wav leaves type at zero and
             // Play does nothing.
             if (path.EndsWith(".mp3") || path.EndsWith(".nsp"))
             {
