@@ -751,8 +751,7 @@ namespace Garlario
             // Mission filters follow the rank and type of the plane's pilot after the change, e.g.
             // a new lower-rank pilot narrows the mission types offered.
             ERank pilotRank = plane.GetPilotRank(settings.IsMSFS2024);
-            (ECrewType pt, int pid) = plane.GetPilot();
-            ECrewType pilotType = pt;
+            (ECrewType pilotType, int pid) = plane.GetPilot();
             missionPresenter.SetMissionFilters(settings, GameBalance.GetMissionsTypeByRank(pilotRank, pilotType));
 
             planePresenter.SelectPlaneById(planeId);
