@@ -44,8 +44,8 @@ namespace Garlario
             {
                 return;
             }
-            Plane ccurrentPlane = choosenPilot.Plane;
-            if (ccurrentPlane == null)
+            Plane pilotPlane = choosenPilot.Plane;
+            if (pilotPlane == null)
             {
                 showDialogBox("Transit", "This pilot has no plane assigned","","",EDialogueType.Info);
                 return;
@@ -53,9 +53,9 @@ namespace Garlario
                 
             // A plane may hold at most one transit job, so any existing transit job blocks a new
             // one.
-            foreach (Job ccurrentJob in ccurrentPlane.GetJobs())
+            foreach (Job currentJob in pilotPlane.GetJobs())
             {
-                if (ccurrentJob.Type ==EJobType.Transit)
+                if (currentJob.Type ==EJobType.Transit)
                 {
                     showDialogBox("Transit", "You can only add one transit job by aircraft", "", "", EDialogueType.Info);
                     return;
@@ -76,12 +76,12 @@ namespace Garlario
 
             // The plane is already known to be non-null here. An airborne plane gets no job and no
             // message.
-            if (ccurrentPlane != null && ccurrentPlane.Status != EPlaneStatus.Airborne)
+            if (pilotPlane != null && pilotPlane.Status != EPlaneStatus.Airborne)
             {
-                Job job = new Core.Model.Jobs.JobTransit(Airport.GetAirport(ccurrentPlane.AirportIcao, settings.IsMSFS2024), Airport.GetAirport(destination, settings.IsMSFS2024), ccurrentPlane);
+                Job job = new Core.Model.Jobs.JobTransit(Airport.GetAirport(pilotPlane.AirportIcao, settings.IsMSFS2024), Airport.GetAirport(destination, settings.IsMSFS2024), pilotPlane);
                 // The dialog's third line loads the livery by id just to show its name. The fourth
                 // argument is the pilot name with an "m_p_" prefix.
-                DialogResult dialogResult = showDialogBox("Transit", "Do you want to create a transit mission for " + choosenPilot.AiPilot.Name +" to " + job.Arrival + " ?", "Aircraft: " + new Livery(ccurrentPlane.Livery.Id).Name, "m_p_" + choosenPilot.AiPilot.Name, EDialogueType.QuestionWithImage);
+                DialogResult dialogResult = showDialogBox("Transit", "Do you want to create a transit mission for " + choosenPilot.AiPilot.Name +" to " + job.Arrival + " ?", "Aircraft: " + new Livery(pilotPlane.Livery.Id).Name, "m_p_" + choosenPilot.AiPilot.Name, EDialogueType.QuestionWithImage);
 
                 // Only OK counts as consent. Any other result leaves the job uncreated.
                 if (dialogResult != DialogResult.OK)
@@ -125,15 +125,15 @@ namespace Garlario
             {
                 // This path reads the plane through GetCurrentPlane(), while the market path below
                 // reads the currentPlane field.
-                Plane ccurrentPlane = GetCurrentPlane();
-                if (ccurrentPlane == null)
+                Plane pilotPlane = GetCurrentPlane();
+                if (pilotPlane == null)
                 {
                     showDialogBox("Transit","Please select a pilot before","","",EDialogueType.Info);
                     return;
                 }
 
                 int pilotId = 0;
-                (ECrewType pilotcrewType, int pilotId2) = ccurrentPlane.GetPilot();
+                (ECrewType pilotcrewType, int pilotId2) = pilotPlane.GetPilot();
                 pilotId = pilotId2;
                 // A solo crew uses the player's own transit overload, with no pilot id. Every
                 // other crew type needs a non-zero pilot id.
@@ -155,10 +155,10 @@ namespace Garlario
             }
             else if (menuClicked == "pilot_transit_market")
             {
-                Plane ccurrentPlane = currentPlane;
-                if (ccurrentPlane != null)
+                Plane pilotPlane = currentPlane;
+                if (pilotPlane != null)
                 {
-                    (ECrewType pilotcrewType, int pilotId) = ccurrentPlane.GetPilot();
+                    (ECrewType pilotcrewType, int pilotId) = pilotPlane.GetPilot();
                     // From the pilot market, only Pro crews may receive transit jobs.
                     if (pilotcrewType == ECrewType.AiPilot)
                     {
@@ -424,10 +424,10 @@ namespace Garlario
 
             // The starter plane is identified by its livery id, which differs between sims: 246
             // for one, 8585 for MSFS 2024. It is added only if no hangar plane has that livery.
-            Hangar ccurrentHangar = LoadHangar();
+            Hangar currentHangar = LoadHangar();
             if (!GetSettings().IsMSFS2024)
             {
-                foreach (Plane plane in ccurrentHangar.Planes)
+                foreach (Plane plane in currentHangar.Planes)
                 {
                     if (plane.Livery.Id == 246)
                     {
@@ -439,7 +439,7 @@ namespace Garlario
            
             else
             {
-                foreach (Plane plane in ccurrentHangar.Planes)
+                foreach (Plane plane in currentHangar.Planes)
                 {
                     if (plane.Livery.Id == 8585)
                     {
@@ -462,7 +462,7 @@ namespace Garlario
                 plane.Owner = player.Id;
                 plane.Add();
                 // The hangar is reloaded after the add so the slider refresh shows the new plane.
-                ccurrentHangar = LoadHangar();
+                currentHangar = LoadHangar();
                 RefreshSliderPlane();
             }
 

@@ -679,9 +679,9 @@ namespace Garlario
                     // matches no branch and is left as it is.
                     if (wreckonDB.Date > DateTime.Now && wreckonDB.Status == false)
                     {
-                        (string, double) nrastAirport = Airport.GetNearestAirport(wreckonDB.Location, GetSettings().IsMSFS2024);
-                        string nearAirportIcao = nrastAirport.Item1;
-                        double distAirport = nrastAirport.Item2;
+                        (string, double) nearestAirport = Airport.GetNearestAirport(wreckonDB.Location, GetSettings().IsMSFS2024);
+                        string nearAirportIcao = nearestAirport.Item1;
+                        double distAirport = nearestAirport.Item2;
                         // The distance is rounded by Convert.ToInt32, which uses banker's
                         // rounding; e.g. 12.5 shows as 12 and 13.5 as 14.
                         wreckonDB.ToolTip = "Explore before: " + wreckonDB.Date.ToString() + "\r Location: " + wreckonDB.Lat.ToString("f3") + " " + wreckonDB.Lon.ToString("f3") + "\rNearest airport: " + nearAirportIcao + " dist: " + Convert.ToInt32(distAirport).ToString() + " n.m";
@@ -789,9 +789,9 @@ namespace Garlario
             // A new point starts with Status false. LoadWreck treats false as "show the icon" and
             // true as "already taken, stop scanning".
             WreckGenerator.Status = false;
-            (string, double) nrastAirport = Airport.GetNearestAirport(WreckGenerator.Location, GetSettings().IsMSFS2024);
-            string nearAirportIcao = nrastAirport.Item1;
-            double distAirport = nrastAirport.Item2;
+            (string, double) nearestAirport = Airport.GetNearestAirport(WreckGenerator.Location, GetSettings().IsMSFS2024);
+            string nearAirportIcao = nearestAirport.Item1;
+            double distAirport = nearestAirport.Item2;
             WreckGenerator.ToolTip = "Explore before: " + WreckGenerator.Date.ToString() + " at " + WreckGenerator.Lat.ToString("f3") + " " + WreckGenerator.Lon.ToString("f3") + "\rNearest airport: " + nearAirportIcao + " dist: " + Convert.ToInt32(distAirport).ToString() + " n.m";
             currentWreck = WreckGenerator;
             briefingMapPresenter.ShowWreckIcon(WreckGenerator);
