@@ -127,7 +127,7 @@ namespace Garlario.Core.Model.Jobs
         }
 
         /// <summary>
-        /// A job that has failed reports InProgress rather than Failed, unlike the other job types.
+        /// Failed stays true until the drop is made, so until then the job reports InProgress, as the other drop-zone jobs do.
         /// </summary>
         public override EJobStatus Evaluate(string location)
         {
