@@ -332,7 +332,7 @@ namespace Garlario.Core.Model
                 // is capped at a full tank. For example, with 100 nm on a 500 nm range and a 300
                 // lb tank, the fuel is 300·100/500·1.15 = 69 lbs. A Range of 0 divides by zero in
                 // floating point before the cast to int.
-                int _fuelAmount = (int)((double)(_dist * FuelCapacity) / Range * _fuelAmountMargin);
+                int _fuelAmount = (int)((_dist * FuelCapacity) / Range * _fuelAmountMargin);
                 if (_fuelAmount > FuelCapacity)
                     _fuelAmount = FuelCapacity;
                 _retVal = MaxPayload - _fuelAmount;

@@ -336,7 +336,7 @@ namespace Garlario.Core.Model
 		/// </summary>
 		private int getPrice(GoodRef good, ETradeType tradeType)
 		{
-			double unitPriceRatio = (double)good.Unitprice / (double)good.Unitweight;
+			double unitPriceRatio = (double)good.Unitprice / good.Unitweight;
 
 			double price;
 			int purchase = good.Unitprice;

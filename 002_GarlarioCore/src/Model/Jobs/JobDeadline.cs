@@ -155,7 +155,7 @@ namespace Garlario.Core.Model.Jobs
             else
             {
                 double fullfilment = FullfilmentManager.GetFullfilment(plane.Model.Type);
-                base.Weight = (int)((double)plane.Model.GetMaxWeight(Distance) * fullfilment);
+                base.Weight = (int)(plane.Model.GetMaxWeight(Distance) * fullfilment);
             }
             base.GoodId = chooseCargo();
             base.AirportName = airport.Name;
@@ -236,42 +236,42 @@ namespace Garlario.Core.Model.Jobs
             else
             {
                 double fullfilment = FullfilmentManager.GetFullfilment(plane.Model.Type);
-                base.Weight = (int)((double)plane.Model.GetMaxWeight(Distance) * fullfilment);
+                base.Weight = (int)(plane.Model.GetMaxWeight(Distance) * fullfilment);
             }
             base.GoodId = chooseCargo();
             // Same pricing sequence as the airline fragile job: base reward +5%, then the
             // satisfaction tier, then home-base features, then the manager bonus.
             base.Reward = RewardManager.GetReward(Type, plane.Model.Type, Weight, Distance);
             base.Reward += Convert.ToInt32(base.Reward * 0.05);
-            if ((double)airline.SatisfactionRate >= 0.5 && (double)airline.SatisfactionRate <= 0.6)
+            if (airline.SatisfactionRate >= 0.5 && airline.SatisfactionRate <= 0.6)
             {
                 base.Reward += Convert.ToInt32(base.Reward * 0.1);
             }
-            else if ((double)airline.SatisfactionRate > 0.6 && (double)airline.SatisfactionRate <= 0.7)
+            else if (airline.SatisfactionRate > 0.6 && airline.SatisfactionRate <= 0.7)
             {
                 base.Reward += Convert.ToInt32(base.Reward * 0.15);
             }
-            else if ((double)airline.SatisfactionRate > 0.7 && (double)airline.SatisfactionRate <= 0.8)
+            else if (airline.SatisfactionRate > 0.7 && airline.SatisfactionRate <= 0.8)
             {
                 base.Reward += Convert.ToInt32(base.Reward * 0.2);
             }
-            else if ((double)airline.SatisfactionRate > 0.8 && (double)airline.SatisfactionRate <= 0.9)
+            else if (airline.SatisfactionRate > 0.8 && airline.SatisfactionRate <= 0.9)
             {
                 base.Reward += Convert.ToInt32(base.Reward * 0.25);
             }
-            else if ((double)airline.SatisfactionRate > 0.9)
+            else if (airline.SatisfactionRate > 0.9)
             {
                 base.Reward += Convert.ToInt32(base.Reward * 0.3);
             }
-            else if ((double)airline.SatisfactionRate < 0.3 && (double)airline.SatisfactionRate >= 0.2)
+            else if (airline.SatisfactionRate < 0.3 && airline.SatisfactionRate >= 0.2)
             {
                 base.Reward -= Convert.ToInt32(base.Reward * 0.1);
             }
-            else if ((double)airline.SatisfactionRate < 0.2 && (double)airline.SatisfactionRate >= 0.1)
+            else if (airline.SatisfactionRate < 0.2 && airline.SatisfactionRate >= 0.1)
             {
                 base.Reward -= Convert.ToInt32(base.Reward * 0.15);
             }
-            else if ((double)airline.SatisfactionRate < 0.1)
+            else if (airline.SatisfactionRate < 0.1)
             {
                 base.Reward -= Convert.ToInt32(base.Reward * 0.3);
             }

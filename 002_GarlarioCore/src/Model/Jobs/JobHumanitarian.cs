@@ -203,7 +203,7 @@ namespace Garlario.Core.Model.Jobs
                 {
 
                     // POIs are searched within maxRange only; minRange is not applied.
-                    List<PoiHumanitarian> poisHuman = PoiHumanitarian.GetNearPoiHumanitarian(airport.Location, (int)Math.Round((double)maxRange));
+                    List<PoiHumanitarian> poisHuman = PoiHumanitarian.GetNearPoiHumanitarian(airport.Location, maxRange);
 
                     if (poisHuman.Count > 0)
                     {

@@ -150,7 +150,7 @@ namespace Garlario.Core.Model.Jobs
             else
             {
                 double fullfilment = FullfilmentManager.GetFullfilment(plane.Model.Type);
-                base.Weight = (int)((double)plane.Model.GetMaxWeight(Distance) * fullfilment);
+                base.Weight = (int)(plane.Model.GetMaxWeight(Distance) * fullfilment);
             }
             base.GoodId = chooseCargo();
             base.AirportName = airport.Name;
@@ -221,7 +221,7 @@ namespace Garlario.Core.Model.Jobs
             else
             {
                 double fullfilment = FullfilmentManager.GetFullfilment(plane.Model.Type);
-                base.Weight = (int)((double)plane.Model.GetMaxWeight(Distance) * fullfilment);
+                base.Weight = (int)(plane.Model.GetMaxWeight(Distance) * fullfilment);
             }
             base.GoodId = chooseCargo();
             // The airline price starts from the standard reward with a flat +5%, then the
@@ -233,35 +233,35 @@ namespace Garlario.Core.Model.Jobs
             // +20%, up to 0.9 gives +25%, above 0.9 gives +30%. From 0.2 to below 0.3 gives -10%,
             // from 0.1 to below 0.2 gives -15%, below 0.1 gives -30%. The band from 0.3 to below
             // 0.5 is left unchanged.
-            if ((double)airline.SatisfactionRate >= 0.5 && (double)airline.SatisfactionRate <= 0.6)
+            if (airline.SatisfactionRate >= 0.5 && airline.SatisfactionRate <= 0.6)
             {
                 base.Reward += Convert.ToInt32(base.Reward * 0.1);
             }
-            else if ((double)airline.SatisfactionRate > 0.6 && (double)airline.SatisfactionRate <= 0.7)
+            else if (airline.SatisfactionRate > 0.6 && airline.SatisfactionRate <= 0.7)
             {
                 base.Reward += Convert.ToInt32(base.Reward * 0.15);
             }
-            else if ((double)airline.SatisfactionRate > 0.7 && (double)airline.SatisfactionRate <= 0.8)
+            else if (airline.SatisfactionRate > 0.7 && airline.SatisfactionRate <= 0.8)
             {
                 base.Reward += Convert.ToInt32(base.Reward * 0.2);
             }
-            else if ((double)airline.SatisfactionRate > 0.8 && (double)airline.SatisfactionRate <= 0.9)
+            else if (airline.SatisfactionRate > 0.8 && airline.SatisfactionRate <= 0.9)
             {
                 base.Reward += Convert.ToInt32(base.Reward * 0.25);
             }
-            else if ((double)airline.SatisfactionRate > 0.9)
+            else if (airline.SatisfactionRate > 0.9)
             {
                 base.Reward += Convert.ToInt32(base.Reward * 0.3);
             }
-            else if ((double)airline.SatisfactionRate < 0.3 && (double)airline.SatisfactionRate >= 0.2)
+            else if (airline.SatisfactionRate < 0.3 && airline.SatisfactionRate >= 0.2)
             {
                 base.Reward -= Convert.ToInt32(base.Reward * 0.1);
             }
-            else if ((double)airline.SatisfactionRate < 0.2 && (double)airline.SatisfactionRate >= 0.1)
+            else if (airline.SatisfactionRate < 0.2 && airline.SatisfactionRate >= 0.1)
             {
                 base.Reward -= Convert.ToInt32(base.Reward * 0.15);
             }
-            else if ((double)airline.SatisfactionRate < 0.1)
+            else if (airline.SatisfactionRate < 0.1)
             {
                 base.Reward -= Convert.ToInt32(base.Reward * 0.3);
             }

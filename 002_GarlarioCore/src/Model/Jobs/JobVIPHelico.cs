@@ -219,7 +219,7 @@ namespace Garlario.Core.Model.Jobs
                         // Points of interest are looked up within a radius of 50 around the
                         // airport. If there are none, no job is made, which keeps the
                         // constructor's random pick valid.
-                        List<Poi> pois = Poi.GetNearPois(airport.Location, (int)System.Math.Round(50d));
+                        List<Poi> pois = Poi.GetNearPois(airport.Location, 50);
                         if (pois.Count > 0)
                         {
 
