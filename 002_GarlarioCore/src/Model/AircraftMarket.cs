@@ -226,7 +226,7 @@ namespace Garlario.Core.Model
 				if (filteredPlanes.Count < minSearchResultNumber)
 				{
 
-					if ((aircraft.Qualification != "A" && aircraft.Qualification != "C" && aircraft.Qualification != "H" && aircraft.WheelType != EWheelsType.Floats))
+					if (aircraft.Qualification != "A" && aircraft.Qualification != "C" && aircraft.Qualification != "H" && aircraft.WheelType != EWheelsType.Floats)
 					{
 						spawnHard = true;
 					}

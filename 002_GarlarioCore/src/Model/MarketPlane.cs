@@ -81,7 +81,7 @@ namespace Garlario.Core.Model{
             int notvaried = (int)Math.Round(modelprice + newplaneprice);
             Cost = (int)Math.Round(notvaried+(notvaried * variation * 0.01));
             // Listings start with half of the fuel capacity.
-            Fuel = (int)Math.Round((aircraft.FuelCapacity / 2.0));
+            Fuel = (int)Math.Round(aircraft.FuelCapacity / 2.0);
             Location = icao;
             AirFrame = 0;
             // The listing expires 14 to 349 hours from now.
