@@ -85,20 +85,20 @@ namespace Garlario.Core.Model.Jobs
             Reward = freelance ? RewardManager.GetFreelanceReward(rank, Distance, plane) : RewardManager.GetReward(Type, plane.Model.Type, Weight, Distance);
             if (departure.Name.StartsWith("NFLY"))
             {
-                HomeBaseMain had = HomeBaseMain.GetHomeBaseMain(departure.Name);
+                HomeBaseMain homeBase = HomeBaseMain.GetHomeBaseMain(departure.Name);
 
-                if (had != null)
+                if (homeBase != null)
                 {
-                    foreach (var had2 in HomeBaseFeature.GetItemsOwnedByHangar(had.HangarId))
+                    foreach (var feature in HomeBaseFeature.GetItemsOwnedByHangar(homeBase.HangarId))
                     {
                         // Same compounding as below: each matching owned feature adds 10 % of the
                         // already-raised reward.
-                        if (had2.Name == "Passenger lounge")
+                        if (feature.Name == "Passenger lounge")
                         {
                             Reward += Convert.ToInt32(Reward * 0.1);
                         }
 
-                        if (had2.Name == "Parking")
+                        if (feature.Name == "Parking")
                         {
                             Reward += Convert.ToInt32(Reward * 0.1);
                         }
@@ -175,20 +175,20 @@ namespace Garlario.Core.Model.Jobs
 
             if (departure.Name.StartsWith("NFLY"))
             {
-                HomeBaseMain had = HomeBaseMain.GetHomeBaseMain(departure.Name);
+                HomeBaseMain homeBase = HomeBaseMain.GetHomeBaseMain(departure.Name);
 
-                if (had != null)
+                if (homeBase != null)
                 {
                     // Each matching feature compounds on the running reward. Lounge and Parking
                     // together give 1.1 × 1.1 = 1.21, and a feature owned twice applies twice.
-                    foreach (var had2 in HomeBaseFeature.GetItemsOwnedByHangar(had.HangarId))
+                    foreach (var feature in HomeBaseFeature.GetItemsOwnedByHangar(homeBase.HangarId))
                     {
-                        if (had2.Name == "Passenger lounge")
+                        if (feature.Name == "Passenger lounge")
                         {
                             Reward += Convert.ToInt32(Reward * 0.1);
                         }
 
-                        if (had2.Name == "Parking")
+                        if (feature.Name == "Parking")
                         {
                             Reward += Convert.ToInt32(Reward * 0.1);
                         }
