@@ -192,17 +192,17 @@ namespace Garlario.Core.Model
 
         private bool speedViolation(SimconnectData scData)
         {
-            bool parkingTurnerOnMotorPlease = false;
+            bool speedTooHigh = false;
             // 255 is compared directly with scData.Airspeed, below 10000 ft ASL.
             if (scData.AltAsl < 10000 && scData.Airspeed > 255)
             {
-                parkingTurnerOnMotorPlease = true;
+                speedTooHigh = true;
             }
             else
             {
-                parkingTurnerOnMotorPlease = SpeedViolation = false;
+                speedTooHigh = SpeedViolation = false;
             }
-            return parkingTurnerOnMotorPlease;
+            return speedTooHigh;
         }
         
         private bool taxiTooFast(SimconnectData scData)
@@ -223,7 +223,7 @@ namespace Garlario.Core.Model
         
         private bool overspeedExceeded(SimconnectData scData)
         {
-            bool gearsOverstressedShallIPayTheAssuranceThisTimYo = false;
+            bool overspeedTooLong = false;
             if (scData.Overspeed > 0)
             {
                 if (OverspeedGraceStarted == false)
@@ -238,16 +238,16 @@ namespace Garlario.Core.Model
                     if (diff.TotalSeconds > OverspeedGraceSeconds)
                     {
                         OverspeedGraceStarted = false;
-                        gearsOverstressedShallIPayTheAssuranceThisTimYo = true;
+                        overspeedTooLong = true;
                     }
                 }
             }
             else
             {
-                gearsOverstressedShallIPayTheAssuranceThisTimYo = Overspeed = false;
+                overspeedTooLong = Overspeed = false;
                 OverspeedGraceStarted = OverspeedStarted = false;
             }
-            return gearsOverstressedShallIPayTheAssuranceThisTimYo;
+            return overspeedTooLong;
         }
         
         private bool stallDetected(SimconnectData scData)
