@@ -190,7 +190,7 @@ namespace Garlario.Core.Model
         }
 
         /// <summary>
-        /// At step 32 to 33 the home bases move from the navigation data into the game database.
+        /// Schema update 32 to 33: the home bases move from the navigation data into the game database.
         /// </summary>
         public static void CopyHomeBaseToNewTable()
         {
