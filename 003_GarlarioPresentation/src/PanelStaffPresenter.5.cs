@@ -20,21 +20,18 @@ namespace Garlario.Presentation
         /// </summary>
         private EJobStatus GetAiPilotFlighResult(int pilotTotalProba, int randomProba)
         {
-            bool flag = pilotTotalProba >= 95;
             EJobStatus result;
-            if (flag)
+            if (pilotTotalProba >= 95)
             {
                 result = EJobStatus.Crashed;
             }
             else
             {
-                bool flag2 = pilotTotalProba >= 90 && pilotTotalProba < 95;
-                if (flag2)
+                if (pilotTotalProba >= 90 && pilotTotalProba < 95)
                 {
                     // The flight succeeds only when the score is at least the random value. For
                     // example, a score of 92 against a roll of 93 crashes.
-                    bool flag3 = pilotTotalProba >= randomProba;
-                    if (flag3)
+                    if (pilotTotalProba >= randomProba)
                     {
                         result = EJobStatus.Success;
                     }
@@ -45,11 +42,9 @@ namespace Garlario.Presentation
                 }
                 else
                 {
-                    bool flag4 = pilotTotalProba < 90 && pilotTotalProba >= 50;
-                    if (flag4)
+                    if (pilotTotalProba < 90 && pilotTotalProba >= 50)
                     {
-                        bool flag5 = pilotTotalProba >= randomProba;
-                        if (flag5)
+                        if (pilotTotalProba >= randomProba)
                         {
                             result = EJobStatus.Success;
                         }
@@ -60,20 +55,17 @@ namespace Garlario.Presentation
                     }
                     else
                     {
-                        bool flag6 = pilotTotalProba < 50 && pilotTotalProba >= 10;
-                        if (flag6)
+                        if (pilotTotalProba < 50 && pilotTotalProba >= 10)
                         {
                             result = EJobStatus.Canceled;
                         }
                         else
                         {
-                            bool flag7 = pilotTotalProba < 10;
-                            if (flag7)
+                            if (pilotTotalProba < 10)
                             {
                                 // In the lowest band, a roll at or below the score gives
                                 // CANCELWITHDAMAGES, not SUCCESS.
-                                bool flag8 = pilotTotalProba >= randomProba;
-                                if (flag8)
+                                if (pilotTotalProba >= randomProba)
                                 {
                                     result = EJobStatus.Crashed;
                                 }
@@ -116,8 +108,7 @@ namespace Garlario.Presentation
                     {
                         // HealthDelay marks staff who reached full health. Recovery pauses until
                         // 240 minutes have passed since their last update.
-                        bool flag = totalMinutes >= 240.0;
-                        if (flag)
+                        if (totalMinutes >= 240.0)
                         {
                             staffPilot.HealthDelay = false;
                             // Only minutes beyond the 240-minute delay count, at 2 health per full
@@ -125,28 +116,24 @@ namespace Garlario.Presentation
                             int num = ((int)totalMinutes - 240) / 5;
                             int num2 = num * 2;
                             staffPilot.Health += (double)num2;
-                            bool flag2 = staffPilot.Health > 100.0;
-                            if (flag2)
+                            if (staffPilot.Health > 100.0)
                             {
                                 staffPilot.Health = 100.0;
                             }
                             // Status is reassessed after every recovery step. At 10 health or more
                             // the pilot becomes AVAILABLE, below 10 they are on SICKLEAVE. RETIRED
                             // pilots are never changed.
-                            bool flag3 = staffPilot.Health >= 10.0 && staffPilot.Status != EStaffPilotStatus.Ghost;
-                            if (flag3)
+                            if (staffPilot.Health >= 10.0 && staffPilot.Status != EStaffPilotStatus.Ghost)
                             {
                                 staffPilot.Status = EStaffPilotStatus.Idle;
                             }
-                            bool flag4 = staffPilot.Health < 10.0 && staffPilot.Status != EStaffPilotStatus.Ghost;
-                            if (flag4)
+                            if (staffPilot.Health < 10.0 && staffPilot.Status != EStaffPilotStatus.Ghost)
                             {
                                 staffPilot.Status = EStaffPilotStatus.Tired;
                             }
                             // Reaching 100 sets the delay flag again and notifies the user once
                             // per full recovery.
-                            bool flag5 = staffPilot.Health >= 100.0;
-                            if (flag5)
+                            if (staffPilot.Health >= 100.0)
                             {
                                 staffPilot.HealthDelay = true;
                                 this._appController.NotifyIcon("Staff", staffPilot.AiPilot.Name + " has recovered all their health", "info", 100);
@@ -157,31 +144,26 @@ namespace Garlario.Presentation
                     }
                     else
                     {
-                        bool flag6 = totalMinutes >= 5.0;
-                        if (flag6)
+                        if (totalMinutes >= 5.0)
                         {
                             // Normal recovery gives 2 health per full 5 minutes. For 17 minutes:
                             // 17 / 5 = 3, which gives +6. Leftover minutes are lost, because
                             // DateLastUpdate is reset to now.
                             int num3 = (int)totalMinutes / 5;
                             staffPilot.Health += (double)(num3 * 2);
-                            bool flag7 = staffPilot.Health > 100.0;
-                            if (flag7)
+                            if (staffPilot.Health > 100.0)
                             {
                                 staffPilot.Health = 100.0;
                             }
-                            bool flag8 = staffPilot.Health >= 10.0 && staffPilot.Status != EStaffPilotStatus.Ghost;
-                            if (flag8)
+                            if (staffPilot.Health >= 10.0 && staffPilot.Status != EStaffPilotStatus.Ghost)
                             {
                                 staffPilot.Status = EStaffPilotStatus.Idle;
                             }
-                            bool flag9 = staffPilot.Health < 10.0 && staffPilot.Status != EStaffPilotStatus.Ghost;
-                            if (flag9)
+                            if (staffPilot.Health < 10.0 && staffPilot.Status != EStaffPilotStatus.Ghost)
                             {
                                 staffPilot.Status = EStaffPilotStatus.Tired;
                             }
-                            bool flag10 = staffPilot.Health >= 100.0;
-                            if (flag10)
+                            if (staffPilot.Health >= 100.0)
                             {
                                 staffPilot.HealthDelay = true;
                                 this._appController.NotifyIcon("Staff", staffPilot.AiPilot.Name + " has recovered all their health", "info", 100);
@@ -201,8 +183,7 @@ namespace Garlario.Presentation
                     bool healthDelay2 = staffFlightAttendant.HealthDelay;
                     if (healthDelay2)
                     {
-                        bool flag11 = totalMinutes2 >= 240.0;
-                        if (flag11)
+                        if (totalMinutes2 >= 240.0)
                         {
                             staffFlightAttendant.HealthDelay = false;
                             // Same as for pilots: only minutes past the 240-minute delay count, at
@@ -210,23 +191,19 @@ namespace Garlario.Presentation
                             int num4 = ((int)totalMinutes2 - 240) / 5;
                             int num5 = num4 * 2;
                             staffFlightAttendant.Health += (double)num5;
-                            bool flag12 = staffFlightAttendant.Health > 100.0;
-                            if (flag12)
+                            if (staffFlightAttendant.Health > 100.0)
                             {
                                 staffFlightAttendant.Health = 100.0;
                             }
-                            bool flag13 = staffFlightAttendant.Health >= 10.0 && staffFlightAttendant.Status != EStaffPilotStatus.Ghost;
-                            if (flag13)
+                            if (staffFlightAttendant.Health >= 10.0 && staffFlightAttendant.Status != EStaffPilotStatus.Ghost)
                             {
                                 staffFlightAttendant.Status = EStaffPilotStatus.Idle;
                             }
-                            bool flag14 = staffFlightAttendant.Health < 10.0 && staffFlightAttendant.Status != EStaffPilotStatus.Ghost;
-                            if (flag14)
+                            if (staffFlightAttendant.Health < 10.0 && staffFlightAttendant.Status != EStaffPilotStatus.Ghost)
                             {
                                 staffFlightAttendant.Status = EStaffPilotStatus.Tired;
                             }
-                            bool flag15 = staffFlightAttendant.Health >= 100.0;
-                            if (flag15)
+                            if (staffFlightAttendant.Health >= 100.0)
                             {
                                 staffFlightAttendant.HealthDelay = true;
                                 this._appController.NotifyIcon("Staff", staffFlightAttendant.AiFlightAt.Name + " has recovered all their health", "info", 100);
@@ -237,28 +214,23 @@ namespace Garlario.Presentation
                     }
                     else
                     {
-                        bool flag16 = totalMinutes2 >= 5.0;
-                        if (flag16)
+                        if (totalMinutes2 >= 5.0)
                         {
                             int num6 = (int)totalMinutes2 / 5;
                             staffFlightAttendant.Health += (double)(num6 * 2);
-                            bool flag17 = staffFlightAttendant.Health > 100.0;
-                            if (flag17)
+                            if (staffFlightAttendant.Health > 100.0)
                             {
                                 staffFlightAttendant.Health = 100.0;
                             }
-                            bool flag18 = staffFlightAttendant.Health >= 10.0 && staffFlightAttendant.Status != EStaffPilotStatus.Ghost;
-                            if (flag18)
+                            if (staffFlightAttendant.Health >= 10.0 && staffFlightAttendant.Status != EStaffPilotStatus.Ghost)
                             {
                                 staffFlightAttendant.Status = EStaffPilotStatus.Idle;
                             }
-                            bool flag19 = staffFlightAttendant.Health < 10.0 && staffFlightAttendant.Status != EStaffPilotStatus.Ghost;
-                            if (flag19)
+                            if (staffFlightAttendant.Health < 10.0 && staffFlightAttendant.Status != EStaffPilotStatus.Ghost)
                             {
                                 staffFlightAttendant.Status = EStaffPilotStatus.Tired;
                             }
-                            bool flag20 = staffFlightAttendant.Health >= 100.0;
-                            if (flag20)
+                            if (staffFlightAttendant.Health >= 100.0)
                             {
                                 staffFlightAttendant.HealthDelay = true;
                                 this._appController.NotifyIcon("Staff", staffFlightAttendant.AiFlightAt.Name + " has recovered all their health", "info", 100);
@@ -303,8 +275,7 @@ namespace Garlario.Presentation
                 if (allAiPilotFlight.Count > 0)
                     foreach (AiPilotFlight aiPilotFlight in allAiPilotFlight)
                     {
-                        bool flag2 = aiPilotFlight.Job == null;
-                        if (flag2)
+                        if (aiPilotFlight.Job == null)
                         {
                             aiPilotFlight.StaffPilot.Status = EStaffPilotStatus.Idle;
                             aiPilotFlight.StaffPilot.Plane.Status = EPlaneStatus.Idle;
@@ -318,8 +289,7 @@ namespace Garlario.Presentation
                         StaffPilot staffPilot = aiPilotFlight.StaffPilot;
                         StaffPilot staffPilot2 = null;
                         (ECrewType, int) coPilot = aiPilotFlight.StaffPilot.Plane.GetCoPilot();
-                        bool flag3 = coPilot.Item1 == ECrewType.AiPilot;
-                        if (flag3)
+                        if (coPilot.Item1 == ECrewType.AiPilot)
                         {
                             staffPilot2 = new StaffPilot(coPilot.Item2, this._appController.GetSettings().IsMSFS2024);
                         }
@@ -330,14 +300,12 @@ namespace Garlario.Presentation
                         double num3 = 0;
                         // Without a copilot, the captain loses one full minute's drain, scaled by
                         // their own endurance.
-                        bool flag4 = totalMinutes >= 1.0 && staffPilot2 == null;
-                        if (flag4)
+                        if (totalMinutes >= 1.0 && staffPilot2 == null)
                         {
                             double num = HealthLossPerMinute(staffPilot.AiPilot.Endurance);
                             num3 = num;
                             staffPilot.Health -= num;
-                            bool flag5 = staffPilot.Health < 0.0;
-                            if (flag5)
+                            if (staffPilot.Health < 0.0)
                             {
                                 staffPilot.Health = 0.0;
                             }
@@ -350,14 +318,12 @@ namespace Garlario.Presentation
                             // With a copilot, each pilot loses half of their own per-minute drain.
                             // num3 ends up holding the captain's half, and the flight attendants
                             // lose that same amount.
-                            bool flag6 = totalMinutes >= 1.0 && staffPilot2 != null;
-                            if (flag6)
+                            if (totalMinutes >= 1.0 && staffPilot2 != null)
                             {
                                 double num2 = HealthLossPerMinute(staffPilot2.AiPilot.Endurance);
                                 num3 = num2 / 2.0;
                                 staffPilot2.Health -= num2 / 2.0;
-                                bool flag7 = staffPilot2.Health < 0.0;
-                                if (flag7)
+                                if (staffPilot2.Health < 0.0)
                                 {
                                     staffPilot2.Health = 0.0;
                                 }
@@ -366,8 +332,7 @@ namespace Garlario.Presentation
                                 num2 = HealthLossPerMinute(staffPilot.AiPilot.Endurance);
                                 num3 = num2 / 2.0;
                                 staffPilot.Health -= num2 / 2.0;
-                                bool flag8 = staffPilot.Health < 0.0;
-                                if (flag8)
+                                if (staffPilot.Health < 0.0)
                                 {
                                     staffPilot.Health = 0.0;
                                 }
@@ -376,35 +341,29 @@ namespace Garlario.Presentation
                                 flag = true;
                             }
                         }
-                        bool flag9 = totalMinutes >= 1.0;
-                        if (flag9)
+                        if (totalMinutes >= 1.0)
                         {
                             (ECrewType, int, int) fa = aiPilotFlight.StaffPilot.Plane.GetFA();
                             // Only NETWORKFAFIRST crews drain flight attendant health. An id of 0
                             // means the seat is empty.
-                            bool flag10 = fa.Item1 == ECrewType.Attendent;
-                            if (flag10)
+                            if (fa.Item1 == ECrewType.Attendent)
                             {
-                                bool flag11 = fa.Item2 != 0;
-                                if (flag11)
+                                if (fa.Item2 != 0)
                                 {
                                     StaffFlightAttendant staffFlightAttendant = new StaffFlightAttendant(fa.Item2, this._appController.GetSettings().IsMSFS2024);
                                     staffFlightAttendant.Health -= num3;
-                                    bool flag12 = staffFlightAttendant.Health < 0.0;
-                                    if (flag12)
+                                    if (staffFlightAttendant.Health < 0.0)
                                     {
                                         staffFlightAttendant.Health = 0.0;
                                     }
                                     staffFlightAttendant.DateLastUpdate = DateTime.Now;
                                     staffFlightAttendant.Save();
                                 }
-                                bool flag13 = fa.Item3 != 0;
-                                if (flag13)
+                                if (fa.Item3 != 0)
                                 {
                                     StaffFlightAttendant staffFlightAttendant2 = new StaffFlightAttendant(fa.Item3, this._appController.GetSettings().IsMSFS2024);
                                     staffFlightAttendant2.Health -= num3;
-                                    bool flag14 = staffFlightAttendant2.Health < 0.0;
-                                    if (flag14)
+                                    if (staffFlightAttendant2.Health < 0.0)
                                     {
                                         staffFlightAttendant2.Health = 0.0;
                                     }
@@ -417,8 +376,7 @@ namespace Garlario.Presentation
                             flag = true;
                         }
                         // The health display refreshes only on ticks where some health changed.
-                        bool flag15 = flag;
-                        if (flag15)
+                        if (flag)
                         {
                             List<StaffPilot> flyingStaffPilots = StaffPilot.GetFlyingStaffPilots(this._appController.GetPlayer().Id, this._appController.GetSettings().IsMSFS2024);
                             this._view.RefreshAIPilotHealth(flyingStaffPilots);
@@ -428,11 +386,9 @@ namespace Garlario.Presentation
                         // The heading toward the arrival point is recomputed every tick from the
                         // current position.
                         aiPilotFlight.Cap = this.getCap(location, arrivalLocation);
-                        bool flag16 = aiPilotFlight.FlyStatus == EAiFlightStatus.Loading;
-                        if (flag16)
+                        if (aiPilotFlight.FlyStatus == EAiFlightStatus.Loading)
                         {
-                            bool flag17 = aiPilotFlight.CanGoToNextStatus();
-                            if (flag17)
+                            if (aiPilotFlight.CanGoToNextStatus())
                             {
                                 aiPilotFlight.FlyStatus = EAiFlightStatus.EngineOn;
                                 aiPilotFlight.LastFlyStatusUpdate = DateTime.Now;
@@ -443,11 +399,9 @@ namespace Garlario.Presentation
                         }
                         else
                         {
-                            bool flag18 = aiPilotFlight.FlyStatus == EAiFlightStatus.EngineOn;
-                            if (flag18)
+                            if (aiPilotFlight.FlyStatus == EAiFlightStatus.EngineOn)
                             {
-                                bool flag19 = aiPilotFlight.CanGoToNextStatus();
-                                if (flag19)
+                                if (aiPilotFlight.CanGoToNextStatus())
                                 {
                                     aiPilotFlight.FlyStatus = EAiFlightStatus.TaxiDep;
                                     aiPilotFlight.LastFlyStatusUpdate = DateTime.Now;
@@ -458,11 +412,9 @@ namespace Garlario.Presentation
                             }
                             else
                             {
-                                bool flag20 = aiPilotFlight.FlyStatus == EAiFlightStatus.TaxiDep;
-                                if (flag20)
+                                if (aiPilotFlight.FlyStatus == EAiFlightStatus.TaxiDep)
                                 {
-                                    bool flag21 = aiPilotFlight.CanGoToNextStatus();
-                                    if (flag21)
+                                    if (aiPilotFlight.CanGoToNextStatus())
                                     {
                                         aiPilotFlight.FlyStatus = EAiFlightStatus.Takeoff;
                                         aiPilotFlight.LastFlyStatusUpdate = DateTime.Now;
@@ -473,11 +425,9 @@ namespace Garlario.Presentation
                                 }
                                 else
                                 {
-                                    bool flag24 = aiPilotFlight.FlyStatus == EAiFlightStatus.Takeoff;
-                                    if (flag24)
+                                    if (aiPilotFlight.FlyStatus == EAiFlightStatus.Takeoff)
                                     {
-                                        bool flag25 = aiPilotFlight.CanGoToNextStatus();
-                                        if (flag25)
+                                        if (aiPilotFlight.CanGoToNextStatus())
                                         {
                                             aiPilotFlight.FlyStatus = EAiFlightStatus.Cruise;
                                             aiPilotFlight.LastFlyStatusUpdate = DateTime.Now;
@@ -489,16 +439,14 @@ namespace Garlario.Presentation
                                     }
                                     else
                                     {
-                                        bool flag26 = aiPilotFlight.FlyStatus == EAiFlightStatus.Cruise;
-                                        if (flag26)
+                                        if (aiPilotFlight.FlyStatus == EAiFlightStatus.Cruise)
                                         {
                                             double distance = Geolocation.GetDistance(location.Latitude, location.Longitude, arrivalLocation.Latitude, arrivalLocation.Longitude);
                                             // Distance thresholds are 10, 5 and 2, in the units of
                                             // Geolocation.GetDistance. They move the flight
                                             // through landing, short final and taxiway as it
                                             // closes in.
-                                            bool flag27 = distance < 10.0;
-                                            if (flag27)
+                                            if (distance < 10.0)
                                             {
                                                 aiPilotFlight.FlyStatus = EAiFlightStatus.Approach;
                                                 aiPilotFlight.LastFlyStatusUpdate = DateTime.Now;
@@ -510,12 +458,10 @@ namespace Garlario.Presentation
                                         }
                                         else
                                         {
-                                            bool flag28 = aiPilotFlight.FlyStatus == EAiFlightStatus.Approach;
-                                            if (flag28)
+                                            if (aiPilotFlight.FlyStatus == EAiFlightStatus.Approach)
                                             {
                                                 double distance2 = Geolocation.GetDistance(location.Latitude, location.Longitude, arrivalLocation.Latitude, arrivalLocation.Longitude);
-                                                bool flag29 = distance2 < 5.0;
-                                                if (flag29)
+                                                if (distance2 < 5.0)
                                                 {
                                                     aiPilotFlight.FlyStatus = EAiFlightStatus.Landing;
                                                     aiPilotFlight.LastFlyStatusUpdate = DateTime.Now;
@@ -527,12 +473,10 @@ namespace Garlario.Presentation
                                             }
                                             else
                                             {
-                                                bool flag30 = aiPilotFlight.FlyStatus == EAiFlightStatus.Landing;
-                                                if (flag30)
+                                                if (aiPilotFlight.FlyStatus == EAiFlightStatus.Landing)
                                                 {
                                                     double distance3 = Geolocation.GetDistance(location.Latitude, location.Longitude, arrivalLocation.Latitude, arrivalLocation.Longitude);
-                                                    bool flag31 = distance3 < 2.0;
-                                                    if (flag31)
+                                                    if (distance3 < 2.0)
                                                     {
                                                         aiPilotFlight.FlyStatus = EAiFlightStatus.TaxiArv;
                                                         aiPilotFlight.LastFlyStatusUpdate = DateTime.Now;
@@ -544,11 +488,9 @@ namespace Garlario.Presentation
                                                 }
                                                 else
                                                 {
-                                                    bool flag32 = aiPilotFlight.FlyStatus == EAiFlightStatus.TaxiArv;
-                                                    if (flag32)
+                                                    if (aiPilotFlight.FlyStatus == EAiFlightStatus.TaxiArv)
                                                     {
-                                                        bool flag33 = aiPilotFlight.CanGoToNextStatus();
-                                                        if (flag33)
+                                                        if (aiPilotFlight.CanGoToNextStatus())
                                                         {
                                                             aiPilotFlight.FlyStatus = EAiFlightStatus.Unloading;
                                                             aiPilotFlight.LastFlyStatusUpdate = DateTime.Now;
@@ -564,11 +506,9 @@ namespace Garlario.Presentation
                                                     }
                                                     else
                                                     {
-                                                        bool flag34 = aiPilotFlight.FlyStatus == EAiFlightStatus.Unloading;
-                                                        if (flag34)
+                                                        if (aiPilotFlight.FlyStatus == EAiFlightStatus.Unloading)
                                                         {
-                                                            bool flag35 = aiPilotFlight.CanGoToNextStatus();
-                                                            if (flag35)
+                                                            if (aiPilotFlight.CanGoToNextStatus())
                                                             {
                                                                 aiPilotFlight.FlyStatus = EAiFlightStatus.EngineOff;
                                                                 aiPilotFlight.LastFlyStatusUpdate = DateTime.Now;
@@ -579,14 +519,12 @@ namespace Garlario.Presentation
                                                         }
                                                         else
                                                         {
-                                                            bool flag36 = aiPilotFlight.FlyStatus == EAiFlightStatus.EngineOff;
-                                                            if (flag36)
+                                                            if (aiPilotFlight.FlyStatus == EAiFlightStatus.EngineOff)
                                                             {
-                                                                bool flag37 = aiPilotFlight.CanGoToNextStatus();
                                                                 Garlario.Core.Model.StaffPilot staffPilot3;
                                                                 (ECrewType, int) coPilot2;
                                                                 (ECrewType, int, int) fa2;
-                                                                if (flag37)
+                                                                if (aiPilotFlight.CanGoToNextStatus())
                                                                 {
 
                                                                     // Settling the job happens once, on the tick where
@@ -597,10 +535,9 @@ namespace Garlario.Presentation
                                                                     this._view.RefreshFlightStatusUI(staffPilot, aiPilotFlight);
                                                                     this._view.refreshStaffPilotFlightOnMap(allAiPilotFlight);
                                                                     this._view.RefreshAllAfterAIPilotLanded(aiPilotFlight);
-                                                                    bool flag38 = aiPilotFlighResult == EJobStatus.Crashed;
                                                                     // The plane is shown as still assigned to the pilot
                                                                     // unless the result was Crashed.
-                                                                    if (flag38)
+                                                                    if (aiPilotFlighResult == EJobStatus.Crashed)
                                                                     {
                                                                         this._view.RefreshHasPilotPlaneAffected(staffPilot, false);
                                                                     }
@@ -611,8 +548,7 @@ namespace Garlario.Presentation
                                                                     this._appController.RefreshAirlineInfos();
                                                                     // The hub panel is reloaded only when the player is
                                                                     // viewing the arrival FBO.
-                                                                    bool flag39 = this._appController.GetCurrentFBO() != null && this._appController.GetCurrentFBO().ICAO == aiPilotFlight.Job.Arrival;
-                                                                    if (flag39)
+                                                                    if (this._appController.GetCurrentFBO() != null && this._appController.GetCurrentFBO().ICAO == aiPilotFlight.Job.Arrival)
                                                                     {
                                                                         this._appController.ShowHubInfos(this._appController.GetCurrentFBO());
                                                                     }
@@ -626,28 +562,23 @@ namespace Garlario.Presentation
                                                                 coPilot2 = aiPilotFlight.StaffPilot.Plane.GetCoPilot();
                                                                 // This reads the copilot tuple fetched earlier in
                                                                 // this tick, not coPilot2.
-                                                                bool flag40 = coPilot.Item1 == ECrewType.AiPilot;
-                                                                if (flag40)
+                                                                if (coPilot.Item1 == ECrewType.AiPilot)
                                                                 {
                                                                     staffPilot2 = new StaffPilot(coPilot.Item2, this._appController.GetSettings().IsMSFS2024);
                                                                 }
-                                                                bool flag41 = staffPilot2 != null;
-                                                                if (flag41)
+                                                                if (staffPilot2 != null)
                                                                 {
                                                                     this.RefreshPilotUiItem(staffPilot2);
                                                                 }
                                                                 fa2 = aiPilotFlight.StaffPilot.Plane.GetFA();
-                                                                bool flag42 = fa2.Item1 == ECrewType.Attendent;
-                                                                if (flag42)
+                                                                if (fa2.Item1 == ECrewType.Attendent)
                                                                 {
-                                                                    bool flag43 = fa2.Item2 != 0;
-                                                                    if (flag43)
+                                                                    if (fa2.Item2 != 0)
                                                                     {
                                                                         StaffFlightAttendant fa = new StaffFlightAttendant(fa2.Item2, this._appController.GetSettings().IsMSFS2024);
                                                                        this._view.RefreshFAUiItem(fa);
                                                                     }
-                                                                    bool flag44 = fa2.Item3 != 0;
-                                                                    if (flag44)
+                                                                    if (fa2.Item3 != 0)
                                                                     {
                                                                         StaffFlightAttendant fa = new StaffFlightAttendant(fa2.Item3, this._appController.GetSettings().IsMSFS2024);
                                                                         this._view.RefreshFAUiItem(fa);
@@ -689,15 +620,13 @@ namespace Garlario.Presentation
             aiFlight.Cap = Geolocation.GetHeadingFrom2Coordinate(startLoc, endLoc);
             Garlario.Core.Model.Plane plane = new Garlario.Core.Model.Plane(aiFlight.AircraftId);
             aiFlight.Speed = plane.Model.CruiseSpeed;
-            bool flag = aiFlight.FlyStatus == EAiFlightStatus.Takeoff || aiFlight.FlyStatus == EAiFlightStatus.Landing;
-            if (flag)
+            if (aiFlight.FlyStatus == EAiFlightStatus.Takeoff || aiFlight.FlyStatus == EAiFlightStatus.Landing)
             {
                 aiFlight.Speed = plane.Model.CruiseSpeed / 3;
             }
             else
             {
-                bool flag2 = aiFlight.FlyStatus == EAiFlightStatus.Approach;
-                if (flag2)
+                if (aiFlight.FlyStatus == EAiFlightStatus.Approach)
                 {
                     aiFlight.Speed = plane.Model.CruiseSpeed / 2;
                 }
@@ -718,12 +647,10 @@ namespace Garlario.Presentation
             
             // Reloads the player, hangar, plane, logs and map after an AI flight settles. It does
             // nothing when the pilot or plane is missing.
-            bool flag = aiPilotFlight.StaffPilot != null && aiPilotFlight.StaffPilot.Plane != null;
-            if (flag)
+            if (aiPilotFlight.StaffPilot != null && aiPilotFlight.StaffPilot.Plane != null)
             {
                 Garlario.Core.Model.Plane plane = aiPilotFlight.StaffPilot.Plane;
-                bool flag2 = plane is null;
-                if (flag2)
+                if (plane is null)
                 {
                     return;
                 }
@@ -766,8 +693,7 @@ namespace Garlario.Presentation
         public void ChainJobsCheckChange(bool @checked, int id)
         {
             Garlario.Core.Model.StaffPilot staffPilotsByID = Garlario.Core.Model.StaffPilot.GetStaffPilotsByID(id, this._appController.GetSettings().IsMSFS2024);
-            bool flag = staffPilotsByID != null;
-            if (flag)
+            if (staffPilotsByID != null)
             {
                 staffPilotsByID.ChainJobs = @checked;
                 staffPilotsByID.Save();
@@ -780,8 +706,7 @@ namespace Garlario.Presentation
         public void ChainMarketCheckChange(bool @checked, int id)
         {
             Garlario.Core.Model.StaffPilot staffPilotsByID = Garlario.Core.Model.StaffPilot.GetStaffPilotsByID(id, this._appController.GetSettings().IsMSFS2024);
-            bool flag = staffPilotsByID != null;
-            if (flag)
+            if (staffPilotsByID != null)
             {
                 staffPilotsByID.ChainMarket = @checked;
                 staffPilotsByID.Save();
@@ -803,8 +728,7 @@ namespace Garlario.Presentation
         /// </summary>
         public void RefreshAllCargoPanels(Garlario.Core.Model.Plane plane)
         {
-            bool flag = this._appController.GetCurrentPlane().Id == plane.Id;
-            if (flag)
+            if (this._appController.GetCurrentPlane().Id == plane.Id)
             {
                 this._appController.RefreshAllCargoAndJobPanels(plane);
             }
@@ -828,14 +752,12 @@ namespace Garlario.Presentation
                 List<AiPilotFlight> allAiPilotFlight = AiPilotFlight.GetAllAiPilotFlight(this._appController.GetPlayer().Id, this._appController.GetSettings().IsMSFS2024);
                 foreach (AiPilotFlight aiPilotFlight in allAiPilotFlight)
                 {
-                    bool flag4 = aiPilotFlight.StaffPilot.Id == Id;
-                    if (flag4)
+                    if (aiPilotFlight.StaffPilot.Id == Id)
                     {
 
                     // In these pre-departure phases the aircraft has not moved, so the pilot and
                     // plane are freed and the flight record is removed.
-                    bool flag5 = aiPilotFlight.FlyStatus == EAiFlightStatus.Loading || aiPilotFlight.FlyStatus == EAiFlightStatus.EngineOn || aiPilotFlight.FlyStatus == EAiFlightStatus.TaxiDep;
-                        if (flag5)
+                        if (aiPilotFlight.FlyStatus == EAiFlightStatus.Loading || aiPilotFlight.FlyStatus == EAiFlightStatus.EngineOn || aiPilotFlight.FlyStatus == EAiFlightStatus.TaxiDep)
                         {
                             aiPilotFlight.StaffPilot.Status = EStaffPilotStatus.Idle;
                             aiPilotFlight.StaffPilot.Plane.Status = EPlaneStatus.Idle;
@@ -855,8 +777,7 @@ namespace Garlario.Presentation
                             // A normal job is replaced by a new emergency-transit mission. An
                             // existing emergency transit only has its arrival retargeted, so
                             // repeated diversions do not pile up missions.
-                            bool flag6 = job.Type != EJobType.Transit;
-                            if (flag6)
+                            if (job.Type != EJobType.Transit)
                             {
                                 int missionid = this._appController.CreateEmergencyTransitMission(text, aiPilotFlight.StaffPilot.Plane, aiPilotFlight.StaffPilot);
                                 aiPilotFlight.JobId = missionid;
@@ -903,9 +824,8 @@ namespace Garlario.Presentation
         public List<FBO> GetAllFBO()
         {
             Airline playerAirline = Garlario.Core.Model.Airline.GetPlayerAirline(this._appController.GetPlayer().Id);
-            bool flag = playerAirline != null;
             List<FBO> result;
-            if (flag)
+            if (playerAirline != null)
             {
                 List<FBO> allFBO = Garlario.Core.Model.FBO.getAllFBO(playerAirline.Id, this._appController.GetSettings().IsMSFS2024);
                 result = allFBO;
@@ -930,9 +850,8 @@ namespace Garlario.Presentation
             Garlario.Core.Model.Player player = this._appController.GetPlayer();
             Garlario.Core.Model.StaffPilot staffPilot = new Garlario.Core.Model.StaffPilot(pilotId, this._appController.GetSettings().IsMSFS2024);
             Airport airport2 = Garlario.Core.Model.Airport.GetAirport(staffPilot.Location, this._appController.GetSettings().IsMSFS2024);
-            bool flag = airport != null && airport2 != null && airport.Ident != airport2.Ident;
             (int, int) result;
-            if (flag)
+            if (airport != null && airport2 != null && airport.Ident != airport2.Ident)
             {
                 double num5 = Geolocation.GetDistanceInNM(airport2.Location, airport.Location);
                 // Cost is (distance × 35 × 7 + 250 + jitter) / 10, where jitter is a random
@@ -940,8 +859,7 @@ namespace Garlario.Presentation
                 // Convert.ToInt32 rounds half to even, not away from zero.
                 int num6 = Convert.ToInt32((num5 * num2 * num3 + num4 * num + Rng.Random.Next(41) - 20.0) / 10.0);
                 // Pilot relocation cost is capped at 5000. The cap is reached at about 2040 NM.
-                bool flag2 = num6 > 5000;
-                if (flag2)
+                if (num6 > 5000)
                 {
                     num6 = 5000;
                 }
@@ -969,16 +887,14 @@ namespace Garlario.Presentation
             Garlario.Core.Model.Player player = this._appController.GetPlayer();
             StaffFlightAttendant staffFlightAttendant = new StaffFlightAttendant(faId, this._appController.GetSettings().IsMSFS2024);
             Airport airport2 = Garlario.Core.Model.Airport.GetAirport(staffFlightAttendant.Location, this._appController.GetSettings().IsMSFS2024);
-            bool flag = airport != null && airport2 != null && airport.Ident != airport2.Ident;
             (int, int) result;
-            if (flag)
+            if (airport != null && airport2 != null && airport.Ident != airport2.Ident)
             {
                 double num5 = Geolocation.GetDistanceInNM(airport2.Location, airport.Location);
                 // Same formula and 5000 cap as pilot relocation. Each call draws a fresh random
                 // jitter, so repeated calls for the same route can differ by up to ±2.
                 int num6 = Convert.ToInt32((num5 * num2 * num3 + num4 * num + Rng.Random.Next(41) - 20.0) / 10.0);
-                bool flag2 = num6 > 5000;
-                if (flag2)
+                if (num6 > 5000)
                 {
                     num6 = 5000;
                 }
@@ -1002,16 +918,14 @@ namespace Garlario.Presentation
             Garlario.Core.Model.Player player = this._appController.GetPlayer();
             StaffManager staffManager = new StaffManager(managerId);
             Airport airport2 = Garlario.Core.Model.Airport.GetAirport(staffManager.Location, this._appController.GetSettings().IsMSFS2024);
-            bool flag = airport != null && airport2 != null && airport.Ident != airport2.Ident;
             (int, int) result;
-            if (flag)
+            if (airport != null && airport2 != null && airport.Ident != airport2.Ident)
             {
                 double num5 = Geolocation.GetDistanceInNM(airport2.Location, airport.Location);
                 int num6 = Convert.ToInt32((num5 * num2 * num3 + num4 * num + Rng.Random.Next(41) - 20.0) / 10.0);
                 // Managers use a lower cap of 3000, reached at about 1223 NM. The formula is
                 // otherwise the same as for pilots and flight attendants.
-                bool flag2 = num6 > 3000;
-                if (flag2)
+                if (num6 > 3000)
                 {
                     num6 = 3000;
                 }
