@@ -113,9 +113,9 @@ namespace Garlario.Presentation
                             staffPilot.HealthDelay = false;
                             // Only minutes beyond the 240-minute delay count, at 2 health per full
                             // 5 minutes. For 262 minutes: (262 − 240) / 5 = 4, which gives +8.
-                            int num = ((int)totalMinutes - 240) / 5;
-                            int num2 = num * 2;
-                            staffPilot.Health += (double)num2;
+                            int lastEpoch = ((int)totalMinutes - 240) / 5;
+                            int healthRegenerated = lastEpoch * 2;
+                            staffPilot.Health += (double)healthRegenerated;
                             if (staffPilot.Health > 100.0)
                             {
                                 staffPilot.Health = 100.0;
@@ -149,8 +149,8 @@ namespace Garlario.Presentation
                             // Normal recovery gives 2 health per full 5 minutes. For 17 minutes:
                             // 17 / 5 = 3, which gives +6. Leftover minutes are lost, because
                             // DateLastUpdate is reset to now.
-                            int num3 = (int)totalMinutes / 5;
-                            staffPilot.Health += (double)(num3 * 2);
+                            int lastEpoch = (int)totalMinutes / 5;
+                            staffPilot.Health += (double)(lastEpoch * 2);
                             if (staffPilot.Health > 100.0)
                             {
                                 staffPilot.Health = 100.0;
@@ -188,9 +188,9 @@ namespace Garlario.Presentation
                             staffFlightAttendant.HealthDelay = false;
                             // Same as for pilots: only minutes past the 240-minute delay count, at
                             // 2 health per 5 minutes.
-                            int num4 = ((int)totalMinutes2 - 240) / 5;
-                            int num5 = num4 * 2;
-                            staffFlightAttendant.Health += (double)num5;
+                            int lastEpoch = ((int)totalMinutes2 - 240) / 5;
+                            int healthRegenerated = lastEpoch * 2;
+                            staffFlightAttendant.Health += (double)healthRegenerated;
                             if (staffFlightAttendant.Health > 100.0)
                             {
                                 staffFlightAttendant.Health = 100.0;
@@ -216,8 +216,8 @@ namespace Garlario.Presentation
                     {
                         if (totalMinutes2 >= 5.0)
                         {
-                            int num6 = (int)totalMinutes2 / 5;
-                            staffFlightAttendant.Health += (double)(num6 * 2);
+                            int lastEpoch = (int)totalMinutes2 / 5;
+                            staffFlightAttendant.Health += (double)(lastEpoch * 2);
                             if (staffFlightAttendant.Health > 100.0)
                             {
                                 staffFlightAttendant.Health = 100.0;
@@ -270,7 +270,7 @@ namespace Garlario.Presentation
             while (true)
             {
                 List<AiPilotFlight> allAiPilotFlight = AiPilotFlight.GetAllAiPilotFlight(this._appController.GetPlayer().Id, this._appController.GetSettings().IsMSFS2024);
-                bool flag = false;
+                bool healthChanged = false;
 
                 if (allAiPilotFlight.Count > 0)
                     foreach (AiPilotFlight aiPilotFlight in allAiPilotFlight)
@@ -297,48 +297,48 @@ namespace Garlario.Presentation
                         // reset on every tick that drains, so each tick removes one minute's worth
                         // whatever the real elapsed time.
                         double totalMinutes = (DateTime.Now - staffPilot.DateLastUpdate).TotalMinutes;
-                        double num3 = 0;
+                        double attendantHealthLoss = 0;
                         // Without a copilot, the captain loses one full minute's drain, scaled by
                         // their own endurance.
                         if (totalMinutes >= 1.0 && staffPilot2 == null)
                         {
-                            double num = HealthLossPerMinute(staffPilot.AiPilot.Endurance);
-                            num3 = num;
-                            staffPilot.Health -= num;
+                            double healthLossPerMinute = HealthLossPerMinute(staffPilot.AiPilot.Endurance);
+                            attendantHealthLoss = healthLossPerMinute;
+                            staffPilot.Health -= healthLossPerMinute;
                             if (staffPilot.Health < 0.0)
                             {
                                 staffPilot.Health = 0.0;
                             }
                             staffPilot.DateLastUpdate = DateTime.Now;
                             staffPilot.Save();
-                            flag = true;
+                            healthChanged = true;
                         }
                         else
                         {
                             // With a copilot, each pilot loses half of their own per-minute drain.
-                            // num3 ends up holding the captain's half, and the flight attendants
-                            // lose that same amount.
+                            // attendantHealthLoss ends up holding the captain's half, and the flight
+                            // attendants lose that same amount.
                             if (totalMinutes >= 1.0 && staffPilot2 != null)
                             {
-                                double num2 = HealthLossPerMinute(staffPilot2.AiPilot.Endurance);
-                                num3 = num2 / 2.0;
-                                staffPilot2.Health -= num2 / 2.0;
+                                double healthLossPerMinute = HealthLossPerMinute(staffPilot2.AiPilot.Endurance);
+                                attendantHealthLoss = healthLossPerMinute / 2.0;
+                                staffPilot2.Health -= healthLossPerMinute / 2.0;
                                 if (staffPilot2.Health < 0.0)
                                 {
                                     staffPilot2.Health = 0.0;
                                 }
                                 staffPilot2.DateLastUpdate = DateTime.Now;
                                 staffPilot2.Save();
-                                num2 = HealthLossPerMinute(staffPilot.AiPilot.Endurance);
-                                num3 = num2 / 2.0;
-                                staffPilot.Health -= num2 / 2.0;
+                                healthLossPerMinute = HealthLossPerMinute(staffPilot.AiPilot.Endurance);
+                                attendantHealthLoss = healthLossPerMinute / 2.0;
+                                staffPilot.Health -= healthLossPerMinute / 2.0;
                                 if (staffPilot.Health < 0.0)
                                 {
                                     staffPilot.Health = 0.0;
                                 }
                                 staffPilot.DateLastUpdate = DateTime.Now;
                                 staffPilot.Save();
-                                flag = true;
+                                healthChanged = true;
                             }
                         }
                         if (totalMinutes >= 1.0)
@@ -351,7 +351,7 @@ namespace Garlario.Presentation
                                 if (fa.Item2 != 0)
                                 {
                                     StaffFlightAttendant staffFlightAttendant = new StaffFlightAttendant(fa.Item2, this._appController.GetSettings().IsMSFS2024);
-                                    staffFlightAttendant.Health -= num3;
+                                    staffFlightAttendant.Health -= attendantHealthLoss;
                                     if (staffFlightAttendant.Health < 0.0)
                                     {
                                         staffFlightAttendant.Health = 0.0;
@@ -362,7 +362,7 @@ namespace Garlario.Presentation
                                 if (fa.Item3 != 0)
                                 {
                                     StaffFlightAttendant staffFlightAttendant2 = new StaffFlightAttendant(fa.Item3, this._appController.GetSettings().IsMSFS2024);
-                                    staffFlightAttendant2.Health -= num3;
+                                    staffFlightAttendant2.Health -= attendantHealthLoss;
                                     if (staffFlightAttendant2.Health < 0.0)
                                     {
                                         staffFlightAttendant2.Health = 0.0;
@@ -373,10 +373,10 @@ namespace Garlario.Presentation
                             }
                             staffPilot.DateLastUpdate = DateTime.Now;
                             staffPilot.Save();
-                            flag = true;
+                            healthChanged = true;
                         }
                         // The health display refreshes only on ticks where some health changed.
-                        if (flag)
+                        if (healthChanged)
                         {
                             List<StaffPilot> flyingStaffPilots = StaffPilot.GetFlyingStaffPilots(this._appController.GetPlayer().Id, this._appController.GetSettings().IsMSFS2024);
                             this._view.RefreshAIPilotHealth(flyingStaffPilots);
@@ -634,9 +634,9 @@ namespace Garlario.Presentation
             int headingFrom2Coordinate = Geolocation.GetHeadingFrom2Coordinate(startLoc, endLoc);
             // The step length is speed × 5 s / 3600. At 180 per hour this is 0.25 per tick, in the
             // speed's distance unit.
-            double num = (double)aiFlight.Speed * 5.0 / 3600.0;
+            double stepDistance = (double)aiFlight.Speed * 5.0 / 3600.0;
             Location startPos = new Location(aiFlight.CurrentLat, aiFlight.CurrentLon);
-            Location newLocation = Geolocation.GetNewLocation(startPos, num, headingFrom2Coordinate);
+            Location newLocation = Geolocation.GetNewLocation(startPos, stepDistance, headingFrom2Coordinate);
             aiFlight.CurrentLat = newLocation.Latitude;
             aiFlight.CurrentLon = newLocation.Longitude;
             aiFlight.Save();
@@ -839,33 +839,33 @@ namespace Garlario.Presentation
 
         public (int cost, int distance) CalculateMovingPilotCost(string dest, int pilotId)
         {
-            int num = 250;
-            int num2 = 35;
-            int num3 = 7;
-            int num4 = 1;
+            int baseCost = 250;
+            int costPerUnit = 35;
+            int factor = 7;
+            int regionPrice = 1;
             // Identifiers are upper-cased before lookup, so the destination text can be typed in
             // any case.
             string ident = dest.ToUpper();
-            Airport airport = Garlario.Core.Model.Airport.GetAirport(ident, this._appController.GetSettings().IsMSFS2024);
+            Airport newAirport = Garlario.Core.Model.Airport.GetAirport(ident, this._appController.GetSettings().IsMSFS2024);
             Garlario.Core.Model.Player player = this._appController.GetPlayer();
             Garlario.Core.Model.StaffPilot staffPilot = new Garlario.Core.Model.StaffPilot(pilotId, this._appController.GetSettings().IsMSFS2024);
-            Airport airport2 = Garlario.Core.Model.Airport.GetAirport(staffPilot.Location, this._appController.GetSettings().IsMSFS2024);
+            Airport currAirport = Garlario.Core.Model.Airport.GetAirport(staffPilot.Location, this._appController.GetSettings().IsMSFS2024);
             (int, int) result;
-            if (airport != null && airport2 != null && airport.Ident != airport2.Ident)
+            if (newAirport != null && currAirport != null && newAirport.Ident != currAirport.Ident)
             {
-                double num5 = Geolocation.GetDistanceInNM(airport2.Location, airport.Location);
+                double distance = Geolocation.GetDistanceInNM(currAirport.Location, newAirport.Location);
                 // Cost is (distance × 35 × 7 + 250 + jitter) / 10, where jitter is a random
                 // integer from −20 to +20. For 100 NM: (24500 + 250 + 0) / 10 ≈ 2475.
                 // Convert.ToInt32 rounds half to even, not away from zero.
-                int num6 = Convert.ToInt32((num5 * num2 * num3 + num4 * num + Rng.Random.Next(41) - 20.0) / 10.0);
+                int cost = Convert.ToInt32((distance * costPerUnit * factor + regionPrice * baseCost + Rng.Random.Next(41) - 20.0) / 10.0);
                 // Pilot relocation cost is capped at 5000. The cap is reached at about 2040 NM.
-                if (num6 > 5000)
+                if (cost > 5000)
                 {
-                    num6 = 5000;
+                    cost = 5000;
                 }
                 // The second value is the distance in NM rounded to an int. It is returned even
                 // when the cost was capped, so callers can still show the real distance.
-                result = (num6, Convert.ToInt32(num5));
+                result = (cost, Convert.ToInt32(distance));
             }
             else
             {
@@ -878,27 +878,27 @@ namespace Garlario.Presentation
 
         public (int, int) CalculateMovingFACost(string dest, int faId)
         {
-            int num = 250;
-            int num2 = 35;
-            int num3 = 7;
-            int num4 = 1;
+            int baseCost = 250;
+            int costPerUnit = 35;
+            int factor = 7;
+            int regionPrice = 1;
             string ident = dest.ToUpper();
-            Airport airport = Garlario.Core.Model.Airport.GetAirport(ident, this._appController.GetSettings().IsMSFS2024);
+            Airport newAirport = Garlario.Core.Model.Airport.GetAirport(ident, this._appController.GetSettings().IsMSFS2024);
             Garlario.Core.Model.Player player = this._appController.GetPlayer();
             StaffFlightAttendant staffFlightAttendant = new StaffFlightAttendant(faId, this._appController.GetSettings().IsMSFS2024);
-            Airport airport2 = Garlario.Core.Model.Airport.GetAirport(staffFlightAttendant.Location, this._appController.GetSettings().IsMSFS2024);
+            Airport currAirport = Garlario.Core.Model.Airport.GetAirport(staffFlightAttendant.Location, this._appController.GetSettings().IsMSFS2024);
             (int, int) result;
-            if (airport != null && airport2 != null && airport.Ident != airport2.Ident)
+            if (newAirport != null && currAirport != null && newAirport.Ident != currAirport.Ident)
             {
-                double num5 = Geolocation.GetDistanceInNM(airport2.Location, airport.Location);
+                double distance = Geolocation.GetDistanceInNM(currAirport.Location, newAirport.Location);
                 // Same formula and 5000 cap as pilot relocation. Each call draws a fresh random
                 // jitter, so repeated calls for the same route can differ by up to ±2.
-                int num6 = Convert.ToInt32((num5 * num2 * num3 + num4 * num + Rng.Random.Next(41) - 20.0) / 10.0);
-                if (num6 > 5000)
+                int cost = Convert.ToInt32((distance * costPerUnit * factor + regionPrice * baseCost + Rng.Random.Next(41) - 20.0) / 10.0);
+                if (cost > 5000)
                 {
-                    num6 = 5000;
+                    cost = 5000;
                 }
-                result = (num6, Convert.ToInt32(num5));
+                result = (cost, Convert.ToInt32(distance));
             }
             else
             {
@@ -909,27 +909,27 @@ namespace Garlario.Presentation
 
         public (int, int) CalculateMovingManagerCost(string dest, int managerId)
         {
-            int num = 250;
-            int num2 = 35;
-            int num3 = 7;
-            int num4 = 1;
+            int baseCost = 250;
+            int costPerUnit = 35;
+            int factor = 7;
+            int regionPrice = 1;
             string ident = dest.ToUpper();
-            Airport airport = Garlario.Core.Model.Airport.GetAirport(ident, this._appController.GetSettings().IsMSFS2024);
+            Airport newAirport = Garlario.Core.Model.Airport.GetAirport(ident, this._appController.GetSettings().IsMSFS2024);
             Garlario.Core.Model.Player player = this._appController.GetPlayer();
             StaffManager staffManager = new StaffManager(managerId);
-            Airport airport2 = Garlario.Core.Model.Airport.GetAirport(staffManager.Location, this._appController.GetSettings().IsMSFS2024);
+            Airport currAirport = Garlario.Core.Model.Airport.GetAirport(staffManager.Location, this._appController.GetSettings().IsMSFS2024);
             (int, int) result;
-            if (airport != null && airport2 != null && airport.Ident != airport2.Ident)
+            if (newAirport != null && currAirport != null && newAirport.Ident != currAirport.Ident)
             {
-                double num5 = Geolocation.GetDistanceInNM(airport2.Location, airport.Location);
-                int num6 = Convert.ToInt32((num5 * num2 * num3 + num4 * num + Rng.Random.Next(41) - 20.0) / 10.0);
+                double distance = Geolocation.GetDistanceInNM(currAirport.Location, newAirport.Location);
+                int cost = Convert.ToInt32((distance * costPerUnit * factor + regionPrice * baseCost + Rng.Random.Next(41) - 20.0) / 10.0);
                 // Managers use a lower cap of 3000, reached at about 1223 NM. The formula is
                 // otherwise the same as for pilots and flight attendants.
-                if (num6 > 3000)
+                if (cost > 3000)
                 {
-                    num6 = 3000;
+                    cost = 3000;
                 }
-                result = (num6, Convert.ToInt32(num5));
+                result = (cost, Convert.ToInt32(distance));
             }
             else
             {
