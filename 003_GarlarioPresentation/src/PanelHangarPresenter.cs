@@ -597,9 +597,9 @@ namespace Garlario.Presentation
                     // whole dollars and taken off after the manager bonus. For example, 7000 at
                     // 0.1 leaves 6300.
                     int num = (int)(toPay * player.GetReputationSale());
-                    toPay -= (double)num;
+                    toPay -= num;
 
-                    if (toPay > (double)player.Cash)
+                    if (toPay > player.Cash)
                     {
                         _view.showDialogBox("Repair cost", "You don't have enough money to repair", "", "", EDialogueType.Info);
                     }
@@ -737,9 +737,9 @@ namespace Garlario.Presentation
                     }
 
                     int num = (int)(toPay * player.GetReputationSale());
-                    toPay -= (double)num;
+                    toPay -= num;
 
-                    if (toPay > (double)player.Cash)
+                    if (toPay > player.Cash)
                     {
                         _view.showDialogBox("Repair cost", "You don't have enough money to repair", "", "", EDialogueType.Info);
                     }

@@ -453,7 +453,7 @@ namespace Garlario.Presentation
                         //we decrease pilots health
                         double distanceFlown = Geolocation.GetDistanceInNM(lastLat, lastLon,
                                     aiPilotFlight.CurrentLat, aiPilotFlight.CurrentLon);
-                        double timeFlown = distanceFlown / (double)aiPilotFlight.StaffPilot.Plane.Model.CruiseSpeed;
+                        double timeFlown = distanceFlown / aiPilotFlight.StaffPilot.Plane.Model.CruiseSpeed;
                         // Health changes only once at least one minute of flight is covered.
                         // timeFlown is in hours, so 1 minute is 1/60 h.
                         if ((timeFlown * 60) >= 1)

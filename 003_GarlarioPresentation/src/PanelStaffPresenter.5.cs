@@ -115,7 +115,7 @@ namespace Garlario.Presentation
                             // 5 minutes. For 262 minutes: (262 − 240) / 5 = 4, which gives +8.
                             int lastEpoch = ((int)totalMinutes - 240) / 5;
                             int healthRegenerated = lastEpoch * 2;
-                            staffPilot.Health += (double)healthRegenerated;
+                            staffPilot.Health += healthRegenerated;
                             if (staffPilot.Health > 100.0)
                             {
                                 staffPilot.Health = 100.0;
@@ -150,7 +150,7 @@ namespace Garlario.Presentation
                             // 17 / 5 = 3, which gives +6. Leftover minutes are lost, because
                             // DateLastUpdate is reset to now.
                             int lastEpoch = (int)totalMinutes / 5;
-                            staffPilot.Health += (double)(lastEpoch * 2);
+                            staffPilot.Health += lastEpoch * 2;
                             if (staffPilot.Health > 100.0)
                             {
                                 staffPilot.Health = 100.0;
@@ -190,7 +190,7 @@ namespace Garlario.Presentation
                             // 2 health per 5 minutes.
                             int lastEpoch = ((int)totalMinutes2 - 240) / 5;
                             int healthRegenerated = lastEpoch * 2;
-                            staffFlightAttendant.Health += (double)healthRegenerated;
+                            staffFlightAttendant.Health += healthRegenerated;
                             if (staffFlightAttendant.Health > 100.0)
                             {
                                 staffFlightAttendant.Health = 100.0;
@@ -217,7 +217,7 @@ namespace Garlario.Presentation
                         if (totalMinutes2 >= 5.0)
                         {
                             int lastEpoch = (int)totalMinutes2 / 5;
-                            staffFlightAttendant.Health += (double)(lastEpoch * 2);
+                            staffFlightAttendant.Health += lastEpoch * 2;
                             if (staffFlightAttendant.Health > 100.0)
                             {
                                 staffFlightAttendant.Health = 100.0;
@@ -634,7 +634,7 @@ namespace Garlario.Presentation
             int headingFrom2Coordinate = Geolocation.GetHeadingFrom2Coordinate(startLoc, endLoc);
             // The step length is speed × 5 s / 3600. At 180 per hour this is 0.25 per tick, in the
             // speed's distance unit.
-            double stepDistance = (double)aiFlight.Speed * 5.0 / 3600.0;
+            double stepDistance = aiFlight.Speed * 5.0 / 3600.0;
             Location startPos = new Location(aiFlight.CurrentLat, aiFlight.CurrentLon);
             Location newLocation = Geolocation.GetNewLocation(startPos, stepDistance, headingFrom2Coordinate);
             aiFlight.CurrentLat = newLocation.Latitude;
