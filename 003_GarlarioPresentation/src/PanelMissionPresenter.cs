@@ -149,7 +149,7 @@ namespace Garlario.Presentation
             {
                 // Capacity filtering applies only to local jobs. Firefighter jobs pass regardless
                 // of passenger count or payload; online jobs skip this check entirely.
-                filter = jobs.Where(j => ((((j.Pax <= plane.Model.Passengers && j.Weight <= plane.Model.MaxPayload))) || j.Type == EJobType.WildFire)).ToList();
+                filter = jobs.Where(j => (j.Pax <= plane.Model.Passengers && j.Weight <= plane.Model.MaxPayload) || j.Type == EJobType.WildFire).ToList();
             }
             else
             {

@@ -364,7 +364,7 @@ namespace Garlario.Presentation
 
 				// Hull loses 15 points per 100 fpm past -250, rounded down. -300 gives floor(7.5)
 				// = 7, and -350 gives 15.
-				int hullDamage = (int)Math.Floor((15 * Math.Abs(Rate - -250) / 100.0));
+				int hullDamage = (int)Math.Floor(15 * Math.Abs(Rate - -250) / 100.0);
 				plane.StatusHull -= hullDamage;
 				if (plane.StatusHull < 0)
 				{
