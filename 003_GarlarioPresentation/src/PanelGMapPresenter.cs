@@ -432,7 +432,7 @@ namespace Garlario.Presentation
             }
             else
             {
-                // The AEROLATYPE map type clears only the pilot layer. Other map types clear the
+                // The GarlaRioOSM map type clears only the pilot layer. Other map types clear the
                 // whole staff layer.
                 if (_appController.GetSettings().MapType == EMapType.GarlaRioOSM)
                 {

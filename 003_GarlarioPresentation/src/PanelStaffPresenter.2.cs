@@ -681,8 +681,8 @@ namespace Garlario.Presentation
                             else
                             {
                                 // Without the delay, 2 points are regained per full 5 minutes, so
-                                // 17 min gives 3 × 2 = 6. At 10 or more the pilot becomes Free,
-                                // and below 10 the pilot becomes GroundFreezed. Vacancy is never
+                                // 17 min gives 3 × 2 = 6. At 10 or more the pilot becomes Idle,
+                                // and below 10 the pilot becomes Tired. Vacancy is never
                                 // changed, and reaching 100 sets the delay.
                                 if (diffTotalMin >= 5)
                                 {
@@ -782,7 +782,7 @@ namespace Garlario.Presentation
                                 }
                             }
                             // Both attendant seats follow the same delay and 5-minute rules as the
-                            // pilots, including the Free or GroundFreezed switch at health 10.
+                            // pilots, including the Idle or Tired switch at health 10.
                             var sfa3 = aiPilotFlight.StaffPilot.Plane.GetFA();
                             if (sfa3.Item1 == ECrewType.Attendent)
                             {

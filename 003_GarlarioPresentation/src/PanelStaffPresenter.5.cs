@@ -16,7 +16,7 @@ namespace Garlario.Presentation
         /// from the top down. At 95 or above the result is always CRASHED. From 90 to 94, a roll
         /// decides between SUCCESS and CRASHED. From 50 to 89, a roll decides between SUCCESS and
         /// CANCEL. From 10 to 49 the result is always CANCEL. Below 10, the roll decides between
-        /// CANCELWITHDAMAGES and CANCEL.
+        /// CRASHED and CANCEL.
         /// </summary>
         private EJobStatus GetAiPilotFlighResult(int pilotTotalProba, int randomProba)
         {
@@ -64,7 +64,7 @@ namespace Garlario.Presentation
                             if (pilotTotalProba < 10)
                             {
                                 // In the lowest band, a roll at or below the score gives
-                                // CANCELWITHDAMAGES, not SUCCESS.
+                                // CRASHED, not SUCCESS.
                                 if (pilotTotalProba >= randomProba)
                                 {
                                     result = EJobStatus.Crashed;
@@ -121,7 +121,7 @@ namespace Garlario.Presentation
                                 staffPilot.Health = 100.0;
                             }
                             // Status is reassessed after every recovery step. At 10 health or more
-                            // the pilot becomes AVAILABLE, below 10 they are on SICKLEAVE. RETIRED
+                            // the pilot becomes Idle, below 10 they are Tired. Ghost
                             // pilots are never changed.
                             if (staffPilot.Health >= 10.0 && staffPilot.Status != EStaffPilotStatus.Ghost)
                             {
@@ -344,7 +344,7 @@ namespace Garlario.Presentation
                         if (totalMinutes >= 1.0)
                         {
                             (ECrewType, int, int) fa = aiPilotFlight.StaffPilot.Plane.GetFA();
-                            // Only NETWORKFAFIRST crews drain flight attendant health. An id of 0
+                            // Only Attendent crews drain flight attendant health. An id of 0
                             // means the seat is empty.
                             if (fa.Item1 == ECrewType.Attendent)
                             {
@@ -528,8 +528,8 @@ namespace Garlario.Presentation
                                                                 {
 
                                                                     // Settling the job happens once, on the tick where
-                                                                    // TAXITORAMP may advance. The flight is marked
-                                                                    // FINISHED before the UI refreshes.
+                                                                    // EngineOff may advance. The flight is marked
+                                                                    // None before the UI refreshes.
                                                                     EJobStatus aiPilotFlighResult = EvaluateAiPilotFlight(aiPilotFlight, false);
                                                                     aiPilotFlight.FlyStatus = EAiFlightStatus.None;
                                                                     this._view.RefreshFlightStatusUI(staffPilot, aiPilotFlight);

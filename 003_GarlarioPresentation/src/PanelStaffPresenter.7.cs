@@ -48,7 +48,7 @@ namespace Garlario.Presentation
             if(distanceNearestHomeBase != -1 && distanceNearestHomeBase < 3) { _view.showDialogBox("Homebase", "You cannot place a homebase less than 3n.m from an airport. Too close to " + nearestHomeBase, "", "", EDialogueType.Info); return; }
             
             // A queued first install becomes a free install. Reinstalls with no location change,
-            // and repeat free installs, stay free. UPDATE keeps its status. Only an INSTALLED base
+            // and repeat free installs, stay free. NeedCompile keeps its status. Only a Validated base
             // with locationChange goes through the checks below and the fee.
             if (homebase.Status== EHBStatus.Init)
             {

@@ -37,7 +37,7 @@ namespace Garlario.Presentation.Missions
         {
             await Task.CompletedTask;
 
-            // Everything here runs only while the mission status is TOPOI.
+            // Everything here runs only while the mission status is InFlight.
             if(mission.Status == EMissionStatus.InFlight)
             {
                 double distanceToPoi = Geolocation.GetDistanceInNM(plane.Location, job.ArrivalLocation);
