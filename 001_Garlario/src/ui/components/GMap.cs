@@ -756,7 +756,7 @@ namespace Garlario.ui.components
                     // Each marker is removed and added again so the overlay picks up its new
                     // position.
                     staffMarkersLayer.Markers.Remove(item);
-                    item.Position = new PointLatLng(Geolocation.GetNewLocation(airportLocation, 1.5, cap).ToGeoPoint().Latitude, (double)Geolocation.GetNewLocation(airportLocation, 1.5, cap).ToGeoPoint().Longitude);
+                    item.Position = new PointLatLng(Geolocation.GetNewLocation(airportLocation, 1.5, cap).ToGeoPoint().Latitude, Geolocation.GetNewLocation(airportLocation, 1.5, cap).ToGeoPoint().Longitude);
                     staffMarkersLayer.Markers.Add(item);
                     cap = (cap + angle) % 360;
                 }
@@ -805,7 +805,7 @@ namespace Garlario.ui.components
                 int cap = 270;
                 foreach (JobMapMarker item in jobsMarkers.Where(x => x.Icao == icao))
                 {
-                    item.Position = new PointLatLng(Geolocation.GetNewLocation(airportLocation, 0.5, cap).ToGeoPoint().Latitude, (double)Geolocation.GetNewLocation(airportLocation, 0.5, cap).ToGeoPoint().Longitude);
+                    item.Position = new PointLatLng(Geolocation.GetNewLocation(airportLocation, 0.5, cap).ToGeoPoint().Latitude, Geolocation.GetNewLocation(airportLocation, 0.5, cap).ToGeoPoint().Longitude);
                     // Pins are added to the overlay even if they were hidden for clustering.
                     // GMapOverlay markers are an observable collection that does not stop
                     // duplicates, so repeated explodes can stack copies.
@@ -845,7 +845,7 @@ namespace Garlario.ui.components
             foreach (JobMapMarker item in jobsMarkers.Where(x => x.Icao == icao))
             {
                 hideJobPin(item);
-                item.Position = new PointLatLng(airportConverToLocation.Location.ToGeoPoint().Latitude, (double)airportConverToLocation.Location.ToGeoPoint().Longitude);
+                item.Position = new PointLatLng(airportConverToLocation.Location.ToGeoPoint().Latitude, airportConverToLocation.Location.ToGeoPoint().Longitude);
             }
 
             AirportMapMarker airport = ArrivalAirportMarkers.FirstOrDefault(p => p.Icao == icao);
@@ -900,8 +900,8 @@ namespace Garlario.ui.components
                     // points (48,2) and (45,5) give the corner (48,2), width 3 and height 3. A box
                     // that crosses the antimeridian spans nearly the whole globe.
                     myGMap.SetZoomToFitRect(new GMap.NET.RectLatLng(
-                        lat: (double)((double)biggerLat),
-                        lng: (double)((double)outerLeft),
+                        lat: (double)biggerLat,
+                        lng: (double)outerLeft,
                         widthLng: (double)outerRight - (double)outerLeft,
                         heightLat: (double)biggerLat - (double)lowerLat));
 

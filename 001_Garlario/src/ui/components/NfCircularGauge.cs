@@ -20,7 +20,7 @@ namespace Garlario.ui.components
             {
                 this.circularGauge21.Width = value;
                 // The icon is 70% of the gauge size, e.g. 50 gives 35.
-                this.pictureBox1.Width = (int)Math.Round((double)value * 0.7);
+                this.pictureBox1.Width = (int)Math.Round(value * 0.7);
             }
         }
         public new int Height
@@ -28,7 +28,7 @@ namespace Garlario.ui.components
             set
             {
                 this.circularGauge21.Height = value;
-                this.pictureBox1.Height = (int)Math.Round((double)value * 0.7);
+                this.pictureBox1.Height = (int)Math.Round(value * 0.7);
             }
         }
         public Image Icon { get { return pictureBox1.Image; } set { pictureBox1.Image = value; } }

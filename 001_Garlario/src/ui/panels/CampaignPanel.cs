@@ -156,13 +156,13 @@ namespace Garlario.ui.panels
                 // Picture resources are looked up by a composed name. For example, campaign 2,
                 // mission 5 gives "dep2_5", and "arv2_5" below for the arrival.
                 string nameDep = "dep" + item.CampaignID.ToString() + "_" + item.MissionID.ToString();
-                System.Drawing.Image image = (System.Drawing.Bitmap)(System.Drawing.Bitmap)Garlario.Properties.Resources.ResourceManager.GetObject(nameDep);
+                System.Drawing.Image image = (System.Drawing.Bitmap)Garlario.Properties.Resources.ResourceManager.GetObject(nameDep);
                 // A new Bitmap is made from the resource image, so the picture box holds its own
                 // copy.
                 this.departurePictureBox.Image = new System.Drawing.Bitmap(image);
 
                 string nameArr = "arv" + item.CampaignID.ToString() + "_" + item.MissionID.ToString();
-                System.Drawing.Image image2 = (System.Drawing.Bitmap)(System.Drawing.Bitmap)Garlario.Properties.Resources.ResourceManager.GetObject(nameArr);
+                System.Drawing.Image image2 = (System.Drawing.Bitmap)Garlario.Properties.Resources.ResourceManager.GetObject(nameArr);
                 this.arrivalPictureBox.Image = new System.Drawing.Bitmap(image2);
 
                 // Risk is expected in 1 to 3, and the first star is always shown. Any other value
@@ -202,11 +202,11 @@ namespace Garlario.ui.panels
             // buttons always show which campaign the grid holds.
             this.pandemicPictureBox.Image =
                 new System.Drawing.Bitmap(
-                    (System.Drawing.Bitmap)(System.Drawing.Bitmap)Garlario.Properties.Resources.ResourceManager.
+                    (System.Drawing.Bitmap)Garlario.Properties.Resources.ResourceManager.
                         GetObject("campaing_pandemic_button"));
             this.cleopatraPictureBox.Image =
                 new System.Drawing.Bitmap(
-                    (System.Drawing.Bitmap)(System.Drawing.Bitmap)Garlario.Properties.Resources.ResourceManager.
+                    (System.Drawing.Bitmap)Garlario.Properties.Resources.ResourceManager.
                         GetObject("campaing_cleopatra_button_grey"));
             this._presenter.InitCampaign1();
         }
@@ -219,11 +219,11 @@ namespace Garlario.ui.panels
             {
                 this.pandemicPictureBox.Image =
                     new System.Drawing.Bitmap(
-                        (System.Drawing.Bitmap)(System.Drawing.Bitmap)Garlario.Properties.Resources.ResourceManager.
+                        (System.Drawing.Bitmap)Garlario.Properties.Resources.ResourceManager.
                         GetObject("campaing_pandemic_button_grey"));
                 this.cleopatraPictureBox.Image =
                     new System.Drawing.Bitmap(
-                        (System.Drawing.Bitmap)(System.Drawing.Bitmap)Garlario.Properties.Resources.ResourceManager.
+                        (System.Drawing.Bitmap)Garlario.Properties.Resources.ResourceManager.
                             GetObject("campaing_cleopatra_button"));
                 // InitCampaign2 is expected to refill the grid through SetCampaignGrid.
                 this._presenter.InitCampaign2();
@@ -231,7 +231,7 @@ namespace Garlario.ui.panels
             else
             {
                 cleopatraPictureBox.Image =
-                    new System.Drawing.Bitmap((System.Drawing.Bitmap)(System.Drawing.Bitmap)Garlario.Properties.Resources.
+                    new System.Drawing.Bitmap((System.Drawing.Bitmap)Garlario.Properties.Resources.
                         ResourceManager.GetObject("campaing_cleopatra_button_grey"));
                 ViewDialogue d = new ViewDialogue("Campaign", "The Cleopatra campaign is a perk, you can get it at flightcareer.example", "", "", EDialogueType.Info);
                 d.ShowDialog();
