@@ -2329,9 +2329,9 @@ namespace Garlario.ui.components
                     // Rental prices derive from the plane cost. Example: cost 100000 with a
                     // caution rate of 0.1 gives a 10000 deposit. Convert.ToInt32 rounds half to
                     // even.
-                    int caution = Convert.ToInt32((MPs[0].Cost) * GameBalance.RentingCautionRate);
-                    int daily = Convert.ToInt32((MPs[0].Cost) * GameBalance.RentingDailyRate);
-                    int hourly = Convert.ToInt32((MPs[0].Cost) * GameBalance.RentingHoursRate);
+                    int caution = Convert.ToInt32(MPs[0].Cost * GameBalance.RentingCautionRate);
+                    int daily = Convert.ToInt32(MPs[0].Cost * GameBalance.RentingDailyRate);
+                    int hourly = Convert.ToInt32(MPs[0].Cost * GameBalance.RentingHoursRate);
                     rent = $"Deposit: {Convertion.NumberToStringDollar(caution)}\nDaily Cost: {Convertion.NumberToStringDollar(daily)}\nHourly Cost: {Convertion.NumberToStringDollar(hourly)}";
                 }
 

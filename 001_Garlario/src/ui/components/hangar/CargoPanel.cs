@@ -297,7 +297,7 @@ namespace Garlario.ui.components.hangar
             boughtFrom.Text = buyICAO;
             // Weight shown is slider quantity times unit weight, e.g. 4 units of 25 lbs → "100
             // lbs".
-            returnWeight.Text = (($"{trackbarTrashGoods.Value * unitWeight} lbs"));
+            returnWeight.Text = $"{trackbarTrashGoods.Value * unitWeight} lbs";
 
             panelGoodsReturn.BringToFront();
             panelGoodsReturn.Visible = true;
@@ -379,7 +379,7 @@ namespace Garlario.ui.components.hangar
                 returnPrice.Text = Convertion.NumberToStringDollar(_refundAmount);
             }
 
-            returnWeight.Text = (($"{trackbarTrashGoods.Value * _unitWeight} lbs"));
+            returnWeight.Text = $"{trackbarTrashGoods.Value * _unitWeight} lbs";
             sliderValue.Text = trackbarTrashGoods.Value.ToString();
             // Re-centres the value label under the slider because its width changes with the
             // number of digits.
