@@ -208,7 +208,7 @@ namespace Garlario.ui.panels
                 // Rank 4 is the top rank, so only lower ranks have a next-rank image. The images
                 // are looked up by name as "r" plus the rank number, so ranks 0 to 4 need r0 to r4
                 // in the resources.
-                if ((int)p.Rank < 4)
+                if (p.Rank < ERank.SeniorCaptain)
                 {
                     currentRankPictureBox.Image = new Bitmap((Bitmap)Resources.ResourceManager.GetObject("r" + (int)p.Rank));
                     nextRankPictureBox.Image = new Bitmap((Bitmap)Resources.ResourceManager.GetObject("r" + ((int)p.Rank + 1)));
