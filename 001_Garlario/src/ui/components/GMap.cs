@@ -526,10 +526,10 @@ namespace Garlario.ui.components
                     }
                 case "MissionMarker":
 
-                    var juggMarker = item as MissionMarker;
-                    if (juggMarker.ICAO != null)
+                    var missionMarker = item as MissionMarker;
+                    if (missionMarker.ICAO != null)
                     {
-                        Airport icaoAirport = Airport.GetAirport(juggMarker.ICAO, settings.IsMSFS2024);
+                        Airport icaoAirport = Airport.GetAirport(missionMarker.ICAO, settings.IsMSFS2024);
                         if (icaoAirport != null)
                         {
                             _presenter.ShowAirportBox(icaoAirport.Location);
@@ -993,13 +993,13 @@ namespace Garlario.ui.components
             
             // Removal is done in a second pass so the overlay is never changed while the first
             // pass walks it.
-            foreach (GMapMarker svtRef in ArrivalsAirportMarkersLayer.Markers.ToList())
+            foreach (GMapMarker marker in ArrivalsAirportMarkersLayer.Markers.ToList())
             {
-                foreach (GMapMarker svt2Rem in toRemove.ToList())
+                foreach (GMapMarker markerToRemove in toRemove.ToList())
                 {
-                    if (svtRef == svt2Rem)
+                    if (marker == markerToRemove)
                     {
-                        ArrivalsAirportMarkersLayer.Markers.Remove(svtRef);
+                        ArrivalsAirportMarkersLayer.Markers.Remove(marker);
                     }
                 }
             }
@@ -1033,13 +1033,13 @@ namespace Garlario.ui.components
                 }
             }
 
-            foreach (GMapMarker svtRef in jobsMarkersLayer.Markers.ToList())
+            foreach (GMapMarker marker in jobsMarkersLayer.Markers.ToList())
             {
-                foreach (GMapMarker svt2Rem in toRemove.ToList())
+                foreach (GMapMarker markerToRemove in toRemove.ToList())
                 {
-                    if (svtRef == svt2Rem)
+                    if (marker == markerToRemove)
                     {
-                        jobsMarkersLayer.Markers.Remove(svtRef);
+                        jobsMarkersLayer.Markers.Remove(marker);
                     }
                 }
             }

@@ -1042,9 +1042,9 @@ namespace Garlario.ui.panels
                 pageLabel.Text = TotalPageCount.ToString() + "/" + TotalPageCount.ToString();
                 // The first row of the last page is (pages - 1) * Offset. For example, 3 pages of
                 // 100 rows start at 200.
-                int tempVar = (TotalPageCount - 1) * Offset;
-                _presenter.getFinanceGrid(tempVar, Offset);
-                PageStart = tempVar;
+                int lastPageStart = (TotalPageCount - 1) * Offset;
+                _presenter.getFinanceGrid(lastPageStart, Offset);
+                PageStart = lastPageStart;
                 currentPage = TotalPageCount;
             }
             else

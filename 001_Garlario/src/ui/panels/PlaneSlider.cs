@@ -636,9 +636,9 @@ namespace Garlario.ui.panels
         public DialogResult showDialogBox(string title, string description, string imageText, string imageName, EDialogueType questionWithImage)
         {
 
-            using (ViewDialogue vag = new ViewDialogue(title, description, imageText, imageName, questionWithImage))
+            using (ViewDialogue dialog = new ViewDialogue(title, description, imageText, imageName, questionWithImage))
             {
-                return vag.ShowDialog();
+                return dialog.ShowDialog();
             }
         }
         public void SetPlaneLiveriesToDefault()

@@ -254,14 +254,14 @@ namespace Garlario.ui.panels
             
         }
 
-        public void SetPilotLogGrid(List<AiPilotFlightLog> rentJobs)
+        public void SetPilotLogGrid(List<AiPilotFlightLog> pilotLogs)
         {
             // Callers may run on a worker thread. The call is marshalled onto the UI thread with a
             // blocking Invoke, because the BindingSource feeds a grid control and must only be
             // touched on the thread that owns it.
             if (InvokeRequired)
             {
-                this.Invoke(new MethodInvoker(delegate () { SetPilotLogGrid(rentJobs); }));
+                this.Invoke(new MethodInvoker(delegate () { SetPilotLogGrid(pilotLogs); }));
                 return;
             }
 
@@ -271,12 +271,12 @@ namespace Garlario.ui.panels
             int i = 0;
             // Guarding on Count means an empty list only clears the grid. A null list would throw
             // at this point.
-            if (rentJobs.Count > 0)
+            if (pilotLogs.Count > 0)
             {
-                foreach (AiPilotFlightLog apfl in rentJobs)
+                foreach (AiPilotFlightLog apfl in pilotLogs)
                 {
                     // At most 500 rows are loaded. Once 500 logs are added the method returns and
-                    // the rest of the list is dropped, so the order of rentJobs decides which logs
+                    // the rest of the list is dropped, so the order of pilotLogs decides which logs
                     // are shown. For example, a list of 750 logs shows only its first 500.
                     if (i >= 500)
                     {
@@ -291,18 +291,18 @@ namespace Garlario.ui.panels
             }
 
         }
-        public void AddPilotLogToGrid(AiPilotFlightLog rentJobs)
+        public void AddPilotLogToGrid(AiPilotFlightLog pilotLog)
         {
             // Single rows may arrive from background work, so they are marshalled to the UI thread
             // the same way. This path has no 500-row cap, so rows appended here can push the grid
             // past the limit set by SetPilotLogGrid until the next full reload.
             if (InvokeRequired)
             {
-                this.Invoke(new MethodInvoker(delegate () { AddPilotLogToGrid(rentJobs); }));
+                this.Invoke(new MethodInvoker(delegate () { AddPilotLogToGrid(pilotLog); }));
                 return;
             }
 
-            ItemRentJob itm = new ItemRentJob(rentJobs);
+            ItemRentJob itm = new ItemRentJob(pilotLog);
 
             bindingSourcePilotLogs.Add(itm);        
         }
