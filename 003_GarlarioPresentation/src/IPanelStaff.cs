@@ -19,7 +19,7 @@ namespace Garlario.Presentation
         void ClearPilotToStaffPanel();
         void ClearPilotToMarketPanel();
         DialogResult showDialogBox(string v, string p1, string p2 = "", string planeImage = "", EDialogueType questionWithImage = EDialogueType.Info);
-        void SetPilotLogGrid(List<AiPilotFlightLog> rentJobs);
+        void SetPilotLogGrid(List<AiPilotFlightLog> pilotLogs);
         void SetMarketManagers(List<AiManager> staffManagers);
         void ClearManagerToStaffPanel();
         void ClearManagerToMarketPanel();
