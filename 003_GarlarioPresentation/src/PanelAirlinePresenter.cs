@@ -1100,8 +1100,7 @@ namespace Garlario.Presentation
         }
 
         /// <summary>
-        /// Checks the departure airport with the service. The arrival is queried only when the
-        /// departure request returns a non-success status.
+        /// Checks the departure airport with the service, then the arrival airport.
         /// </summary>
         private async Task checkAirportExistInDB(Job job, int sharedPlaneLiveryID)
         {
@@ -1139,18 +1138,15 @@ namespace Garlario.Presentation
                             return;
                         }
                     }
-                    else
+                    url = $"{baseUrl}?icao={job.Arrival}";
+                    response = await client.GetAsync(url);
+                    if (response.IsSuccessStatusCode)
                     {
-                            url = $"{baseUrl}?icao={job.Arrival}";
-                            response = await client.GetAsync(url);
-                            if (response.IsSuccessStatusCode)
-                            {
-                            string responseContent = await response.Content.ReadAsStringAsync();
-                            if (responseContent == "not found")
-                            {
-                                this._view.showDialogBox("Share Airline mission", "Arrival airport not found in NF online databse", "", "", EDialogueType.Info);
-                                return;
-                            }
+                        string responseContent = await response.Content.ReadAsStringAsync();
+                        if (responseContent == "not found")
+                        {
+                            this._view.showDialogBox("Share Airline mission", "Arrival airport not found in NF online databse", "", "", EDialogueType.Info);
+                            return;
                         }
                     }
                     // Sharing starts without waiting, so RemoveJob runs before the upload result

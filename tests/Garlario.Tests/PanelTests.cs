@@ -1,8 +1,15 @@
 using System;
+using System.Diagnostics;
 using System.Drawing;
+using System.IO;
+using System.Linq;
 using System.Windows.Forms;
+using Garlario.Core.Enums;
+using Garlario.Core.Model;
+using Garlario.Presentation;
 using Garlario.ui.panels;
 using Garlario.ui.panels.mission;
+using Moq;
 using Xunit;
 
 namespace Garlario.Tests
@@ -42,6 +49,35 @@ namespace Garlario.Tests
                 Application.DoEvents();
                 Assert.True(panel.IsHandleCreated);
                 form.Close();
+            }
+        }
+
+        /// <summary>A job is shared only when the job share (here its stand-in) knows both its airports.</summary>
+        [Fact]
+        public void SharingAJobWithAnUnknownArrivalIsRefused()
+        {
+            _ = GameFolder.Dir;
+            var job = new Job { Departure = "LFPG", Arrival = "ZZZZ", Expiration = DateTime.Now.AddDays(1) };
+            job.Create();
+            var view = new Mock<IPanelAirline>();
+            string stub = Path.Combine(AppContext.BaseDirectory, "../../../../../stubs/catalog/catalog.py");
+            using (Process server = Process.Start(new ProcessStartInfo("python3", stub + " 18092") { UseShellExecute = false }))
+            {
+                Environment.SetEnvironmentVariable("GARLARIO_CATALOG_URL", "http://127.0.0.1:18092");
+                try
+                {
+                    System.Threading.Thread.Sleep(1000);
+                    new PanelAirlinePresenter(view.Object, new Mock<IApplicationController>().Object).ShareJobToWebDB(job.Guid, 0);
+                    for (int i = 0; i < 100 && !view.Invocations.Any(c => c.Method.Name == "showDialogBox" || c.Method.Name == "RemoveJob"); i++)
+                        System.Threading.Thread.Sleep(100);
+                    view.Verify(v => v.showDialogBox("Share Airline mission", "Arrival airport not found in NF online databse", "", "", EDialogueType.Info));
+                    view.Verify(v => v.RemoveJob(job.Guid), Times.Never());
+                }
+                finally
+                {
+                    Environment.SetEnvironmentVariable("GARLARIO_CATALOG_URL", null);
+                    server.Kill();
+                }
             }
         }
     }
