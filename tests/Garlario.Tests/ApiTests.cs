@@ -44,6 +44,16 @@ namespace Garlario.Tests
                     // A job id that isn't in the database is a job that isn't available.
                     Assert.Equal("unavailable", (string)JObject.Parse(client.GetStringAsync("http://localhost:18080/api/jobs/take?id=99999").Result)["reason"]);
                 }
+                // A request that comes in two TCP segments is read whole.
+                using (var tcp = new TcpClient("localhost", 18080))
+                {
+                    NetworkStream stream = tcp.GetStream();
+                    byte[] first = System.Text.Encoding.ASCII.GetBytes("GET /api/player/"), rest = System.Text.Encoding.ASCII.GetBytes("info HTTP/1.1\r\nHost: localhost\r\n\r\n");
+                    stream.Write(first, 0, first.Length);
+                    System.Threading.Thread.Sleep(300);
+                    stream.Write(rest, 0, rest.Length);
+                    Assert.Contains("\"Cash\":" + created.Cash, new System.IO.StreamReader(stream).ReadToEnd());
+                }
             }
             finally
             {

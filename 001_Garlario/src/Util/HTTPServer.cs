@@ -95,7 +95,7 @@ namespace Garlario.Util
                     {
                         messageBytes = enc.GetBytes("HTTP/1.1 100 Continue\r\n\r\n");
                         stream.Write(messageBytes, 0, messageBytes.Length);
-                        data = BufferToString(stream);
+                        data = BufferToString(stream, request.Headers.ContainsKey("Content-Length") ? int.Parse(request.Headers["Content-Length"]) : 0);
                         request.Body = data;
                     }
 
@@ -114,7 +114,12 @@ namespace Garlario.Util
             }
         }
 
-        private string BufferToString(NetworkStream stream)
+        /// <summary>
+        /// Reads a request's head up to its blank line and the body its Content-Length gives (a
+        /// head asking for 100 Continue gets its body only after that answer), however many TCP
+        /// segments they come in. With length, reads that many bytes: such a body.
+        /// </summary>
+        private string BufferToString(NetworkStream stream, int length = -1)
         {
             var memoryStream = new MemoryStream();
             byte[] receivedBytes = new byte[256];
@@ -128,9 +133,25 @@ namespace Garlario.Util
                 }
 
                 memoryStream.Write(receivedBytes, 0, readCount);
-            } while (stream.DataAvailable);
+            } while (stream.DataAvailable || memoryStream.Length < (length >= 0 ? length : RequestLength(enc.GetString(memoryStream.ToArray()))));
 
             return enc.GetString(memoryStream.ToArray());
+        }
+
+        /// <summary>The bytes the request read so far needs in all: more than read while its head isn't complete.</summary>
+        private long RequestLength(string data)
+        {
+            int end = data.IndexOf("\r\n\r\n");
+            if (end < 0)
+            {
+                return long.MaxValue;
+            }
+            HTTPRequest head = new HTTPRequest(data.Substring(0, end + 4));
+            if (!head.Headers.ContainsKey("Content-Length") || (head.Headers.ContainsKey("Expect") && head.Headers["Expect"] == "100-continue"))
+            {
+                return 0;
+            }
+            return enc.GetByteCount(data.Substring(0, end + 4)) + int.Parse(head.Headers["Content-Length"]);
         }
     }
 }
