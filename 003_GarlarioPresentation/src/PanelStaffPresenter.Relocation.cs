@@ -176,7 +176,7 @@ namespace Garlario.Presentation
             Airport pilotAirport = Airport.GetAirport(pilotManager.Location, _appController.GetSettings().IsMSFS2024);
 
             // Verify if airport is valid
-            if (destAirport is null)
+            if (destAirport is null || pilotAirport is null)
             {
                 _view.showDialogBox("Manager", "Invalid aiport ICAO", "", "", EDialogueType.Info);
             }

@@ -147,6 +147,18 @@ namespace Garlario.Tests
             app.Verify(a => a.SetInformationBoxList(EPanel.Airline, true, true));
         }
 
+        /// <summary>A manager whose stored location is no known airport is refused as the pilots and attendants are.</summary>
+        [Fact]
+        public void ManagerAtAnUnknownAirportIsRefusedAMove()
+        {
+            Player player = pilot("LostManagerBoss", "LFPG");
+            StaffManager manager = new StaffManager { Location = "ZZZZ", LastPay = DateTime.Now, ManagerAiId = 1, OwnerId = player.Id };
+            manager.Add();
+            Mock<IPanelStaff> view = new Mock<IPanelStaff>();
+            new PanelStaffPresenter(view.Object, app.Object).MoveStaffToNewLocation("LFPO", manager.Id);
+            view.Verify(v => v.showDialogBox("Manager", "Invalid aiport ICAO", "", "", EDialogueType.Info));
+        }
+
         /// <summary>A glider can fly only transit jobs, which freelance makes none of: generation ends with an empty list.</summary>
         [Fact]
         public void GliderFreelanceGenerationEndsWithNoJob()
