@@ -164,10 +164,30 @@ namespace Garlario.Presentation
                     }
                 }
 
+                if (me.Cash < movePrice)
+                {
+                   var d0 = this._view.showDialogBox("Homebase", "You don't have enough money to change your homebase location", Convertion.NumberToStringDollar(movePrice), "m_p_", EDialogueType.InfoWithImage);
+                    return;
+                }
+                else
+                {
+                   // Status, cash and the finance line change only on OK. Cancel returns before
+                   // the homebase is saved.
+                   var d0 = this._view.showDialogBox("Homebase", "Do you really want to buy for " + Convertion.NumberToStringDollar(movePrice) + "  a homebase location change (you moved your homebase more than 3 miles)?", Convertion.NumberToStringDollar(movePrice), "m_p_", EDialogueType.QuestionWithImage);
+                    if (d0 == System.Windows.Forms.DialogResult.OK)
+                    {
+                        homebase.Status = EHBStatus.Testing;
+                        me.Cash -= movePrice;
+                        this._appController.AddFinanceLine("Homebase item: homebase location", 0, movePrice, EFinanceType.Fees, ESourceType.Local, me.Cash, true);
+                        this._appController.RefreshPlayer(false);
+                    }
+                    else return;
+                    _view.showDialogBox("Homebase", "Don't shut down the next command window and wait until installation confirmation.", "", "", EDialogueType.Info);
+                }
+
                 // Jobs that touch the old site are deleted from each plane and from the job store.
-                // The old airport record is then removed. All of this runs before the cash check
-                // and the confirmation, so these removals stay in place even when the move is then
-                // refused for lack of money or cancelled.
+                // The old airport record is then removed. All of this runs only after the cash check
+                // and the confirmation, so a move refused for lack of money or cancelled keeps them.
                 Hangar playerHangar = Hangar.LoadPlayerHangar(me.Id);
                 
                 foreach (Plane p in playerHangar.Planes)
@@ -189,28 +209,6 @@ namespace Garlario.Presentation
                 if (airport != null) {  Job.RemoveJobsAtAirport(airport); }
                 Job.RemoveJobsWithArrival(homebase.ICAO);
                 if (airport != null) { airport.Remove(); }
-
-
-                if (me.Cash < movePrice)
-                {
-                   var d0 = this._view.showDialogBox("Homebase", "You don't have enough money to change your homebase location", Convertion.NumberToStringDollar(movePrice), "m_p_", EDialogueType.InfoWithImage);
-                    return;
-                }
-                else
-                {
-                   // Status, cash and the finance line change only on OK. Cancel returns before
-                   // the homebase is saved.
-                   var d0 = this._view.showDialogBox("Homebase", "Do you really want to buy for " + Convertion.NumberToStringDollar(movePrice) + "  a homebase location change (you moved your homebase more than 3 miles)?", Convertion.NumberToStringDollar(movePrice), "m_p_", EDialogueType.QuestionWithImage);
-                    if (d0 == System.Windows.Forms.DialogResult.OK)
-                    {
-                        homebase.Status = EHBStatus.Testing;
-                        me.Cash -= movePrice;
-                        this._appController.AddFinanceLine("Homebase item: homebase location", 0, movePrice, EFinanceType.Fees, ESourceType.Local, me.Cash, true);
-                        this._appController.RefreshPlayer(false);
-                    }
-                    else return;
-                    _view.showDialogBox("Homebase", "Don't shut down the next command window and wait until installation confirmation.", "", "", EDialogueType.Info);
-                }
             }
             
             // The status chosen above is saved before the scenery is generated. A later failure

@@ -159,6 +159,22 @@ namespace Garlario.Tests
             view.Verify(v => v.showDialogBox("Manager", "Invalid aiport ICAO", "", "", EDialogueType.Info));
         }
 
+        /// <summary>A validated homebase moved without the cash for it keeps the jobs that use its site.</summary>
+        [Fact]
+        public void HomebaseMoveRefusedForCashKeepsTheJobsOfTheOldSite()
+        {
+            Player player = pilot("HomebaseMover", "LFPG");
+            player.Cash = 0;
+            Job job = new JobCargo(Airport.GetAirport("LFPG", false), new List<Airport> { Airport.GetAirport("LFPO", false) }, player.Plane);
+            job.Arrival = "NFLY3";
+            job.Create();
+            player.Plane.TakeJob(job.Id);
+            Mock<IPanelStaff> view = new Mock<IPanelStaff>();
+            new PanelStaffPresenter(view.Object, app.Object).BuildPlayerHangar(45, -10, 0, 0, "Small", "Grass", 0, "Cabin", true, "NFLY3", new HomeBaseMain { ICAO = "NFLY3", HangarId = 17, Status = EHBStatus.Validated });
+            view.Verify(v => v.showDialogBox("Homebase", "You don't have enough money to change your homebase location", It.IsAny<string>(), "m_p_", EDialogueType.InfoWithImage));
+            Assert.NotNull(Job.GetJob(job.Id));
+        }
+
         /// <summary>A glider can fly only transit jobs, which freelance makes none of: generation ends with an empty list.</summary>
         [Fact]
         public void GliderFreelanceGenerationEndsWithNoJob()
