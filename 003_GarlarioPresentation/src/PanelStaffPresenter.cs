@@ -249,7 +249,7 @@ namespace Garlario.Presentation
                     Feature.Owned = true;
                     Feature.Save();
 
-                    HomeBaseMain main = HomeBaseMain.GetHomeBaseMainByHangarId(Feature.ParentID);
+                    HomeBaseMain main = HomeBaseMain.GetHomeBaseMainByHangarId(Feature.Type == EHomeBaseType.Hangar ? Feature.Id : Feature.ParentID);
                     main.Status = EHBStatus.NeedCompile;
                     main.UpdateStatus();
 

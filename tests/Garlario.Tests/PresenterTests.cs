@@ -175,6 +175,18 @@ namespace Garlario.Tests
             Assert.NotNull(Job.GetJob(job.Id));
         }
 
+        /// <summary>A bought hangar marks its own homebase to be compiled.</summary>
+        [Fact]
+        public void BoughtHangarMarksItsHomebaseToCompile()
+        {
+            Player player = pilot("HangarBuyer", "LFPG");
+            player.Cash = 1000000;
+            Mock<IPanelStaff> view = new Mock<IPanelStaff>();
+            view.Setup(v => v.showDialogBox(It.IsAny<string>(), It.IsAny<string>(), It.IsAny<string>(), It.IsAny<string>(), It.IsAny<EDialogueType>())).Returns(DialogResult.OK);
+            new PanelStaffPresenter(view.Object, app.Object).BuyHomeBaseFeature(17);
+            Assert.Equal(EHBStatus.NeedCompile, HomeBaseMain.GetHomeBaseMainByHangarId(17).Status);
+        }
+
         /// <summary>A glider can fly only transit jobs, which freelance makes none of: generation ends with an empty list.</summary>
         [Fact]
         public void GliderFreelanceGenerationEndsWithNoJob()
