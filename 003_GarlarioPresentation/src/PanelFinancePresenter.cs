@@ -583,11 +583,10 @@ namespace Garlario.Presentation
                             List<AiPilotFlight> pilotFlightList = AiPilotFlight.GetAllAiPilotFlight(player.Id, _appController.GetSettings().IsMSFS2024);
                             foreach (AiPilotFlight itemFlight in pilotFlightList.ToList())
                             {
-                                // This compares AiPilotId with the plane's Id.
-                                if (itemFlight.AiPilotId == item.Id)
+                                if (itemFlight.AircraftId == item.Id)
                                 {
                                     itemFlight.Remove();
-                                    StaffPilot sp = StaffPilot.GetStaffPilotsByAIPilotID(itemFlight.AiPilotId, player.Id, _appController.GetSettings().IsMSFS2024);
+                                    StaffPilot sp = new StaffPilot(itemFlight.AiPilotId, _appController.GetSettings().IsMSFS2024);
                                     sp.Status = EStaffPilotStatus.Idle; // Free up the pilot
                                     sp.Save();
                                 }

@@ -187,6 +187,22 @@ namespace Garlario.Tests
             Assert.Equal(EHBStatus.NeedCompile, HomeBaseMain.GetHomeBaseMainByHangarId(17).Status);
         }
 
+        /// <summary>A rented plane returned for unpaid rent ends the AI flight that uses it and frees its pilot.</summary>
+        [Fact]
+        public void ReturnedRentedPlaneEndsItsAiFlight()
+        {
+            Player player = pilot("RentBoss", "LFPG");
+            player.Cash = 0;
+            StaffPilot hired = new StaffPilot { DateHiring = DateTime.Now, DateLastUpdate = DateTime.Now, OwnerId = player.Id, PilotAIId = 7, Location = "LFPG", Health = 100, Status = EStaffPilotStatus.Flying };
+            hired.Add();
+            Plane plane = new Plane(new Livery(9000)) { AirportIcao = "LFPG", Owner = player.Id, Status = EPlaneStatus.Airborne, Source = EPlaneSourceType.rented, LastPayDate = DateTime.Now.AddDays(-2) };
+            plane.Add();
+            new AiPilotFlight { AircraftId = plane.Id, AiPilotId = hired.Id, OwnerId = player.Id, DateDeparture = DateTime.Now, LastFlyStatusUpdate = DateTime.Now }.Create();
+            new PanelFinancePresenter(new Mock<IPanelFinance>().Object, app.Object).CheckNextPlaneRentingPayment();
+            Assert.Empty(AiPilotFlight.GetAllAiPilotFlight(player.Id, false));
+            Assert.Equal(EStaffPilotStatus.Idle, new StaffPilot(hired.Id, false).Status);
+        }
+
         /// <summary>A glider can fly only transit jobs, which freelance makes none of: generation ends with an empty list.</summary>
         [Fact]
         public void GliderFreelanceGenerationEndsWithNoJob()
