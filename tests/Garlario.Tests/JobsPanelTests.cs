@@ -7,6 +7,8 @@ using Garlario.Core.Model;
 using Garlario.Core.Model.Jobs;
 using Garlario.Item;
 using Garlario.Presentation;
+using Garlario.ui.components;
+using GMap.NET.WindowsForms;
 using Garlario.ui.panels.mission;
 using Moq;
 using Xunit;
@@ -54,6 +56,23 @@ namespace Garlario.Tests
                 for (DateTime until = DateTime.Now.AddSeconds(5); added == Guid.Empty && DateTime.Now < until; Application.DoEvents()) { }
                 Assert.Equal(job.Guid, added);
             }
+        }
+
+        /// <summary>A job type hidden where its job is the last one left at its arrival stays off the map.</summary>
+        [Fact]
+        public void HiddenJobTypeAloneAtItsArrivalStaysOffTheMap()
+        {
+            Player pilot = GameProgram.DefaultPilot("MapFilterPilot", "LFPO");
+            var presenter = new Mock<IPanelGMapPresenter>();
+            presenter.Setup(p => p.GetSettings()).Returns(new Settings());
+            var map = new GMAP { Presenter = presenter.Object };
+            Job kept = new JobCargo(Airport.GetAirport("LFPO", false), new List<Airport> { Airport.GetAirport("LFPG", false) }, pilot.Plane);
+            Job taken = new JobCargo(Airport.GetAirport("LFPO", false), new List<Airport> { Airport.GetAirport("LFPG", false) }, pilot.Plane);
+            map.AddJobIcon(kept);
+            map.AddJobIcon(taken);
+            map.RemoveJobIcon(taken);
+            map.HideAllJobByType(kept.Type);
+            Assert.Empty(Dialogs.Field<GMapOverlay>(map, "jobsMarkersLayer").Markers);
         }
     }
 }

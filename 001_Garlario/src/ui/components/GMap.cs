@@ -67,6 +67,7 @@ namespace Garlario.ui.components
         GMapOverlay aiplaneLayer = new GMapOverlay();
         GMapOverlay jobsMarkersLayer = new GMapOverlay();
         List<JobMapMarker> jobsMarkers = new List<JobMapMarker>();
+        List<EJobType> hiddenJobTypes = new List<EJobType>();
         GMapOverlay polylineLayer = new GMapOverlay();
         GMapOverlay fboPolylineLayer = new GMapOverlay();
         GMapOverlay fboPolyline = new GMapOverlay();
@@ -935,13 +936,15 @@ namespace Garlario.ui.components
                 List<AirportMapMarker> toRemove = new List<AirportMapMarker>();
                 foreach (AirportMapMarker airportPin in ArrivalAirportMarkers.ToList())
                 {
-                    // Counts pins from jobsMarkers, including those taken off the overlay as stale
-                    // or by type filter.
-                    var jobPins = jobsMarkers.ToList().Where(x => x.Icao == airportPin.Icao);
+                    // Counts pins from jobsMarkers, including those taken off the overlay as stale,
+                    // but not those of a type hidden by HideAllJobByType.
+                    var jobPins = jobsMarkers.ToList().Where(x => x.Icao == airportPin.Icao && !hiddenJobTypes.Contains(x.Type));
                     if (jobPins.ToList().Count() == 0)
                     {
                         hideAirportPin(airportPin);
-                        toRemove.Add(airportPin);
+                        // An airport whose pins are only of hidden types stays tracked, so they
+                        // regroup under it when their type is shown again.
+                        if (!jobsMarkers.Any(x => x.Icao == airportPin.Icao)) toRemove.Add(airportPin);
                     }
                     else if (jobPins.ToList().Count() == 1)
                     {
@@ -1968,6 +1971,7 @@ namespace Garlario.ui.components
             {
 
 
+                hiddenJobTypes.Add(type);
                 foreach (JobMapMarker job in jobsMarkers.ToList().Where(x => x.Type == type))
                 {
                     jobsMarkersLayer.Markers.Remove(job);
@@ -2125,6 +2129,7 @@ namespace Garlario.ui.components
             }
             else
             {
+                hiddenJobTypes.Remove(type);
                 foreach (JobMapMarker job in jobsMarkers.ToList().Where(x => x.Type == type))
                 {
                     jobsMarkersLayer.Markers.Add(job);
