@@ -52,6 +52,19 @@ namespace Garlario.Tests
             }
         }
 
+        /// <summary>A job of the hub not shared yet is handed on to be shared, with no plane chosen.</summary>
+        [Fact]
+        public void AJobNotSharedYetIsShared()
+        {
+            _ = GameFolder.Dir;
+            var presenter = new Mock<IPanelAirlinePresenter>();
+            var panel = new AirlinePanel { Presenter = presenter.Object };
+            var job = new JobOnline { Type = EJobType.Cargo, Arrival = "LFPO", LiveId = "" };
+            Assert.Null(Dialogs.Answer("OKButton", () => typeof(AirlinePanel).GetMethod("shareJob", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(panel, new object[] { new Garlario.Item.ItemJobShared(job) })));
+            presenter.Verify(p => p.ShareJobToWebDB(job.Guid, 0));
+        }
+
         /// <summary>A job is shared only when the job share (here its stand-in) knows both its airports.</summary>
         [Fact]
         public void SharingAJobWithAnUnknownArrivalIsRefused()

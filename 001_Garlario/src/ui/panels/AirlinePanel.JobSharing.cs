@@ -375,8 +375,8 @@ namespace Garlario.ui.panels
                 return;
             }
 
-            // Only jobs still in the Waiting state can be published.
-            if (job.Status != EOnlineJobStatus.Waiting)
+            // Only jobs not shared yet can be published.
+            if (job.Status != EOnlineJobStatus.Unshared)
             {
                 showDialogBox("Mission sharing", "This mission is already online", "", "", EDialogueType.Info);
                 return;
