@@ -393,8 +393,10 @@ namespace Garlario.Presentation
 					jobStatus = EJobStatus.Success;                     // reset status in cascading jobs
 					if (Job.Arrival == AiFlight.Job.Arrival)
 					{
-						// Check last job
-						if (((Job.Type == EJobType.Cargo) || (Job.Type == EJobType.Vip) || (Job.Type == EJobType.Passenger) || (Job.Type == EJobType.Tourist)) || (Job.Type == EJobType.Passenger))
+						// Check last job. A job with a time, bank, vertical speed or fragile
+						// condition is paid below, once its condition has been checked.
+						if ((((Job.Type == EJobType.Cargo) || (Job.Type == EJobType.Vip) || (Job.Type == EJobType.Passenger) || (Job.Type == EJobType.Tourist)) || (Job.Type == EJobType.Passenger))
+							&& !(Job.Consignes.Contains(EConsigne.Soft) || Job.Consignes.Contains(EConsigne.Bank) || Job.Consignes.Contains(EConsigne.Pressure) || Job.Consignes.Contains(EConsigne.Delay)))
 						{
 							if ((Rate >= -50) && Banked)
 							{

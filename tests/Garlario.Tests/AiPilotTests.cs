@@ -55,6 +55,44 @@ namespace Garlario.Tests
             }
         }
 
+        /// <summary>
+        /// A hired pilot worn out to 0 health lands his VIP job (bank and soft landing conditions)
+        /// hard in an insured plane: the conditions fail, so the job pays nothing and its log says Failed.
+        /// </summary>
+        [Fact]
+        public void WornOutPilotsVipJobFailsUnpaid()
+        {
+            Player boss = GameProgram.DefaultPilot("AiVipBoss", "LFPG");
+            boss.ProfilMode = EGamePlayMode.Company;
+            boss.Save();
+            DateTime launched = DateTime.Now.AddHours(-1);
+            var hired = new StaffPilot { DateHiring = launched, DateLastUpdate = launched, OwnerId = boss.Id, PilotAIId = 1, Location = "LFPG", Health = 0, Status = EStaffPilotStatus.Flying, HealthDelay = true };
+            hired.Add();
+            var plane = new Plane(new Livery(9000)) { AirportIcao = "LFPG", Owner = boss.Id, Status = EPlaneStatus.Airborne, Insurance = true };
+            plane.Add();
+            hired.ChangePlane(plane.Id);
+            Job job = new JobVIP(Airport.GetAirport("LFPG", false), new List<Airport> { Airport.GetAirport("LFPO", false) }, plane);
+            job.Create();
+            plane.TakeJob(job.Id);
+            new AiPilotFlight { AircraftId = plane.Id, AiPilotId = hired.Id, JobId = job.Id, OwnerId = boss.Id, DateDeparture = launched, LastFlyStatusUpdate = launched,
+                CurrentLat = job.DepartureLocation.Latitude, CurrentLon = job.DepartureLocation.Longitude, FlyStatus = EAiFlightStatus.Loading }.Create();
+
+            using (var program = new GameProgram())
+            {
+                // Only the fees at LFPO.
+                Assert.NotNull(program.WaitFor("player/info", i => (long)i["Cash"] < boss.Cash, 60));
+                using (var db = new SQLiteConnection("Data Source=" + Path.Combine(program.Folder, "std.bin")))
+                {
+                    db.Open();
+                    using (var log = new SQLiteCommand("SELECT status, pay FROM aipilotflightlog WHERE ownerId=" + boss.Id, db).ExecuteReader())
+                    {
+                        Assert.True(log.Read());
+                        Assert.Equal(((long)EJobStatus.Failed, 0L), (log.GetInt64(0), log.GetInt64(1)));
+                    }
+                }
+            }
+        }
+
         /// <summary>Two trips of one owner in the log: one is read, saved and removed by its own id.</summary>
         [Fact]
         public void OneFlightLogIsReadSavedAndRemovedAlone()
