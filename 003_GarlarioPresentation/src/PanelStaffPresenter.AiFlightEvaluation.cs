@@ -688,15 +688,15 @@ namespace Garlario.Presentation
 
 				//Wear the plane
 				plane.AirFrame += flightHours * 60;
-				// The engine loses 0.001 points per NM, so 500 NM costs 0.5. At 25 or below, the
-				// plane is marked Bad.
+				// The engine loses 0.001 points per NM, so 500 NM costs 0.5. With the engine at 25
+				// or below, or the hull below 10, the plane is marked Bad.
 				plane.StatusEngine -= 0.001 * job.Distance;
 				if (plane.StatusEngine < 0)
 				{
 					plane.StatusEngine = 0;
 				}
 
-				if (plane.StatusEngine <= 25)
+				if (plane.StatusEngine <= 25 || plane.StatusHull < 10)
 				{
 					plane.Status = EPlaneStatus.HS;
 				}
@@ -736,7 +736,10 @@ namespace Garlario.Presentation
 									StaffManagerLog.Create();
 									log.Info += "Manager sent mechanic to repair engine\r";
 									plane.StatusEngine = 100;
-									plane.Status = EPlaneStatus.Idle;
+									if (plane.StatusHull >= 10)
+									{
+										plane.Status = EPlaneStatus.Idle;
+									}
 								}
 							}
 

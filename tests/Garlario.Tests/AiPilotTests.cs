@@ -57,7 +57,8 @@ namespace Garlario.Tests
 
         /// <summary>
         /// A hired pilot worn out to 0 health lands his VIP job (bank and soft landing conditions)
-        /// hard in an insured plane: the conditions fail, so the job pays nothing and its log says Failed.
+        /// hard in an insured plane with 9 hull left: the conditions fail, so the job pays nothing
+        /// and its log says Failed, and the broken plane waits for repair.
         /// </summary>
         [Fact]
         public void WornOutPilotsVipJobFailsUnpaid()
@@ -68,7 +69,7 @@ namespace Garlario.Tests
             DateTime launched = DateTime.Now.AddHours(-1);
             var hired = new StaffPilot { DateHiring = launched, DateLastUpdate = launched, OwnerId = boss.Id, PilotAIId = 1, Location = "LFPG", Health = 0, Status = EStaffPilotStatus.Flying, HealthDelay = true };
             hired.Add();
-            var plane = new Plane(new Livery(9000)) { AirportIcao = "LFPG", Owner = boss.Id, Status = EPlaneStatus.Airborne, Insurance = true };
+            var plane = new Plane(new Livery(9000)) { AirportIcao = "LFPG", Owner = boss.Id, Status = EPlaneStatus.Airborne, Insurance = true, StatusHull = 9 };
             plane.Add();
             hired.ChangePlane(plane.Id);
             Job job = new JobVIP(Airport.GetAirport("LFPG", false), new List<Airport> { Airport.GetAirport("LFPO", false) }, plane);
@@ -89,6 +90,7 @@ namespace Garlario.Tests
                         Assert.True(log.Read());
                         Assert.Equal(((long)EJobStatus.Failed, 0L), (log.GetInt64(0), log.GetInt64(1)));
                     }
+                    Assert.Equal((long)EPlaneStatus.HS, new SQLiteCommand("SELECT status FROM hangar WHERE id=" + plane.Id, db).ExecuteScalar());
                 }
             }
         }
