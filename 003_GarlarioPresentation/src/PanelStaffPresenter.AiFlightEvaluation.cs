@@ -634,10 +634,11 @@ namespace Garlario.Presentation
 							if (currentDailyGoal.Success)
 							{
 								log.Info += "Daily goal success: " + currentDailyGoal.Description + " => Pilot job reward * 2\r";
-								// The daily goal doubles the reward on the flight's own job object
-								// after payouts have already been made. The attempt runs only for
-								// a non-failed result, and errors are only written to the console.
-								job.Reward = job.Reward * 2;
+								// The daily goal doubles the flight's own job reward by paying it
+								// once more. The attempt runs only for a non-failed result, and
+								// errors are only written to the console.
+								player.Cash += job.Reward;
+								_appController.AddFinanceLine("Daily goal success: ", job.Reward, 0, EFinanceType.Mission, ESourceType.Shared, player.Cash);
 								_appController.SetDailyGoalSuccess(currentDailyGoal.Description + " => Pilot job reward * 2");
 							}
 						}

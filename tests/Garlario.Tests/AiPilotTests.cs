@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
+using System.Diagnostics;
 using System.IO;
 using Garlario.Core.Enums;
 using Garlario.Core.Model;
@@ -91,6 +92,49 @@ namespace Garlario.Tests
                         Assert.Equal(((long)EJobStatus.Failed, 0L), (log.GetInt64(0), log.GetInt64(1)));
                     }
                     Assert.Equal((long)EPlaneStatus.HS, new SQLiteCommand("SELECT status FROM hangar WHERE id=" + plane.Id, db).ExecuteScalar());
+                }
+            }
+        }
+
+        /// <summary>
+        /// The web services' stand-in started for 30 January, whose goal is AIDistance400 ("Launch a
+        /// pilot on a 400 nm job"): the hired pilot's 407 nm LFMN > LFOB job, landed while the
+        /// program was closed, completes it and is paid twice.
+        /// </summary>
+        [Fact]
+        public void HiredPilotsLongJobCompletesTheDailyGoal()
+        {
+            Player boss = GameProgram.DefaultPilot("AiGoalBoss", "LFMN");
+            boss.ProfilMode = EGamePlayMode.Company;
+            boss.Save();
+            DateTime launched = DateTime.Now.AddHours(-5);
+            var hired = new StaffPilot { DateHiring = launched, DateLastUpdate = launched, OwnerId = boss.Id, PilotAIId = 1, Location = "LFMN", Health = 100, Status = EStaffPilotStatus.Flying, HealthDelay = true };
+            hired.Add();
+            var plane = new Plane(new Livery(9000)) { AirportIcao = "LFMN", Owner = boss.Id, Status = EPlaneStatus.Airborne };
+            plane.Add();
+            hired.ChangePlane(plane.Id);
+            Job job = new JobCargo(Airport.GetAirport("LFMN", false), new List<Airport> { Airport.GetAirport("LFOB", false) }, plane);
+            job.Create();
+            plane.TakeJob(job.Id);
+            new AiPilotFlight { AircraftId = plane.Id, AiPilotId = hired.Id, JobId = job.Id, OwnerId = boss.Id, DateDeparture = launched, LastFlyStatusUpdate = launched,
+                CurrentLat = job.DepartureLocation.Latitude, CurrentLon = job.DepartureLocation.Longitude, FlyStatus = EAiFlightStatus.Loading }.Create();
+
+            string stub = Path.Combine(AppContext.BaseDirectory, "../../../../../stubs/catalog/catalog.py");
+            using (Process server = Process.Start(new ProcessStartInfo("python3", stub + " 18093 2025-01-30") { UseShellExecute = false }))
+            {
+                Environment.SetEnvironmentVariable("GARLARIO_CATALOG_URL", "http://127.0.0.1:18093");
+                try
+                {
+                    using (var program = new GameProgram())
+                    {
+                        // The reward (or its smooth landing bonus) and the goal's reward again, less the fees at LFOB.
+                        Assert.NotNull(program.WaitFor("player/info", i => (long)i["Cash"] > boss.Cash + job.Reward * 3 / 2, 60));
+                    }
+                }
+                finally
+                {
+                    Environment.SetEnvironmentVariable("GARLARIO_CATALOG_URL", null);
+                    server.Kill();
                 }
             }
         }
