@@ -759,16 +759,13 @@ namespace Garlario.Presentation
                                         {
                                             copilotX.Health = 100;
                                         }
-                                        // These checks read the co-pilot's health but write the
-                                        // captain's status. The co-pilot's own status is left as
-                                        // it was.
                                         if (copilotX.Health >= 10 && copilotX.Status != EStaffPilotStatus.Ghost)
                                         {
-                                            flyingPilot.Status = EStaffPilotStatus.Idle;
+                                            copilotX.Status = EStaffPilotStatus.Idle;
                                         }
                                         if (copilotX.Health < 10 && copilotX.Status != EStaffPilotStatus.Ghost)
                                         {
-                                            flyingPilot.Status = EStaffPilotStatus.Tired;
+                                            copilotX.Status = EStaffPilotStatus.Tired;
                                         }
                                         if (copilotX.Health >= 100)
                                         {

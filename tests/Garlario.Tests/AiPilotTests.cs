@@ -15,7 +15,8 @@ namespace Garlario.Tests
     /// the hired-pilots licence grants (a Company profile, AI pilot 1 hired at LFPG) and what the
     /// plane slider's fly button (PanelStaffPresenter.FlyAiPilotJobs) then writes for his plane's
     /// LFPG > LFPO job, launched an hour before the start: StartAiThread finds the flight landed,
-    /// and EvaluateAiPilotFlight pays the job and writes the staff log row.
+    /// and EvaluateAiPilotFlight pays the job and writes the staff log row. His co-pilot, whose
+    /// health was recovering, is free again.
     /// </summary>
     public class AiPilotTests
     {
@@ -31,6 +32,9 @@ namespace Garlario.Tests
             var plane = new Plane(new Livery(9000)) { AirportIcao = "LFPG", Owner = boss.Id, Status = EPlaneStatus.Airborne };
             plane.Add();
             hired.ChangePlane(plane.Id);
+            var copilot = new StaffPilot { DateHiring = launched, DateLastUpdate = launched, OwnerId = boss.Id, PilotAIId = 2, Location = "LFPG", Health = 50, Status = EStaffPilotStatus.Flying };
+            copilot.Add();
+            copilot.ChangeCoPilotPlane(plane.Id);
             Job job = new JobCargo(Airport.GetAirport("LFPG", false), new List<Airport> { Airport.GetAirport("LFPO", false) }, plane);
             job.Create();
             plane.TakeJob(job.Id);
@@ -52,6 +56,7 @@ namespace Garlario.Tests
                         Assert.False(log.Read());
                     }
                     Assert.Equal(0L, new SQLiteCommand("SELECT COUNT(*) FROM aipilotflight", db).ExecuteScalar());
+                    Assert.Equal((long)EStaffPilotStatus.Idle, new SQLiteCommand("SELECT status FROM staffPilot WHERE id=" + copilot.Id, db).ExecuteScalar());
                 }
             }
         }
