@@ -358,7 +358,7 @@ namespace Garlario.Presentation
                         // all four of those phases have elapsed, and in that case the airborne
                         // checks are skipped.
                         double timeFlying = timeSpan - gateManagerProcess - boardingManagerProcess - takeOffManagerProcess - cruiseTimeProcess;
-                        double distanceTravelled = ((timeFlying - cruiseTimeProcess) / 3600) * plane.Model.CruiseSpeed;
+                        double distanceTravelled = (timeFlying / 3600) * plane.Model.CruiseSpeed;
                         distanceTravelled += timeInAirDistance;
 
                         // The airborne phases are compared against cumulative distance. A flight
