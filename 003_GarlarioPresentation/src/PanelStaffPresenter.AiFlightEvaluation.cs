@@ -59,10 +59,10 @@ namespace Garlario.Presentation
 
 			var firstPilotMember = plane.GetCoPilot();
 
-			// Only a co-pilot of crew type Player is loaded as a staff pilot; otherwise firstPilot
-			// stays null and the co-pilot adds no XP, health or skills to the reputation
+			// Only a hired co-pilot (crew type AiPilot) is loaded as a staff pilot; otherwise
+			// firstPilot stays null and no co-pilot adds XP, health or skills to the reputation
 			// calculation.
-			if (firstPilotMember.Item1 == ECrewType.Player)
+			if (firstPilotMember.Item1 == ECrewType.AiPilot)
 			{
 				firstPilot = new StaffPilot(firstPilotMember.Item2, _appController.GetSettings().IsMSFS2024);
 				if (firstPilot != null)

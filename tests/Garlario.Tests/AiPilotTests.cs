@@ -16,7 +16,7 @@ namespace Garlario.Tests
     /// plane slider's fly button (PanelStaffPresenter.FlyAiPilotJobs) then writes for his plane's
     /// LFPG > LFPO job, launched an hour before the start: StartAiThread finds the flight landed,
     /// and EvaluateAiPilotFlight pays the job and writes the staff log row. His co-pilot, whose
-    /// health was recovering, is free again.
+    /// health was recovering, is free again at LFPO.
     /// </summary>
     public class AiPilotTests
     {
@@ -56,7 +56,11 @@ namespace Garlario.Tests
                         Assert.False(log.Read());
                     }
                     Assert.Equal(0L, new SQLiteCommand("SELECT COUNT(*) FROM aipilotflight", db).ExecuteScalar());
-                    Assert.Equal((long)EStaffPilotStatus.Idle, new SQLiteCommand("SELECT status FROM staffPilot WHERE id=" + copilot.Id, db).ExecuteScalar());
+                    using (var free = new SQLiteCommand("SELECT status, location FROM staffPilot WHERE id=" + copilot.Id, db).ExecuteReader())
+                    {
+                        Assert.True(free.Read());
+                        Assert.Equal(((long)EStaffPilotStatus.Idle, "LFPO"), (free.GetInt64(0), free.GetString(1)));
+                    }
                 }
             }
         }
