@@ -766,7 +766,10 @@ namespace Garlario.Presentation
 									StaffManagerLog.Create();
 									log.Info += "Manager sent mechanic to repair hull\r";
 									plane.StatusHull = 100;
-									plane.Status = EPlaneStatus.Idle;
+									if (plane.StatusEngine > 25)
+									{
+										plane.Status = EPlaneStatus.Idle;
+									}
 								}
 							}
 
