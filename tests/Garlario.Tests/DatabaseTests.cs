@@ -67,5 +67,14 @@ namespace Garlario.Tests
                 Assert.Equal(1L, reader.GetInt64(0));
             }
         }
+
+        [Fact]
+        public void ATurbopropAirlinerForMoreThanEightyPassengersLoadsByIdAsAnAirliner()
+        {
+            _ = GameFolder.Dir;
+            new Aircraft { Id = 941, Name = "Turboprop 100", Type = EAircraftType.Airliner, EngineType = EEngineType.TurboProp, Passengers = 100, MaxPayload = 20000 }.Add();
+
+            Assert.Equal(EAircraftType.Airliner, new Aircraft(941).Type);
+        }
     }
 }

@@ -238,11 +238,6 @@ namespace Garlario.Core.Model
                     WeightSearch.Add(_ws.Trim('\"'));
                 Name = WeightSearch[0];
                 EngineType = (EEngineType)Database.SafeGetInt32(_reader, 15);
-                // GetType calls IsRegionalAirliner, which reads EngineType, Passengers and
-                // MaxPayload. Only EngineType is set before this line, so Passengers and
-                // MaxPayload still have the values they had before the read, which is 0 on a new
-                // object. As a result, any non-jet airliner is classed as Regional at this point.
-                Type = GetType(GetAircraftType(Database.SafeGetString(_reader, 2)));
                 EnginesNumber = Database.SafeGetInt32(_reader, 3);
                 Qualification = Database.SafeGetString(_reader, 4);
                 CruiseSpeed = Database.SafeGetInt32(_reader, 5);
@@ -252,6 +247,9 @@ namespace Garlario.Core.Model
                 MaxPayload = Database.SafeGetInt32(_reader, 9);
                 MaxTakeoffWeight = Database.SafeGetInt32(_reader, 10);
                 Passengers = Database.SafeGetInt32(_reader, 11);
+                // GetType calls IsRegionalAirliner, which reads EngineType, Passengers and
+                // MaxPayload, so it runs once all three are set.
+                Type = GetType(GetAircraftType(Database.SafeGetString(_reader, 2)));
                 Cost = Database.SafeGetInt32(_reader, 12);
                 MsfsVersion = (EMsfsVersion)Database.SafeGetInt32(_reader, 13);
                 LastUpdate = Database.SafeGetLong64(_reader, 14);
