@@ -86,5 +86,15 @@ namespace Garlario.Tests
 
             Assert.Equal(1, new JobParachutist(Airport.GetAirport("LFPN", false), plane, 10, 50).Pax);
         }
+
+        [Fact]
+        public void MostFlownMissionIsTheTypeWithTheMostLoggedJobs()
+        {
+            _ = GameFolder.Dir;
+            foreach (EJobType type in new[] { EJobType.Vip, EJobType.Cargo, EJobType.Cargo })
+                new JobLog(new Job { Type = type, Arrival = "LFPO" }) { Owner = 4242, Status = EJobStatus.Success }.Add();
+
+            Assert.Equal(EJobType.Cargo, JobLog.GetMostFlownMission(4242));
+        }
     }
 }

@@ -239,7 +239,7 @@ namespace Garlario.Core.Model
         public static EJobType GetMostFlownMission(int id)
         {
             using (SQLiteDataReader reader = Database.GetGarlaRioReader(string.Format(
-                    "SELECT jobType, COUNT(jobType) AS count FROM joblog WHERE ownerId={0} AND (status={1} OR status={2} OR status={3}) ORDER BY count DESC limit 1", id, (int)EJobStatus.Success,
+                    "SELECT jobType, COUNT(jobType) AS count FROM joblog WHERE ownerId={0} AND (status={1} OR status={2} OR status={3}) GROUP BY jobType ORDER BY count DESC limit 1", id, (int)EJobStatus.Success,
                     (int)EJobStatus.Failed, (int)EJobStatus.Crashed)))
             {
                 if (reader.HasRows)
