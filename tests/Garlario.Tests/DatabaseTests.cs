@@ -76,5 +76,13 @@ namespace Garlario.Tests
 
             Assert.Equal(EAircraftType.Airliner, new Aircraft(941).Type);
         }
+
+        [Fact]
+        public void AnAirlineLoadedByIdForNoActiveRowKeepsItsDefaults()
+        {
+            _ = GameFolder.Dir;
+
+            Assert.Equal(0, new Airline(98765).Id);
+        }
     }
 }

@@ -50,17 +50,20 @@ namespace Garlario.Core.Model{
 
         private void read(int id) {
             using(SQLiteDataReader reader= Database.GetGarlaRioReader($"SELECT * FROM airline WHERE id={id} AND status=0")) {
-                reader.Read();
-                Id = Database.SafeGetInt32(reader, 0);
-                Name = Database.SafeGetString(reader, 1);
-                Logo = Database.SafeGetString(reader, 2);
-                SatisfactionRate = Database.SafeGetDouble(reader, 3);
-                OwnerID = Database.SafeGetInt32(reader, 4);
-                Status = Database.SafeGetBool(reader, 5);
-                Id = id;
+                // If no active row matches, every property keeps its default value and Id stays 0.
+                if (reader.HasRows) {
+                    reader.Read();
+                    Id = Database.SafeGetInt32(reader, 0);
+                    Name = Database.SafeGetString(reader, 1);
+                    Logo = Database.SafeGetString(reader, 2);
+                    SatisfactionRate = Database.SafeGetDouble(reader, 3);
+                    OwnerID = Database.SafeGetInt32(reader, 4);
+                    Status = Database.SafeGetBool(reader, 5);
+                    Id = id;
 
-                if (SatisfactionRate < 0) SatisfactionRate = 0;
-                else if (SatisfactionRate > 1) SatisfactionRate = 1;
+                    if (SatisfactionRate < 0) SatisfactionRate = 0;
+                    else if (SatisfactionRate > 1) SatisfactionRate = 1;
+                }
             }
         }
         /// <summary>
