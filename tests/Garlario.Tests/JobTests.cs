@@ -96,5 +96,18 @@ namespace Garlario.Tests
 
             Assert.Equal(EJobType.Cargo, JobLog.GetMostFlownMission(4242));
         }
+
+        [Fact]
+        public void RegionalAirlineJobTakesItsPassengersFromTheSavedDeluxeStockOnce()
+        {
+            _ = GameFolder.Dir;
+            Plane plane = cessna();
+            var fbo = new FBO { ICAO = "LFPO", DeluxeAirline = 20, LastPay = System.DateTime.Now };
+            fbo.Create();
+
+            // Nine passengers for a plane of at most nine seats.
+            new JobRegionalAirline(fbo, Airport.GetAirport("LFPO", false), Airport.GetAirport("LFPG", false), 0, plane);
+            Assert.Equal(11, FBO.GetFBO(fbo.Id, false).DeluxeAirline);
+        }
     }
 }

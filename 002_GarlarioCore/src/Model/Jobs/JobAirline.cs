@@ -130,12 +130,11 @@ namespace Garlario.Core.Model.Jobs
 
             GoodId = 0;
             Reward = RewardManager.GetReward(EJobType.Airline, plane.Model.Type, Weight, Distance);
-            // Premium stock is spent only when it covers the full passenger count, adding 15 % and
-            // taking Pax from the stock.
+            // Premium stock is spent only when it covers the full passenger count, adding 15 %.
+            // Pax is taken from the stock once, below.
             if (fbo.DeluxeAirline >= Pax)
             {
                 Reward += Convert.ToInt32(Reward * 0.15);
-                fbo.DeluxeAirline -= Pax;
             }
 
             // There is no adjustment between 0.3 and 0.5. Example: a reward of 1000 at a rate of
@@ -196,8 +195,7 @@ namespace Garlario.Core.Model.Jobs
                 }
             }
 
-            // This check sees the stock already reduced above, so a second deduction and the extra
-            // 10 % happen only when enough remains for another Pax.
+            // Pax is taken from the stock here, with the extra 10 %.
             if (fbo.DeluxeAirline > 0 && fbo.DeluxeAirline >= Pax)
             {
                 fbo.DeluxeAirline -= Pax;

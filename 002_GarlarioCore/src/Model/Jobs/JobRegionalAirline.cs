@@ -162,12 +162,10 @@ namespace Garlario.Core.Model.Jobs {
                     }
                 }
             }
-            // The deluxe bonus applies only if the stock covers every passenger, and the stock is
-            // then reduced by Pax.
+            // The deluxe bonus applies only if the stock covers every passenger. The stock is
+            // reduced by Pax once, below.
             if (fbo.DeluxeAirline >= Pax) {
                 Reward += Convert.ToInt32(Reward * 0.15);
-                // deduction from passenger stock on use
-                fbo.DeluxeAirline -= Pax;
             }
 
             // BONUS / PENLAITIES for Airline Satisfaction Level
@@ -199,8 +197,7 @@ namespace Garlario.Core.Model.Jobs {
             // BONUS FROM MANAGER
             // BONUS FROM MANAGER
             if (fbo.DeluxeAirline > 0) {
-                // The stock is checked again after the earlier deduction. DeluxePax is set only if
-                // enough stock remains for a second Pax.
+                // deduction from passenger stock on use
                 if (fbo.DeluxeAirline >= Pax) {
                     fbo.DeluxeAirline -= Pax;
                     Reward += (Convert.ToInt32(Reward * 0.10));
