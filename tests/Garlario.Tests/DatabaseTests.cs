@@ -1,6 +1,8 @@
+using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
 using System.IO;
+using System.Threading;
 using Garlario.Core.Data;
 using Garlario.Core.Enums;
 using Garlario.Core.Model;
@@ -83,6 +85,24 @@ namespace Garlario.Tests
             _ = GameFolder.Dir;
 
             Assert.Equal(0, new Airline(98765).Id);
+        }
+
+        [Fact]
+        public void AnOpenReaderKeepsTheGameConnectionFromOtherThreadsUntilItIsClosed()
+        {
+            _ = GameFolder.Dir;
+            Func<bool> otherThreadGetsIt = () =>
+            {
+                bool got = false;
+                var thread = new Thread(() => { got = Database.SqliteConn.GetInstance().GetConnection("GARLARIO") != null; Database.SqliteConn.GetInstance().ReleaseConn("GARLARIO"); });
+                thread.Start();
+                thread.Join();
+                return got;
+            };
+
+            using (SQLiteDataReader reader = Database.GetGarlaRioReader("SELECT * FROM players"))
+                Assert.False(otherThreadGetsIt());
+            Assert.True(otherThreadGetsIt());
         }
     }
 }

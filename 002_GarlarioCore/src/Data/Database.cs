@@ -1641,8 +1641,8 @@ namespace Garlario.Core.Data
                 SQLiteConnection conn = SqliteConn.GetInstance().GetConnection();
                 if (conn != null)
                 {
-                    // Uses the same retry-on-null and release-in-finally pattern as
-                    // GetGarlaRioReader, on the NAVDATA connection.
+                    // Uses the same retry-on-null and lock-holding pattern as GetGarlaRioReader,
+                    // on the NAVDATA connection.
                     SQLiteCommand sqlCommand = new SQLiteCommand(command, conn);
                     sqlCommand.Parameters.AddRange(parameters);
                     dataReader = sqlCommand.ExecuteReader();
@@ -1656,7 +1656,7 @@ namespace Garlario.Core.Data
             }
             finally
             {
-                SqliteConn.GetInstance().ReleaseConn();
+                if (dataReader == null) SqliteConn.GetInstance().ReleaseConn();
             }
         }
 
@@ -1715,9 +1715,9 @@ namespace Garlario.Core.Data
             }
             finally
             {
-                // The lock is released as soon as the reader is created and returned, so the
-                // caller reads rows without holding the lock.
-                SqliteConn.GetInstance().ReleaseConn("GARLARIO");
+                // A reader handed out keeps the lock until it is closed, as the caller reads its
+                // rows through the connection (see the SqliteConn constructor).
+                if (dataReader == null) SqliteConn.GetInstance().ReleaseConn("GARLARIO");
             }
         }
 
@@ -1828,8 +1828,8 @@ namespace Garlario.Core.Data
                 SQLiteConnection conn = SqliteConn.GetInstance().GetConnection("POIS");
                 if (conn != null)
                 {
-                    // Uses the same retry-on-null and release-in-finally pattern as
-                    // GetGarlaRioReader, on the POIS connection.
+                    // Uses the same retry-on-null and lock-holding pattern as GetGarlaRioReader,
+                    // on the POIS connection.
                     dataReader = new SQLiteCommand(command, conn).ExecuteReader();
                     return dataReader;
                 }
@@ -1841,7 +1841,7 @@ namespace Garlario.Core.Data
             }
             finally
             {
-                SqliteConn.GetInstance().ReleaseConn("POIS");
+                if (dataReader == null) SqliteConn.GetInstance().ReleaseConn("POIS");
             }
         }
 
@@ -2054,6 +2054,10 @@ namespace Garlario.Core.Data
 
                 rwl.Add("POIS", new ReaderWriterLock());
                 connPool.Add("POIS", CreateConn("\\pkg.nf"));
+
+                // A reader handed out on a pooled connection holds that connection's lock until
+                // it is closed.
+                SQLiteConnection.Changed += (sender, e) => { if (e.EventType == SQLiteConnectionEventType.ClosingDataReader) foreach (KeyValuePair<string, SQLiteConnection> pair in connPool) if (sender != null && pair.Value == sender) ReleaseConn(pair.Key); };
             }
 
             /// <summary>

@@ -665,8 +665,8 @@ namespace Garlario.Core.Model
         }
 
         /// <summary>
-        /// GetGarlaRioReader with parameters: the GARLARIO connection's lock is held while the
-        /// reader is created, and the rows are read after its release.
+        /// GetGarlaRioReader with parameters: the GARLARIO connection's lock is held from the
+        /// reader's creation until it is closed.
         /// </summary>
         private static SQLiteDataReader read(string sql, params SQLiteParameter[] parameters)
         {
@@ -681,9 +681,10 @@ namespace Garlario.Core.Model
                 command.Parameters.AddRange(parameters);
                 return command.ExecuteReader();
             }
-            finally
+            catch
             {
                 Database.SqliteConn.GetInstance().ReleaseConn("GARLARIO");
+                throw;
             }
         }
 
